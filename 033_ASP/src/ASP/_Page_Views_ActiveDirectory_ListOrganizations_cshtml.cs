@@ -1,0 +1,167 @@
+namespace ASP {
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Web;
+    using System.Web.Helpers;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
+    using System.Web.UI;
+    using System.Web.WebPages;
+    using System.Web.Security;
+    using Microsoft.CSharp.RuntimeBinder;
+    using BRARENEX.Web;
+    using BRARENEX.Web.Common;
+    using BRARENEX.Web.Common.BLL;
+    using BRARENEX.Web.Common.Enums;
+    using BRARENEX.Web.Common.Exceptions;
+    using BRARENEX.Web.Common.Helpers;
+    using BRARENEX.Web.Models;
+    using BRARENEX.Web.Models.ActiveDirectory;
+    using BRARENEX.Web.Models.AdManager;
+    using BRARENEX.Web.Models.Bookmark;
+    using BRARENEX.Web.Models.Campaign;
+    using BRARENEX.Web.Models.Common;
+    using BRARENEX.Web.Models.EmailTemplates;
+    using BRARENEX.Web.Models.ExportToEmail;
+    using BRARENEX.Web.Models.KendoGridLocalization;
+    using BRARENEX.Web.Models.ManageCache;
+    using BRARENEX.Web.Models.ManageImpersonation;
+    using BRARENEX.Web.Models.Organization;
+    using BRARENEX.Web.Models.OuDashboard;
+    using BRARENEX.Web.Models.RestrictionPolicies;
+    using BRARENEX.Web.Models.Role;
+    using BRARENEX.Web.Models.Schedule;
+    using BRARENEX.Web.Models.ScreenSaver;
+    using BRARENEX.Web.Models.Server;
+    using BRARENEX.Web.Models.ServiceAudit;
+    using BRARENEX.Web.Models.Shared;
+    using BRARENEX.Web.Models.TaskAction;
+    using BRARENEX.Web.Models.UserPassword;
+    using BRARENEX.Web.Models.Device;
+    using BRARENEX.Web.Models.ControlPanel;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Razor", "4.0.0.0")]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/ActiveDirectory/ListOrganizations.cshtml")]
+    public partial class _Page_Views_ActiveDirectory_ListOrganizations_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.ActiveDirectory.ActiveDirectoryOrganizationsModel> {
+        
+        #line hidden
+        public _Page_Views_ActiveDirectory_ListOrganizations_cshtml() {
+        }
+        
+        protected global_asax ApplicationInstance {
+            get {
+                return ((global_asax)(this.Context.ApplicationInstance));
+            }
+        }
+
+        public override void Execute() {
+
+            
+            #line 14 "..\..\Views\ActiveDirectory\ListOrganizations.cshtml"
+ 
+    bool refreshRow = Convert.ToBoolean(Request.QueryString["refreshRow"]);
+    var curTemplate = "";
+    if (refreshRow)
+    {
+        ViewBag.OneRow = Model.Organizations.FirstOrDefault();
+        curTemplate = "GridColumns";
+    }
+    else
+    {
+        curTemplate = (Model.CurrentPage > 1) ? "GridRows" : "Grid";
+    }
+    
+    
+    
+    List<ButtonModel> customButtons = new List<ButtonModel>();
+    var dashboard = new ButtonModel
+    {
+        Name = "btnDashboard",
+        DisplayText = Localizer.T(Html, "active-directory-organizations", "Dashboard"),
+        Onclick = "ActiveDirectoryOrganization.OrganizationDashboard(this);",
+        Image = "delete.png",
+    };
+    
+    customButtons.Add(dashboard);
+    
+    var deleteOrganization = new ButtonModel
+    {
+        Name = "btnDelete",
+        DisplayText = Localizer.T(Html, "active-directory-organizations", "DeleteService"),
+        Onclick = "ActiveDirectoryOrganization.DeleteOrganization(this);",
+        Image = "delete.png",
+    };
+    
+    customButtons.Add(deleteOrganization);
+
+    List<GridColumns> columns = new List<GridColumns>();
+    GridColumns col = new GridColumns { IsPrimary = true, ColName = "OrganizationId", DataCols = "OrganizationId,SystemName,TotalAdUsers,TotalAdGroups,TotalAdContacts" };
+    columns.Add(col);
+    
+    col = new GridColumns { DisplayName = Localizer.T(Html, "active-directory-organizations", "OrganizationName"), ColName = "SystemName" };
+    columns.Add(col);
+
+    if (!SessionObjects.IsClient)
+    {
+        col = new GridColumns { DisplayName = Localizer.T(Html, "active-directory-organizations", "Owner"), ColName = "OwnerName", ColClass = ScreenResolution.Small };
+        columns.Add(col);
+    }
+
+    col = new GridColumns { DisplayName = Localizer.T(Html, "active-directory-organizations", "Provider"), ColName = "DisplayProviders", ColumnType = ColumnTypes.Template, ColClass = "provider-td" + ScreenResolution.ExtraSmall };
+    columns.Add(col);
+    
+    col = new GridColumns { DisplayName = Localizer.T(Html, "active-directory-organizations", "TotalUsers"), ColName = "TotalAdUsers", ColClass = TextAlign.Right + ScreenResolution.Medium };
+    columns.Add(col);
+   
+    col = new GridColumns { DisplayName = Localizer.T(Html, "active-directory-organizations", "TotalGroups"), ColName = "TotalAdGroups", ColClass = TextAlign.Right + ScreenResolution.Medium };
+    columns.Add(col);
+
+    col = new GridColumns { DisplayName = Localizer.T(Html, "active-directory-organizations", "TotalContacts"), ColName = "TotalAdContacts", ColClass = TextAlign.Right + ScreenResolution.Medium };
+    columns.Add(col);
+
+    if (SessionObjects.IsHost)
+    {
+        col = new GridColumns { DisplayName = Localizer.T(Html, "active-directory-organizations", "ServerName"), ColName = "ServerName", ColClass = ScreenResolution.Small };
+        columns.Add(col);
+    }
+
+    var data = new List<object>(Model.Organizations);
+
+
+            
+            #line default
+            #line hidden
+WriteLiteral("\r\n");
+
+
+
+WriteLiteral("\r\n");
+
+
+            
+            #line 97 "..\..\Views\ActiveDirectory\ListOrganizations.cshtml"
+Write(Html.Partial(curTemplate, new GridModel
+{
+    Columns = columns,
+    Data = data,
+    PostbackUrl = Url.Action("ListOrganizations", "ActiveDirectory"),
+    NoRecordMessage = Localizer.T(Html, "active-directory-organizations", "NoRecordFound"),
+    Pages = new GridPages { TotalRecords = Model.TotalRecords, CurPage = Model.CurrentPage, PageSize = Model.PageSize },
+    Buttons = customButtons,
+    CurSortField = Model.SortBy,
+    CurSortOrder  = Model.SortOrder,
+}));
+
+
+            
+            #line default
+            #line hidden
+WriteLiteral("\r\n");
+
+
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,167 @@
+namespace ASP {
+    using System;
+    using System.Collections.Generic;
+    using System.Web;
+    using System.Web.Helpers;
+    using System.Web.Http;
+    using System.Web.Routing;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
+    using System.Web.Optimization;
+    using System.Web.Security;
+    using System.Web.UI;
+    using System.Web.WebPages;
+    
+    #line 1 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+    using BRARENEX.Web;
+    
+    #line default
+    #line hidden
+    using BRARENEX.Web.Common;
+    using BRARENEX.Web.Common.Helpers;
+    
+    #line 2 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+    using BRARENEX.Web.Models;
+    
+    #line default
+    #line hidden
+    using BRARENEX.Web.Models.Shared;
+    
+    #line 3 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+    using BRARENEX.Web.Util;
+    
+    #line default
+    #line hidden
+    using Resources;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute(
+      "System.Web.Razor", "2.0.0.0")]
+    [System.Web.WebPages.PageVirtualPathAttribute(
+      "~/Views/DomainRegistration/ChangePassword.cshtml")]
+    public class _Page_Views_DomainRegistration_ChangePassword_cshtml :
+    System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.RegisteredDomains.DomainChangePasswordModel> {
+        public _Page_Views_DomainRegistration_ChangePassword_cshtml() {
+        }
+        protected global_asax ApplicationInstance {
+            get {
+                return ((global_asax)(this.Context.ApplicationInstance));
+            }
+        }
+        public override void Execute() {
+            Model.Title = Localizer.T(Html, "change-password", "Quick-Link1-ChangePassword");
+            Model.BredCrums = new List<string> {Localizer.T(Html, "change-password", "RegisteredDomains"),
+                            Localizer.T(Html, "add-user", "Quick-Link1-ChangePassword")};
+            var _ajaxOptions = new AjaxOptions {HttpMethod = "Post", InsertionMode = InsertionMode.Replace, UpdateTargetId = "ChangePassword",
+                                      OnBegin = "Layout.Loading(true);", OnComplete = "Layout.Loading(false);"};
+            
+            
+            #line 5 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+  
+
+
+
+            
+            #line default
+            #line hidden
+            WriteLiteral("\r\n\r\n<div");
+            
+            #line 16 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+WriteLiteral(" id=\"ChangePassword\"");
+
+            
+            #line default
+            #line hidden
+            WriteLiteral(">\r\n\r\n");
+            
+            #line 18 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+ using (Ajax.BeginForm("ChangePassword", "DomainRegistration", _ajaxOptions, new { @class = "form-horizontal", id = "changepassword"
+                , name = "changepassword" }))
+{
+            
+            #line default
+            #line hidden
+            
+            #line 20 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+Write(Html.HiddenFor(m => m.RegistrationId));
+
+            
+            #line default
+            #line hidden
+            
+            #line 21 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+               Model.ConfirmPassword = Model.Password = "";
+
+            
+            #line default
+            #line hidden
+            
+            #line 22 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "change-password", "DomainName"), InputMaskHelper.DisplayLabel(Html, Model.DomainName, ""), null, false));
+
+            
+            #line default
+            #line hidden
+            
+            #line 23 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "change-password", "NewPassword"),
+   Html.EditorFor(model =>model.Password, new { @class = "form-control mandatory" }), Html.ValidationMessageFor(model => model.Password), true));
+
+            
+            #line default
+            #line hidden
+            
+            #line 24 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "change-password", "ConfirmPassword"),
+   Html.EditorFor(model => model.ConfirmPassword, new { @class = "form-control mandatory" }), Html.ValidationMessageFor(model => model.ConfirmPassword), true));
+
+            
+            #line default
+            #line hidden
+            WriteLiteral("        <div");
+            WriteLiteral(" class=\"hr-line-dashed\"");
+            WriteLiteral("></div>\r\n");
+            WriteLiteral("        <div");
+            WriteLiteral(" class=\"form-group\"");
+            WriteLiteral(">\r\n            <div");
+            WriteLiteral(" class=\"col-sm-8 col-sm-offset-4\"");
+            WriteLiteral(">\r\n                <button");
+            WriteLiteral(" type=\"submit\"");
+            WriteLiteral(" class=\"btn btn-primary\"");
+            WriteLiteral("><i");
+            WriteLiteral(" class=\"fa fa-floppy-o\"");
+            WriteLiteral("></i>&nbsp;&nbsp;");
+            
+            #line 29 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+                                                                                            Write(Localizer.T(Html, "change-password", "Save"));
+
+            
+            #line default
+            #line hidden
+            WriteLiteral("</button>\r\n                <button");
+            WriteLiteral(" type=\"button\"");
+            WriteLiteral(" class=\"btn btn-white\"");
+            WriteLiteral(" onclick=\"Layout.CloseModelDialog();\"");
+            WriteLiteral("><i");
+            WriteLiteral(" class=\"fa fa-ban\"");
+            WriteLiteral("></i>&nbsp;&nbsp;");
+            
+            #line 30 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+                                                                                                                                         Write(Localizer.T(Html, "change-password", "Cancel"));
+
+            
+            #line default
+            #line hidden
+            WriteLiteral("</button>\r\n            </div>\r\n        </div>\r\n");
+            
+            #line 32 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
+}
+            
+            #line default
+            #line hidden
+            WriteLiteral("</div>\r\n\r\n<script");
+            WriteLiteral(" type=\"text/javascript\"");
+            WriteLiteral(">\r\n    $.validator.unobtrusive.parse(\'#changepassword\');\r\n</script>");
+        }
+    }
+}

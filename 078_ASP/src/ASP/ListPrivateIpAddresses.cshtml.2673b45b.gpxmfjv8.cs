@@ -1,0 +1,150 @@
+#pragma warning disable 1591
+
+namespace ASP
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Dynamic;
+    using System.Linq;
+    using System.Runtime.CompilerServices;
+    using System.Web;
+    using System.Web.Helpers;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
+    using System.Web.Routing;
+    using System.Web.WebPages;
+    using System.Web.Security;
+    using System.Web.UI;
+    using System.Web.WebPages.Html;
+    using BRARENEX.HE.SDK.Aws;
+    using BRARENEX.HE.SDK.BizUtility.Models;
+    using BRARENEX.HE.SDK.BizUtility.Models.Microsoft;
+    using BRARENEX.HE.SDK.BizUtility.Models.Vmware.Enum;
+    using BRARENEX.HE.SDK.Common;
+    using BRARENEX.HE.SDK.Common.Models;
+    using BRARENEX.HE.SDK.Constants;
+    using BRARENEX.HE.SDK.Resources;
+    using BRARENEX.HE.Service;
+    using BRARENEX.HE.Service.Core.Templates;
+    using BRARENEX.HE.Service.Enum;
+    using BRARENEX.HE.Service.Extension;
+    using BRARENEX.HE.Service.Helpers;
+    using BRARENEX.HE.Service.Web.Membership;
+    using BRARENEX.Web.Areas.API;
+    using BRARENEX.Web.Areas.API.Models;
+    using BRARENEX.Web.Areas.Hosting.Models;
+    using BRARENEX.Web.Common;
+    using BRARENEX.Web.Common.Enums;
+    using BRARENEX.Web.Common.Extensions;
+    using BRARENEX.Web.Common.Helpers;
+    using BRARENEX.Web.Controllers;
+    using BRARENEX.Web.Models;
+    using BRARENEX.Web.Models.Billings;
+    using BRARENEX.Web.Models.Hosting;
+    using BRARENEX.Web.Models.Kloudo;
+    using BRARENEX.Web.Models.Managed;
+    using BRARENEX.Web.Models.Microsoft;
+    using BRARENEX.Web.Models.Setting;
+    using BRARENEX.Web.Models.Shared;
+    using BRARENEX.Web.Models.Vat;
+    using BRARENEX.Web.Models.Virtualization;
+    
+    #line 1 "..\..\Views\IpAddress\ListPrivateIpAddresses.cshtml"
+    using Microsoft.Web.Administration;
+    
+    #line default
+    #line hidden
+    using Microsoft.WindowsAzure.Storage;
+    using Microsoft.WindowsAzure.Storage.Blob;
+    using Microsoft.WindowsAzure.Storage.Shared.Protocol;
+    using MoreLinq;
+    using Newtonsoft.Json;
+    using WebGrease.Css.Extensions;
+    using BRARENEX.Web.Common;
+    using BRARENEX.Web.Common.Helpers;
+    using BRARENEX.Web.Models;
+    using BRARENEX.Web.Models.Shared;
+    using BRARENEX.Web.Models.UI.ViewModels.Hosting.Common;
+    using BRARENEX.Web.Models.Vat;
+    
+    [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/IpAddress/ListPrivateIpAddresses.cshtml")]
+    public class _Page_Views_IpAddress_ListPrivateIpAddresses_cshtml : System.Web.Mvc.WebViewPage<IpAddressesModel>
+    {
+        public _Page_Views_IpAddress_ListPrivateIpAddresses_cshtml()
+        {
+        }
+        protected global_asax ApplicationInstance
+        {
+            get
+            {
+                return ((global_asax)(this.Context.ApplicationInstance));
+            }
+        }
+        public override void Execute()
+        {
+            
+            #line 3 "..\..\Views\IpAddress\ListPrivateIpAddresses.cshtml"
+   
+    bool isRefresh =  Convert.ToBoolean(Request.QueryString["refreshRow"]);
+    
+    string tmplName = "";
+    if (isRefresh)
+    {
+        ViewBag.OneRow = (Model.IpAddresses.FirstOrDefault());
+        tmplName = "GridColumns";
+    }
+    else
+    {
+        tmplName = Model.CurrentPage <= 1 ? "Grid" : "GridRows";
+    }
+
+    
+    #line default
+    #line hidden
+            
+            #line 27 "..\..\Views\IpAddress\ListPrivateIpAddresses.cshtml"
+     
+    List<ButtonModel> allBtns = new List<ButtonModel>();
+    if (!SessionObjects.IsReseller)
+    {
+        allBtns.Add(new ButtonModel() {Name = "btnDelUser", DisplayText = Localizer.T(Html, "ip-address", "Delete"), Onclick = "IpAddress.DeleteIpAddress(this);", Image = "delete.png"});
+    }
+    allBtns.Add(new ButtonModel() {Name = "btnUnassignUserIp", DisplayText = Localizer.T(Html, "ip-address", "UnassignUserIp"), ShowIf = "Obj.UserId > 0 && Obj.UserId != " + SessionObjects.LoginedUserId, Onclick = "IpAddress.UnassignUserIpAddress(this);", Image = "delete.png"});
+    
+    #line default
+    #line hidden
+WriteLiteral("\r\n\r\n");
+
+            
+            #line 36 "..\..\Views\IpAddress\ListPrivateIpAddresses.cshtml"
+Write(Html.Partial(tmplName,new GridModel
+            {
+                Columns =  new List<GridColumns>() {
+                    new GridColumns() {IsPrimary = true,ColName = "IpAddressId", DataCols = "IpAddressId"},
+                     new GridColumns() {DisplayName = Localizer.T(Html, "ip-address", "IpAddress"), ColName = "IpAddress"},
+                     new GridColumns() {DisplayName = Localizer.T(Html, "ip-address", "SubnetMask"),ColName = "SubnetMask", ColClass = ScreenResolution.ExtraSmall},
+                     new GridColumns() {DisplayName =Localizer.T(Html, "ip-address", "Gateway"), ColName = "Gateway", ColClass = ScreenResolution.Small},
+                     new GridColumns() {DisplayName = Localizer.T(Html, "ip-address", "Server"),ColName = "SeverDisplayName"},
+                     new GridColumns() {DisplayName = Localizer.T(Html, "ip-address", "VMStatus"),ColName = "StatusWithVmName", ColumnType = ColumnTypes.Html},
+                     new GridColumns() {DisplayName = Localizer.T(Html, "ip-address", "UserStatus"),ColName = "StatusWithUserName", ColumnType = ColumnTypes.Html}
+                },
+                Data = new List<dynamic>(Model.IpAddresses),
+                PostbackUrl = Url.Action("ListPrivateIpAddresses","IpAddress"),
+                NoRecordMessage = Localizer.T(Html, "ip-address", "NoRecordFound"),
+                Pages = new GridPages() { TotalRecords = Model.TotalRecords,CurPage = Model.CurrentPage,PageSize = Model.PageSize},
+                Buttons = allBtns,
+                CurSortField = Model.SortBy,
+               CurSortOrder = Model.SortOrder
+            }));
+
+#line default
+#line hidden
+WriteLiteral("\r\n\r\n\r\n");
+
+        }
+    }
+}
+#pragma warning restore 1591
