@@ -2,13 +2,9 @@ namespace ASP
 {
     using System.Collections.Generic;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Configurations;
-    using BRARENEX.Web.Models.ActiveDirectory;
-    using BRARENEX.Web.Models.Enums;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.User;
     using BRARENEX.Web.Models;
-    using log4net;
     
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

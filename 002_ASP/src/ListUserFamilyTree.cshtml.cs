@@ -57,7 +57,6 @@ namespace ASP {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.WebPages.PageVisualizer", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/User/ListUserFamilyTree.cshtml")]
-    [System.Web.WebPages.PageVirtualPathAttribute("User/ListUserFamilyTree.cshtml", FileHashCode=1863810202, ChecksumAlgorithm=System.Web.Instrumentation.ChecksumAlgorithm.MD5)]
     public class _Page_Views_User_ListUserFamilyTree_cshtml : System.Web.Mvc.WebViewPage<dynamic>
     {
 

@@ -26,7 +26,6 @@ namespace ASP
     #line hidden
     
     #line 5 "..\..\Views\User\NewAdUsers.cshtml"
-    using BRARENEX.Web.Models.ActiveDirectory;
     
     #line default
     #line hidden
@@ -38,13 +37,11 @@ namespace ASP
     #line hidden
     
     #line 8 "..\..\Views\User\NewAdUsers.cshtml"
-    using BRARENEX.Web.Configurations;
     
     #line default
     #line hidden
     
     #line 9 "..\..\Views\User\NewAdUsers.cshtml"
-    using BRARENEX.Web.Models.Enums;
     
     #line default
     #line hidden
@@ -68,7 +65,6 @@ namespace ASP
     #line hidden
     
     #line 13 "..\..\Views\User\NewAdUsers.cshtml"
-    using log4net;
     
     #line default
     #line hidden
@@ -77,7 +73,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;

@@ -14,11 +14,7 @@ namespace ASP
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web.Models.User;
-    using BRARENEX.Web.Common.CacheManagement;
-    using BRARENEX.Web.Common.DataCollection;
     using BRARENEX.Web.Common.Enums;
-    using BRARENEX.Web.Common.Localization;
-    using BRARENEX.Web.Common.Session;
     using BRARENEX.Web.Common;
     
     #line 1 "..\..\Views\User\UserTree.cshtml"
@@ -255,11 +251,7 @@ namespace ASP
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.CacheManagement;
-    using BRARENEX.Web.Common.DataCollection;
     using BRARENEX.Web.Common.Enums;
-    using BRARENEX.Web.Common.Localization;
-    using BRARENEX.Web.Common.Session;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.User;
     

@@ -6,7 +6,6 @@ namespace ASP {
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Models.Gateway;
     using ASP;
     
     

@@ -2,7 +2,6 @@
 namespace ASP {
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Infrastructure;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.User;
     using System;
@@ -13,7 +12,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.SessionState;

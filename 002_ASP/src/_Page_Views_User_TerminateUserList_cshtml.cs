@@ -4,11 +4,7 @@ namespace ASP
 {
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Controllers;
-    using BRARENEX.Web.Filters;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Billing;
-    using BRARENEX.Web.Models.Settings;
     using BRARENEX.Web.Models.Shared;
     using System;
     using System.Collections.Generic;
@@ -18,7 +14,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;

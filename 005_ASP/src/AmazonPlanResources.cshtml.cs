@@ -14,22 +14,16 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Script.Serialization;
     using System.Security;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Accounts;
     using BRARENEX.Web.Models.Plan;
-    using BRARENEX.Web.Models.Request;
     using BRARENEX.Web.Models.Resource;
-    using BRARENEX.Web.Models.Servers;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Usage;
     using Microsoft.CSharp.RuntimeBinder;
-    using System.Data.Entity;
     using System.Net.Mail;
     
     public class _Page_Views_Plan_AmazonPlanResources_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Plan.PlanResourcesModel>

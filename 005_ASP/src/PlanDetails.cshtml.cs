@@ -58,25 +58,21 @@ namespace ASP
     #line hidden
     
     #line 13 "C:\ERP-Projects\HCPPortal\Views\Plan\PlanDetails.cshtml"
-    using HC.Model;
     
     #line default
     #line hidden
     
     #line 14 "C:\ERP-Projects\HCPPortal\Views\Plan\PlanDetails.cshtml"
-    using BRARENEX.Web.Infrastructure;
     
     #line default
     #line hidden
     
     #line 15 "C:\ERP-Projects\HCPPortal\Views\Plan\PlanDetails.cshtml"
-    using BRARENEX.Web.Infrastructure.ModelBinders;
     
     #line default
     #line hidden
     
     #line 16 "C:\ERP-Projects\HCPPortal\Views\Plan\PlanDetails.cshtml"
-    using BRARENEX.Web.Infrastructure.Utilities;
     
     #line default
     #line hidden
@@ -94,7 +90,6 @@ namespace ASP
     #line hidden
     
     #line 4 "C:\ERP-Projects\HCPPortal\Views\Plan\PlanDetails.cshtml"
-    using BRARENEX.Web.Models.Common;
     
     #line default
     #line hidden
@@ -106,7 +101,6 @@ namespace ASP
     #line hidden
     
     #line 2 "C:\ERP-Projects\HCPPortal\Views\Plan\PlanDetails.cshtml"
-    using BRARENEX.Web.Models.Provider;
     
     #line default
     #line hidden
@@ -118,7 +112,6 @@ namespace ASP
     #line hidden
     
     #line 6 "C:\ERP-Projects\HCPPortal\Views\Plan\PlanDetails.cshtml"
-    using Resources;
     
     #line default
     #line hidden

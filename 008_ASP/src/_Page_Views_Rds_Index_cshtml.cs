@@ -6,7 +6,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.WebPages;
     using System.Web.Security;
@@ -25,7 +24,6 @@ namespace ASP {
     using BRARENEX.Web.Models.System;
     using System.IO;
     using System.Security.Cryptography.X509Certificates;
-    using System.Transactions;
     using System.Web.Caching;
     using System.Web.Profile;
     using System.Web.SessionState;

@@ -10,7 +10,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -42,13 +41,11 @@ namespace ASP
     using System.Web;
     
     #line 6 "../../Themes/Elegant/Layouts/_LayoutHead.cshtml"
-    using BRARENEX.Web.Models.Language;
     
     #line default
     #line hidden
     
     #line 7 "../../Themes/Elegant/Layouts/_LayoutHead.cshtml"
-    using BRARENEX.Web.Models.Role;
     
     #line default
     #line hidden

@@ -23,7 +23,6 @@ namespace ASP
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Common;
     using global::BRARENEX.Web.Common;
-    using global::BRARENEX.Web.Helper;
     using global::BRARENEX.Web.Models;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]

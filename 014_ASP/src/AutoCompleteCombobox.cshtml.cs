@@ -16,22 +16,17 @@ namespace ASP
     using System.Web.Routing;
     
     #line 1 "..\..\Views\Shared\AutoCompleteCombobox.cshtml"
-    using HC.Core.Helpers;
     
     #line default
     #line hidden
-    using HC.Core.Repositories;
-    using HC.Core.Services;
     
     #line 3 "..\..\Views\Shared\AutoCompleteCombobox.cshtml"
-    using BRARENEX.Web.Helpers;
     
     #line default
     #line hidden
     using BRARENEX.Web.Models.Shared;
     
     #line 5 "..\..\Views\Shared\AutoCompleteCombobox.cshtml"
-    using HC.Common.HC.Core;
     
     #line default
     #line hidden

@@ -11,13 +11,11 @@ namespace ASP
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using System.Web.WebPages;
-    using BRARENEX.Core.IoC;
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Security.Authorization;
     #line hidden
 
-    public class _Page_Views_Shared_GridColumns_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.GridModel> {
+    public partial class _Page_Views_Shared_GridColumns_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.GridModel> {
 
 
 /// <summary>

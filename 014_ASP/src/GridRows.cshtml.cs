@@ -8,20 +8,17 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using BRARENEX.Web.Models.Shared;
     
     #line 1 "..\..\Views\Shared\GridRows.cshtml"
-    using System.Web.Mvc.UI;
     
     #line default
     #line hidden
     
     #line 2 "..\..\Views\Shared\GridRows.cshtml"
-    using System.Web.Optimization;
     
     #line default
     #line hidden
@@ -34,16 +31,10 @@ namespace ASP
     using System.IO;
     using System.Web.Script.Serialization;
     using System.Web.Security;
-    using HC.Model;
-    using HC.Business.Entities;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using CBasic.MultiTenancy;
     using System.Web.Mvc.Html;
-    using BRARENEX.Web.Common.SchemaHelpers;
     using BRARENEX.Web.Models;
-    using DynamicExpresso;     
-    using System.Transactions;
     using System.Web.Routing;
     
     /// <summary>

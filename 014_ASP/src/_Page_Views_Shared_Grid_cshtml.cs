@@ -1,9 +1,7 @@
 namespace ASP
 {
-    using DynamicExpresso;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Models.FORMULARY;
     using BRARENEX.Web.Models.Shared;
     using Microsoft.CSharp.RuntimeBinder;
     using Newtonsoft.Json;
@@ -18,7 +16,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;

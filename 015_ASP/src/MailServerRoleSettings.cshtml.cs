@@ -25,7 +25,6 @@ namespace ASP
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Async;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -43,13 +42,11 @@ namespace ASP
     #line hidden
     
     #line 6 "C:\test\17.1\Portal\Areas\Portal\Views\ServerRoles\MailServerRoleSettings.cshtml"
-    using BRARENEX.Web.Models.Messages;
     
     #line default
     #line hidden
     
     #line 7 "C:\test\17.1\Portal\Areas\Portal\Views\ServerRoles\MailServerRoleSettings.cshtml"
-    using BRARENEX.Web.Models.ServerNetwork;
     
     #line default
     #line hidden

@@ -7,12 +7,9 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
-    using WebMatrix.Data;
-    using WebGrease.Css.Extensions;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models.Shared;
     
@@ -79,12 +76,6 @@ namespace ASP {
     #line hidden
     ;
     
-    #line 10 ".\Views\ServerRoles\MySqlInstance.cshtml"
-    using System.Web.Optimization
-    
-    #line default
-    #line hidden
-    ;
     
     #line 11 ".\Views\ServerRoles\MySqlInstance.cshtml"
     using System.Web.Routing
@@ -107,19 +98,7 @@ namespace ASP {
     #line hidden
     ;
     
-    #line 14 ".\Views\ServerRoles\MySqlInstance.cshtml"
-    using WebMatrix.Data
     
-    #line default
-    #line hidden
-    ;
-    
-    #line 15 ".\Views\ServerRoles\MySqlInstance.cshtml"
-    using WebGrease.Css.Extensions
-    
-    #line default
-    #line hidden
-    ;
     
     #line 16 ".\Views\ServerRoles\MySqlInstance.cshtml"
     using BRARENEX.Web

@@ -31,7 +31,6 @@ namespace ASP
     using System.Web.Routing;
     
     #line 8 "..\..\Views\_ViewImports.cshtml"
-    using HC.Model;
     
     #line default
     #line hidden
@@ -49,19 +48,16 @@ namespace ASP
     #line hidden
     
     #line 5 "..\..\Views\ServerRoles\RdsRoleSettings.cshtml"
-    using BRARENEX.Web.Helpers;
     
     #line default
     #line hidden
     
     #line 6 "..\..\Views\ServerRoles\RdsRoleSettings.cshtml"
-    using BRARENEX.Web.Thirdparty.JqGridHelper;
     
     #line default
     #line hidden
     
     #line 7 "..\..\Views\ServerRoles\RdsRoleSettings.cshtml"
-    using BRARENEX.Web.Thirdparty.UIJS;
     
     #line default
     #line hidden

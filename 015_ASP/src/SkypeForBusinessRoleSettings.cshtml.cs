@@ -47,13 +47,10 @@ namespace ASP
     #line hidden
     
     #line 5 "..\..\Views\ServerRoles\SkypeForBusinessRoleSettings.cshtml"
-    using System.Web.Http;
     
     #line default
     #line hidden
     
-    using HC.AD;
-    using BRARENEX.Web.Common.Action_Filters;
     
     
     public class _Page_Views_ServerRoles_SkypeForBusinessRoleSettings_cshtml : global::System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.ServerRoles.SkypeServerRole>

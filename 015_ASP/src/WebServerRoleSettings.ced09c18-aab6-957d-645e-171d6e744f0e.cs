@@ -11,8 +11,6 @@ namespace ASP {
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
     using IHtmlString = System.Web.IHtmlString;
 
 
@@ -263,7 +261,7 @@ WriteLiteral("></i></p>\r\n            </div>\r\n        </div>\r\n");
 // A checkbox with class "superior" and data-superior="X" shows or hides the matching
 // ".dependent-on-X" block through Servers.ShowHideFields, which is wired up at the end of the
 // view. The two names must match.
-Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DomainControllerManagement"), Html.CheckBox("DomainControllerEnabled", Model.DomainControllerEnabled, new { @class = "superior", data_superior = "DomainControllerEnabled" }), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Enable"), theValue: ""));
+Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DomainControllerManagement"), Html.CheckBox("DomainControllerEnabled", Model.DomainControllerEnabled, new { @class = "superior", data_superior = "DomainControllerEnabled" }), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Enable")));
 
 WriteLiteral("        <div");
 
@@ -330,14 +328,14 @@ WriteLiteral("></div>\r\n    </div>\r\n");
                 if (platform.ToUpperInvariant() == "WINDOWS")
                 { 
 
-Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "ApplicationPoolCreation"), Html.CheckBox("ApplicationPoolEnabled", Model.ApplicationPoolEnabled, new { @class = "superior", data_superior = "ApplicationPoolEnabled" }), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Enable"), theValue: ""));
+Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "ApplicationPoolCreation"), Html.CheckBox("ApplicationPoolEnabled", Model.ApplicationPoolEnabled, new { @class = "superior", data_superior = "ApplicationPoolEnabled" }), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Enable")));
                 }
 
                 if (platform.ToUpperInvariant() == "LINUX")
                 {
 
 // The Linux port box has no validation message, unlike the path rows next to it.
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "webserverport"), Html.TextBoxFor(model => model.WebServerPort, new { cssClass = "form-control control-verysmall" }), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DefaultLinWebServerPort")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "webserverport"), Html.TextBoxFor(model => model.WebServerPort, new { cssClass = "form-control control-verysmall" }), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DefaultLinWebServerPort")));
                 }
 
 
@@ -672,7 +670,7 @@ Write(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "SoftaculousSettings")
 
 WriteLiteral("\r\n        </h3>\r\n");
 
-Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Softaculous"), Html.CheckBox("SoftaculousEnabled", Model.SoftaculousEnabled, new { @class = "superior", data_superior = "SoftaculousEnabled" }), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Enable"), theValue: ""));
+Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Softaculous"), Html.CheckBox("SoftaculousEnabled", Model.SoftaculousEnabled, new { @class = "superior", data_superior = "SoftaculousEnabled" }), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Enable")));
 
 WriteLiteral("        <div");
 
@@ -682,7 +680,7 @@ WriteLiteral(">\r\n");
 
 Write("            ");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "SoftaculousUrl"), Html.TextBoxFor(model => model.SoftaculousPath, !string.IsNullOrEmpty(Model.SoftaculousPath) ? Model.SoftaculousPath : "", new { cssClass = "form-control" }), Html.ValidationMessageFor(model => model.SoftaculousPath), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "SoftaculousHelperText")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "SoftaculousUrl"), Html.TextBoxFor(model => model.SoftaculousPath, !string.IsNullOrEmpty(Model.SoftaculousPath) ? Model.SoftaculousPath : "", new { cssClass = "form-control" }), Html.ValidationMessageFor(model => model.SoftaculousPath), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "SoftaculousHelperText")));
 
 WriteLiteral("\r\n        </div>\r\n");
 
@@ -769,19 +767,19 @@ WriteLiteral("\r\n                            </div>\r\n");
                                         case "SMARTERSTATS":
                                             Model.SmarterStats = Model.SmarterStats ?? new BRARENEX.Web.Models.ServerRoles.SmarterStat();
 
-Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "EnterpriseVersion"), Html.CheckBox("SmarterStats.IsEnterpriseVersion", Model.SmarterStats.IsEnterpriseVersion), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Yes"), theValue: ""));
+Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "EnterpriseVersion"), Html.CheckBox("SmarterStats.IsEnterpriseVersion", Model.SmarterStats.IsEnterpriseVersion), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Yes")));
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "SmarterStatsLogPath"), Html.TextBoxFor(model => model.SmarterStats.LogsPath, new { cssClass = "form-control mandatory" }), Html.ValidationMessageFor(model => model.SmarterStats.LogsPath), true, helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DefaultSmarterStatsLogPath")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "SmarterStatsLogPath"), Html.TextBoxFor(model => model.SmarterStats.LogsPath, new { cssClass = "form-control mandatory" }), Html.ValidationMessageFor(model => model.SmarterStats.LogsPath), true, helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DefaultSmarterStatsLogPath")));
 
 Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "ServerIPAddress"), Html.TextBoxFor(model => model.SmarterStats.ServerIp, new { cssClass = "form-control mandatory" }), Html.ValidationMessageFor(model => model.SmarterStats.ServerIp), true));
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "ServerPort"), Html.TextBoxFor(model => model.SmarterStats.Port, new { cssClass = "form-control mandatory control-verysmall" }), Html.ValidationMessageFor(model => model.SmarterStats.Port), true, helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DefaultSmarterStatsPort")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "ServerPort"), Html.TextBoxFor(model => model.SmarterStats.Port, new { cssClass = "form-control mandatory control-verysmall" }), Html.ValidationMessageFor(model => model.SmarterStats.Port), true, helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DefaultSmarterStatsPort")));
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "SmarterStatsAccessURL"), Html.TextBoxFor(model => model.SmarterStats.AccessUrl, new { cssClass = "form-control mandatory" }), Html.ValidationMessageFor(model => model.SmarterStats.AccessUrl), true, helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DefaultSmarterStatsAccessUrl")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "SmarterStatsAccessURL"), Html.TextBoxFor(model => model.SmarterStats.AccessUrl, new { cssClass = "form-control mandatory" }), Html.ValidationMessageFor(model => model.SmarterStats.AccessUrl), true, helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DefaultSmarterStatsAccessUrl")));
 
 Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "StatsAdminName"), Html.TextBoxFor(model => model.SmarterStats.AdminName, new { cssClass = "form-control mandatory" }), Html.ValidationMessageFor(model => model.SmarterStats.AdminName), true));
 
-Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "StatsChangePassword"), Html.CheckBox("StatsChangePassword", false, new { @class = "superior", data_superior = "SSChangePwd" }), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Yes"), theValue: ""));
+Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "StatsChangePassword"), Html.CheckBox("StatsChangePassword", false, new { @class = "superior", data_superior = "SSChangePwd" }), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Yes")));
 
 WriteLiteral("                            <div");
 
@@ -1144,19 +1142,19 @@ Write("                    ");
 
 // This "version" input is unbound and starts empty each time. It feeds the add button's script,
 // not the model directly.
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Version"), Html.TextBox("version", "", new { cssClass = "version control-small form-control mandatory" }), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpversiontext")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Version"), Html.TextBox("version", "", new { cssClass = "version control-small form-control mandatory" }), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpversiontext")));
 
 Write("\r\n");
 
 Write("                    ");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPFilterPath"), Html.EditorFor(model => model.PhpInstallPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpInstallPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpInstallPath), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpHelpText")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPFilterPath"), Html.EditorFor(model => model.PhpInstallPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpInstallPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpInstallPath), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpHelpText")));
 
 Write("\r\n");
 
 Write("                    ");
 
-Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "FastCGI"), Html.CheckBox("fastcgienabled", "true"), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Enable"), theValue: ""));
+Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "FastCGI"), Html.CheckBox("fastcgienabled", "true"), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Enable")));
 
 WriteLiteral("\r\n\r\n                    <div");
 
@@ -1476,13 +1474,13 @@ WriteLiteral("</h3>\r\n                        </div>\r\n\r\n");
 
 Write("                        ");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Version"), Html.TextBox("version", "", new { cssClass = "version control-small form-control mandatory" }), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpversiontext")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Version"), Html.TextBox("version", "", new { cssClass = "version control-small form-control mandatory" }), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpversiontext")));
 
 Write("\r\n");
 
 Write("                        ");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPFpmPath"), Html.EditorFor(model => model.PhpFpmConfigFilePath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpFpmConfigFilePath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpFpmConfigFilePath), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxFpmphpHelpText")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPFpmPath"), Html.EditorFor(model => model.PhpFpmConfigFilePath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpFpmConfigFilePath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpFpmConfigFilePath), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxFpmphpHelpText")));
 
 WriteLiteral("\r\n\r\n                        <div");
 
@@ -1530,13 +1528,13 @@ Write("                    ");
 
 // The DSO and suPHP blocks both bind PhpVersion and PhpIniPath, so the form holds two inputs of
 // each name.
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Version"), Html.TextBoxFor(model => model.PhpVersion, new { cssClass = "version form-control control-small mandatory" }), Html.ValidationMessageFor(model => model.PhpVersion), true, helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpversiontext")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Version"), Html.TextBoxFor(model => model.PhpVersion, new { cssClass = "version form-control control-small mandatory" }), Html.ValidationMessageFor(model => model.PhpVersion), true, helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpversiontext")));
 
 Write("\r\n");
 
 Write("                    ");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPIniPath"), Html.EditorFor(model => model.PhpIniPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpIniPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpIniPath), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxphpHelpText")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPIniPath"), Html.EditorFor(model => model.PhpIniPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpIniPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpIniPath), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxphpHelpText")));
 
 Write("\r\n");
 
@@ -1552,19 +1550,19 @@ WriteLiteral(">\r\n");
 
 Write("                    ");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Version"), Html.TextBoxFor(model => model.PhpVersion, new { cssClass = "version form-control control-small mandatory" }), Html.ValidationMessageFor(model => model.PhpVersion), true, helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpversiontext")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Version"), Html.TextBoxFor(model => model.PhpVersion, new { cssClass = "version form-control control-small mandatory" }), Html.ValidationMessageFor(model => model.PhpVersion), true, helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpversiontext")));
 
 Write("\r\n");
 
 Write("                    ");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPIniPath"), Html.EditorFor(model => model.PhpIniPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpIniPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpIniPath), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxphpHelpText")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPIniPath"), Html.EditorFor(model => model.PhpIniPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpIniPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpIniPath), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxphpHelpText")));
 
 Write("\r\n");
 
 Write("                    ");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPCgiPath"), Html.EditorFor(model => model.PhpInstallPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpInstallPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpInstallPath), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxCgiphpHelpText")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPCgiPath"), Html.EditorFor(model => model.PhpInstallPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpInstallPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpInstallPath), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxCgiphpHelpText")));
 
 WriteLiteral("\r\n                </div>\r\n");
 
@@ -1829,19 +1827,19 @@ WriteLiteral("</h3>\r\n                        </div>\r\n\r\n");
 
 Write("                        ");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Version"), Html.TextBox("version", "", new { cssClass = "version control-small form-control mandatory" }), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpversiontext")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Version"), Html.TextBox("version", "", new { cssClass = "version control-small form-control mandatory" }), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpversiontext")));
 
 Write("\r\n");
 
 Write("                        ");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPIniPath"), Html.EditorFor(model => model.PhpIniPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpIniPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpIniPath), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxphpHelpText")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPIniPath"), Html.EditorFor(model => model.PhpIniPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpIniPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpIniPath), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxphpHelpText")));
 
 Write("\r\n");
 
 Write("                        ");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPCgiPath"), Html.EditorFor(model => model.PhpInstallPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpInstallPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpInstallPath), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxCgiphpHelpText")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PHPCgiPath"), Html.EditorFor(model => model.PhpInstallPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.PhpInstallPath, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.PhpInstallPath), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "linuxCgiphpHelpText")));
 
 Write("\r\n");
 
@@ -1849,7 +1847,7 @@ Write("                        ");
 
 // The suEXEC checkbox posts under the name "fastcgienabled", the same name as the Windows FastCGI
 // checkbox.
-Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "suEXECEnabled"), Html.CheckBox("fastcgienabled", "true"), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Enable"), theValue: ""));
+Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "suEXECEnabled"), Html.CheckBox("fastcgienabled", "true"), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Enable")));
 
 WriteLiteral("\r\n\r\n                        <div");
 
@@ -1903,7 +1901,7 @@ Write(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "ScriptingPerl"));
 
 WriteLiteral("\r\n                </h3>\r\n");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PerlInstallPath"), Html.EditorFor(model => model.Perl.InstallPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.Perl.InstallPath, Ip = serverIP, ServerType = platform, SkipFiles = true }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.Perl.InstallPath), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PerlHelpText")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PerlInstallPath"), Html.EditorFor(model => model.Perl.InstallPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.Perl.InstallPath, Ip = serverIP, ServerType = platform, SkipFiles = true }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.Perl.InstallPath), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "PerlHelpText")));
                     }
                     if (Model.ColdFusion != null && platform.ToUpperInvariant() == "WINDOWS")
                     {
@@ -1920,11 +1918,11 @@ Write(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "ScriptingColdFusion")
 
 WriteLiteral("\r\n                </h3>\r\n");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "CFMXInstallPath"), Html.EditorFor(model => model.ColdFusion.InstallPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.ColdFusion.InstallPath, Ip = serverIP, ServerType = platform, SkipFiles = true }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.ColdFusion.InstallPath), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "ColdFusionHelpText")));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "CFMXInstallPath"), Html.EditorFor(model => model.ColdFusion.InstallPath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.ColdFusion.InstallPath, Ip = serverIP, ServerType = platform, SkipFiles = true }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.ColdFusion.InstallPath), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "ColdFusionHelpText")));
 
 // CFChangePwd always starts unchecked, which keeps the ColdFusion password pair hidden until the
 // administrator asks to change it.
-Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "CFChangePassword"), Html.CheckBox("CFChangePwd", false, new { @class = "superior", data_superior = "CFChangePwd" }), helptext: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "CFChangePasswordHelpText"), theValue: ""));
+Write(SharedHelpers.RenderFormRowCheckBox(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "CFChangePassword"), Html.CheckBox("CFChangePwd", false, new { @class = "superior", data_superior = "CFChangePwd" }), helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "CFChangePasswordHelpText")));
 
 WriteLiteral("                <div");
 

@@ -229,7 +229,7 @@ WriteLiteral("            ");
 #line 46 "..\..\Views\ServerRoles\ExchangeServerRoleSettings.cshtml"
        // Only the class string is passed as htmlAttributes, so the editor template decides how the
        // class is applied.
-       Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "AdministratorPassword"), Html.EditorFor(model => model.AdministratorPassword, new { htmlAttributes = "buttonStateChanger" }), Html.ValidationMessageFor(model => model.AdministratorPassword), isPassword: true));
+       Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "AdministratorPassword"), Html.EditorFor(model => model.AdministratorPassword, new { htmlAttributes = "buttonStateChanger" }), Html.ValidationMessageFor(model => model.AdministratorPassword)));
 
 #line default
 #line hidden
@@ -741,7 +741,7 @@ WriteLiteral("                ");
 
 
 #line 166 "..\..\Views\ServerRoles\ExchangeServerRoleSettings.cshtml"
-           Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "AdministratorPassword"), Html.EditorFor(model => model.DomainPassword, new { htmlAttributes = "ADbuttonStateChanger" }), Html.ValidationMessageFor(model => model.DomainPassword), isPassword: true));
+           Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "AdministratorPassword"), Html.EditorFor(model => model.DomainPassword, new { htmlAttributes = "ADbuttonStateChanger" }), Html.ValidationMessageFor(model => model.DomainPassword)));
 
 #line default
 #line hidden
@@ -880,7 +880,7 @@ WriteLiteral("                        ");
 #line 192 "..\..\Views\ServerRoles\ExchangeServerRoleSettings.cshtml"
                    Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "NetworkPath") ,
                                                          Html.TextBoxFor(model => model.SharedNetworkPath, new { @class = "form-control mandatory ADbuttonStateChanger"}),
-                                                         Html.ValidationMessageFor(model => model.SharedNetworkPath), isPassword: true));
+                                                         Html.ValidationMessageFor(model => model.SharedNetworkPath)));
 
 #line default
 #line hidden
@@ -893,7 +893,7 @@ WriteLiteral("                        ");
 #line 195 "..\..\Views\ServerRoles\ExchangeServerRoleSettings.cshtml"
                    Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "NetworkPathUserName"),
                                                          Html.TextBoxFor(model => model.SharedNetworkPathUser, new { @class = "form-control mandatory ADbuttonStateChanger" }),
-                                                         Html.ValidationMessageFor(model => model.SharedNetworkPathUser), isPassword: true));
+                                                         Html.ValidationMessageFor(model => model.SharedNetworkPathUser)));
 
 #line default
 #line hidden
@@ -904,7 +904,7 @@ WriteLiteral("                        ");
 
 
 #line 198 "..\..\Views\ServerRoles\ExchangeServerRoleSettings.cshtml"
-                   Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "NetworkPathPassword"), Html.EditorFor(model => model.SharedNetworkPathPassword, new { htmlAttributes = "ADbuttonStateChanger" }), Html.ValidationMessageFor(model => model.SharedNetworkPathPassword), isPassword: true));
+                   Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "NetworkPathPassword"), Html.EditorFor(model => model.SharedNetworkPathPassword, new { htmlAttributes = "ADbuttonStateChanger" }), Html.ValidationMessageFor(model => model.SharedNetworkPathPassword)));
 
 #line default
 #line hidden

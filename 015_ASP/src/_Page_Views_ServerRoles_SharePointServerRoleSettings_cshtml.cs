@@ -8,16 +8,10 @@ namespace ASP {
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
     using BRARENEX.Web;
-    using BRARENEX.Service;
-    using BRARENEX.Core;
-    using BRARENEX.Core.Models;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.UserManagement;
     
     #line 1 "..\..\Views\ServerRoles\SharePointServerRoleSettings.cshtml"
     using BRARENEX.Web.Models.ServerRoles;
@@ -32,7 +26,6 @@ namespace ASP {
     #line hidden
     
     #line 3 "..\..\Views\ServerRoles\SharePointServerRoleSettings.cshtml"
-    using Microsoft.Web.Helpers;
     
     #line default
     #line hidden

@@ -4,7 +4,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -15,7 +14,6 @@ namespace ASP {
     using BRARENEX.Web.Models.Shared;
     
     #line 1 "..\..\Views\_ViewStart.cshtml"
-    using BRARENEX.Web.Models.Users;
     
     #line default
     #line hidden
@@ -25,7 +23,6 @@ namespace ASP {
     
     #line default
     #line hidden
-    using WebGrease.Css.Extensions;
     
     public class _Page_Views_ServerRoles_SqlServerInstance_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.ServerRoles.SqlInstance> {
         public _Page_Views_ServerRoles_SqlServerInstance_cshtml() {

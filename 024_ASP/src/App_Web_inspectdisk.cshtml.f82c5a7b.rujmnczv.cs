@@ -6,7 +6,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
@@ -19,7 +18,6 @@ namespace ASP {
     using BRARENEX.Web.Models.VM;
     using BRARENEX.Web.Models.Virtualization;
     using SharedHelpers=BRARENEX.Web.Helpers.SharedHelpers;
-    using WebGrease;
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class _Page_Views_OsTemplates_InspectDisk_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Virtualization.VHDDetailsModel> {

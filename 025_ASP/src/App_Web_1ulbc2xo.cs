@@ -20,19 +20,16 @@ namespace ASP {
     #line hidden
     
     #line 3 "..\..\Views\ExgMailbox\MailboxStats.cshtml"
-    using BRARENEX.Web.Properties;
     
     #line default
     #line hidden
     
     #line 1 "..\..\Views\ExgMailbox\MailboxStats.cshtml"
-    using hIEManager = BRARENEX.Web.Membership.HIEManager;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Views\ExgMailbox\MailboxStats.cshtml"
-    using ResourceHelper=BRARENEX.Web.Helpers.ResourceHelper;
     
     #line default
     #line hidden
@@ -321,16 +318,12 @@ namespace __ASP {
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models.Exchange;
-    using BRARENEX.Web.Properties;
     
     internal class FastObjectFactory_app_web_lrw0iwyr {
         private FastObjectFactory_app_web_lrw0iwyr() {
         }
         private static object Create_ASP__Page_Views_ExgMailbox_ListMailboxes_cshtml() {
             return new ASP._Page_Views_ExgMailbox_ListMailboxes_cshtml();
-        }
-        private static object Create_ASP__Page_Views_ExgMailbox_BrowsePstFile_cshtml() {
-            return new ASP._Page_Views_ExgMailbox_BrowsePstFile_cshtml();
         }
         private static object Create_ASP__Page_Views_ExgMailbox_MailboxStats_cshtml() {
             return new ASP._Page_Views_ExgMailbox_MailboxStats_cshtml();

@@ -158,7 +158,7 @@ WriteLiteral("                ");
 
 #line 41 "..\..\LogRotationSetting\AddLogRotationSetting.cshtml"
            Write(SharedHelpers.RenderFormRow( @Html.T("logrotaion-setting", "RotateLogsWhenFileSizeReaches"), Html.TextBoxFor(model => model.LogRotationWin.SizeLimit, new { @class = "form-control mandatory control-verysmall" }),
-                                       Html.ValidationMessageFor(model => model.LogRotationWin.SizeLimit), suffix: "MB"));
+                                       Html.ValidationMessageFor(model => model.LogRotationWin.SizeLimit), caption: "MB"));
 
 #line default
 #line hidden
@@ -175,7 +175,7 @@ WriteLiteral("                ");
 
 #line 46 "..\..\LogRotationSetting\AddLogRotationSetting.cshtml"
            Write(SharedHelpers.RenderFormRow(@Html.T("logrotaion-setting", "RotateLogsOlderThan"), Html.TextBoxFor(model => model.LogRotationWin.DaysLimit, new { @class = "form-control mandatory control-verysmall" }),
-                   Html.ValidationMessageFor(model => model.LogRotationWin.DaysLimit), suffix: "Days"));
+                   Html.ValidationMessageFor(model => model.LogRotationWin.DaysLimit), caption: "Days"));
 
 #line default
 #line hidden
@@ -192,7 +192,7 @@ WriteLiteral("                ");
 
 #line 51 "..\..\LogRotationSetting\AddLogRotationSetting.cshtml"
            Write(SharedHelpers.RenderFormRow(@Html.T("logrotaion-setting", "RotateLogsLeaving"), Html.TextBoxFor(model => model.LogRotationWin.FileCountLimit, new { @class = "form-control mandatory control-verysmall" }),
-                   Html.ValidationMessageFor(model => model.LogRotationWin.FileCountLimit), suffix: "Latest File"));
+                   Html.ValidationMessageFor(model => model.LogRotationWin.FileCountLimit), caption: "Latest File"));
 
 #line default
 #line hidden
@@ -290,7 +290,7 @@ WriteLiteral("            ");
 
 #line 84 "..\..\LogRotationSetting\AddLogRotationSetting.cshtml"
        Write(SharedHelpers.RenderFormRow( @Html.T("logrotaion-setting", "RotateLogsWhenFileSizeReaches"), Html.TextBoxFor(model => model.LogRotationLinx.SizeLimit, new { @class = "form-control mandatory control-verysmall" }),
-                    Html.ValidationMessageFor(model => model.LogRotationLinx.SizeLimit), suffix: "MB"));
+                    Html.ValidationMessageFor(model => model.LogRotationLinx.SizeLimit), caption: "MB"));
 
 #line default
 #line hidden
@@ -307,7 +307,7 @@ WriteLiteral("            ");
 
 #line 89 "..\..\LogRotationSetting\AddLogRotationSetting.cshtml"
        Write(SharedHelpers.RenderFormRow(@Html.T("logrotaion-setting", "RotateLogsOlderThan"), Html.TextBoxFor(model => model.LogRotationLinx.DaysLimit, new { @class = "form-control mandatory control-verysmall" }),
-               Html.ValidationMessageFor(model => model.LogRotationLinx.DaysLimit), suffix: "Days"));
+               Html.ValidationMessageFor(model => model.LogRotationLinx.DaysLimit), caption: "Days"));
 
 #line default
 #line hidden
@@ -324,7 +324,7 @@ WriteLiteral("            ");
 
 #line 94 "..\..\LogRotationSetting\AddLogRotationSetting.cshtml"
        Write(SharedHelpers.RenderFormRow(@Html.T("logrotaion-setting", "RotateLogsLeaving"), Html.TextBoxFor(model => model.LogRotationLinx.FileCountLimit, new { @class = "form-control mandatory control-verysmall" }),
-               Html.ValidationMessageFor(model => model.LogRotationLinx.FileCountLimit), suffix: "Latest File"));
+               Html.ValidationMessageFor(model => model.LogRotationLinx.FileCountLimit), caption: "Latest File"));
 
 #line default
 #line hidden

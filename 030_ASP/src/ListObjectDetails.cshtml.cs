@@ -145,7 +145,6 @@ namespace __ASP
     using System.Data.SqlClient;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
-    using System.EnterpriseServices;
     
     
     /// <summary>

@@ -53,28 +53,24 @@ namespace ASP
     
     #line default
     #line hidden
-    using Microsoft.AspNet.Identity;
     
     #line 7 "C:\KW\release\fenmero\vnswapp97\Views\_ViewStart.cshtml"
     using Microsoft.AspNet.Identity.Owin;
     
     #line default
     #line hidden
-    using HC.Patterns;
     
     #line 8 "C:\KW\release\fenmero\vnswapp97\Views\_ViewStart.cshtml"
     using HC.Patterns.Models;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Common.Constants;
     
     #line 9 "C:\KW\release\fenmero\vnswapp97\Views\_ViewStart.cshtml"
     using BRARENEX.Web.Services;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.BusinessCatalog;
     
     #line 10 "C:\KW\release\fenmero\vnswapp97\Views\_ViewStart.cshtml"
     using Entities = BRARENEX.Web.Models.BusinessCatalog.Entities;

@@ -6,6 +6,7 @@ namespace ASP
     using System.Collections.Generic;
     using System.Web;
     using System.Web.Security;
+    using System.Web.Mvc.Html;
     using System.Linq;
     using System.Net.Mail;
     using BRARENEX.Web.Common;

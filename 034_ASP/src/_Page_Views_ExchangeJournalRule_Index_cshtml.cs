@@ -16,18 +16,8 @@ namespace ASP {
     using System.Web.Configuration;
     using BRARENEX.Web;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Admin;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Models.Search;
     using BRARENEX.Web.Models.Exchange;
-    using BRARENEX.Web.Models.ActiveDirectory;
-    using BRARENEX.Web.Models.Archive;
-    using BRARENEX.Web.Models.AuditLog;
-    using BRARENEX.Web.Models.Core;
-    using BRARENEX.Web.Models.NotificationMessage;
-    using BRARENEX.Web.Models.Permission;
-    using BRARENEX.Web.Models.Providers;
-    using BRARENEX.Web.Models.Rule;
     using BRARENEX.Web.Models.Shared;
     using System.Web.UI.WebControls;
     

@@ -16,18 +16,12 @@ namespace ASP
     using BRARENEX.Web.Models;
 
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Common;
-    using BRARENEX.Web.Models.Provisioning;
     using BRARENEX.Web.Models.Exchange;
     
     #line 8 "..\..\Areas\Apps\Views\ExchangePublicFolder\PublicFolderDashboard.cshtml"
-    using BRARENEX.Web.Models.ExchangeMailbox;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.Licensing;
-    using BRARENEX.Web.Models.System;
-    using BRARENEX.Web.Models.Common;
     
     #line 6 "..\..\Areas\Apps\Views\ExchangePublicFolder\PublicFolderDashboard.cshtml"
     using BRARENEX.Web.Common;
@@ -40,7 +34,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using Omu.ValueInjecter;
     
     #line 3 "..\..\Areas\Apps\Views\ExchangePublicFolder\PublicFolderDashboard.cshtml"
     using BRARENEX.Web;

@@ -69,8 +69,10 @@ namespace ASP
             return string.Format("<li class='active'><div class='btn-group' style='vertical-align: baseline;'><{2} data-toggle='dropdown' class='breadcrum-dropdown dropdown-toggle' aria-expanded='false'>{0} <span class='caret'></span></{2}><ul class='dropdown-menu mt7 bg-silver' role='menu'>{1}</ul></div></li>", current, items, tag);
         }
 
-        public static System.Web.WebPages.HelperResult RenderFormRow(string label, System.Web.Mvc.MvcHtmlString control, MvcHtmlString validationMsg, bool isMandatory = true, string caption = "", string customClasses = "", string divClass = "", string helpText = "", bool useSpaceInCaption = false)
+        public static System.Web.WebPages.HelperResult RenderFormRow(string label, System.Web.Mvc.MvcHtmlString control, MvcHtmlString validationMsg = null, bool isMandatory = true, string caption = "", string customClasses = "", string divClass = "", string helpText = "", bool useSpaceInCaption = false, bool isNumeric = false, string itemtype = "")
         {
+            if (isNumeric) divClass += " numeric";
+            if (!string.IsNullOrEmpty(itemtype)) divClass += " " + itemtype;
             return new System.Web.WebPages.HelperResult(__razor_helper_writer => {
 WriteLiteralTo(__razor_helper_writer, "    <div");
 
@@ -225,7 +227,7 @@ WriteLiteralTo(__razor_helper_writer, "\r\n        </div>\r\n    </div>\r\n");
 
         }
 
-        public static System.Web.WebPages.HelperResult RenderFormRowCheckBox(string label, System.Web.Mvc.MvcHtmlString control, System.Web.Mvc.MvcHtmlString validationMsg, bool isMandatory = true, string caption = "", string helpText = "")
+        public static System.Web.WebPages.HelperResult RenderFormRowCheckBox(string label, System.Web.Mvc.MvcHtmlString control, System.Web.Mvc.MvcHtmlString validationMsg = null, bool isMandatory = true, string caption = "", string helpText = "")
         {
             return new System.Web.WebPages.HelperResult(__razor_helper_writer => {
 #pragma warning disable 1692, 1998

@@ -1,4 +1,4 @@
-namespace ASP;
+namespace ASP {
 
 using BRARENEX.Web;
 using BRARENEX.Web.Common;
@@ -195,4 +195,5 @@ public class _Page_Views_SoldPlan_AddSoldPlan_cshtml : WebViewPage<SoldPlanModel
         "\r\n" +
         "</script>\r\n");
     }
+}
 }

@@ -13,22 +13,17 @@ namespace ASP {
     using System.Web.WebPages;
     using System.Web.WebPages.Html;
     using Microsoft.CSharp.RuntimeBinder;
-    using GuestBook_Data;
-    using BRARENEX.Core.Directories;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models.BillingConfig;
-    using BRARENEX.Web.Models.Form;
     using BRARENEX.Web.Models.Plan;
     
     
     #line 161 "..\..\Views\SoldPlan\SellPlan.Partial.cshtml"
-    using BRARENEX.Web.Models.Process;
     
     #line default
     #line hidden
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.WorkingStep;
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class _Page_Views_SoldPlan_SellPlan_Partial_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Plan.SoldPlanParialModel> {

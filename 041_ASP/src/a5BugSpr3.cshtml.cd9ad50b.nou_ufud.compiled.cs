@@ -12,7 +12,6 @@ namespace ASP
     using System.Web.WebPages;
     
     #line 2 "..\..\Views\SoldPlan\EditSoldPlan.cshtml"
-    using HC.Model.ResourceManagement;
     
     #line default
     #line hidden
@@ -25,13 +24,11 @@ namespace ASP
     #line hidden
     
     #line 4 "..\..\Views\SoldPlan\EditSoldPlan.cshtml"
-    using BRARENEX.Web.Common.Controls;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Views\SoldPlan\EditSoldPlan.cshtml"
-    using BRARENEX.Web.Common.Grid;
     
     #line default
     #line hidden

@@ -8,7 +8,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -45,15 +44,11 @@ namespace ASP {
     
     #line default
     #line hidden
-    using HtmlAgilityPack;
     using System.Web.Configuration;
     using BRARENEX.Model.Domain;
     using BRARENEX.Common;
     using BRARENEX.Web.Filters;
-    using Microsoft.AspNet.SignalR.Client;
     using System.Web.UI.HtmlControls;
-    using SmartControls.Grid;
-    using SmartControls;
     using BRARENEX.Web.Areas.Admin.Controllers;
     using BRARENEX.Domain;
     using BRARENEX.Web.Models.Label;
@@ -66,7 +61,6 @@ namespace ASP {
     
     #line default
     #line hidden
-    using Ionic.Zip;
     
     #line 6 "..\..\Views\Iaas\IaasBucketConfigIndex.cshtml"
     using Newtonsoft.Json.Serialization;
@@ -130,14 +124,12 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using System.Collections.Generic;
     using System.IO;
-    using Resources;
     using BRARENEX.Common.Resources;
     using BRARENEX.Web.Common;
     using BRARENEX.Common.Helpers;
@@ -184,15 +176,11 @@ using BRARENEX.Model.Domain;
 
 
 
-using Microsoft.AspNet.SignalR.Client;
 using Newtonsoft.Json;
-using SmartControls;
-using SmartControls.Grid;
 using System.Web.Security.AntiXss;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls.WebParts;
-using HtmlAgilityPack;
 
 
 using BRARENEX.Web.Models.Search;
@@ -201,9 +189,6 @@ using BRARENEX.BLL.SignalR;
 using Newtonsoft.Json.Serialization;
 using System.Linq.Expressions;using System.Web.WebPages.Html;
 using System.Web.WebPages.Scope;using Ionic.Zip;
-using iTextSharp.text.pdf;
-using iTextSharp.text;
-using iTextSharp.tool.xml;
 using BRARENEX.Web.Models;
 using BRARENEX.Web.Models.Entity;
     using System;

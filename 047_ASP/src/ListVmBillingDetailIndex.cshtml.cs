@@ -10,7 +10,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -19,9 +18,7 @@ namespace ASP
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Iaas;
     using BRARENEX.Web.Models.Shared;
-    using App_Code;
     using BRARENEX.Web;
-    using Resources;
     
     #line 1 "..\..\Areas\Iaas\Views\Iaas\ListVmBillingDetailIndex.cshtml"
     using BRARENEX.Web.Common;

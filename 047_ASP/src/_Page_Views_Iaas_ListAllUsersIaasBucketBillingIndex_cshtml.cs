@@ -15,7 +15,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     
     #pragma warning disable 1591
@@ -83,7 +82,6 @@ namespace ASP {
     
     using System.Web.WebPages.Html;
     
-    using Microsoft.Web.Helpers;
 
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

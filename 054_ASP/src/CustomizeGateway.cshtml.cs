@@ -9,12 +9,9 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
-    using WebMatrix.Data;
-    using WebGrease;
     
     #line 3 "..\..\Views\Gateway\CustomizeGateway.cshtml"
     using BRARENEX.Web.Common;
@@ -26,13 +23,11 @@ namespace ASP
     using BRARENEX.Web.Models.Shared;
     
     #line 6 "..\..\Views\Gateway\CustomizeGateway.cshtml"
-    using SharedResources;
     
     #line default
     #line hidden
     
     #line 2 "..\..\Views\Gateway\CustomizeGateway.cshtml"
-    using Resources;
     
     #line default
     #line hidden
@@ -56,17 +51,14 @@ namespace ASP
     #line hidden
     
     #line 7 "..\..\Views\Gateway\CustomizeGateway.cshtml"
-    using Utilities;
     
     #line default
     #line hidden
     
     #line 8 "..\..\Views\Gateway\CustomizeGateway.cshtml"
-    using TORMEVEL.WL.Web.Common;
     
     #line default
     #line hidden
-    using Resources;
 
     using BRARENEX.Web.Common;
     

@@ -11,7 +11,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -36,10 +35,8 @@ namespace ASP
     
     #line default
     #line hidden
-    using Microsoft.Web.Mvc;
     
     #line 4 "..\..\Views\Gateway\EditGateway.cshtml"
-    using Resources;
     
     #line default
     #line hidden

@@ -10,19 +10,10 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using BRARENEX.Web;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Artwork;
-    using BRARENEX.Web.Models.Email;
     using BRARENEX.Web.Models.Gateway;
-    using BRARENEX.Web.Models.Home;
-    using BRARENEX.Web.Models.Leads;
-    using BRARENEX.Web.Models.Order;
-    using BRARENEX.Web.Models.Orders;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Users;
     using BRARENEX.Web.Common;
 
     /// <summary>

@@ -3,12 +3,10 @@ namespace ASP {
     using System.Collections.Generic;
     using System.Web;
     using System.Web.Helpers;
-    using System.Web.Http;
     using System.Web.Routing;
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
@@ -33,7 +31,6 @@ namespace ASP {
     
     #line default
     #line hidden
-    using Resources;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute(
       "System.Web.Razor", "2.0.0.0")]

@@ -14,8 +14,6 @@ namespace ASP
     using System.Web.Mvc.Html;
     using System.Web.Routing;
     using System.Xml.XPath;
-    using Kendo.Mvc;
-    using Kendo.Mvc.UI;
     using BRARENEX.Web;
     using System.Collections.Generic;
     using BRARENEX.Common.Service;

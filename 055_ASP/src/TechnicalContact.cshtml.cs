@@ -20,11 +20,8 @@ namespace ASP
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
     using System.Web.Mvc.Async;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security.AntiXss;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
     using BRARENEX.Web;
     using System.Runtime.CompilerServices;
     

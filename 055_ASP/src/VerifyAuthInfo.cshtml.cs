@@ -9,7 +9,6 @@ namespace ASP
     using BRARENEX.Web.Models.Shared;
     using System;
     using System.Collections.Generic;
-    using System.Data.Entity;
     using System.Web;
     using System.Web.Configuration;
     using System.Web.Helpers;
@@ -37,7 +36,6 @@ namespace ASP
     using BRARENEX.Web.Models.AccountModels;
     using BRARENEX.Web.Models.Authentication;
     using BRARENEX.Web.Models.RegisteredWebsites;
-    using HtmlAgilityPack;
     
     /// <summary>
     /// Page class for the view that collects a domain's transfer authorization code, typed to

@@ -4,12 +4,10 @@ namespace ASP {
     using System.Collections.Generic;
     using System.IO;
     using System.Web;
-    using System.Web.Http;
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Async;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.UI;
     using System.Web.WebPages;

@@ -7,11 +7,11 @@ namespace ASP {
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
+    using System.Web.Mvc.Html;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Enums;
     using BRARENEX.Web.Models.AddOns;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Security.Authentication;
 
     public class _Page_Views_AddOn_ListSoldAddons_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.AddOns.SellAddonsModel> {
         public _Page_Views_AddOn_ListSoldAddons_cshtml() {
@@ -170,18 +170,6 @@ namespace __ASP {
     {
         private FastObjectFactory_app_web_012dbwsy()
         {
-        }
-        private static object Create_ASP__Page_Views_AddOn_EditSoldAddOn_cshtml()
-        {
-            return new ASP._Page_Views_AddOn_EditSoldAddOn_cshtml();
-        }
-        private static object Create_ASP__Page_Views_AddOn_ListSoldAddOnDetails_cshtml()
-        {
-            return new ASP._Page_Views_AddOn_ListSoldAddOnDetails_cshtml();
-        }
-        private static object Create_ASP__Page_Views_AddOn_Index_cshtml()
-        {
-            return new ASP._Page_Views_AddOn_Index_cshtml();
         }
         private static object Create_ASP__Page_Views_AddOn_ListSoldAddons_cshtml()
         {

@@ -12,8 +12,6 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.SharedModels;
@@ -63,7 +61,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using Elmah;
     using BRARENEX.Web.Models.ProfileInfo;
     
     #line 6 "..\..\Views\Dns\AddDnsZone.cshtml"

@@ -1,16 +1,7 @@
 namespace ASP {
-    using Antlr.Runtime;
-    using Microsoft.AspNet.Identity;
-    using Microsoft.AspNet.Identity.EntityFramework;
-    using Microsoft.AspNet.Identity.Owin;
-    using Microsoft.Owin;
-    using Microsoft.Owin.Security.Cookies;
-    using Microsoft.Owin.Security.OAuth;
-    using Owin;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
-    using System.Data.Entity;
     using System.Net;
     using System.Net.Http;
     using System.Resources;
@@ -21,27 +12,15 @@ namespace ASP {
     using System.Web;
     using System.Web.Configuration;
     using System.Web.Helpers;
-    using System.Web.Http;
-    using System.Web.Http.Controllers;
-    using System.Web.Http.Dependencies;
-    using System.Web.Http.Description;
-    using System.Web.Http.Filters;
-    using System.Web.Http.Hosting;
-    using System.Web.Http.Results;
-    using System.Web.Http.Routing;
-    using System.Web.Http.Validation;
-    using System.Web.Http.ValueProviders;
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Async;
     using System.Web.Mvc.Filters;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.SessionState;
     using System.Web.UI;
-    using WebGrease.Css;
     
     
     /// <summary>

@@ -18,14 +18,11 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using System.Web.WebPages.Html;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
     
     
     #line 4 "..\..\Views\Repositories\Index.cshtml"
@@ -33,7 +30,6 @@ namespace ASP {
     
     #line default
     #line hidden
-    using Kendo.Mvc.Extensions;
     
     #line 10 "..\..\Views\Repositories\Index.cshtml"
     using Kendo.Mvc.UI;

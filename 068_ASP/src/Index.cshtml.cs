@@ -15,24 +15,9 @@ namespace ASP
 using BRARENEX.Web;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.Models;
-using BRARENEX.Web.Models.Account;
-using BRARENEX.Web.Models.Dashboard;
-using BRARENEX.Web.Models.BreadCrumb;
-using BRARENEX.Web.Models.WorkFlow;
 using BRARENEX.Web.Models.Shared;
 using BRARENEX.Web.Models.Setting;
-using BRARENEX.Web.Models.Partner;
-using BRARENEX.Web.Models.Customer;
-using BRARENEX.Web.Models.SalesTransactions;
-using BRARENEX.Web.Models.Common;
-using BRARENEX.Web.Models.Authorization;
 using BRARENEX.Web.Controllers;
-using BRARENEX.Web.Helpers;
-using BRARENEX.Web.Models.Vendor;
-using BRARENEX.Web.Models.Inventory;
-using BRARENEX.Web.Models.MaterialReceive;
-using BRARENEX.Web.Models.ProjectPlaning;
-using BRARENEX.Web.Models.ConfigurationPanel;
 
     public class _Page_Views_EmailTemplate_Index_cshtml : System.Web.Mvc.WebViewPage<TemplateModel>
     {

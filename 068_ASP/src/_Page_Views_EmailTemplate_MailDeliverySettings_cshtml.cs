@@ -16,7 +16,6 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Members;
     using BRARENEX.Web.Models.Shared;
     
     #line 2 "..\..\Views\EmailTemplate\MailDeliverySettings.cshtml"

@@ -543,13 +543,6 @@ namespace __ASP
         {
         }
         
-        /// <summary>
-        ///创建 ASP._Page_Views_Resources_AddResource_cshtml 实例。
-        /// </summary>
-        private static object Create_ASP__Page_Views_Resources_AddResource_cshtml()
-        {
-            return new ASP._Page_Views_Resources_AddResource_cshtml();
-        }
         
         /// <summary>
         ///创建 ASP._Page_Views_Resources_SellResources_cshtml 实例。
@@ -559,21 +552,7 @@ namespace __ASP
             return new ASP._Page_Views_Resources_SellResources_cshtml();
         }
         
-        /// <summary>
-        ///创建 ASP._Page_Views_Resources_ListBaseOsTypes_cshtml 实例。
-        /// </summary>
-        private static object Create_ASP__Page_Views_Resources_ListBaseOsTypes_cshtml()
-        {
-            return new ASP._Page_Views_Resources_ListBaseOsTypes_cshtml();
-        }
         
-        /// <summary>
-        ///创建 ASP._Page_Views_Resources_EditBaseOsType_cshtml 实例。
-        /// </summary>
-        private static object Create_ASP__Page_Views_Resources_EditBaseOsType_cshtml()
-        {
-            return new ASP._Page_Views_Resources_EditBaseOsType_cshtml();
-        }
         
         /// <summary>
         ///创建 ASP._Page_Views_Resources_Index_cshtml 实例。

@@ -11,18 +11,11 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
 
-    using BRARENEX.Common.Helpers;
-    using BRARENEX.Common.Helpers.IO;
-    using BRARENEX.Common.Helpers.Mailer;
-    using BRARENEX.Common.Helpers.Security;
-    using BRARENEX.Common.Models.Communication;
-    using BRARENEX.Common.Models.Security;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
     
@@ -39,30 +32,24 @@ namespace ASP {
     #line hidden
     
     #line 4 "C:\BRARENEX.Web2\Views\AuditLog\AuditLogIndex.cshtml"
-    using BRARENEX.Web.Models.Facility;
     
     #line default
     #line hidden
     
     #line 5 "C:\BRARENEX.Web2\Views\AuditLog\AuditLogIndex.cshtml"
-    using BRARENEX.Web.Models.Modules;
     
     #line default
     #line hidden
     
     #line 6 "C:\BRARENEX.Web2\Views\AuditLog\AuditLogIndex.cshtml"
-    using BRARENEX.Web.Models.Security;
     
     #line default
     #line hidden
     
     #line 7 "C:\BRARENEX.Web2\Views\AuditLog\AuditLogIndex.cshtml"
-    using BRARENEX.Web.Views;
     
     #line default
     #line hidden
-    using WebMatrix.Data;
-    using WebGrease;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.WebPages.Razor", "2.0.30506.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/AuditLog/AuditLogIndex.cshtml")]

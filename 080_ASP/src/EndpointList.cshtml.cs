@@ -11,16 +11,13 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Html;
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models;
-    using HC.Core.Utils;
 
 
     using BRARENEX.Web.Models.Shared;
@@ -28,7 +25,6 @@ namespace ASP
 
     
     #line 2 "..\..\Views\ExchangeHybridEndpoint\EndpointList.cshtml"
-    using HC.Core.Utils;
     
     #line default
     #line hidden

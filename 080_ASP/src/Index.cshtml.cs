@@ -10,12 +10,10 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using HC.Core.Utils;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
 

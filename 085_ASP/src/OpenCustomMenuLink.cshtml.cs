@@ -8,19 +8,14 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.HealthChecks;
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.InDevelopmentViewModel;
-    using BRARENEX.Web.Models.Home;
-    using HC.Patient.Services.Contracts;
     using System.Web.WebPages.Html;
     using System.Web.WebPages.Instrumentation;
     

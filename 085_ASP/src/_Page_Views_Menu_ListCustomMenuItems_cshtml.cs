@@ -16,37 +16,27 @@ namespace ASP
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Enums;
     using BRARENEX.Web.Models.CustomMenu;
-    using BRARENEX.Web.Models.Shared.Controls.Grid;
     
     #line 1 "..\..\Views\Menu\ListCustomMenuItems.cshtml"
-    using BRARENEX.Web.Models.Enums;
     
     #line 5 "..\..\Views\Menu\ListCustomMenuItems.cshtml"
     using BRARENEX.Web.Models.Shared;
     
     #line 3 "..\..\Views\Menu\ListCustomMenuItems.cshtml"
-    using BRARENEX.Web.Models.Shared.Controls;
     
     #line 2 "..\..\Views\Menu\ListCustomMenuItems.cshtml"
-    using BRARENEX.Web.Models.Shared.Controls.Buttons;
     
     #line 4 "..\..\Views\Menu\ListCustomMenuItems.cshtml"
-    using BRARENEX.Web.Models.Shared.HistoryDetails;
     
     #line 6 "..\..\Views\Menu\ListCustomMenuItems.cshtml"
-    using BRARENEX.Web.Models.Shared.UserActionModels;
     
     #line 7 "..\..\Views\Menu\ListCustomMenuItems.cshtml"
-    using BRARENEX.Web.Models.Tenants;
     
     #line 8 "..\..\Views\Menu\ListCustomMenuItems.cshtml"
-    using BRARENEX.Web.Models.Users;
     
     #line 9 "..\..\Views\Menu\ListCustomMenuItems.cshtml"
-    using BRARENEX.Web.Security;
     
     #line 10 "..\..\Views\Menu\ListCustomMenuItems.cshtml"
-    using BRARENEX.Web.Security.PortalSecurity;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.WebPages.Razor", "3.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Menu/ListCustomMenuItems.cshtml")]

@@ -15,34 +15,25 @@ namespace ASP
     using BRARENEX.Web.Models.CustomMenu;
     
     #line 1 "..\..\Views\Menu\MenuItemDetails.cshtml"
-    using BRARENEX.Web.Models.Enums;
     
     #line 5 "..\..\Views\Menu\MenuItemDetails.cshtml"
     using BRARENEX.Web.Models.Shared;
     
     #line 4 "..\..\Views\Menu\MenuItemDetails.cshtml"
-    using BRARENEX.Web.Models.Shared.Controls;
     
     #line 2 "..\..\Views\Menu\MenuItemDetails.cshtml"
-    using BRARENEX.Web.Models.Shared.Controls.Grid;
     
     #line 3 "..\..\Views\Menu\MenuItemDetails.cshtml"
-    using BRARENEX.Web.Models.Shared.HistoryDetails;
     
     #line 6 "..\..\Views\Menu\MenuItemDetails.cshtml"
-    using BRARENEX.Web.Models.Shared.UserActionModels;
     
     #line 7 "..\..\Views\Menu\MenuItemDetails.cshtml"
-    using BRARENEX.Web.Models.Tenants;
     
     #line 8 "..\..\Views\Menu\MenuItemDetails.cshtml"
-    using BRARENEX.Web.Models.Users;
     
     #line 9 "..\..\Views\Menu\MenuItemDetails.cshtml"
-    using BRARENEX.Web.Security;
     
     #line 10 "..\..\Views\Menu\MenuItemDetails.cshtml"
-    using BRARENEX.Web.Security.PortalSecurity;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.WebPages.Razor", "3.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Menu/MenuItemDetails.cshtml")]

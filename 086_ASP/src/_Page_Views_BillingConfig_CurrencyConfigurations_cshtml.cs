@@ -1,7 +1,5 @@
 namespace ASP
 {
-    using HC.Common.HealthCareSecurity;
-    using BRARENEX.Web.Areas.BillingConfig.Models;
     using BRARENEX.Web.Models.BillingConfig;
     using BRARENEX.Web.Models.Shared;
     using System;
@@ -15,7 +13,6 @@ namespace ASP
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
-    using System.Web.Optimization;
 
     [System.Runtime.CompilerServices.CompilerGenerated()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.WebPages.Razor", "3.0.0.0")]

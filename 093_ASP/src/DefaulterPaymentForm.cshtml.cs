@@ -13,8 +13,6 @@ namespace ASP
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
-    using WebMatrix.Data;
-    using WebGrease.Css.Extensions;
     
     #line 3 "..\..\Views\Payment\DefaulterPaymentForm.cshtml"
     using BRARENEX.Web.Models;
@@ -24,7 +22,6 @@ namespace ASP
     using BRARENEX.Web.Models.User;
     
     #line 2 "..\..\Views\Payment\DefaulterPaymentForm.cshtml"
-    using BRARENEX.Web.Models.Consumption;
     
     #line default
     #line hidden
@@ -37,7 +34,6 @@ namespace ASP
     #line hidden
     
     #line 1 "..\..\Views\Payment\DefaulterPaymentForm.cshtml"
-    using BRARENEX.Web.Models.OptionModels;
     
     #line default
     #line hidden
@@ -49,19 +45,16 @@ namespace ASP
     #line hidden
     
     #line 14 "..\..\Views\Payment\DefaulterPaymentForm.cshtml"
-    using BRARENEX.Web.Models.TransactionDetails;
     
     #line default
     #line hidden
     
     #line 6 "..\..\Views\Payment\DefaulterPaymentForm.cshtml"
-    using Resources;
     
     #line default
     #line hidden
     
     #line 7 "..\..\Views\Payment\DefaulterPaymentForm.cshtml"
-    using System.Web.Http;
     
     #line default
     #line hidden

@@ -8,40 +8,24 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Constants;
-    using BRARENEX.Web.Common.Extensions;
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Common.ModelBinders;
-    using BRARENEX.Web.Controllers.Payment;
-    using BRARENEX.Web.Models.AccountsPayable;
-    using BRARENEX.Web.Models.Billing;
-    using BRARENEX.Web.Models.Common;
-    using BRARENEX.Web.Models.CommonProperty;
-    using BRARENEX.Web.Models.Custom;
-    using BRARENEX.Web.Models.Enums;
-    using BRARENEX.Web.Models.Grid;
-    using BRARENEX.Web.Models.Other;
     using BRARENEX.Web.Models.Payment;
-    using BRARENEX.Web.Models.Project;
     using BRARENEX.Web.Models.Reports;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.User;
     
     
     #line 1 "MyPayments.cshtml"
-    using System.Web.Optimization;
     
     #line default
     #line hidden
     
     #line 2 "MyPayments.cshtml"
-    using BRARENEX.Core;
     
     #line default
     #line hidden

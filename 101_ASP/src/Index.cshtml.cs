@@ -7,22 +7,10 @@ using System.Web.Mvc;
 using System.Web.Mvc.Ajax;
 using System.Web.Mvc.Html;
 using System.Web.Routing;
-using BRARENEX.Web.HtmlHelpers;
-using BRARENEX.Web.Mvc;
 using BRARENEX.Web.Models;
-using System.Web.Optimization;
 using BRARENEX.Web.Models.Shared;
 using BRARENEX.Web.Common;
-using BRARENEX.Model;
 using System.Web.Helpers;
-using BRARENEX.Core.Utilities;
-using BRARENEX.Web.Models.Shared.Components;
-using BRARENEX.Web.Models.Components;
-using BRARENEX.Web.Configuration;
-using BRARENEX.Web.Helpers;
-using BRARENEX.Web.Security;
-using BRARENEX.Core.Domain.Tax;
-using BRARENEX.Services.Tax;
 namespace ASP
 {
     public class _Page_Views_TaxRule_Index_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.TemplateModel>

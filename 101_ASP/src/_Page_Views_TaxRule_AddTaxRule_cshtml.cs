@@ -15,7 +15,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -27,16 +26,13 @@ namespace ASP {
     
     #line default
     #line hidden
-    using PayPal.Api.Payments;
     
     #line 3 "..\..\Views\TaxRule\AddTaxRule.cshtml"
-    using Resources;
     
     #line default
     #line hidden
     
     #line 4 "..\..\Views\TaxRule\AddTaxRule.cshtml"
-    using System.Web.Http;
     
     #line default
     #line hidden

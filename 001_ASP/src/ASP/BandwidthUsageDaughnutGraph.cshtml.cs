@@ -8,15 +8,11 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
-    using Kendo.Mvc;
-    using Kendo.Mvc.UI;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using Rotativa;
     using BRARENEX.Web.Models;
     using BRARENEX.UserMgt.BLL;
     using BRARENEX.Common;
@@ -27,7 +23,6 @@ namespace ASP {
     using System.Linq;
     using System.IO;
     using BRARENEX.Web.Documents;
-    using Hc.Students.BLL;
     using BRARENEX.Web.Filters;
     using BRARENEX.Campus.BLL.Seo;
     using System.Data;
@@ -40,7 +35,6 @@ namespace ASP {
     using BRARENEX.Publisher.BLL.Reports;
     using BRARENEX.POS.BLL;
     using BRARENEX.POS.BLL.PayPal;
-    using PayPal.Payments;
     using Newtonsoft;
     using BRARENEX.Web.Models.User;
     using BRARENEX.Web.Models.DocumentViewer;
@@ -48,7 +42,6 @@ namespace ASP {
     using BRARENEX.Web.Models.Campus;
     using BRARENEX.Web.Models.LMS;
     using System.Web.Management;
-    using Kendo.Mvc.Extensions;
     using BRARENEX.Web.Models.Student;
     using BRARENEX.Resource.BLL;
     using System.Data.SqlClient;
@@ -56,17 +49,12 @@ namespace ASP {
     using BRARENEX.Campus.DbEntity;
     using BRARENEX.Web.Models.Document;
     using BRARENEX.Publisher.BLL.DMS;
-    using Aspose.Words;
-    using Aspose.Words.Saving;
     using BRARENEX.Student.BLL;
     using BRARENEX.Course.BLL;
-    using Aspose.Words.Notes;
-    using Aspose.Words.Drawing;
     using System.Net.Mail;
     using System.Web.WebPages.Html;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using Kendo.Mvc.UI.Fluent;
     using BRARENEX.DbEntity;
     using System.Xml.Serialization;
 

@@ -9,7 +9,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -60,9 +59,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using Microsoft.AspNet.Identity.Owin;
-    using Microsoft.Owin.Security;
-    using Webdiyer.WebControls.Mvc;
     
     /// <summary>
     /// Razor view for a disk usage panel. ViewBag.Flag picks the report type ("TOTAL",

@@ -13,11 +13,9 @@ namespace ASP
     using System.Web.WebPages.Html;
     using BRARENEX.Web.Libraries;
     using BRARENEX.Web;
-    using HC.Core;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Helpers;
     using BRARENEX.Web.Models.NavigationMenu;
-    using HC.Core.SecurityManagement.Entities;
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models.Connectors;
 

@@ -30,7 +30,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using Telerik.Web.Mvc.UI;
     
     #line 2 "..\..\_Views\Configuration\TemplateToOrganizations.cshtml"
     using BRARENEX.Web.Common;

@@ -15,9 +15,6 @@ namespace ASP {
     using BRARENEX.Web.Helpers;
     using System.Collections.Generic;
     using System.Web.Mvc;
-    using HC.Model;
-    using HC.Service;
-    using HC.BLL;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Common;
     

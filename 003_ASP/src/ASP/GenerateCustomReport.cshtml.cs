@@ -12,8 +12,6 @@ namespace ASP
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
     using System.Runtime.CompilerServices;
     
     
@@ -48,11 +46,8 @@ namespace ASP
 
     using BRARENEX.Web.Menus;
 
-    using Microsoft.AspNet.Identity;
 
-    using Microsoft.AspNet.Identity.EntityFramework;
 
-    using Microsoft.AspNet.Identity.Owin;
 
     using BRARENEX.Web.Models.Account;
 

@@ -17,7 +17,6 @@ namespace ASP {
     using BRARENEX.Web.Models.Exchange;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Common;
-    using SSRSReports.Models.SSRSReports.Models;
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.AspNet.Razor.Tools", "2.0.0.0")]

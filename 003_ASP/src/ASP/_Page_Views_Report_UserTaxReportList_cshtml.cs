@@ -7,13 +7,11 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using System.Web.WebPages.Html;
-    using System.Web.WebPages.Html.Media;
     using Microsoft.CSharp.RuntimeBinder;
     
     

@@ -82,8 +82,6 @@ namespace ASP
     #line hidden
     using System.Web.Helpers;
     using BRARENEX.Web;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Client;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Skype;

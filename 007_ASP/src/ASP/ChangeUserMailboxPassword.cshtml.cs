@@ -26,28 +26,14 @@ namespace ASP {
     #line hidden
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Administration.CoreSettings;
-    using BRARENEX.Web.Models.Administration.CustomerSettings;
-    using BRARENEX.Web.Models.Automation.Task;
-    using BRARENEX.Web.Models.EmailArchive;
     using BRARENEX.Web.Models.Exchange;
-    using BRARENEX.Web.Models.KnowledgeLibrary.KnowledgeLibrary;
-    using BRARENEX.Web.Models.KnowledgeLibrary.KnowledgeLibrarySettings;
-    using BRARENEX.Web.Models.ManualArchive;
-    using BRARENEX.Web.Models.OnPremise.OnPremiseExchange;
-    using BRARENEX.Web.Models.Settings;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Users;
-    using BRARENEX.Web.Models.Users.CustomerUsers;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.ExchangeFunctions;
     
     #line 7 "..\..\Views\ExgMailbox\ChangeUserMailboxPassword.cshtml"
     
     #line default
     #line hidden
-    using Resources;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "1.11.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/ExgMailbox/ChangeUserMailboxPassword.cshtml")]

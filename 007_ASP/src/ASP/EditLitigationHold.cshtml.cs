@@ -17,15 +17,9 @@ namespace ASP
     
     #line default
     #line hidden
-    using BRARENEX.Model.Organization;
     using BRARENEX.Web.Common; 
-    using BRARENEX.Web.Models.Organization;
-    using BRARENEX.Model.SystemWide;
-    using BRARENEX.Model.Service;
-    using BRARENEX.Model.Exchange;
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Organization;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Exchange; 
     
@@ -34,11 +28,8 @@ namespace ASP
     
     #line default
     #line hidden
-    using BRARENEX.Model;
-    using BRARENEX.Common.Constants; 
     
     #line 11 "..\..\Areas\Exchange\Views\ExgMailbox\EditLitigationHold.cshtml"
-    using BRARENEX.Web.Models.OrgHierarchyChart;
     
     #line default
     #line hidden

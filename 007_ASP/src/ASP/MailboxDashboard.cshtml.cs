@@ -16,10 +16,8 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using Bundles;
 
     #line 2 "..\..\Views\ExgMailbox\MailboxDashboard.cshtml"
-    using HC.Common.Constants;
 
     #line default
     #line hidden
@@ -31,7 +29,6 @@ namespace ASP
     #line hidden
 
     #line 3 "..\..\Views\ExgMailbox\MailboxDashboard.cshtml"
-    using BRARENEX.Web.Models.Fx.Security;
 
     #line default
     #line hidden
@@ -39,8 +36,6 @@ namespace ASP
     /// <summary>
     /// Page_Views_ExgMailbox_MailboxDashboard_cshtml
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Razor", "2.0.0.0")]
-    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/ExgMailbox/MailboxDashboard.cshtml")]
     public partial class _Page_Views_ExgMailbox_MailboxDashboard_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Exchange.ExchangeMailboxDashboardModel>
     {
         public _Page_Views_ExgMailbox_MailboxDashboard_cshtml()

@@ -10,40 +10,30 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using BRARENEX.Model;
     using BRARENEX.Web;
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Common.Models;
     
     #line 2 "..\..\Exchange\Views\ExgMailbox\ArchvieMbxSettings.cshtml"
-    using BRARENEX.Model;
     
     #line default
     #line hidden
-    using WebMatrix.Data;
     
     #line 3 "..\..\Exchange\Views\ExgMailbox\ArchvieMbxSettings.cshtml"
-    using BRARENEX.Web.Module.Exchange.Controllers;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Module.Exchange.Models;
     
     #line 4 "..\..\Exchange\Views\ExgMailbox\ArchvieMbxSettings.cshtml"
-    using BRARENEX.Web.Module.Exchange.Helpers;
     
     #line default
     #line hidden
     using BRARENEX.Web.Common;
     
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Domain;
-    using BRARENEX.Web.Models.Admin;
 
     public class _Page_Views_ExgMailbox_ArchvieMbxSettings_cshtml : System.Web.Mvc.WebViewPage<TemplateModel>
     {

@@ -9,12 +9,9 @@ namespace ASP
 	using System.Web.Mvc;
 	using System.Web.Mvc.Ajax;
 	using System.Web.Mvc.Html;
-	using System.Web.Optimization;
 	using System.Web.Routing;
 	using System.Web.Security;
 	using System.Web.UI;
-	using WebMatrix.Data;
-	using WebMatrix.WebData;
 	using BRARENEX.Web;
 	using System.ComponentModel.DataAnnotations;
 	

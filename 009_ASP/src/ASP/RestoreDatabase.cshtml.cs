@@ -10,12 +10,9 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
-    using WebMatrix.Data;
-    using WebGrease;
     
     #line 9 "..\..\Views\Database\RestoreDatabase.cshtml"
     using BRARENEX.Web.Models;
@@ -54,7 +51,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using System.Web.Optimization;
     using System.Web.Mvc.Ajax;
     
     #line 3 "..\..\Views\Database\RestoreDatabase.cshtml"

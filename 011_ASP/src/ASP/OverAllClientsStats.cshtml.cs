@@ -13,7 +13,7 @@ namespace ASP {
 
     [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
-    [System.Web.WebPages.PageVirtualPathAttribute("~/Pages/Widget/OverAllClientsStats.cshtml")]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Widget/OverAllClientsStats.cshtml")]
     public class _Page_Views_Widget_OverAllClientsStats_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Reports.PanelStatsModel> {
         public _Page_Views_Widget_OverAllClientsStats_cshtml() {
         }

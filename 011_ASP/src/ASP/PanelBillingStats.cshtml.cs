@@ -238,11 +238,11 @@ WriteLiteral("                                <div");
 WriteAttribute("class", Tuple.Create(" class=\"", 2416), Tuple.Create("\"", 2444), 
             
             #line 38 "..\..\Views\Widget\PanelBillingStats.cshtml"
-AttributeValue(Tuple.Create("", 2424), Tuple.Create("col-md-6", 2424), true)
+Tuple.Create(Tuple.Create("", 2424), Tuple.Create("col-md-6", 2424), true)
 , 
             
             #line 38 "..\..\Views\Widget\PanelBillingStats.cshtml"
-        AttributeValue(Tuple.Create(" ", 2432), Tuple.Create(openerClass, 2433), false)
+        Tuple.Create(Tuple.Create(" ", 2432), Tuple.Create(openerClass, 2433), false)
 );
 
 WriteLiteral(">\r\n                                    <h1");
@@ -319,11 +319,11 @@ WriteLiteral("                                <div");
 WriteAttribute("class", Tuple.Create(" class=\"", 3054), Tuple.Create("\"", 3084), 
             
             #line 45 "..\..\Views\Widget\PanelBillingStats.cshtml"
-AttributeValue(Tuple.Create("", 3062), Tuple.Create("col-md-12", 3062), true)
+Tuple.Create(Tuple.Create("", 3062), Tuple.Create("col-md-12", 3062), true)
 , 
             
             #line 45 "..\..\Views\Widget\PanelBillingStats.cshtml"
-        AttributeValue(Tuple.Create("  ", 3071), Tuple.Create(openerClass, 3073), false)
+        Tuple.Create(Tuple.Create("  ", 3071), Tuple.Create(openerClass, 3073), false)
 );
 
 WriteLiteral(">\r\n                                    <h1");
@@ -570,11 +570,11 @@ WriteLiteral("                                <div");
 WriteAttribute("class", Tuple.Create(" class=\"", 5396), Tuple.Create("\"", 5424), 
             
             #line 85 "..\..\Views\Widget\PanelBillingStats.cshtml"
-AttributeValue(Tuple.Create("", 5404), Tuple.Create("col-md-6", 5404), true)
+Tuple.Create(Tuple.Create("", 5404), Tuple.Create("col-md-6", 5404), true)
 , 
             
             #line 85 "..\..\Views\Widget\PanelBillingStats.cshtml"
-        AttributeValue(Tuple.Create(" ", 5412), Tuple.Create(openerClass, 5413), false)
+        Tuple.Create(Tuple.Create(" ", 5412), Tuple.Create(openerClass, 5413), false)
 );
 
 WriteLiteral(">\r\n                                    <h1");
@@ -646,11 +646,11 @@ WriteLiteral("                                <div");
 WriteAttribute("class", Tuple.Create(" class=\"", 6057), Tuple.Create("\"", 6086), 
             
             #line 92 "..\..\Views\Widget\PanelBillingStats.cshtml"
-AttributeValue(Tuple.Create("", 6065), Tuple.Create("col-md-12", 6065), true)
+Tuple.Create(Tuple.Create("", 6065), Tuple.Create("col-md-12", 6065), true)
 , 
             
             #line 92 "..\..\Views\Widget\PanelBillingStats.cshtml"
-        AttributeValue(Tuple.Create(" ", 6074), Tuple.Create(openerClass, 6075), false)
+        Tuple.Create(Tuple.Create(" ", 6074), Tuple.Create(openerClass, 6075), false)
 );
 
 WriteLiteral(">\r\n                                    <h1");
@@ -886,11 +886,11 @@ WriteLiteral("                                <div");
 WriteAttribute("class", Tuple.Create(" class=\"", 8404), Tuple.Create("\"", 8432), 
             
             #line 132 "..\..\Views\Widget\PanelBillingStats.cshtml"
-AttributeValue(Tuple.Create("", 8412), Tuple.Create("col-md-6", 8412), true)
+Tuple.Create(Tuple.Create("", 8412), Tuple.Create("col-md-6", 8412), true)
 , 
             
             #line 132 "..\..\Views\Widget\PanelBillingStats.cshtml"
-        AttributeValue(Tuple.Create(" ", 8420), Tuple.Create(openerClass, 8421), false)
+        Tuple.Create(Tuple.Create(" ", 8420), Tuple.Create(openerClass, 8421), false)
 );
 
 WriteLiteral(">\r\n                                    <h1");
@@ -960,11 +960,11 @@ WriteLiteral("                                <div");
 WriteAttribute("class", Tuple.Create(" class=\"", 8970), Tuple.Create("\"", 8999), 
             
             #line 139 "..\..\Views\Widget\PanelBillingStats.cshtml"
-AttributeValue(Tuple.Create("", 8978), Tuple.Create("col-md-12", 8978), true)
+Tuple.Create(Tuple.Create("", 8978), Tuple.Create("col-md-12", 8978), true)
 , 
             
             #line 139 "..\..\Views\Widget\PanelBillingStats.cshtml"
-        AttributeValue(Tuple.Create(" ", 8987), Tuple.Create(openerClass, 8988), false)
+        Tuple.Create(Tuple.Create(" ", 8987), Tuple.Create(openerClass, 8988), false)
 );
 
 WriteLiteral(">\r\n                                    <h1");
@@ -1193,11 +1193,11 @@ WriteLiteral("                                <div");
 WriteAttribute("class", Tuple.Create(" class=\"", 11163), Tuple.Create("\"", 11191), 
             
             #line 179 "..\..\Views\Widget\PanelBillingStats.cshtml"
-AttributeValue(Tuple.Create("", 11171), Tuple.Create("col-md-6", 11171), true)
+Tuple.Create(Tuple.Create("", 11171), Tuple.Create("col-md-6", 11171), true)
 , 
             
             #line 179 "..\..\Views\Widget\PanelBillingStats.cshtml"
-        AttributeValue(Tuple.Create(" ", 11179), Tuple.Create(openerClass, 11180), false)
+        Tuple.Create(Tuple.Create(" ", 11179), Tuple.Create(openerClass, 11180), false)
 );
 
 WriteLiteral(">\r\n                                    <h1");
@@ -1269,11 +1269,11 @@ WriteLiteral("                                <div");
 WriteAttribute("class", Tuple.Create(" class=\"", 11808), Tuple.Create("\"", 11837), 
             
             #line 186 "..\..\Views\Widget\PanelBillingStats.cshtml"
-AttributeValue(Tuple.Create("", 11816), Tuple.Create("col-md-12", 11816), true)
+Tuple.Create(Tuple.Create("", 11816), Tuple.Create("col-md-12", 11816), true)
 , 
             
             #line 186 "..\..\Views\Widget\PanelBillingStats.cshtml"
-        AttributeValue(Tuple.Create(" ", 11825), Tuple.Create(openerClass, 11826), false)
+        Tuple.Create(Tuple.Create(" ", 11825), Tuple.Create(openerClass, 11826), false)
 );
 
 WriteLiteral(">\r\n                                    <h1");
@@ -1503,11 +1503,11 @@ WriteLiteral("                                <div");
 WriteAttribute("class", Tuple.Create(" class=\"", 14145), Tuple.Create("\"", 14173), 
             
             #line 226 "..\..\Views\Widget\PanelBillingStats.cshtml"
-AttributeValue(Tuple.Create("", 14153), Tuple.Create("col-md-6", 14153), true)
+Tuple.Create(Tuple.Create("", 14153), Tuple.Create("col-md-6", 14153), true)
 , 
             
             #line 226 "..\..\Views\Widget\PanelBillingStats.cshtml"
-        AttributeValue(Tuple.Create(" ", 14161), Tuple.Create(openerClass, 14162), false)
+        Tuple.Create(Tuple.Create(" ", 14161), Tuple.Create(openerClass, 14162), false)
 );
 
 WriteLiteral(">\r\n                                    <h1");
@@ -1579,11 +1579,11 @@ WriteLiteral("                                <div");
 WriteAttribute("class", Tuple.Create(" class=\"", 14780), Tuple.Create("\"", 14809), 
             
             #line 233 "..\..\Views\Widget\PanelBillingStats.cshtml"
-AttributeValue(Tuple.Create("", 14788), Tuple.Create("col-md-12", 14788), true)
+Tuple.Create(Tuple.Create("", 14788), Tuple.Create("col-md-12", 14788), true)
 , 
             
             #line 233 "..\..\Views\Widget\PanelBillingStats.cshtml"
-        AttributeValue(Tuple.Create(" ", 14797), Tuple.Create(openerClass, 14798), false)
+        Tuple.Create(Tuple.Create(" ", 14797), Tuple.Create(openerClass, 14798), false)
 );
 
 WriteLiteral(">\r\n                                    <h1");

@@ -10,15 +10,9 @@ namespace ASP
     using System.Security.Principal;
     using System.Web;
     using System.Web.Helpers;
-    using System.Web.Http;
-    using System.Web.Http.Controllers;
-    using System.Web.Http.Filters;
-    using System.Web.Http.Hosting;
-    using System.Web.Http.Routing;
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;

@@ -12,20 +12,17 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using System.Data;
     using System.Xml.Serialization;
-    using DevTrends.MvcDonutCaching;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using Resources;
     
     #line 1 "..\..\Views\Widget\ExchangeCResourceStats.cshtml"
     using BRARENEX.Web.Models.Reports;
@@ -34,7 +31,6 @@ namespace ASP
     #line hidden
     
     #line 2 "..\..\Views\Widget\ExchangeCResourceStats.cshtml"
-    using BRARENEX.Web.Util;
     
     #line default
     #line hidden

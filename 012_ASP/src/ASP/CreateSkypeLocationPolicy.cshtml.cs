@@ -61,7 +61,6 @@ namespace ASP {
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Mvc.Razor", "4.0.0.0")]
-    [System.CodeDom.Compiler.CompilerVersionAttribute("10.0.0.0")]
     [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("naming", "CA1715:IdentifiersShouldHaveCorrectPrefix")]
     public class _Page_Views_SkypeServer_CreateSkypeLocationPolicy_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Skype.LocationPolicyModel> {
 

@@ -8,7 +8,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -17,13 +16,7 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Controllers;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.AD;
-    using BRARENEX.Web.Models.Email;
-    using BRARENEX.Web.Models.Home;
-    using BRARENEX.Web.Models.Log;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.SMS;
     
     #line 1 "..\..\Views\SkypeServer\ListSkypePersistantChatPolicies.cshtml"
     using BRARENEX.Web.Models.Skype;

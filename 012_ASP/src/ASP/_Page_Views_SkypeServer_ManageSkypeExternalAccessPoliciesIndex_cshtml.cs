@@ -8,7 +8,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -30,46 +29,35 @@ namespace ASP
     using BRARENEX.Web.Controllers;
     
     #line 1 "..\..\Views\SkypeServer\ManageSkypeExternalAccessPoliciesIndex.cshtml"
-    using BRARENEX.Web.Models.Account;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.Device;
     
     #line 2 "..\..\Views\SkypeServer\ManageSkypeExternalAccessPoliciesIndex.cshtml"
-    using BRARENEX.Web.Models.Email;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.Home;
     
     #line 1 "..\..\Views\SkypeServer\ManageSkypeExternalAccessPoliciesIndex.cshtml"
-    using BRARENEX.Web.Models.Log;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.MyAccount;
     
     #line 3 "..\..\Views\SkypeServer\ManageSkypeExternalAccessPoliciesIndex.cshtml"
-    using BRARENEX.Web.Models.Report;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.Report.DevicesReportModels;
     
     #line 2 "..\..\Views\SkypeServer\ManageSkypeExternalAccessPoliciesIndex.cshtml"
-    using BRARENEX.Web.Models.Role;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.Section;
     
     #line 1 "..\..\Views\SkypeServer\ManageSkypeExternalAccessPoliciesIndex.cshtml"
     using BRARENEX.Web.Models.Shared;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.SMS;
     
     #line 1 "..\..\Views\SkypeServer\ManageSkypeExternalAccessPoliciesIndex.cshtml"
     using BRARENEX.Web.Models.Skype;
@@ -77,7 +65,6 @@ namespace ASP
     #line default
     #line hidden
     using BRARENEX.Web.Models.User;
-    using BRARENEX.Web.Models.Common;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -87,7 +74,6 @@ namespace ASP
     using System.Linq.Expressions;
     
     #line 3 "..\..\Views\SkypeServer\ManageSkypeExternalAccessPoliciesIndex.cshtml"
-    using BRARENEX.Web.Model.Entities;
     
     #line default
     #line hidden

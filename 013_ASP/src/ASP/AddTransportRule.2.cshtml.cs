@@ -10,11 +10,6 @@ namespace ASP {
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
     using System.Web.Routing;
-    using BRARENEX.Web.Common.CommonFunction;
-    using BRARENEX.Web.Common.Properties;
-    using Kendo.Mvc.UI;
-    using Kendo.Mvc.UI.Fluent;
-    using BRARENEX.Web.ViewModels;
     using BRARENEX.Web.Models.Exchange;
     
     public partial class _Page_Views_ExchangeTransportRule_AddTransportRule_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Exchange.ExchangeTransportRuleModel> {

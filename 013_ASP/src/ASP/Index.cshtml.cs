@@ -17,8 +17,6 @@ namespace ASP
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Shared;
-    using CustomHTMLHelpers;
-    using BRARENEX.Web.Models.DomainObjects;
 
     /// <summary>
     /// Razor view for one organization's transport rules; layout sections fill the button bar,

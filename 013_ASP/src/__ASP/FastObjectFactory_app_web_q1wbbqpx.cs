@@ -10,11 +10,6 @@ namespace __ASP {
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
     using System.Web.Routing;
-    using BRARENEX.Web.Common.CommonFunction;
-    using BRARENEX.Web.Common.Properties;
-    using Kendo.Mvc.UI;
-    using Kendo.Mvc.UI.Fluent;
-    using BRARENEX.Web.ViewModels;
     
     
     /// <summary>

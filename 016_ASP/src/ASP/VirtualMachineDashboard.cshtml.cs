@@ -11,7 +11,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     
     #line 2 "..\..\Areas\Vm\Views\Vm\VirtualMachineDashboard.cshtml"
@@ -21,7 +20,6 @@ namespace ASP
     #line hidden
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Account;
     using BRARENEX.Web.Models.Client;
     using BRARENEX.Web.Models.Email;
     using BRARENEX.Web.Models.Virtualization;

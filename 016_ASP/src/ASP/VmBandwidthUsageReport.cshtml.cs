@@ -8,12 +8,9 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
-    using WebMatrix.Data;
-    using WebGrease.Css.Extensions;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Role;

@@ -8,8 +8,6 @@ namespace ASP {
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
     
     #line 1 ".\Views\Shared\EditorTemplates\AutoComplete.cshtml"
     using System.Security.Principal;

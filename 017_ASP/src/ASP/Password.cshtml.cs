@@ -13,6 +13,7 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
     using System.Web.Helpers;
     using System.Web.WebPages;
     using System.ComponentModel.DataAnnotations;

@@ -8,27 +8,13 @@ using System.Web.Routing;
 using System.Web.Security;
 using System.Web.UI;
 using BRARENEX.Web;
-using BRARENEX.Web.Infrastructure;
 using BRARENEX.Web.Models;
-using BRARENEX.Web.Models.Account;
-using BRARENEX.Web.Models.AdminSetting;
-using BRARENEX.Web.Models.Campaign;
-using BRARENEX.Web.Models.Category;
-using BRARENEX.Web.Models.ContactGroup;
-using BRARENEX.Web.Models.License;
-using BRARENEX.Web.Models.Marketing;
-using BRARENEX.Web.Models.Publication;
 using BRARENEX.Web.Models.Shared;
-using BRARENEX.Web.Models.Survey;
-using BRARENEX.Web.Models.Tag;
-using BRARENEX.Web.Models.Template;
 using BRARENEX.Web.Models.Website;
 using BRARENEX.Web.Common;
 
 namespace ASP
 {
-    using Microsoft.AspNet.Identity.Owin;
-    using Microsoft.Owin.Security;
     
     
     #line 1 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
@@ -119,7 +105,6 @@ namespace ASP
     #line hidden
     
     #line 18 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Infrastructure;
     
     #line default
     #line hidden
@@ -131,49 +116,41 @@ namespace ASP
     #line hidden
     
     #line 20 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Models.Account;
     
     #line default
     #line hidden
     
     #line 21 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Models.AdminSetting;
     
     #line default
     #line hidden
     
     #line 22 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Models.Campaign;
     
     #line default
     #line hidden
     
     #line 23 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Models.Category;
     
     #line default
     #line hidden
     
     #line 24 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Models.ContactGroup;
     
     #line default
     #line hidden
     
     #line 25 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Models.License;
     
     #line default
     #line hidden
     
     #line 26 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Models.Marketing;
     
     #line default
     #line hidden
     
     #line 27 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Models.Publication;
     
     #line default
     #line hidden
@@ -185,19 +162,16 @@ namespace ASP
     #line hidden
     
     #line 29 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Models.Survey;
     
     #line default
     #line hidden
     
     #line 30 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Models.Tag;
     
     #line default
     #line hidden
     
     #line 31 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using BRARENEX.Web.Models.Template;
     
     #line default
     #line hidden
@@ -227,19 +201,16 @@ namespace ASP
     #line hidden
     
     #line 10 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using Microsoft.AspNet.Identity.EntityFramework;
     
     #line default
     #line hidden
     
     #line 9 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using Microsoft.AspNet.Identity.Owin;
     
     #line default
     #line hidden
     
     #line 12 "..\..\Views\Shared\EditorTemplates\Browse.cshtml"
-    using Microsoft.Owin.Security;
     
     #line default
     #line hidden

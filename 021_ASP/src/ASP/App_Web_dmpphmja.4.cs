@@ -13,7 +13,6 @@ namespace ASP {
     using System.Runtime.CompilerServices;
     using System.Web;
     using System.Web.Helpers;
-    using System.Web.Http;
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;

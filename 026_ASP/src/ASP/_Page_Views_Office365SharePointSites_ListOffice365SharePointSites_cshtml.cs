@@ -12,7 +12,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -22,8 +21,6 @@ namespace ASP
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Libraries.Security;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
     using BRARENEX.Libraries.Utilities;
     
     #line 1 "..\..\Views\Office365SharePointSites\ListOffice365SharePointSites.cshtml"

@@ -16,12 +16,10 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using HC.IAM.WebApp.Common.Helpers;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
     using BRARENEX.Web.Common.Identity;
     using BRARENEX.Web.Entities;
-    using Kendo.Mvc.UI;
     
     #line 2 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using BRARENEX.Web.Models.Shared;

@@ -47,7 +47,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using System.Web.Http.Filters;
     
     #line 13 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
     using System.Web.Http.Hosting;
@@ -93,7 +92,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;

@@ -9,11 +9,9 @@ namespace ASP {
     using System.Web.DynamicData;
     using System.Web.Handlers;
     using System.Web.Hosting;
-    using System.Web.Http;
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Profile;
     using System.Web.Routing;
     using System.Web.SessionState;
@@ -23,9 +21,6 @@ namespace ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.WebPages;
     using System.Web.WebSockets;
-    using BRARENEX.Common.Handlers;
-    using BRARENEX.Common.Models.Applications;
-    using BRARENEX.Common.Security;
     using BRARENEX.Web;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.QueuedOperation;
@@ -33,8 +28,6 @@ namespace ASP {
     using BRARENEX.Web.Common.Enums;
     using BRARENEX.Web.Common.Helpers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Services.Contracts;
-    using BRARENEX.Web.SlickGridHelpers;
     
     
     /// <summary>

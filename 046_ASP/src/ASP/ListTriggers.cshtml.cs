@@ -32,13 +32,11 @@ namespace ASP
     #line hidden
     
     #line 4 "..\..\Views\Trigger\ListTriggers.cshtml"
-    using Microsoft.AspNet.Identity;
     
     #line default
     #line hidden
     
     #line 3 "..\..\Views\Trigger\ListTriggers.cshtml"
-    using BRARENEX.Web.Startup;
     
     #line default
     #line hidden

@@ -18,7 +18,6 @@ namespace ASP {
     using BRARENEX.Web.Common;
     
     #line 1 "..\..\Views\MessageCenter\ListReceivedMessages.cshtml"
-    using BRARENEX.Web.Common.Menus;
     
     #line default
     #line hidden
@@ -48,7 +47,6 @@ namespace ASP {
     using System.Runtime.CompilerServices;
     
     #line 6 "..\..\Views\MessageCenter\ListReceivedMessages.cshtml"
-    using BRARENEX.Web.Models.SalesPlan;
     
     #line default
     #line hidden

@@ -24,13 +24,11 @@ namespace ASP {
     #line hidden
     
     #line 2 "..\..\Views\MessageCenter\SentMessages.cshtml"
-    using Kendo.Mvc.UI;
     
     #line default
     #line hidden
     
     #line 3 "..\..\Views\MessageCenter\SentMessages.cshtml"
-    using BRARENEX.Web.Common.Menus;
     
     #line default
     #line hidden
@@ -47,7 +45,6 @@ namespace ASP {
     using Microsoft.CSharp.RuntimeBinder;
     
     #line 6 "..\..\Views\MessageCenter\SentMessages.cshtml"
-    using BRARENEX.Web.Models.SalesPlan;
     
     #line default
     #line hidden

@@ -11,12 +11,7 @@ namespace ASP {
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web;
-    using BRARENEX.Web.Areas.BackOffice.Controllers;
-    using BRARENEX.Web.BundleContents;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.AuthorizationThrough;
-    using BRARENEX.Web.Filters;
-    using BRARENEX.Web.Infrastructure;
     using BRARENEX.Web.Models;
     using Ajax = System.Web.Mvc.Ajax;
     using HtmlEncode = System.Security.SecurityElement;

@@ -13,7 +13,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
 
     using BRARENEX.Web;
@@ -21,11 +20,8 @@ namespace ASP
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models;
-    using Microsoft.Exchange.WebServices.Data;
-    using MvcPaging;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using HC.Model.HC_CORE;
     using Common = HC.Model.HC_CORE.Common;
     
     public class _Page_Views_ExchangeHybridBatches_Index_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.TemplateModel>

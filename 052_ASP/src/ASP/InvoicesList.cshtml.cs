@@ -9,9 +9,7 @@ namespace ASP {
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
     using System.Web.Routing;
-    using System.Web.Optimization;
     using System.Web.Security;
-    using WebMatrix.Data;
     
     
     /// <summary>

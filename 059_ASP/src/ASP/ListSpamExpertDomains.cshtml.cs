@@ -11,11 +11,8 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
 using Microsoft.CSharp.RuntimeBinder;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;

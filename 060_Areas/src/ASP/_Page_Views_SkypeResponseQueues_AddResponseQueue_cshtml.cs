@@ -6,16 +6,11 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Helper;
-    using BRARENEX.Web.Models.Admin;
-    using BRARENEX.Web.Models.Company;
-    using BRARENEX.Web.Models.Organizations;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web;
     
@@ -26,7 +21,6 @@ namespace ASP {
     #line hidden
     
     #line 2 "..\..\Views\SkypeResponseQueues\AddResponseQueue.cshtml"
-    using BRARENEX.Web.Models.WorkFlowAction;
     
     #line default
     #line hidden
@@ -34,7 +28,6 @@ namespace ASP {
     using Newtonsoft.Json.Linq;
     
     #line 3 "..\..\Views\SkypeResponseQueues\AddResponseQueue.cshtml"
-    using SharedHelpers=BRARENEX.Web.Common.SharedHelpers;
     
     #line default
     #line hidden

@@ -33,7 +33,6 @@ namespace ASP
     #line hidden
     
     #line 4 "..\..\Views\CResource\AddCResource.cshtml"
-    using BRARENEX.Core.Helpers;
 
     #line default
     #line hidden
@@ -63,7 +62,6 @@ namespace ASP
     #line hidden
     
     #line 9 "..\..\Views\CResource\AddCResource.cshtml"
-    using BRARENEX.Web.Resources;
 
     #line default
     #line hidden

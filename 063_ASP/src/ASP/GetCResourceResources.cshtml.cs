@@ -17,13 +17,7 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Admin;
-    using BRARENEX.Web.Models.Menu;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.ServiceOffering;
-    using BRARENEX.Web.Models.Order;
-    using BRARENEX.Web.Models.Cart;
-    using BRARENEX.Web.Models.Project;
     
     #line 2 "..\..\Views\CResource\GetCResourceResources.cshtml"
     

@@ -50,7 +50,6 @@ using BRARENEX.Web.Models.Shared;
     #line hidden
     
     #line 6 "..\..\Views\CResource\ListCResources.cshtml"
-    using BRARENEX.Core.Helpers;
 
 #line default
 #line hidden

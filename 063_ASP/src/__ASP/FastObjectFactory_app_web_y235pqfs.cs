@@ -13,21 +13,12 @@ namespace __ASP {
         private FastObjectFactory_app_web_y235pqfs() {
         }
         
-        private static object Create_ASP__Page_Views_CResource_Index_cshtml() {
-            return new ASP._Page_Views_CResource_Index_cshtml();
-        }
         
-        private static object Create_ASP__Page_Views_CResource_ProvisioningConfiguration_cshtml() {
-            return new ASP._Page_Views_CResource_ProvisioningConfiguration_cshtml();
-        }
         
         private static object Create_ASP__Page_Views_CResource_GetCResourceResources_cshtml() {
             return new ASP._Page_Views_CResource_GetCResourceResources_cshtml();
         }
         
-        private static object Create_ASP__Page_Views_CResource_CResourceDetails_cshtml() {
-            return new ASP._Page_Views_CResource_CResourceDetails_cshtml();
-        }
         
         private static object Create_ASP__Page_Views_CResource_AddCResource_cshtml() {
             return new ASP._Page_Views_CResource_AddCResource_cshtml();

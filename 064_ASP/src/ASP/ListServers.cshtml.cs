@@ -131,10 +131,6 @@ namespace __ASP {
 	internal class FastObjectFactory_app_web_wbvuyz2m {
 		private FastObjectFactory_app_web_wbvuyz2m() {}
 		
-		private static object Create_ASP__Page_Views_Servers_EditServerRole_cshtml() {
-			return new ASP._Page_Views_Servers_EditServerRole_cshtml();
-		}
-		
 		private static object Create_ASP__Page_Views_Servers_ListServers_cshtml() {
 			return new ASP._Page_Views_Servers_ListServers_cshtml();
 		}
@@ -143,20 +139,8 @@ namespace __ASP {
 			return new ASP._Page_Views_Servers_EditServer_cshtml();
 		}
 		
-		private static object Create_ASP__Page_Views_Servers_ServerDashboard_cshtml() {
-			return new ASP._Page_Views_Servers_ServerDashboard_cshtml();
-		}
-		
 		private static object Create_ASP__Page_Views_Servers_AddServer_cshtml() {
 			return new ASP._Page_Views_Servers_AddServer_cshtml();
-		}
-		
-		private static object Create_ASP__Page_Views_Servers_PrimarySeverCred_cshtml() {
-			return new ASP._Page_Views_Servers_PrimarySeverCred_cshtml();
-		}
-		
-		private static object Create_ASP__Page_Views_Servers_ListServersLicences_cshtml() {
-			return new ASP._Page_Views_Servers_ListServersLicences_cshtml();
 		}
 		
 		private static object Create_ASP__Page_Views_Servers_Index_cshtml() {

@@ -16,7 +16,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Script.Serialization;
     using System.Web.WebPages;
@@ -24,19 +23,12 @@ namespace ASP {
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Actions;
-    using BRARENEX.Web.Models.Dashboard;
-    using BRARENEX.Web.Models.Licenses;
-    using BRARENEX.Web.Models.Manager;
-    using BRARENEX.Web.Models.Problems;
     using BRARENEX.Web.Models.Servers;
-    using BRARENEX.Web.Models.Servers.List;
     using BRARENEX.Web.Models.Shared;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Razor", "3.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Servers/EditServer.cshtml")]
-    [System.Diagnostics.DebuggableAttribute(System.Diagnostics.DebuggableAttribute.DebuggingModes.IgnoreSymbolStoreSequencePoints)]
     [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     public class _Page_Views_Servers_EditServer_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Servers.ServerModel> {
         public _Page_Views_Servers_EditServer_cshtml() {

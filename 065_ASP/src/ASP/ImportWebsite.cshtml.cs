@@ -29,10 +29,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using CaptchaMvc.HtmlHelpers;
-    using CaptchaMvc.Interface;
-    using Ninject;
-    using Microsoft.AspNet.Identity.Owin;
     
     #line 5 "..\..\Views\Websites\ImportWebsite.cshtml"
     using BRARENEX.Web.Common;
@@ -58,7 +54,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using System.Web.Optimization;
     using System.Web.Security.AntiXss;
     using System.Linq.Expressions;
     using System.Security.Principal;

@@ -6,12 +6,9 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
-    using WebMatrix.Data;
-    using WebMatrix.WebData;
     
         /// <summary>
         /// Razor page for one distribution list's dashboard: a summary header, then a vertical tab

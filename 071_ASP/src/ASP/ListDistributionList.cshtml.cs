@@ -28,7 +28,6 @@ namespace ASP
     
     
     #line 4 "..\..\Views\ExchangeDistributionList\ListDistributionList.cshtml"
-    using Microsoft.Ajax.Utilities;
     
     #line default
     #line hidden

@@ -8,9 +8,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using HC.Core;
-    using HC.Core.Services;
-    using HC.Model;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models.Shared;

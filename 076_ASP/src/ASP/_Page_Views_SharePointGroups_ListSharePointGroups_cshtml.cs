@@ -7,11 +7,9 @@ namespace ASP
     using L = BRARENEX.Web.Common.Localizer;
     using System;
     using System.Collections.Generic;
-    using HC.Resources;
     using System.Data.SqlClient;
     using System.Linq;
     using System.Net.Mail;
-    using System.Transactions;
     using System.Web;
     using System.Web.UI;
     using System.Web.UI.WebControls;
@@ -19,7 +17,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;

@@ -55,12 +55,7 @@ namespace ASP
     
     #line default
     #line hidden
-    using Microsoft.WindowsAzure.Storage;
-    using Microsoft.WindowsAzure.Storage.Blob;
-    using Microsoft.WindowsAzure.Storage.Shared.Protocol;
-    using MoreLinq;
     using Newtonsoft.Json;
-    using WebGrease.Css.Extensions;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
     using BRARENEX.Web.Models;

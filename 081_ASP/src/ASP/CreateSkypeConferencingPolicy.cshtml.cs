@@ -13,7 +13,6 @@ using BRARENEX.Web.Models.Skype;
 using BRARENEX.Web.Models.Shared;
 
 using BRARENEX.Web;
-using BRARENEX.Web.Models;
 
 namespace ASP {
     using System;
@@ -38,7 +37,6 @@ namespace ASP {
     #line hidden
     using System.Web.WebPages;
     using BRARENEX.Web;
-    using BRARENEX.Web.Models;
     
     #line 1 "..\..\Views\SkypeServer\CreateSkypeConferencingPolicy.cshtml"
     using BRARENEX.Web.Models.Skype;

@@ -9,35 +9,15 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using System.Data;
-    using System.Data.Entity;
-    using System.Data.Entity.Infrastructure;
     using BRARENEX.Web.Common;
     using BRARENEX.Web;
-    using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Admin;
-    using BRARENEX.Web.Models.Asset;
-    using BRARENEX.Web.Models.Common;
-    using BRARENEX.Web.Models.Dashboard;
-    using BRARENEX.Web.Models.Default;
-    using BRARENEX.Web.Models.ElasticSearch;
-    using BRARENEX.Web.Models.ILL;
-    using BRARENEX.Web.Models.Inventory;
-    using BRARENEX.Web.Models.Jqrid;
-    using BRARENEX.Web.Models.LMM;
-    using BRARENEX.Web.Models.MD;
-    using BRARENEX.Web.Models.NOCLookup;
-    using BRARENEX.Web.Models.NOCService;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Skype;
-    using BRARENEX.Web.Models.TelneRio;
-    using BRARENEX.Web.Models.TPSReport;
     using BRARENEX.Web.Models.User;
     
     #line 1 "..\..\Areas\SkypeServer\Views\ManageSkypeMobilityPolicies\Index.cshtml"

@@ -18,9 +18,7 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
-    using WebMatrix.Data;
     
     #line 1 "..\..\Views\SkypeServer\ManageSkypeVoicePoliciesIndex.cshtml"
     using BRARENEX.Web.Models.Skype;

@@ -2,7 +2,6 @@ namespace ASP
 {
     using BRARENEX.Web.Common;
     using System;
-    using System.Data.Entity;
     using System.IO;
     using System.Security.Claims;
     using System.Web;
@@ -12,7 +11,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.SessionState;
@@ -20,27 +18,9 @@ namespace ASP
     using System.Web.WebPages;
     using System.Web.WebPages.Html;
     using System.Web.WebPages.Instrumentation;
-    using BRARENEX.AD.Common;
-    using BRARENEX.ActiveDirectory.Client.Common;
-    using BRARENEX.Core.Models;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Controllers;
-    using BRARENEX.Web.Helpers;
-    using BRARENEX.Web.HtmlRendering;
-    using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.ActiveDirectory;
-    using BRARENEX.Web.Models.AdminConfig;
-    using BRARENEX.Web.Models.Core;
-    using BRARENEX.Web.Models.Dashboard;
-    using BRARENEX.Web.Models.DataCore;
-    using BRARENEX.Web.Models.ESAE;
-    using BRARENEX.Web.Models.ExchangeHybrid;
-    using BRARENEX.Web.Models.ExchangeOnline;
-    using BRARENEX.Web.Models.ExchangeServers;
-    using BRARENEX.Web.Models.ExchangeServices;
-    using BRARENEX.Web.Models.Filters;
-    using BRARENEX.Web.Models.Infrastructure;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Skype;
     using System.Web.WebPages;
@@ -258,7 +238,7 @@ WriteLiteral("</p>\r\n                </span>\r\n            </div>\r\n        <
             #line 30 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
    // Checkbox helpers render a hidden "false" input next to each box, so an unchecked box still
    // posts a value.
-   Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-any-invite"), Html.CheckBoxFor(m => m.AllowAnonymousParticipantsInMeetings), ""));
+   Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-any-invite"), Html.CheckBoxFor(m => m.AllowAnonymousParticipantsInMeetings), null));
 
             
             #line default
@@ -340,7 +320,7 @@ WriteLiteral("</option>\r\n                    </select>\r\n                </sp
             #line hidden
             
             #line 39 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-   Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-fed-record"), Html.CheckBoxFor(m => m.AllowExternalUsersToRecordMeeting), ""));
+   Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-fed-record"), Html.CheckBoxFor(m => m.AllowExternalUsersToRecordMeeting), null));
 
             
             #line default
@@ -440,7 +420,7 @@ WriteLiteral(">\r\n            ");
 
             
             #line 49 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-pstn"), Html.CheckBoxFor(m => m.EnableDialInConferencing), ""));
+       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-pstn"), Html.CheckBoxFor(m => m.EnableDialInConferencing), null));
 
             
             #line default
@@ -449,7 +429,7 @@ WriteLiteral("\r\n            ");
 
             
             #line 50 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-any-dial"), Html.CheckBoxFor(m => m.AllowAnonymousUsersToDialOut), ""));
+       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-any-dial"), Html.CheckBoxFor(m => m.AllowAnonymousUsersToDialOut), null));
 
             
             #line default
@@ -458,7 +438,7 @@ WriteLiteral("\r\n            ");
 
             
             #line 51 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-enter-dial"), Html.CheckBoxFor(m => m.AllowNonEnterpriseVoiceUsersToDialOut), ""));
+       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-enter-dial"), Html.CheckBoxFor(m => m.AllowNonEnterpriseVoiceUsersToDialOut), null));
 
             
             #line default
@@ -473,7 +453,7 @@ WriteLiteral(">\r\n                ");
 
             
             #line 53 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-           Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-multistream"), Html.CheckBoxFor(m => m.AllowMultiView), ""));
+           Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-multistream"), Html.CheckBoxFor(m => m.AllowMultiView), null));
 
             
             #line default
@@ -560,7 +540,7 @@ WriteLiteral(">\r\n            ");
 
             
             #line 66 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-save-content"), Html.CheckBoxFor(m => m.AllowExternalUsersToSaveContent), ""));
+       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-save-content"), Html.CheckBoxFor(m => m.AllowExternalUsersToSaveContent), null));
 
             
             #line default
@@ -569,7 +549,7 @@ WriteLiteral("\r\n            ");
 
             
             #line 67 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-file-trans"), Html.CheckBoxFor(m => m.EnableFileTransfer), ""));
+       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-file-trans"), Html.CheckBoxFor(m => m.EnableFileTransfer), null));
 
             
             #line default
@@ -578,7 +558,7 @@ WriteLiteral("\r\n            ");
 
             
             #line 68 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-annotation"), Html.CheckBoxFor(m => m.AllowAnnotations), ""));
+       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-annotation"), Html.CheckBoxFor(m => m.AllowAnnotations), null));
 
             
             #line default
@@ -587,7 +567,7 @@ WriteLiteral("\r\n            ");
 
             
             #line 69 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-pw-aano"), Html.CheckBoxFor(m => m.DisablePowerPointAnnotations), ""));
+       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-pw-aano"), Html.CheckBoxFor(m => m.DisablePowerPointAnnotations), null));
 
             
             #line default
@@ -596,7 +576,7 @@ WriteLiteral("\r\n            ");
 
             
             #line 70 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-polls"), Html.CheckBoxFor(m => m.AllowPolls), ""));
+       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-polls"), Html.CheckBoxFor(m => m.AllowPolls), null));
 
             
             #line default
@@ -605,7 +585,7 @@ WriteLiteral("\r\n            ");
 
             
             #line 71 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-qa"), Html.CheckBoxFor(m => m.AllowQandA), ""));
+       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-qa"), Html.CheckBoxFor(m => m.AllowQandA), null));
 
             
             #line default
@@ -693,7 +673,7 @@ WriteLiteral(">\r\n            ");
 
             
             #line 83 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-control"), Html.CheckBoxFor(m => m.AllowParticipantControl), ""));
+       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-control"), Html.CheckBoxFor(m => m.AllowParticipantControl), null));
 
             
             #line default
@@ -702,7 +682,7 @@ WriteLiteral("\r\n            ");
 
             
             #line 84 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-any-control"), Html.CheckBoxFor(m => m.AllowExternalUserControl), ""));
+       Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-any-control"), Html.CheckBoxFor(m => m.AllowExternalUserControl), null));
 
             
             #line default
@@ -800,7 +780,7 @@ WriteLiteral("</option>\r\n                    </select>\r\n                </sp
             #line hidden
             
             #line 96 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-   Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-p2p-file"), Html.CheckBoxFor(m => m.EnableP2PFileTransfer), ""));
+   Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-p2p-file"), Html.CheckBoxFor(m => m.EnableP2PFileTransfer), null));
 
             
             #line default
@@ -814,7 +794,7 @@ WriteLiteral("</option>\r\n                    </select>\r\n                </sp
             #line hidden
             
             #line 97 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-   Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-p2p-rec"), Html.CheckBoxFor(m => m.EnableP2PRecording), ""));
+   Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-p2p-rec"), Html.CheckBoxFor(m => m.EnableP2PRecording), null));
 
             
             #line default
@@ -828,7 +808,7 @@ WriteLiteral("</option>\r\n                    </select>\r\n                </sp
             #line hidden
             
             #line 98 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
-   Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-multi-streams"), Html.CheckBoxFor(m => m.EnableMultiViewJoin), ""));
+   Write(SharedHelpers.RenderFormRowCheckBox(Localizer.T(Html, "manage-scp", @"allow-multi-streams"), Html.CheckBoxFor(m => m.EnableMultiViewJoin), null));
 
             
             #line default

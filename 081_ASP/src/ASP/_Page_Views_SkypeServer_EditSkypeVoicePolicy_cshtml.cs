@@ -12,7 +12,6 @@ namespace ASP {
     #line hidden
     
     #line 7 "..\..\Views\SkypeServer\EditSkypeVoicePolicy.cshtml"
-    using BRARENEX.Web.Entities;
     
     #line default
     #line hidden
@@ -36,13 +35,10 @@ namespace ASP {
     #line hidden
     
     #line 8 "..\..\Views\SkypeServer\EditSkypeVoicePolicy.cshtml"
-    using BRARENEX.Web.Models.Skype.Enums;
     
     #line default
     #line hidden
     using System;
-    using System.Data.Entity.Infrastructure.DependencyResolution;
-    using System.Data.Entity.SqlServer;
     using System.Data.SqlClient;
     using System.IO;
     using System.Web;

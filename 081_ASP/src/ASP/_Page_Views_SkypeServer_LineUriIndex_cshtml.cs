@@ -26,21 +26,15 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Helpers;
-    using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.SkypeServer;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Users;
     
     #line 5 "..\..\Views\SkypeServer\LineUriIndex.cshtml"
-    using BRARENEX.Web.Models.SkypeServer;
     
     #line default
     #line hidden
@@ -54,13 +48,11 @@ namespace ASP {
     using System.Web.UI.WebControls;
     
     #line 7 "..\..\Views\SkypeServer\LineUriIndex.cshtml"
-    using BRARENEX.Web.Models.Users;
     
     #line default
     #line hidden
     
     #line 10 "..\..\Views\SkypeServer\LineUriIndex.cshtml"
-    using BRARENEX.Web.Common.Localize;
     
     #line default
     #line hidden
@@ -73,7 +65,6 @@ namespace ASP {
     #line hidden
     
     #line 8 "..\..\Views\SkypeServer\LineUriIndex.cshtml"
-    using BRARENEX.Web.Models.Grid;
     
     #line default
     #line hidden
@@ -86,41 +77,25 @@ namespace ASP {
     using System.Collections.Generic;
     using System.Linq;
     using System.Runtime.CompilerServices;
-    using PagedList;
 
-    using PagedList.Mvc;
-    using DevExpress.Web;
-    using DevExpress.Web.Mvc;
-    using DevExpress.Data;
     using System.Web.Hosting;
     using System;
-    using DevExpress.XtraCharts;
-    using DevExpress.XtraCharts.Web;
-    using DevExpress.XtraCharts.Wizard;
-    using BRARENEX.Web.Models.Projects;
-    using BRARENEX.Web.Enums;
-    using BRARENEX.Web.Models.Common;
     using System.Xml.Serialization;
     using System.IO;
     using System.Security.Claims;
-    using System.Data.Entity;
     using System.Web.UI;
     
     #line 13 "..\..\Views\SkypeServer\LineUriIndex.cshtml"
-    using BRARENEX.Web.Hubs.Chat;
     
     #line default
     #line hidden
     
     #line 12 "..\..\Views\SkypeServer\LineUriIndex.cshtml"
-    using BRARENEX.Web.Controllers.Chat;
     
     #line default
     #line hidden
-    using Microsoft.AspNet.SignalR;
     
     #line 11 "..\..\Views\SkypeServer\LineUriIndex.cshtml"
-    using BRARENEX.Web.Hubs.Chat.Auth;
     
     #line default
     #line hidden

@@ -19,7 +19,6 @@ using System.Web.UI.WebControls;
 using Microsoft.CSharp.RuntimeBinder;
 using BRARENEX.Web;
 using BRARENEX.Web.Common;
-using BRARENEX.Web.Models;
 using BRARENEX.Web.Models.Shared;
 
 namespace ASP {

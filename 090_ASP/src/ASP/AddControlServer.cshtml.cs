@@ -17,7 +17,6 @@ namespace ASP
     using System.Web.SessionState;
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
-    using System.Web.UI.MobileControls;
     using System.Web.WebPages.Html;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;

@@ -1,7 +1,6 @@
 namespace ASP
 {
     using System;
-    using System.Data.Entity;
     using System.Linq;
     using System.Web;
     using System.Web.Mvc;
@@ -11,14 +10,7 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI.WebControls;
     using System.Web.WebPages;
-    using HC.Model;
-    using HC.Service.Interface;
-    using HC.Services.Interface;
-    using HC.Services.Utilities;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Helpers;
-    using BRARENEX.Web.Helpers.Common;
-    using BRARENEX.Web.Members.Classes;
     using BRARENEX.Web.Models.ControlServer;
 
     public class _Page_Views_ControlServer_ManageGeneralOperationPartial_cshtml : System.Web.Mvc.WebViewPage<ControlServersConfiguredOperationsModel>

@@ -7,7 +7,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -22,7 +21,6 @@ namespace ASP
     using BRARENEX.Web.Models.Shared;
     
     #line 4 "..\..\Views\CustomField\AddCustomField.cshtml"
-    using BRARENEX.Web.Models.UserProfile;
     
     #line default
     #line hidden

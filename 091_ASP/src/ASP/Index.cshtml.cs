@@ -7,7 +7,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -15,7 +14,6 @@ namespace ASP
     using BRARENEX.Web.Common.Enums;
     
     #line 1 "..\..\Views\CustomField\Index.cshtml"
-    using BRARENEX.Web.Models.Admin;
     
     #line default
     #line hidden
@@ -28,7 +26,6 @@ namespace ASP
     #line hidden
     
     #line 4 "..\..\Views\CustomField\Index.cshtml"
-    using BRARENEX.Web.Models.UserProfile;
     
     #line default
     #line hidden

@@ -16,16 +16,8 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using DataTypes = BRARENEX.Web.Common.DataTypes;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Admin;
-    using BRARENEX.Web.Models.Billing;
-    using BRARENEX.Web.Models.DashBoard;
     using BRARENEX.Web.Models.Exchange;
-    using BRARENEX.Web.Models.Services;
-    using BRARENEX.Web.Models.Setup;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Support;
-    using BRARENEX.Web.Models.UserAccount;
     
     
     #line 1 "b026e0c98"

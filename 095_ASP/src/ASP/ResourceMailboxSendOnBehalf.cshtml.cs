@@ -5,7 +5,6 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -19,11 +18,9 @@ namespace ASP {
     using BRARENEX.Web.Models.Exchange;
     
     #line 2 "..\..\Shared\Views\ExchangeResourceMailbox\ResourceMailboxSendOnBehalf.cshtml"
-    using BRARENEX.Web.Models.Exchange.Grid;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.Grid;
     
     #line 3 "..\..\Shared\Views\ExchangeResourceMailbox\ResourceMailboxSendOnBehalf.cshtml"
     using BRARENEX.Web.Models.Shared;

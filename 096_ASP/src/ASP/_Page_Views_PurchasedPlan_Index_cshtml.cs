@@ -26,7 +26,6 @@ namespace ASP
     
     
     #line 5 "..\..\Views\PurchasedPlan\Index.cshtml"
-    using System.Web.Optimization;
     
     #line default
     #line hidden
@@ -40,14 +39,12 @@ namespace ASP
     
     
     #line 13 "..\..\Views\PurchasedPlan\Index.cshtml"
-    using BRARENEX.Web.Component;
     
     #line default
     #line hidden
     
     
     #line 17 "..\..\Views\PurchasedPlan\Index.cshtml"
-    using BRARENEX.Web.Extensions;
     
     #line default
     #line hidden
@@ -61,28 +58,24 @@ namespace ASP
     
     
     #line 22 "..\..\Views\PurchasedPlan\Index.cshtml"
-    using BRARENEX.Web.SiteTemplates.Common;
     
     #line default
     #line hidden
     
     
     #line 16 "..\..\Views\PurchasedPlan\Index.cshtml"
-    using BRARENEX.Web.SiteTemplates.Modules;
     
     #line default
     #line hidden
     
     
     #line 144 "..\..\Views\PurchasedPlan\Index.cshtml"
-    using HC.Model.DBEntities;
     
     #line default
     #line hidden
     
     
     #line 143 "..\..\Views\PurchasedPlan\Index.cshtml"
-    using BRARENEX.Web.SiteBilling;
     
     #line default
     #line hidden

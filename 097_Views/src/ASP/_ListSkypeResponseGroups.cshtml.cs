@@ -97,7 +97,6 @@ namespace ASP
     #line hidden
 
     #line 17 "..\..\Views\SkypeResponseGroup\ListSkypeResponseGroups.cshtml"
-    using BRARENEX.Web.Models;
     
     #line default
     #line hidden

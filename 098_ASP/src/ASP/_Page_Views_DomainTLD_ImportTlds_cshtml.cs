@@ -1,8 +1,6 @@
 namespace ASP {
     using System;
     using System.Collections.Generic;
-    using System.Data.Entity;
-    using System.Data.Entity.Infrastructure;
     using System.Dynamic;
     using System.Resources;
     using System.Security.Cryptography;
@@ -13,7 +11,6 @@ namespace ASP {
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
     using System.Web.Mvc.Async;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -29,7 +26,6 @@ namespace ASP {
     using System.Web.WebPages;
     using System.Web.UI.WebControls;
     using BRARENEX.Web.Models.ClientBanks;
-    using HC.Model;
     
     
     /// <summary>

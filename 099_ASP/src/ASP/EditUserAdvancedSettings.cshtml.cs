@@ -16,9 +16,7 @@ namespace ASP
     using System.Web.WebPages;
 
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Shared;
-    using Microsoft.Ajax.Utilities;
     
     /// <summary>
     /// Razor view for a user's policy settings. The page posts through an AJAX form and shows one

@@ -4,26 +4,17 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Collections.Generic;
     using System.Linq;
     using BRARENEX.Web;
-    using BRARENEX.Web.CdrServices;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Models.Admin;
-    using BRARENEX.Web.Models.Channel;
-    using BRARENEX.Web.Models.Member;
-    using BRARENEX.Web.Models.Organization;
-    using BRARENEX.Web.Models.Setup;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Skype;
-    using BRARENEX.Web.SkypeService;
     
     #line 5 "..\..\Areas\Admin\Views\SkypeUsers\ListSkypeUsers.cshtml"
-    using BRARENEX.Web.Models;
     
     #line default
     #line hidden

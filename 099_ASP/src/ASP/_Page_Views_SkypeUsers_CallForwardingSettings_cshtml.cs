@@ -106,7 +106,7 @@ using (Ajax.BeginForm("UpdateForwardCallingSettings", "SkypeUsers", null, option
     Write(SharedHelpers.RenderFormRowCheckBox(
         Localizer.T(Html, "edit-skypeuser", "CallForwardingStatus"),
         Html.CheckBox("EnableCallForwarding", Model.EnableCallForwarding, new { onclick = "ToggleState()" }),
-        onValue: "Enabled", offValue: ""));
+        caption: "Enabled"));
 
     WriteLiteral(@"
             <div class=""form-group"">
@@ -161,7 +161,7 @@ using (Ajax.BeginForm("UpdateForwardCallingSettings", "SkypeUsers", null, option
             ");
 
     // ForwardTo renders disabled and, like the radios, is posted only once ToggleState enables it.
-    Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "edit-skypeuser", "ForwardTo"), Html.TextBoxFor(model => model.ForwardTo, new { @class = "form-control ", @disabled = "disabled" }), required: true));
+    Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "edit-skypeuser", "ForwardTo"), Html.TextBoxFor(model => model.ForwardTo, new { @class = "form-control ", @disabled = "disabled" }), isMandatory: true));
 
     WriteLiteral(@"
         </div>
@@ -210,7 +210,7 @@ using (Ajax.BeginForm("UpdateForwardCallingSettings", "SkypeUsers", null, option
     Write(SharedHelpers.RenderFormRowCheckBox(
         Localizer.T(Html, "edit-skypeuser", "enable-ring"),
         Html.CheckBox("SimultaneousRinging", Model.SimultaneousRinging, new { onclick = "ToggleRingState()" }),
-        onValue: "Enabled", offValue: ""));
+        caption: "Enabled"));
 
     WriteLiteral("\r\n            \r\n            ");
 
@@ -218,7 +218,7 @@ using (Ajax.BeginForm("UpdateForwardCallingSettings", "SkypeUsers", null, option
     // delegate nor the team ringing box is checked.
     Write(SharedHelpers.RenderFormRow(
         Localizer.T(Html, "edit-skypeuser", "type-ringto"),
-        Html.TextBoxFor(model => model.SimultaneousRingTo, new { @class = "form-control ", @disabled = "disabled" }), required: true));
+        Html.TextBoxFor(model => model.SimultaneousRingTo, new { @class = "form-control ", @disabled = "disabled" }), isMandatory: true));
 
     WriteLiteral(@"
         </div>

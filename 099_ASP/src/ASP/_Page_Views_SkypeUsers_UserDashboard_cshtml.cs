@@ -6,18 +6,14 @@ namespace ASP {
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Models.Authentication;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.PBX;
     using BRARENEX.Web.Models.Skype;
-    using BRARENEX.Web.Models.SMS;
     
     
     /// <summary>

@@ -1,0 +1,51 @@
+using System;
+using System.Linq.Expressions;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Mvc.Html;
+using System.Web.Routing;
+
+namespace BRARENEX.Web.Common
+{
+    /// <summary>
+    /// A text box for a model property that suggests values from Controller/Action?term=... ; the action answers
+    /// a JSON array of strings or of objects with "label" (and "value").
+    /// </summary>
+    public static class AutocompleteHelper
+    {
+        public static MvcHtmlString AutocompleteFor<TModel, TProperty>(this HtmlHelper<TModel> html, Expression<Func<TModel, TProperty>> expression, string action, string controller, string formId, string placeholder, string cssClass = "", RouteValueDictionary routeValues = null, string onSelect = "")
+        {
+            return Render(html, expression, action, controller, placeholder, cssClass, routeValues, onSelect, null, null);
+        }
+
+        /// <summary>As AutocompleteFor, the suggestions limited to the owner whose id (and name) the form's fields ownerIdFiled/ownerNameFiled hold.</summary>
+        public static MvcHtmlString AutocompleteForSpecificOwner<TModel, TProperty>(HtmlHelper<TModel> html, Expression<Func<TModel, TProperty>> expression, string action, string controller, string formId, string placeholder, string cssClass = "", RouteValueDictionary routeValues = null, string onSelect = "", string ownerIdFiled = "", string ownerNameFiled = "")
+        {
+            return Render(html, expression, action, controller, placeholder, cssClass, routeValues, onSelect, ownerIdFiled, ownerNameFiled);
+        }
+
+        private static MvcHtmlString Render<TModel, TProperty>(HtmlHelper<TModel> html, Expression<Func<TModel, TProperty>> expression, string action, string controller, string placeholder, string cssClass, RouteValueDictionary routeValues, string onSelect, string ownerIdField, string ownerNameField)
+        {
+            string id = html.ViewData.TemplateInfo.GetFullHtmlFieldId(ExpressionHelper.GetExpressionText(expression));
+            string listId = id + "_list";
+            string url = new UrlHelper(html.ViewContext.RequestContext).Action(action, controller, routeValues);
+            var box = html.TextBoxFor(expression, new { @class = ("form-control " + cssClass).Trim(), placeholder = placeholder, list = listId, autocomplete = "off" });
+            string owner = "";
+            if (!string.IsNullOrEmpty(ownerIdField))
+            {
+                owner = string.Format("d.ownerId=$('#{0}').val();", HttpUtility.JavaScriptStringEncode(ownerIdField));
+                if (!string.IsNullOrEmpty(ownerNameField))
+                {
+                    owner += string.Format("d.ownerName=$('#{0}').val();", HttpUtility.JavaScriptStringEncode(ownerNameField));
+                }
+            }
+            string script = string.Format(
+                "<datalist id=\"{1}\"></datalist><script type=\"text/javascript\">$(function(){{$('#{0}').on('input',function(){{" +
+                "var d={{term:$(this).val()}};{3}$.getJSON('{2}',d,function(r){{var l=$('#{1}').empty();$.each(r||[],function(i,o){{" +
+                "l.append($('<option/>').attr('value',typeof o==='string'?o:(o.value||o.label)).text(typeof o==='string'?o:o.label));}});}});}})" +
+                ".on('change',function(){{{4}}});}});</script>",
+                id, listId, HttpUtility.JavaScriptStringEncode(url), owner, onSelect ?? "");
+            return MvcHtmlString.Create(box.ToString() + script);
+        }
+    }
+}

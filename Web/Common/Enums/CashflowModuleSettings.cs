@@ -1,0 +1,7 @@
+namespace BRARENEX.Web.Common.Enums
+{
+    public enum CashflowModuleSettings
+    {
+        CreditCardTypeId = 1
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Application Inherits="BRARENEX.Web.MvcApplication" Language="C#" %>

@@ -1,0 +1,7 @@
+namespace BRARENEX.Web.Models.Shared
+{
+    public class ConfigurationControlValueModel
+    {
+        public string Value { get; set; }
+    }
+}

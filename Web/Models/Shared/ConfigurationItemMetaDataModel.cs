@@ -1,0 +1,8 @@
+namespace BRARENEX.Web.Models.Shared
+{
+    public class ConfigurationItemMetaDataModel
+    {
+        public string DataSource { get; set; }
+        public string DefaultValue { get; set; }
+    }
+}

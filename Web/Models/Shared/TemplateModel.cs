@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace BRARENEX.Web.Models.Shared
+{
+    /// <summary>The model of the list layout: page title, breadcrumbs and header buttons.</summary>
+    public class TemplateModel
+    {
+        public string Title { get; set; }
+        public List<string> BredCrums { get; set; }
+        public List<object> Buttons { get; set; }
+        public bool IsFloatingTitle { get; set; }
+    }
+}

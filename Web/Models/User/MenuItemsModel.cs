@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace BRARENEX.Web.Models.User
+{
+    public class MenuItemsModel
+    {
+        public IList<MenuItemModel> MenuItems { get; set; }
+    }
+}

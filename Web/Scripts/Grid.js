@@ -1,0 +1,124 @@
+// The shared grid (Views/Shared/Grid.cshtml): re-requests the grid partial with the search, sort and
+// paging parameters (CurrentPage, PageSize, SortBy, SortOrder and the search form fields) and puts the
+// answer in the grid's .GridContainer.
+var Grid = {
+    Tapped: false,
+
+    Container: function (el) {
+        var $c = el ? $(el).closest('.GridContainer') : $();
+        return $c.length ? $c : $('.GridContainer').first();
+    },
+
+    // The value the row of sender (the row itself or an element in it) carries as data-<name>.
+    RowValue: function (sender, name) {
+        var $tr = $(sender).closest('tr'), key = 'data-' + name.toLowerCase();
+        return $tr.add($tr.find('*')).filter(function () { return this.hasAttribute && this.hasAttribute(key); }).first().attr(key);
+    },
+
+    // url with the given parameters set (replacing ones of the same name).
+    Url: function (url, params) {
+        var parts = String(url || '').split('?'), map = {}, keys = [];
+        $.each((parts[1] || '').split('&'), function (i, kv) {
+            if (!kv) { return; }
+            var k = decodeURIComponent(kv.split('=')[0]);
+            if (!(k in map)) { keys.push(k); }
+            map[k] = kv.substr(kv.indexOf('=') + 1 || kv.length);
+        });
+        $.each(params, function (i, p) {
+            if (!(p.name in map)) { keys.push(p.name); }
+            map[p.name] = encodeURIComponent(p.value);
+        });
+        return parts[0] + '?' + $.map(keys, function (k) { return encodeURIComponent(k) + '=' + map[k]; }).join('&');
+    },
+
+    SearchParams: function () {
+        return $('#SimpleSearchOnclick :input[name], form.adv-search :input[name]').serializeArray();
+    },
+
+    Load: function ($c, url, params) {
+        url = url || $c.find('#HdnGridDiv').attr('data-uri') || $c.data('gridurl');
+        if (!url || url === '?') { return; }
+        url = Grid.Url(url, Grid.SearchParams().concat(params || []));
+        $c.data('gridurl', url);
+        Layout.Loading(true);
+        $.get(url).done(function (html) {
+            $c.html(html);
+        }).fail(function (xhr) {
+            Layout.ShowMainStatusMsg(0, xhr.statusText);
+        }).always(function () { Layout.Loading(false); });
+    },
+
+    Reload: function (el) {
+        var $c = Grid.Container(el);
+        Grid.Load($c, null, [{ name: 'CurrentPage', value: $c.find('#HdnGridDiv').attr('data-currentpage') || 1 }]);
+    },
+
+    Search: function (btn, url) {
+        Grid.Load(Grid.Container(url ? null : btn), url, [{ name: 'CurrentPage', value: 1 }]);
+    },
+
+    ApplyAdvanceSearch: function () {
+        Grid.Search($('#AdvSearchSubmitButton'));
+    },
+
+    SortBy: function (select) {
+        Grid.Load(Grid.Container(select), $(select).find('option:selected').attr('data-url'));
+    },
+
+    SortOrder: function (order) {
+        var $c = Grid.Container(window.event && window.event.target);
+        Grid.Load($c, null, [{ name: 'SortOrder', value: order }, { name: 'CurrentPage', value: $c.find('#HdnGridDiv').attr('data-currentpage') || 1 }]);
+    },
+
+    RecordPerPage: function (select) {
+        Grid.Load(Grid.Container(select), null, [{ name: 'PageSize', value: $(select).val() }, { name: 'CurrentPage', value: 1 }]);
+    },
+
+    // Runs the row's double-click code on a double tap.
+    RegisterDblTouch: function (code) {
+        if (Grid.Tapped) {
+            Grid.Tapped = false;
+            new Function(code)();
+            return;
+        }
+        Grid.Tapped = true;
+        setTimeout(function () { Grid.Tapped = false; }, 300);
+    },
+
+    // After a change to the selected row (status, delete, new details) the grid is read again.
+    SetRowStatus: function (status) {
+        Grid.Reload($('tr.trow.active-hc'));
+    },
+
+    DeleteRow: function () {
+        var $row = $('.GridContainer tr.trow.active-hc');
+        if ($row.length) { $row.remove(); } else { Grid.Reload(); }
+    },
+
+    AddRow: function (recordId) {
+        Grid.Reload($('tr.trow.active-hc'));
+    },
+
+    ListStats: function (show) {
+        if (show == 1 && typeof window.RefreshStats === 'function') { window.RefreshStats(); }
+    }
+};
+
+// All data-* values of a grid row (keys in lower case, without "data-").
+$.fn.GetGridSelectedRec = function () {
+    var rec = {};
+    this.closest('tr').find('*').addBack().each(function () {
+        $.each(this.attributes, function (i, a) {
+            if (a.name.indexOf('data-') === 0 && !(a.name.substr(5) in rec)) { rec[a.name.substr(5)] = a.value; }
+        });
+    });
+    return rec;
+};
+
+$(document).on('click', '.GridContainer tr.trow', function () {
+    $(this).addClass('active-hc').siblings('tr.trow').removeClass('active-hc');
+}).on('click', '#SearchSubmit', function () {
+    Grid.Search(this);
+}).on('keydown', '#SimpleSearchOnclick input', function (e) {
+    if (e.which === 13) { e.preventDefault(); Grid.Search(this); }
+});

@@ -1,0 +1,143 @@
+// Page-wide helpers the views call: busy overlay, status messages, modal dialog, widgets, search box.
+var Layout = {
+    VmProgressTimers: [],
+
+    Loading: function (show) {
+        var $o = $('#LayoutLoading');
+        if (!$o.length) { $o = $('<div id="LayoutLoading" class="layout-loading"><i class="fa fa-spinner fa-spin"></i></div>').appendTo('body'); }
+        $o.toggle(!!show);
+    },
+
+    // status: 1 (or true) success, anything else error
+    ShowMainStatusMsg: function (status, msg) {
+        var $m = $('#MainStatusMsg');
+        if (!$m.length) { $m = $('<div id="MainStatusMsg" class="alert status-msg"></div>').prependTo('body'); }
+        var ok = status == 1 || status === true || status === 'True';
+        $m.removeClass('alert-success alert-danger').addClass(ok ? 'alert-success' : 'alert-danger')
+          .text(msg == null ? '' : msg).stop(true, true).show().delay(ok ? 5000 : 10000).fadeOut();
+    },
+
+    ShowPopupStatusMsg: function (msg, isSuccess) {
+        var $body = $('.modal.in .modal-body').first();
+        if (!$body.length) { Layout.ShowMainStatusMsg(isSuccess ? 1 : 0, msg); return; }
+        var $m = $body.find('.popup-status-msg');
+        if (!$m.length) { $m = $('<div class="alert popup-status-msg"></div>').prependTo($body); }
+        $m.removeClass('alert-success alert-danger').addClass(isSuccess ? 'alert-success' : 'alert-danger').text(msg).show();
+    },
+
+    HidePopupStatusMsg: function () {
+        $('.popup-status-msg').hide();
+    },
+
+    ModelDialog: function (url, title) {
+        var $d = $('#LayoutModal');
+        if (!$d.length) {
+            $d = $('<div id="LayoutModal" class="modal fade" tabindex="-1" role="dialog"><div class="modal-dialog modal-lg"><div class="modal-content">' +
+                '<div class="modal-header"><button type="button" class="close" data-dismiss="modal">&times;</button><h4 class="modal-title"></h4></div>' +
+                '<div class="modal-body"></div></div></div></div>').appendTo('body');
+        }
+        $d.find('.modal-title').text(title || '');
+        Layout.Loading(true);
+        $.get(url).done(function (html) {
+            $d.find('.modal-body').html(html);
+            $d.modal('show');
+        }).fail(function (xhr) {
+            Layout.ShowMainStatusMsg(0, xhr.statusText);
+        }).always(function () { Layout.Loading(false); });
+    },
+
+    CloseModelDialog: function () {
+        $('.modal.in').modal('hide');
+    },
+
+    // With a target: put the answer of url into it. Without: open url as the page.
+    LoadContent: function (url, target) {
+        if (!target) { window.location.href = url; return; }
+        Layout.Loading(true);
+        $(target).load(url, function () { Layout.Loading(false); });
+    },
+
+    // Reloads the nearest element (itself or an ancestor) that names its source in data-url.
+    RefreshWidget: function (el, showLoading) {
+        var $w = $(el).closest('[data-url]');
+        if (!$w.length) { return; }
+        if (showLoading) { $w.html('<div class="laoding-small"><i class="fa fa-spinner fa-spin"></i></div>'); }
+        $.get($w.attr('data-url')).done(function (html) { $w.html(html); });
+    },
+
+    RefreshHeadMenu: function () {
+        $('#LayoutHead').load(Common.MakeUrl('Home/Head'));
+    },
+
+    RefreshSideMenu: function () {
+        $('#LayoutSideMenu').load(Common.MakeUrl('Home/SideMenu'));
+    },
+
+    // mode 1: hide the advanced search, 2: show it, none: toggle it.
+    ShowHideAdvSearch: function (el, mode) {
+        var $adv = $('#AdvSearch');
+        if (!$adv.find('form.adv-search').length) { return; }
+        var show = mode === 2 ? true : mode === 1 ? false : $adv.hasClass('hide');
+        $adv.toggleClass('hide', !show);
+    },
+
+    Showibox: function (el) {
+        $(el).addClass('active');
+    },
+
+    ShowAdvanceSearch: function (el) {
+        Layout.ShowHideAdvSearch(el, 2);
+    },
+
+    ResetSearch: function (el) {
+        $('form.adv-search').each(function () { this.reset(); });
+        $('#SimpleSearchOnclick :input').val('');
+        Grid.Search(el);
+    },
+
+    BindDatePicker: function () {
+        $('input.datepicker, .input-group.date, .date-container').not('.dp-bound, .input-group.date .datepicker').addClass('dp-bound')
+            .datepicker({ autoclose: true, todayHighlight: true });
+    },
+
+    BindSelect2: function (selector) {
+        $(selector).select2({ width: '100%' });
+    },
+
+    BindSelect2ForPartialView: function (selector) {
+        $(selector).select2({ width: '100%', dropdownParent: $(selector).closest('.modal').length ? $(selector).closest('.modal') : $(document.body) });
+    },
+
+    MakeUrl: function (path) {
+        return Common.MakeUrl(path);
+    },
+
+    // Encodes a query string so that it can travel as one value.
+    HashQueryStr: function (query) {
+        return encodeURIComponent(query);
+    },
+
+    // Lets only digits and dots into inputs marked ip-mask.
+    ApplyIpMask: function () {
+        $('input.ip-mask, input.ipmask').off('.ipmask').on('input.ipmask', function () {
+            this.value = this.value.replace(/[^0-9.]/g, '');
+        });
+    },
+
+    // Polls the progress of a queued task of a row; returns the timer id (kept in VmProgressTimers).
+    StatusBar: function (sender, recordId, module, progress, isCloud) {
+        var timer = setTimeout(function () {
+            $.getJSON(Common.MakeUrl('Home/TaskProgress'), { recordId: recordId, module: module, isCloud: isCloud }).done(function (data) {
+                var pct = data && data.Progress ? data.Progress : 0;
+                if (progress && progress.update) { progress.update(pct); }
+                $('.progress-text .label', sender).text(data && data.Status ? data.Status : pct + '%');
+                if (pct < 100) { Layout.VmProgressTimers.push(Layout.StatusBar(sender, recordId, module, progress, isCloud)); }
+            });
+        }, 5000);
+        return timer;
+    }
+};
+
+// Enable/Disable on jQuery sets: the views call $(...).Enable() and $(...).Disable().
+$.fn.Enable = function () { return this.prop('disabled', false).removeClass('disabled'); };
+$.fn.Disable = function () { return this.prop('disabled', true).addClass('disabled'); };

@@ -1,0 +1,26 @@
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class HomeTests : PanelTest
+    {
+        public HomeTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void HomeScreenShowsTheHeadAndTheSideMenuFromTheSeed()
+        {
+            var page = Get("");
+            Assert.Contains("hostadmin", page);
+            Assert.Contains("Example Hosting", page);
+            Assert.Contains("href=\"/User/UserProfile/1\"", page);
+            Assert.Contains("href=\"/Websites/Index\"", page);
+            Assert.Contains("/Scripts/lib/jquery.min.js", page);
+        }
+
+        [Fact]
+        public void QuotaGraphAnswersAtItsAction()
+        {
+            Assert.Contains("class=\"graph\"", Get("Home/QuotaGraph"));
+        }
+    }
+}
