@@ -62,7 +62,7 @@ namespace BRARENEX.Web.Tests
         public void Dispose()
         {
             Client.Dispose();
-            Process.Start("kill", $"-TERM -{_panel.Id}")?.WaitForExit();
+            Process.Start("kill", $"-TERM -- -{_panel.Id}")?.WaitForExit();
             _panel.WaitForExit(10000);
         }
     }

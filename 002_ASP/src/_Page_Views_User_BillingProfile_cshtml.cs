@@ -6,6 +6,7 @@ namespace ASP {
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
     using BRARENEX.Web.Common.Helpers;
+    using BRARENEX.Web.Models.Gateway;
     using ASP;
     
     

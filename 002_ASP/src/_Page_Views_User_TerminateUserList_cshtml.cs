@@ -3,6 +3,7 @@
 namespace ASP
 {
     using BRARENEX.Web.Common;
+    using Enums = BRARENEX.Web.Common.Enums;
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Shared;

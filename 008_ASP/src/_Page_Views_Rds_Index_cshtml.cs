@@ -14,14 +14,8 @@ namespace ASP {
     using System.ComponentModel.DataAnnotations;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Attributes;
-    using BRARENEX.Web.Common.Strings;
-    using BRARENEX.Web.Controllers;
-    using BRARENEX.Web.Definitions;
-    using BRARENEX.Web.Helpers;
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.System;
     using System.IO;
     using System.Security.Cryptography.X509Certificates;
     using System.Web.Caching;

@@ -2,33 +2,12 @@ namespace ASP {
     using System;
     using System.Collections.Generic;
     using System.Linq;    
+    using System.Web.Mvc.Html;
     using BRARENEX.Web;
-    using BRARENEX.Web.Models;    
-    using BRARENEX.Web.Models.Course;    
-    using BRARENEX.Web.Models.Profile;    
-    using BRARENEX.Web.Models.Roster;    
-    using BRARENEX.Web.Models.School;    
-    using BRARENEX.Web.Models.Tenant;    
-    using BRARENEX.Web.Models.AccessControl;    
     using BRARENEX.Web.Models.Shared;    
     using BRARENEX.Web.Models.User;
     
-    using BRARENEX.Model.Entity;
     using BRARENEX.Web.Common;
-    using BRARENEX.Core.Common;
-    using BRARENEX.Core.Constants;
-    using BRARENEX.Core.Web;
-    using BRARENEX.Core.Web.Helpers;
-    using BRARENEX.DataAccess.Common;
-    using BRARENEX.Model.Exception;
-    using BRARENEX.Model.Validation;
-    using BRARENEX.Web.Helpers;
-    using BRARENEX.Web.AccessControl;
-    using BRARENEX.Service.Implementation;
-    using BRARENEX.Web.Common.Logging;
-    using BRARENEX.Core.Common.Interfaces;
-    using BRARENEX.Core.Common.Logging;
-    using BRARENEX.Core.Common.Logging.Constants;
     using System.Data.SqlClient;
     
     

@@ -228,7 +228,7 @@ WriteAttribute("onclick", Tuple.Create(" onclick=\"", 5358), Tuple.Create("\"", 
 , Tuple.Create(Tuple.Create(" ", 5420), Tuple.Create("\'", 5421), true)
 , Tuple.Create(Tuple.Create("", 5422), Tuple.Create<System.Object, System.Int32>(Model.OrganizationId
 , 5422), false)
-, Tuple.Create(Tuple.Create("", 5443), Tuple.Create("\',\'dashboardadadmins\',\'divAdminsList\',\'ListMembers\')", 5443), true)
+, Tuple.Create(Tuple.Create("", 5443), Tuple.Create("\',\'dashboardadadmins\',\'divAdminsList\',\'ListAdmins\')", 5443), true)
 );
 
 WriteLiteral(">\r\n                                                                <i");

@@ -2,7 +2,6 @@ namespace ASP
 {
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Shared;
     using System;
     using System.Collections.Generic;

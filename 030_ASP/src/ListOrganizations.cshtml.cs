@@ -15,7 +15,6 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Enums;
-    using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Shared;
     
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -29,7 +29,6 @@ namespace ASP
     #line hidden
     
     #line 3 "C:\KW\release\fenmero\vnswapp97\Views\_ViewStart.cshtml"
-    using BRARENEX.Web.Helpers;
     
     #line default
     #line hidden
@@ -42,44 +41,37 @@ namespace ASP
     using BRARENEX.Web.Common;
     
     #line 5 "C:\KW\release\fenmero\vnswapp97\Views\_ViewStart.cshtml"
-    using Roles = BRARENEX.Web.Common.Constants.Roles;
     
     #line default
     #line hidden
     using BRARENEX.Web.Models.Shared;
     
     #line 6 "C:\KW\release\fenmero\vnswapp97\Views\_ViewStart.cshtml"
-    using SessionKeys = BRARENEX.Web.Common.Constants.SessionKeys;
     
     #line default
     #line hidden
     
     #line 7 "C:\KW\release\fenmero\vnswapp97\Views\_ViewStart.cshtml"
-    using Microsoft.AspNet.Identity.Owin;
     
     #line default
     #line hidden
     
     #line 8 "C:\KW\release\fenmero\vnswapp97\Views\_ViewStart.cshtml"
-    using HC.Patterns.Models;
     
     #line default
     #line hidden
     
     #line 9 "C:\KW\release\fenmero\vnswapp97\Views\_ViewStart.cshtml"
-    using BRARENEX.Web.Services;
     
     #line default
     #line hidden
     
     #line 10 "C:\KW\release\fenmero\vnswapp97\Views\_ViewStart.cshtml"
-    using Entities = BRARENEX.Web.Models.BusinessCatalog.Entities;
     
     #line default
     #line hidden
     
     #line 18 "C:\KW\release\fenmero\vnswapp97\Views\ExchangeMailDomains\AddOnlyMailDomain.cshtml"
-    using Resources;
     
     #line default
     #line hidden
@@ -92,7 +84,6 @@ namespace ASP
     #line hidden
     
     #line 20 "C:\KW\release\fenmero\vnswapp97\Views\ExchangeMailDomains\AddOnlyMailDomain.cshtml"
-    using HC.WHMCS;
     
     #line default
     #line hidden

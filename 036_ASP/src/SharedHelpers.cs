@@ -69,8 +69,9 @@ namespace ASP
             return string.Format("<li class='active'><div class='btn-group' style='vertical-align: baseline;'><{2} data-toggle='dropdown' class='breadcrum-dropdown dropdown-toggle' aria-expanded='false'>{0} <span class='caret'></span></{2}><ul class='dropdown-menu mt7 bg-silver' role='menu'>{1}</ul></div></li>", current, items, tag);
         }
 
-        public static System.Web.WebPages.HelperResult RenderFormRow(string label, System.Web.Mvc.MvcHtmlString control, MvcHtmlString validationMsg = null, bool isMandatory = true, string caption = "", string customClasses = "", string divClass = "", string helpText = "", bool useSpaceInCaption = false, bool isNumeric = false, string itemtype = "")
+        public static System.Web.WebPages.HelperResult RenderFormRow(string label, System.Web.Mvc.MvcHtmlString control, MvcHtmlString validationMsg = null, bool isMandatory = true, string caption = "", string customClasses = "", string divClass = "", string helpText = "", bool useSpaceInCaption = false, bool isNumeric = false, string itemtype = "", bool required = false)
         {
+            isMandatory = isMandatory || required;
             if (isNumeric) divClass += " numeric";
             if (!string.IsNullOrEmpty(itemtype)) divClass += " " + itemtype;
             return new System.Web.WebPages.HelperResult(__razor_helper_writer => {
@@ -225,6 +226,12 @@ WriteLiteralTo(__razor_helper_writer, "\r\n        </div>\r\n    </div>\r\n");
 
 });
 
+        }
+
+        /// <summary>As RenderFormRowCheckBox, with label the text beside the check box.</summary>
+        public static System.Web.WebPages.HelperResult RenderFormRowCheckBox(string title, System.Web.Mvc.MvcHtmlString control, string label)
+        {
+            return RenderFormRowCheckBox(title, control, null, true, label ?? "", "");
         }
 
         public static System.Web.WebPages.HelperResult RenderFormRowCheckBox(string label, System.Web.Mvc.MvcHtmlString control, System.Web.Mvc.MvcHtmlString validationMsg = null, bool isMandatory = true, string caption = "", string helpText = "")
@@ -878,6 +885,12 @@ WriteLiteralTo(__razor_helper_writer, "\r\n");
                     }
                 }
             });
+        }
+
+        /// <summary>As RenderGenratePasssword, for the fields inside the popover popoverOn.</summary>
+        public static System.Web.WebPages.HelperResult RenderGenratePasssword(string popoverOn, string textId, string cTextId, bool inPopover = true)
+        {
+            return RenderGenratePasssword(popoverOn, textId, cTextId);
         }
 
         public static System.Web.WebPages.HelperResult RenderGenratePasssword(string formname, string password, string confirmpass)

@@ -1,14 +1,6 @@
 namespace ASP {
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Extensions;
-    using BRARENEX.Web.Constants;
-    using BRARENEX.Web.Extensions;
-    using BRARENEX.Web.Helpers.Cache;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.FormContainers;
-    using BRARENEX.Web.Models.FormContainers.FormContainerBuilder;
-    using BRARENEX.Web.Models.HTML;
-    using BRARENEX.Web.Models.Services;
     using BRARENEX.Web.Models.Shared;
     using System;
     using System.Collections.Generic;
@@ -32,22 +24,17 @@ namespace ASP {
     #line hidden
     
     #line 10 "..\..\Views\Repositories\Index.cshtml"
-    using Kendo.Mvc.UI;
     
     #line 11 "..\..\Views\Repositories\Index.cshtml"
-    using Kendo.Mvc.UI.Fluent;
     
     #line 8 "..\..\Views\Repositories\Index.cshtml"
-    using LINQtoCSV;
     
     #line 7 "..\..\Views\Repositories\Index.cshtml"
-    using Trirand.Web.Mvc;
     
     #line default
     #line hidden
     
     #line 9 "..\..\Views\Repositories\Index.cshtml"
-    using BRARENEX.Model;
     
     #line default
     #line hidden
@@ -178,13 +165,7 @@ namespace __ASP {
         /// <summary>
         /// Each factory method constructs one view class directly, one method per view.
         /// </summary>
-        private static object Create_ASP__Page_Views_Repositories_ListRepositories_cshtml() {
-            return new ASP._Page_Views_Repositories_ListRepositories_cshtml();
-        }
         
-        private static object Create_ASP__Page_Views_Repositories_AddRepository_cshtml() {
-            return new ASP._Page_Views_Repositories_AddRepository_cshtml();
-        }
         
         private static object Create_ASP__Page_Views_Repositories_Index_cshtml() {
             return new ASP._Page_Views_Repositories_Index_cshtml();

@@ -36,6 +36,12 @@ namespace BRARENEX.Web.Common
         /// <summary>An amount with two decimals, e.g. 9.5 -> "9.50".</summary>
         public static string ToHCDecimalFormat(this decimal value) { return value.ToString("0.00", CultureInfo.InvariantCulture); }
 
+        /// <summary>A decimal as an editor shows it: invariant, without trailing zeros.</summary>
+        public static string Format(decimal value)
+        {
+            return value.ToString("0.############", CultureInfo.InvariantCulture);
+        }
+
         public static string ToHCDateString(this DateTime date, bool showTime = false)
         {
             return date.ToString(showTime ? "MM/dd/yyyy HH:mm:ss" : "MM/dd/yyyy", CultureInfo.InvariantCulture);

@@ -14,22 +14,9 @@ namespace ASP
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Configurations;
-    using BRARENEX.Web.Controllers;
-    using BRARENEX.Web.HC.Partners;
-    using BRARENEX.Web.HC.Tags;
-    using BRARENEX.Web.Infrastructure;
-    using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.AntiVirus;
-    using BRARENEX.Web.Models.Common;
     using BRARENEX.Web.Models.Configurations;
-    using BRARENEX.Web.Models.Folders;
-    using BRARENEX.Web.Models.GlobalSearch;
-    using BRARENEX.Web.Models.Locations;
-    using BRARENEX.Web.Models.Media;
-    using BRARENEX.Web.Models.RemovableMedias;
-    using BRARENEX.Web.Models.SuperVision;
-    using BRARENEX.Web.Models.Users;
+    using BRARENEX.Web.Controllers;
+    using BRARENEX.Web.Models;
     using Newtonsoft.Json;
 
     public class _Page_Views_Configuration_AllowedIpAddresses_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Configurations.HostPanelAccessListModel>

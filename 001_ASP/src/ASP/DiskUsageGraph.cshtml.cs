@@ -14,15 +14,13 @@ namespace ASP
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
+    using BRARENEX.Web.Models.Configurations;
     
     #line 2 "..\..\Configuration\DiskUsageGraph.cshtml"
-    using BRARENEX.Web.Helper;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Model;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Configurations;
     
     #line 3 "..\..\Configuration\DiskUsageGraph.cshtml"
     using BRARENEX.Web.Controllers;
@@ -31,13 +29,11 @@ namespace ASP
     #line hidden
     
     #line 5 "..\..\Configuration\DiskUsageGraph.cshtml"
-    using Model;
     
     #line default
     #line hidden
     
     #line 6 "..\..\Configuration\DiskUsageGraph.cshtml"
-    using System.Web.Optimization;
     
     #line default
     #line hidden
@@ -55,7 +51,6 @@ namespace ASP
     #line hidden
     
     #line 31 "..\..\_ViewImports.cshtml"
-    using Microsoft.AspNet.Identity;
     
     #line default
     #line hidden

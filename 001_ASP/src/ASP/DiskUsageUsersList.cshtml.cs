@@ -14,10 +14,10 @@ namespace ASP
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
+    using BRARENEX.Web.Models.Configurations;
     using BRARENEX.Web.Common.Enums;
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Configurations;
     using BRARENEX.Web.Models.Shared;
     
     

@@ -11,13 +11,9 @@ namespace ASP
     using System.Web.UI;
     using System.Web.WebPages;
     using System.Web.WebPages.Html;
-    using BRARENEX.Web.Libraries;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Helpers;
-    using BRARENEX.Web.Models.NavigationMenu;
     using BRARENEX.Web.Controllers;
-    using BRARENEX.Web.Models.Connectors;
 
     #line default
     #line hidden

@@ -12,20 +12,13 @@ namespace ASP {
     using System.Web.UI;
     using Newtonsoft.Json;
     using BRARENEX.Web;
-    using BRARENEX.Web.Models.Configurations;
     using System.Security.Principal;
     using System.Resources;
     using BRARENEX.Web.Common;
+    using BRARENEX.Web.Models.Configurations;
     using BRARENEX.Web.Common.Enums;
-    using BRARENEX.Web.Framework;
-    using BRARENEX.Web.Common.Extensions;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Clients;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.ProductActivations;
-    using BRARENEX.Web.Models.Devices;
-    using BRARENEX.Web.Models.Enterprise;
-    using BRARENEX.Web.Models.Authentication;
     
     
     #line 1 "..\..\Views\Configuration\BandwidthUsageUsersList.cshtml"

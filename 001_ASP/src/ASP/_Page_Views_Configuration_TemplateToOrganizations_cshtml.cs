@@ -14,16 +14,9 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Call;
-    using BRARENEX.Web.Models.Configuration;
-    using BRARENEX.Web.Models.Dashboard;
-    using BRARENEX.Web.Models.Expression;
     using BRARENEX.Web.Models.Notification;
-    using BRARENEX.Web.Models.Organization;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.User;
-    using BRARENEX.Web.Models.Utility;
     
     #line 1 "..\..\_Views\Configuration\TemplateToOrganizations.cshtml"
     using System.Web.Mvc.Html;

@@ -3,6 +3,9 @@ namespace ASP {
     using System.Collections.Generic;
     using System.Configuration;
     using System.Web;
+    using System.Web.Mvc;
+    using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
     using System.Web.Caching;
     using System.Web.DynamicData;
     using System.Web.Profile;

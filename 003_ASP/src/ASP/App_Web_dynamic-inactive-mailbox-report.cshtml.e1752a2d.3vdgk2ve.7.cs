@@ -27,7 +27,7 @@ namespace ASP
     using Microsoft.CSharp.RuntimeBinder;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
-    [System.Web.WebPages.PageVirtualPathAttribute("~/Areas/Report/Views/Report/InActiveMailboxReportIndex.cshtml")]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Report/InActiveMailboxReportIndex.cshtml")]
     public class _Page_Views_Report_InActiveMailboxReportIndex_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.TemplateModel>
     {
         public _Page_Views_Report_InActiveMailboxReportIndex_cshtml()

@@ -28,7 +28,7 @@ namespace ASP
     using Microsoft.CSharp.RuntimeBinder;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
-    [System.Web.WebPages.PageVirtualPathAttribute("~/Areas/Report/Views/Report/ListFinancialReport.cshtml")]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Report/ListFinancialReport.cshtml")]
     public class _Page_Views_Report_ListFinancialReport_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Organizations.ExchangeOrganizationOffersReportsModel>
     {
         public _Page_Views_Report_ListFinancialReport_cshtml()

@@ -34,7 +34,7 @@ namespace ASP {
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.AspNet.Razor.Tools", "2.0.0.0")]
-    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Report/lib/../../ListInActiveMailboxReport.cshtml")]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Report/ListInActiveMailboxReport.cshtml")]
     public class _Page_Views_Report_ListInActiveMailboxReport_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Exchange.InactiveUserListModel> {
         
         public _Page_Views_Report_ListInActiveMailboxReport_cshtml() {

@@ -12,11 +12,8 @@ namespace ASP {
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web;
-    using BRARENEX.Web.AuthHC;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Enums;
-    using BRARENEX.Web.Common.Exceptions;
-    using BRARENEX.Web.Common.Models;
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Virtualization;

@@ -20,10 +20,7 @@ namespace ASP
     #line hidden
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Client;
-    using BRARENEX.Web.Models.Email;
     using BRARENEX.Web.Models.Virtualization;
-    using BRARENEX.Web.Models.Vm;
     
     public partial class _Page_Views_Vm_VirtualMachineDashboard_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Virtualization.VmModel>
     {

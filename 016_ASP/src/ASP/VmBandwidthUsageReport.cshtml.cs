@@ -13,10 +13,6 @@ namespace ASP {
     using System.Web.UI;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Role;
-    using BRARENEX.Web.Models.Home;
-    using BRARENEX.Web.Models.Admin;
-    using BRARENEX.Web.Models.Traffic_Plan;
     using BRARENEX.Web.Models.Virtualization;
 
     [System.Web.Mvc.ValidateInputAttribute(false)]

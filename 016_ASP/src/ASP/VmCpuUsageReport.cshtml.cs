@@ -15,7 +15,6 @@ namespace ASP {
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Controllers;
-    using BRARENEX.Web.Models.Custom;
     using BRARENEX.Web.Models.Virtualization;
     
     

@@ -3,19 +3,7 @@ namespace ASP {
     using global::BRARENEX.Web.Common;
     using global::BRARENEX.Web.Controllers;
     using global::BRARENEX.Web.Models;
-    using global::BRARENEX.Web.Models.Account;
-    using global::BRARENEX.Web.Models.Account.Administration;
-    using global::BRARENEX.Web.Models.Account.Profile;
-    using global::BRARENEX.Web.Models.Account.Role;
-    using global::BRARENEX.Web.Models.Bastion;
-    using global::BRARENEX.Web.Models.CMS;
-    using global::BRARENEX.Web.Models.DHCP;
-    using global::BRARENEX.Web.Models.DNS;
-    using global::BRARENEX.Web.Models.Machine;
-    using global::BRARENEX.Web.Models.Microsoft.ActiveDirectory;
     using global::BRARENEX.Web.Models.Shared;
-    using global::BRARENEX.Web.Models.Storage;
-    using global::BRARENEX.Web.Models.SysConfigs;
     using global::BRARENEX.Web.Models.Virtualization;
     using global::System.Linq;
     using global::System.Net;
@@ -27,7 +15,6 @@ namespace ASP {
     using global::System.Web.Mvc;
     using global::System.Web.Mvc.Ajax;
     using global::System.Web.Mvc.Html;
-    using global::System.Web.Optimization;
     using global::System.Web.Routing;
     
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -10,7 +10,6 @@ using System.Web.WebPages;
 using BRARENEX.Web;
 using BRARENEX.Web.Models;
 using System.Linq.Expressions;
-using BRARENEX.Web.Models.Solution;
 using BRARENEX.Web.Models.Virtualization;
 
 namespace ASP

@@ -220,7 +220,7 @@ namespace ASP
     
     /// <summary>
     /// Editor template for a string property that renders a read-only text box and a Browse button,
-    /// which opens a picker popup built from the BrowseModel found in ViewData under "Model".
+    /// which opens a picker popup built from the BrowseModel found in ViewData under "browseModel".
     /// </summary>
     public class _Page_Views_Shared_EditorTemplates_Browse_cshtml : System.Web.Mvc.WebViewPage<System.String>
     {
@@ -235,7 +235,7 @@ namespace ASP
             }
         }
         /// <summary>
-        /// Renders the field. ViewData["Model"] must hold a BrowseModel; if it is missing or null,
+        /// Renders the field. ViewData["browseModel"] must hold a BrowseModel; if it is missing or null,
         /// the cast succeeds but ToQueryString throws.
         /// </summary>
         public override void Execute()
@@ -245,15 +245,15 @@ namespace ASP
   
     // The base URL comes from routing, so it follows the route table rather than a fixed path.
     var BrowseUrl = Url.Action("Index", "Browse");
-    // The direct cast throws InvalidCastException if the caller put any other type under "Model".
-    BrowseModel browseModel = ((BrowseModel)ViewData["Model"]);
+    // The direct cast throws InvalidCastException if the caller put any other type under "browseModel".
+    BrowseModel browseModel = ((BrowseModel)ViewData["browseModel"]);
     // The model's state is appended as a query string, so the popup opens with the same filters.
     // For example "/Browse/Index" becomes "/Browse/Index?" followed by whatever
     // ToQueryString(true) returns.
     BrowseUrl = BrowseUrl + "?" + browseModel.ToQueryString(true);
     // Both optional keys fall back to an empty string, so the class concatenation below and the
     // help-text check never see null.
-    var classToApply = ViewData.ContainsKey("classToApply") ? Convert.ToString(ViewData["classToApply"]) : "";
+    var classToApply = ViewData.ContainsKey("cssClass") ? Convert.ToString(ViewData["cssClass"]) : "";
     var helpText = ViewData.ContainsKey("helpText") ? Convert.ToString(ViewData["helpText"]) : "";
 
 #line default

@@ -18,8 +18,6 @@ namespace ASP
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Common.Identity;
-    using BRARENEX.Web.Entities;
     
     #line 2 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using BRARENEX.Web.Models.Shared;
@@ -28,34 +26,27 @@ namespace ASP
     using BRARENEX.Web.Controllers;
     
     #line 4 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Helpers;
     
     #line 5 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.MasterData;
     
     #line 6 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Extensions;
     
     #line 7 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using BRARENEX.Web.Models.Organizations;
     
     #line 8 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.MessageHandling;
     
     #line 9 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using BRARENEX.Web.Common.Helpers;
     
     #line 10 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Common.Identity;
     
     #line 11 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using BRARENEX.Web.Common;
     
     #line 12 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.ApplicationUsers;
     
     #line 13 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Entities;
     
     #line 14 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using System.Collections.Generic;
@@ -73,19 +64,15 @@ namespace ASP
     using Kendo.Mvc.UI.Fluent;
     
     #line 19 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.SettingManager;
     
     #line 20 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.Customers;
     
     #line 21 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.Security;
     
     #line 22 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using BRARENEX.Web.Models.ActiveDirectory;
     
     #line 23 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.AjaxEasyGrid;
     
     #line 24 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using System.Collections.Generic;
@@ -100,25 +87,19 @@ namespace ASP
     using System.Collections.Generic;
     
     #line 28 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.MasterData;
     
     #line 29 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.AjaxEasyGrid;
     
     #line 30 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using HC.Model;
     
     #line 31 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.DataExplore;
     
     #line 32 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.ServiceCatalog;
     
     #line 33 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.ServiceRequests;
     
     #line 34 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.Incidents;
     
     #line 35 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using BRARENEX.Web.Models.Organizations;
@@ -127,25 +108,19 @@ namespace ASP
     using BRARENEX.Web.Models.Shared;
     
     #line 37 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.Spadmin;
     
     #line 38 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.Admin;
     
     #line 39 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.Customers;
     
     #line 40 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Helpers;
     
     #line 41 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using Microsoft.AspNet.Identity;
     
     #line 42 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Helpers;
     
     #line 44 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using BRARENEX.Web.Models.Persons;
     
     #line 45 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     

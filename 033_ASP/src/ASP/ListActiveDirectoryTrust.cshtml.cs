@@ -20,7 +20,6 @@ namespace ASP
     using System.Dynamic;
     
     #line 2 "PublishTemp\Areas\User\Views\ActiveDirectory\ListActiveDirectoryTrust.cshtml"
-    using BRARENEX.Web.Models;
     
     #line default
     #line hidden

@@ -13,34 +13,10 @@ namespace ASP {
     using Microsoft.CSharp.RuntimeBinder;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.BLL;
     using BRARENEX.Web.Common.Enums;
-    using BRARENEX.Web.Common.Exceptions;
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.ActiveDirectory;
-    using BRARENEX.Web.Models.AdManager;
-    using BRARENEX.Web.Models.Bookmark;
-    using BRARENEX.Web.Models.Campaign;
-    using BRARENEX.Web.Models.Common;
-    using BRARENEX.Web.Models.EmailTemplates;
-    using BRARENEX.Web.Models.ExportToEmail;
-    using BRARENEX.Web.Models.KendoGridLocalization;
-    using BRARENEX.Web.Models.ManageCache;
-    using BRARENEX.Web.Models.ManageImpersonation;
-    using BRARENEX.Web.Models.Organization;
-    using BRARENEX.Web.Models.OuDashboard;
-    using BRARENEX.Web.Models.RestrictionPolicies;
-    using BRARENEX.Web.Models.Role;
-    using BRARENEX.Web.Models.Schedule;
-    using BRARENEX.Web.Models.ScreenSaver;
-    using BRARENEX.Web.Models.Server;
-    using BRARENEX.Web.Models.ServiceAudit;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.TaskAction;
-    using BRARENEX.Web.Models.UserPassword;
-    using BRARENEX.Web.Models.Device;
-    using BRARENEX.Web.Models.ControlPanel;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Razor", "4.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/ActiveDirectory/ListOrganizations.cshtml")]

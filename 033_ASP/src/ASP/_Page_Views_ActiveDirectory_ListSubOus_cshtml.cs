@@ -14,7 +14,6 @@ namespace ASP {
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.ActiveDirectory;
     using BRARENEX.Web.Models.Shared;
     

@@ -12,14 +12,8 @@ using System.Web.Mvc;
 using System.Web.Mvc.Ajax;
 using BRARENEX.Web;
 using BRARENEX.Web.Models.Shared;
-using BRARENEX.Web.Models.Login;
 using BRARENEX.Web.Common;
-using BRARENEX.Web.Models.Setup;
-using BRARENEX.Model.Entities;
-using BRARENEX.Model;
-using BRARENEX.Core;
 using BRARENEX.Web.Models.ActiveDirectory;
-using BRARENEX.Web.Areas.Provisioning.Controllers;
 
 namespace ASP {
     public class _Page_Views_ActiveDirectory_Organizations_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.TemplateModel> {

@@ -13,13 +13,11 @@ namespace ASP {
     #line hidden
 
     #line 2 "..\..\Views\Invoice\InvoicesListIndex.cshtml"
-    using BRARENEX.Web.Common.Grid;
     
     #line default
     #line hidden
 
     #line 3 "..\..\Views\Invoice\InvoicesListIndex.cshtml"
-    using BRARENEX.Web.Entities.Invoice;
     
     #line default
     #line hidden

@@ -16,7 +16,6 @@ namespace ASP {
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Invoice;
-    using BRARENEX.Web.Models.Widget;
     using BRARENEX.Web.Common.Helpers;
     
     /// <summary>

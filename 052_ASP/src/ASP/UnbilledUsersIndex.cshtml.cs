@@ -7,15 +7,8 @@ namespace ASP
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.HtmlControls;
-    using BRARENEX.Web.Common.Providers;
-    using BRARENEX.Web.Common.Resources;
-    using BRARENEX.Web.Models.Admin.Users;
-    using BRARENEX.Web.Models.Menu;
     using BRARENEX.Web.Models.Reports;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Resources.Shared;
-    using BRARENEX.Web.HtmlExtensions;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Razor", "3.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Invoice/UnbilledUsersIndex.cshtml")]

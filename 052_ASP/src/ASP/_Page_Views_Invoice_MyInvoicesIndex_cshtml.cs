@@ -10,10 +10,7 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.WebPages;
 using BRARENEX.Web.Models.Shared;
-using BRARENEX.Web.Models.Home;
-using BRARENEX.Web.Models.VendorInvoice;
 using System.Web.Script.Serialization;
-using BRARENEX.Web.Models.Content;
 
 namespace ASP
 {
@@ -36,13 +33,11 @@ namespace ASP
     #line hidden
     
     #line 4 "..\..\Views\Invoice\MyInvoicesIndex.cshtml"
-    using BRARENEX.Web.Models.Report;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Views\Invoice\MyInvoicesIndex.cshtml"
-    using BRARENEX.Web.Models.Role;
     
     #line default
     #line hidden

@@ -6,16 +6,8 @@ namespace __ASP {
         private FastObjectFactory_app_web_ct5kfpd1() {
         }
         
-        private static object Create_ASP__Page_Views_Invoice_SendInvoiceEmail_cshtml() {
-            return new ASP._Page_Views_Invoice_SendInvoiceEmail_cshtml();
-        }
-        
         private static object Create_ASP__Page_Views_Invoice_MyUnbilledInvoiceItems_cshtml() {
             return new ASP._Page_Views_Invoice_MyUnbilledInvoiceItems_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Invoice_GetInvoiceItemDetails_cshtml() {
-            return new ASP._Page_Views_Invoice_GetInvoiceItemDetails_cshtml();
         }
         
         private static object Create_ASP__Page_Views_Invoice_InvoiceDetails_cshtml() {
@@ -48,10 +40,6 @@ namespace __ASP {
         
         private static object Create_ASP__Page_Views_Invoice_MyInvoicesIndex_cshtml() {
             return new ASP._Page_Views_Invoice_MyInvoicesIndex_cshtml();
-        }
-        
-        private static object Create_ASP__Page_Views_Invoice_GenerateManualInvoiceItem_cshtml() {
-            return new ASP._Page_Views_Invoice_GenerateManualInvoiceItem_cshtml();
         }
     }
 }

@@ -14,14 +14,8 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Common.HelperFunctions;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.ControlPanel;
-    using BRARENEX.Web.Models.Email;
-    using BRARENEX.Web.Models.Billing;
-    using BRARENEX.Web.Models.Server;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.ViewModels;
     using BRARENEX.Web.Models.Website;
 
     /// <summary>

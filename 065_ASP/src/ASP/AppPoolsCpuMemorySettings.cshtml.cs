@@ -17,12 +17,6 @@ namespace ASP
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Admin;
-    using BRARENEX.Web.Models.AlertsNotifications;
-    using BRARENEX.Web.Models.Common;
-    using BRARENEX.Web.Models.Firewall;
-    using BRARENEX.Web.Models.FTP;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Website;
     

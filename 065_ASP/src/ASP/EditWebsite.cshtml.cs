@@ -14,18 +14,8 @@ namespace ASP
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Infrastructure;
-    using BRARENEX.Web.Infrastructure.Providers;
-    using BRARENEX.Web.Infrastructure.Repositories;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Ftp;
-    using BRARENEX.Web.Models.Packages;
-    using BRARENEX.Web.Models.Plans;
-    using BRARENEX.Web.Models.Reseller;
-    using BRARENEX.Web.Models.Server;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.System;
     using BRARENEX.Web.Models.User;
     using BRARENEX.Web.Models.Website;
     using System.Web.UI;

@@ -17,11 +17,7 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Agency;
-    using BRARENEX.Web.Models.Settings;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Websites;
     using System.Web.UI.WebControls;
     
     #line 6 "..\..\Views\Websites\ImportWebsite.cshtml"
@@ -43,11 +39,9 @@ namespace ASP
     #line hidden
     
     #line 1 "..\..\Views\Websites\ImportWebsite.cshtml"
-    using BRARENEX.Web.Common.Resources;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.Templates;
     
     #line 3 "..\..\Views\Websites\ImportWebsite.cshtml"
     using BRARENEX.Web.Models.Shared;

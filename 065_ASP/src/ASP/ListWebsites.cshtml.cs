@@ -8,6 +8,7 @@ namespace ASP
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Web.Mvc.Html;
     using System.Runtime.CompilerServices;
     using Microsoft.CSharp.RuntimeBinder;
     

@@ -37,7 +37,6 @@ namespace ASP {
     
     #line default
     #line hidden
-    using BRARENEX.Web.Views;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Razor", "4.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Websites/ChangeVDPasswordPartialView.cshtml")]

@@ -6,6 +6,7 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.UI;
     using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
     using System.Web.UI.HtmlControls;
     using System.Web.Security;
     using System.Web.UI.WebControls;

@@ -14,7 +14,6 @@ namespace ASP
     using System.Web.UI;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using DataTypes = BRARENEX.Web.Common.DataTypes;
     using BRARENEX.Web.Models.Exchange;
     using BRARENEX.Web.Models.Shared;
     

@@ -8,7 +8,7 @@ namespace BRARENEX.Web.Common.Helpers
     /// <summary>Form controls of the panel: a read-only value label and number-only text boxes.</summary>
     public static class InputMaskHelper
     {
-        public static MvcHtmlString DisplayLabel(HtmlHelper html, object value, string cssClass = "")
+        public static MvcHtmlString DisplayLabel(this HtmlHelper html, object value, string cssClass = "")
         {
             var tag = new TagBuilder("label");
             tag.AddCssClass(("control-label display-label " + cssClass).Trim());

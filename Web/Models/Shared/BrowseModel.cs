@@ -12,14 +12,13 @@ namespace BRARENEX.Web.Models.Shared
         public string SelectedValue { get; set; }
         public bool SkipFiles { get; set; }
         public bool RemoteServer { get; set; }
-        public string BasePath { get; set; }
 
         public string ToQueryString(bool encode)
         {
             var values = new Dictionary<string, string>
             {
                 { "Ip", Ip }, { "ServerType", ServerType }, { "SelectedValue", SelectedValue },
-                { "SkipFiles", SkipFiles.ToString() }, { "RemoteServer", RemoteServer.ToString() }, { "BasePath", BasePath }
+                { "SkipFiles", SkipFiles.ToString() }, { "RemoteServer", RemoteServer.ToString() }
             };
             return string.Join("&", values.Select(v => v.Key + "=" + (encode ? HttpUtility.UrlEncode(v.Value ?? "") : (v.Value ?? ""))));
         }

@@ -8,7 +8,7 @@ namespace BRARENEX.Web.Models.Shared
         public List<GridColumns> Columns { get; set; }
         public List<object> Data { get; set; }
         public List<ButtonModel> Buttons { get; set; }
-        public GridPages Pages { get; set; }
+        public GridPages Pages { get; set; } = new GridPages();
         public string PostbackUrl { get; set; }
         public string NoRecordMessage { get; set; }
         public string CurSortField { get; set; }

@@ -11,6 +11,7 @@ using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Views.Report
 {
+    [System.Web.WebPages.PageVirtualPath("~/Views/Report/BillingReportList.cshtml")]
     public class BillingReportList : WebViewPage<BillingReportsModel>
     {
         public override void Execute()

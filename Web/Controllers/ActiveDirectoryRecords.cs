@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using System.Linq;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Models.ActiveDirectory;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>The users, groups and contacts of the organizations' directories ("ActiveDirectoryObject" records).</summary>
+    public static class ActiveDirectoryRecords
+    {
+        public const string Type = "ActiveDirectoryObject";
+
+        /// <summary>The objects of one kind in an organization, or in one of its sub OUs.</summary>
+        public static IEnumerable<ActiveDirectoryObjectModel> Of(string objectType, int organizationId, string subOuName, string search = null)
+        {
+            return BackendStore.List<ActiveDirectoryObjectModel>(Type).Where(o => o.ObjectType == objectType && o.OrganizationId == organizationId
+                && (string.IsNullOrEmpty(subOuName) || o.SubOuName == subOuName)
+                && (string.IsNullOrEmpty(search) || (o.SystemName ?? "").Contains(search) || (o.DisplayName ?? "").Contains(search)));
+        }
+
+        /// <summary>The objects as options of a picker: value and text are the object's name.</summary>
+        public static List<AyncComboboxDataOptionModel> Options(string objectType, int organizationId)
+        {
+            return Of(objectType, organizationId, null).Select(o => new AyncComboboxDataOptionModel { Value = o.SystemName, DisplayName = o.DisplayName ?? o.SystemName }).ToList();
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.AuditLog;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Controllers
+{
+    public class AuditLogController : Controller
+    {
+        public ActionResult AuditLogIndex()
+        {
+            return View(new TemplateModel());
+        }
+
+        /// <summary>The audit log of the signed-in owner's users, filtered as the search fields ask.</summary>
+        public ActionResult AuditLogList(string userName, string actionName, string sourceObjectName, string httpMethod, string dateFrom, string dateTo, string ipAddress,
+            int currentPage = 1, string sortBy = "DatePerformed", string sortOrder = "desc")
+        {
+            var logs = BackendStore.List<AuditLogModel>("AuditLog").Where(l =>
+                (l.OwnerId == SessionObjects.ConditionLoginedUserId || l.UserId == SessionObjects.ConditionLoginedUserId)
+                && Matches(l.UserName, userName) && Matches(l.ActionName, actionName) && Matches(l.SourceObjectName, sourceObjectName)
+                && Matches(l.IPAddress, ipAddress) && (string.IsNullOrEmpty(httpMethod) || string.Equals(l.HttpMethod, httpMethod, StringComparison.OrdinalIgnoreCase))
+                && (string.IsNullOrEmpty(dateFrom) || string.Compare(l.DatePerformed, dateFrom, StringComparison.Ordinal) >= 0)
+                && (string.IsNullOrEmpty(dateTo) || string.Compare(l.DatePerformed, dateTo + "~", StringComparison.Ordinal) <= 0));
+            var model = new AuditLogsModel();
+            model.AuditList = ListPage.Of(model, logs, currentPage, sortBy, sortOrder);
+            return PartialView(model);
+        }
+
+        private static bool Matches(string value, string search)
+        {
+            return string.IsNullOrEmpty(search) || (value ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Models.Exchange;
+
+namespace BRARENEX.Web.Controllers
+{
+    public class ExchangePublicFolderController : Controller
+    {
+        /// <summary>The folder's dashboard; its property tabs have no views in the first commit, so none is shown.</summary>
+        public ActionResult PublicFolderDashboard(int publicFolderId)
+        {
+            var folder = BackendStore.Get<ExchangePublicFolderModel>("PublicFolder", publicFolderId);
+            if (folder == null)
+            {
+                return HttpNotFound();
+            }
+            folder.OrganizationName = ExchangeRecords.OrganizationName(folder.OrganizationId);
+            foreach (var tab in new[] { "GeneralProperties", "AdvancedProperties", "Email", "AcceptedSenders", "RejectedSenders", "ForwardingAddress", "Permissions" })
+            {
+                ViewData["Show" + tab + "Tab"] = false;
+            }
+            return View(folder);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Models.Exchange;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>Records the Exchange screens share: organization names and the recipient lists of mailboxes and groups.</summary>
+    public static class ExchangeRecords
+    {
+        private const string RecipientType = "ExchangeRecipient";
+
+        public static string OrganizationName(int organizationId)
+        {
+            var organization = BackendStore.Get<JObject>("Organization", organizationId);
+            return organization == null ? "" : (string)organization["OrganizationName"];
+        }
+
+        public static List<RecipientModel> Recipients(string listName, int parentId)
+        {
+            return BackendStore.List<RecipientModel>(RecipientType).Where(r => r.ParentId == parentId && r.ListName == listName).ToList();
+        }
+
+        /// <summary>Replaces the list with the posted addresses; a known mailbox (by address or name) gives its display name.</summary>
+        public static void SaveRecipients(string listName, int parentId, IEnumerable<string> addresses)
+        {
+            foreach (var old in Recipients(listName, parentId))
+            {
+                BackendStore.Delete(RecipientType, old.ExchangeRecipientId);
+            }
+            var mailboxes = BackendStore.List<ExgMailboxModel>("Mailbox");
+            foreach (var address in (addresses ?? new string[0]).Where(a => !string.IsNullOrWhiteSpace(a)).Distinct())
+            {
+                var known = mailboxes.FirstOrDefault(m => string.Equals(m.EmailAddress, address, StringComparison.OrdinalIgnoreCase) || string.Equals(m.DisplayName, address, StringComparison.OrdinalIgnoreCase));
+                BackendStore.Save(RecipientType, new RecipientModel
+                {
+                    ParentId = parentId,
+                    ListName = listName,
+                    DisplayName = known != null ? known.DisplayName : address,
+                    EmailAddress = known != null ? known.EmailAddress : address
+                });
+            }
+        }
+    }
+}

@@ -1,0 +1,116 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.AddOns;
+using BRARENEX.Web.Models.CResource;
+using BRARENEX.Web.Models.Plan;
+using BRARENEX.Web.Models.Resource;
+using BRARENEX.Web.Models.Roles;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Controllers
+{
+    public class PlanController : Controller
+    {
+        /// <summary>The signed-in owner's plans; with refreshRow, the one plan of that id.</summary>
+        public ActionResult ListPlans(int? id, int currentPage = 1, string sortBy = "DisplayName", string sortOrder = "asc")
+        {
+            return PartialView(List(SessionObjects.ConditionLoginedUserId, id, currentPage, sortBy, sortOrder));
+        }
+
+        /// <summary>The plans of the signed-in user's owner, which the user may import as its own.</summary>
+        public ActionResult ListImportPlans(int? id, int currentPage = 1, string sortBy = "DisplayName", string sortOrder = "asc")
+        {
+            var user = BackendStore.Get<SessionObjects.SessionUser>("User", SessionObjects.LoginedUserId);
+            return PartialView(List(user == null ? -1 : user.OwnerId, id, currentPage, sortBy, sortOrder));
+        }
+
+        /// <summary>A plan's details; type "sold"/"purchased" with soldPlanId also shows what the plan was sold for.</summary>
+        public ActionResult PlanDetails(int id, string type = "", int soldPlanId = 0)
+        {
+            var plan = BackendStore.Get<PlanModel>("Plan", id);
+            if (plan == null)
+            {
+                return HttpNotFound();
+            }
+            ViewBag.PlanType = type;
+            ViewBag.AllResources = AllResources();
+            var soldPlan = soldPlanId > 0 ? BackendStore.Get<SoldPlanModel>("SoldPlan", soldPlanId) : null;
+            if (soldPlan != null)
+            {
+                ViewBag.SoldPlanBillingDetails = soldPlan.BillingDetails;
+                var addons = BackendStore.List<SoldAddOnModel>("SoldAddOn").Where(a => a.SoldPlanId == soldPlanId).ToList();
+                ViewBag.SoldAddOns = new SellAddonsModel { SoldAddonList = addons, TotalRecords = addons.Count };
+            }
+            return PartialView(plan);
+        }
+
+        /// <summary>The resource panels of the add/edit plan form; planId names the plan being edited.</summary>
+        public ActionResult PlanResources(int planId = 0)
+        {
+            ViewBag.PlanDetail = planId > 0 ? BackendStore.Get<PlanModel>("Plan", planId) : null;
+            ViewBag.ServerRoles = BackendStore.List<RoleModel>("Role");
+            return PartialView(Resources());
+        }
+
+        public ActionResult AmazonPlanResources(int planId = 0)
+        {
+            ViewBag.PlanDetail = (planId > 0 ? BackendStore.Get<PlanModel>("Plan", planId) : null) ?? new PlanModel();
+            return PartialView(Resources());
+        }
+
+        public ActionResult GetCompositeResource()
+        {
+            var options = BackendStore.List<CResourceModel>("CompositeResource").Where(c => c.OwnerId == SessionObjects.ConditionLoginedUserId)
+                .Select(c => new AyncComboboxDataOptionModel { Value = c.CompositeResourceId.ToString(), DisplayName = c.DisplayName }).ToList();
+            return Json(options, JsonRequestBehavior.AllowGet);
+        }
+
+        public ActionResult GetAllPlans()
+        {
+            var options = BackendStore.List<PlanModel>("Plan").Where(p => p.OwnerId == SessionObjects.ConditionLoginedUserId && p.IsAvailable)
+                .Select(p => new AyncComboboxDataOptionModel { Value = p.PlanId.ToString(), DisplayName = p.DisplayName }).ToList();
+            return Json(options, JsonRequestBehavior.AllowGet);
+        }
+
+        [HttpPost]
+        public ActionResult DeletePlan(int id)
+        {
+            var plan = BackendStore.Get<PlanModel>("Plan", id);
+            if (plan == null || plan.OwnerId != SessionObjects.ConditionLoginedUserId)
+            {
+                return HttpNotFound();
+            }
+            if (BackendStore.List<SoldPlanModel>("SoldPlan").Any(s => s.PlanId == id))
+            {
+                return Json(new { ErrorDescription = Localizer.T("plan-mgr", "PlanIsSold") });
+            }
+            BackendStore.Delete("Plan", id);
+            return Json(new { ErrorDescription = "" });
+        }
+
+        private static PlansModel List(int ownerId, int? id, int currentPage, string sortBy, string sortOrder)
+        {
+            var plans = BackendStore.List<PlanModel>("Plan").Where(p => p.OwnerId == ownerId && (id == null || p.PlanId == id));
+            var model = new PlansModel();
+            model.Plans = ListPage.Of(model, plans, currentPage, sortBy, sortOrder);
+            return model;
+        }
+
+        public static ResourcesModel AllResources()
+        {
+            return new ResourcesModel { Resources = BackendStore.List<ResourceModel>("Resource") };
+        }
+
+        private static PlanResourcesModel Resources()
+        {
+            return new PlanResourcesModel
+            {
+                GeneralResources = BackendStore.List<ResourceModel>("Resource"),
+                CompositeResources = BackendStore.List<CResourceModel>("CompositeResource").Where(c => c.OwnerId == SessionObjects.ConditionLoginedUserId).ToList()
+            };
+        }
+    }
+}

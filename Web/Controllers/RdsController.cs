@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Rds;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>The users of an RDS organization ("RdsUser" records) and the remote apps ("RemoteApp" records) published to them.</summary>
+    public class RdsController : Controller
+    {
+        public ActionResult Index(int OrganizationId = 0)
+        {
+            var organization = BackendStore.Get<RdsOrganizationModel>("RdsOrganization", OrganizationId);
+            if (organization == null) return HttpNotFound();
+            ViewBag.OrganizationId = OrganizationId;
+            ViewBag.OrganizationName = organization.OrganizationName;
+            return View(new TemplateModel());
+        }
+
+        public ActionResult ListRdsUsers(int OrganizationId = 0, int CurrentPage = 1, string SortBy = "UserName", string SortOrder = "asc", string UserName = "")
+        {
+            if (OrganizationId == 0 && ControllerContext.IsChildAction)
+            {
+                OrganizationId = System.Convert.ToInt32(ControllerContext.ParentActionViewContext.ViewBag.OrganizationId);
+            }
+            ViewBag.OrganizationId = OrganizationId;
+            var model = new RdsUsersModel();
+            var all = BackendStore.List<RdsUserModel>("RdsUser").Where(u => u.OrganizationId == OrganizationId
+                && (string.IsNullOrEmpty(UserName) || (u.UserName ?? "").IndexOf(UserName, System.StringComparison.OrdinalIgnoreCase) >= 0));
+            model.RdsUsers = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
+            return PartialView(model);
+        }
+
+        public ActionResult AddRdsUser(int organizationId = 0)
+        {
+            return PartialView(new RdsUserModel { OrganizationId = organizationId });
+        }
+
+        [HttpPost]
+        public ActionResult AddRdsUser(RdsUserModel model)
+        {
+            if (string.IsNullOrWhiteSpace(model.UserName) || BackendStore.Get<RdsOrganizationModel>("RdsOrganization", model.OrganizationId) == null)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("rds-users", "UserNameRequired") });
+            }
+            model.RdsUserId = 0;
+            BackendStore.Save("RdsUser", model);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("rds-users", "UserCreated") });
+        }
+
+        public ActionResult EditRemoteApps(int rdsUserId = 0)
+        {
+            var user = BackendStore.Get<RdsUserModel>("RdsUser", rdsUserId);
+            if (user == null) return HttpNotFound();
+            var apps = BackendStore.List<RemoteAppModel>("RemoteApp").Where(a => a.OrganizationId == user.OrganizationId).ToList();
+            apps.ForEach(a => a.IsSelected = user.RemoteAppIds.Contains(a.RemoteAppId));
+            return PartialView(new RemoteAppCollectionModel { RdsUserId = rdsUserId, RemoteApps = apps });
+        }
+
+        [HttpPost]
+        public ActionResult SaveAdUserRemoteApps(int RdsUserId = 0, List<int> RemoteAppIds = null)
+        {
+            var user = BackendStore.Get<RdsUserModel>("RdsUser", RdsUserId);
+            if (user == null)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("rds-dashboard", "UserNotFound") });
+            }
+            user.RemoteAppIds = RemoteAppIds ?? new List<int>();
+            BackendStore.Save("RdsUser", user);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("rds-dashboard", "RemoteAppsSaved") });
+        }
+
+        [HttpPost]
+        public ActionResult DeleteUser(int rdsUserId = 0)
+        {
+            BackendStore.Delete("RdsUser", rdsUserId);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("rds-users", "UserDeleted") });
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Rds;
+using BRARENEX.Web.Models.ServerRoles;
+using BRARENEX.Web.Models.Servers;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>RDS organizations ("RdsOrganization" records), each hosted on a server with the RDS role.</summary>
+    public class RdsOrganizationController : Controller
+    {
+        public ActionResult Index()
+        {
+            return View(Organizations(1, "OrganizationName", "asc", ""));
+        }
+
+        public ActionResult ListOrganizations(int CurrentPage = 1, string SortBy = "OrganizationName", string SortOrder = "asc", string OrganizationName = "")
+        {
+            return PartialView(Organizations(CurrentPage, SortBy, SortOrder, OrganizationName));
+        }
+
+        public ActionResult AddRDSOrganization()
+        {
+            return PartialView(new RdsOrganizationModel { IsRdsOrgGrid = true });
+        }
+
+        /// <summary>The RDS server types, for the add form's type list.</summary>
+        public ActionResult GetMailServerTypes(int userId = 0)
+        {
+            return Json(BackendStore.List<RoleOptionModel>("RoleOption").Where(o => o.List == "RdsServerTypes")
+                .Select(o => new AyncComboboxDataOptionModel { Value = o.Value, DisplayName = o.Text }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The servers holding the RDS role.</summary>
+        public ActionResult GetServers(string mailServerType = "")
+        {
+            return Json(BackendStore.List<ServerModel>("Server").Where(s => ("," + s.Roles + ",").Replace(" ", "").Contains(",rdsserver,"))
+                .Select(s => new AyncComboboxDataOptionModel { Value = s.ServerId.ToString(), DisplayName = s.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        [HttpPost]
+        public ActionResult SaveRdsOrganization(RdsOrganizationModel model, bool AddForMe = true)
+        {
+            if (string.IsNullOrWhiteSpace(model.OrganizationName) || string.IsNullOrWhiteSpace(model.DefaultDomain))
+            {
+                return Content(Localizer.T("add-rds-org", "RequiredFieldsMissing"));
+            }
+            var server = BackendStore.Get<ServerModel>("Server", model.ServerRoleId);
+            model.ServerName = server == null ? "" : server.DisplayName;
+            if (AddForMe || model.OwnerId == 0)
+            {
+                model.OwnerId = SessionObjects.ConditionLoginedUserId;
+                model.OwnerName = SessionObjects.UserName;
+            }
+            model.OrganizationId = 0;
+            BackendStore.Save("RdsOrganization", model);
+            return Content(Localizer.T("add-rds-org", "OrganizationAdded"));
+        }
+
+        [HttpPost]
+        public ActionResult DeleteOrganization(int organizationId = 0)
+        {
+            BackendStore.Delete("RdsOrganization", organizationId);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-rdsorganizations", "OrganizationDeleted") });
+        }
+
+        private static RdsOrganizationsModel Organizations(int currentPage, string sortBy, string sortOrder, string name)
+        {
+            var model = new RdsOrganizationsModel();
+            var all = BackendStore.List<RdsOrganizationModel>("RdsOrganization").Where(o => string.IsNullOrEmpty(name) || (o.OrganizationName ?? "").IndexOf(name, System.StringComparison.OrdinalIgnoreCase) >= 0);
+            model.Organizations = ListPage.Of(model, all, currentPage, sortBy, sortOrder);
+            return model;
+        }
+    }
+}

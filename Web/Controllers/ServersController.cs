@@ -1,0 +1,180 @@
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Roles;
+using BRARENEX.Web.Models.Servers;
+using BRARENEX.Web.Models.Shared;
+using Newtonsoft.Json.Linq;
+
+namespace BRARENEX.Web.Controllers
+{
+    public class ServersController : Controller
+    {
+        public ActionResult Index()
+        {
+            return View(new TemplateModel());
+        }
+
+        public ActionResult ListServers(int CurrentPage = 1, string SortBy = "DisplayName", string SortOrder = "asc", string SystemName = "", string ServerType = "", string ServerRole = "", int? serverId = null)
+        {
+            var model = new ServersModel();
+            var all = BackendStore.List<ServerModel>("Server").Where(s =>
+                (serverId == null || s.ServerId == serverId)
+                && (string.IsNullOrEmpty(SystemName) || (s.DisplayName ?? "").IndexOf(SystemName, System.StringComparison.OrdinalIgnoreCase) >= 0)
+                && (string.IsNullOrEmpty(ServerType) || ServerTypeOf(s) == ServerType)
+                && (string.IsNullOrEmpty(ServerRole) || ("," + s.Roles + ",").Replace(" ", "").Contains("," + ServerRole + ",")));
+            model.Servers = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
+            return PartialView(model);
+        }
+
+        /// <summary>serverType: 0 Windows, 1 Linux, 2 enterprise (remote roles), 3 cloud, 4 control server.</summary>
+        public ActionResult AddServer(int serverType = 0)
+        {
+            var platforms = new[] { "Windows", "Linux", "Remote", "Cloud", "Remote" };
+            var model = new ServerModel
+            {
+                Platform = platforms[serverType < 0 || serverType > 4 ? 0 : serverType],
+                OnPremises = serverType != 3,
+                RolesType = serverType
+            };
+            ViewData["ViewTitle"] = serverType == 4 ? "AddControlServer" : "AddServer";
+            ViewData["IsControlServer"] = serverType == 4;
+            return PartialView(model);
+        }
+
+        [HttpPost]
+        public ActionResult AddServer(ServerModel model, int ControlServerId = 0)
+        {
+            if (string.IsNullOrWhiteSpace(model.DisplayName) && ControlServerId == 0)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("add-server", "DisplayNameRequired") });
+            }
+            model.ServerId = 0;
+            model.ControlServerId = ControlServerId;
+            if (ControlServerId > 0 && string.IsNullOrWhiteSpace(model.DisplayName))
+            {
+                var control = BackendStore.Get<JObject>("ControlServer", ControlServerId);
+                model.DisplayName = control == null ? "" : (string)control["DisplayName"];
+            }
+            model.Roles = SelectedRoles();
+            model.Status = "Online";
+            model.LicenseStatus = "Unverified";
+            model.OwnerId = SessionObjects.LoginedUserId;
+            model.UserPassword = null;
+            BackendStore.Save("Server", model);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("add-server", "ServerAdded") });
+        }
+
+        public ActionResult EditServer(int serverId = 0)
+        {
+            var model = BackendStore.Get<ServerModel>("Server", serverId);
+            if (model == null) return HttpNotFound();
+            ViewData["ViewTitle"] = "EditServer";
+            return PartialView(model);
+        }
+
+        [HttpPost]
+        public ActionResult SaveRoles(int serverId = 0)
+        {
+            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            if (server == null)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("server-manager", "ServerNotFound") });
+            }
+            server.Roles = SelectedRoles();
+            if (!string.IsNullOrEmpty(Request.Form["BuildNumber"])) server.BuildNumber = Request.Form["BuildNumber"];
+            BackendStore.Save("Server", server);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-server", "RolesSaved") });
+        }
+
+        [HttpPost]
+        public ActionResult DeleteServer(int serverId = 0)
+        {
+            BackendStore.Delete("Server", serverId);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("server-manager", "ServerDeleted") });
+        }
+
+        [HttpPost]
+        public ActionResult DedicateServer(int serverId = 0, int userId = 0)
+        {
+            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            if (server == null || userId == 0)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("server-manager", "SelectUser") });
+            }
+            server.OwnerId = userId;
+            BackendStore.Save("Server", server);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("server-manager", "ServerDedicated") });
+        }
+
+        /// <summary>The licence server always refuses: the server's licence stays unverified.</summary>
+        [HttpPost]
+        public ActionResult ActivateLicense(int serverId = 0)
+        {
+            return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("server-manager", "LicenseActivationRefused") });
+        }
+
+        /// <summary>Servers whose licence is not verified, for the home page's notice.</summary>
+        public ActionResult GetExpiredLicenseServers()
+        {
+            var names = BackendStore.List<ServerModel>("Server").Where(s => s.LicenseStatus != "Valid").Select(s => s.DisplayName).ToList();
+            return Json(names, JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The connection test: what the backend knows of the machine at serverIp (a "ServerInfo" record).</summary>
+        [HttpPost]
+        public ActionResult GetServerInfo(string serverIp, string platform, string userName, string userPassword)
+        {
+            var info = BackendStore.List<JObject>("ServerInfo").FirstOrDefault(i => (string)i["ServerIp"] == serverIp);
+            if (info == null)
+            {
+                return Json(new { ErrorCode = "ServerNotReachable", BuildNo = "", MachineName = "", IsPrimary = false });
+            }
+            return Json(new { ErrorCode = "", BuildNo = (string)info["BuildNo"], MachineName = (string)info["MachineName"], IsPrimary = (bool?)info["IsPrimary"] ?? false });
+        }
+
+        public ActionResult ServerDashboard(int serverId = 0)
+        {
+            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            if (server == null) return HttpNotFound();
+            var disks = BackendStore.List<DiskModel>("ServerDisk").Where(d => d.ServerId == serverId).ToList();
+            return View(new SystemModel
+            {
+                ServerDetails = server,
+                ComputerName = server.ComputerName,
+                SystemType = server.SystemType,
+                OsVersion = server.OsVersion,
+                WorkGroup = server.WorkGroup,
+                DiskList = new DiskListModel { Disk = disks, TotalRecords = disks.Count }
+            });
+        }
+
+        public ActionResult GetProcessorUsageSummary(int serverId = 0)
+        {
+            return Usage(serverId);
+        }
+
+        public ActionResult GetRamUsageSummary(int serverId = 0)
+        {
+            return Usage(serverId);
+        }
+
+        private ActionResult Usage(int serverId)
+        {
+            var usage = BackendStore.List<JObject>("ServerUsage").FirstOrDefault(u => (int?)u["ServerId"] == serverId);
+            return Content(usage == null ? "[]" : usage.ToString(), "application/json");
+        }
+
+        private string SelectedRoles()
+        {
+            var roles = BackendStore.List<RoleModel>("Role");
+            return string.Join(",", roles.Where(r => (Request.Form["serverRoles." + r.SystemName] ?? "").StartsWith("true")).Select(r => r.SystemName));
+        }
+
+        private static string ServerTypeOf(ServerModel s)
+        {
+            return s.OnPremises ? (s.Platform == "Remote" ? "OnPremises-Remote" : "OnPremises-" + s.Platform) : "OnCloud";
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Shared;
+using BRARENEX.Web.Models.Skype;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>The response groups (agent groups) of an organization's Skype service.</summary>
+    public class SkypeResponseGroupController : Controller
+    {
+        private const string Type = "ResponseGroup";
+
+        public ActionResult Index(int organizationId = 0)
+        {
+            ViewBag.OrganizationId = organizationId;
+            ViewBag.OrganizationName = ExchangeRecords.OrganizationName(organizationId);
+            return View(new TemplateModel());
+        }
+
+        public ActionResult ListSkypeResponseGroups(int organizationId = 0, int orgId = 0, string sipDomainName = null, int currentPage = 1, string sortBy = null, string sortOrder = null, int responseGroupId = 0)
+        {
+            organizationId = organizationId > 0 ? organizationId : orgId;
+            ViewBag.OrganizationId = organizationId;
+            var model = new SkypeGroupListModel();
+            var groups = BackendStore.List<SkypeGroupModel>(Type).Where(g => g.OrganizationId == organizationId && (responseGroupId == 0 || g.ResponseGroupId == responseGroupId)
+                && (string.IsNullOrEmpty(sipDomainName) || g.ResponseGroupName.Contains(sipDomainName)));
+            model.SkypeGroups = ListPage.Of(model, groups, currentPage, sortBy, sortOrder);
+            return PartialView(model);
+        }
+
+        public ActionResult AddResponseGroup(int organizationId = 0, int responseGroupId = 0)
+        {
+            return PartialView(responseGroupId == 0 ? new SkypeGroupModel { OrganizationId = organizationId } : BackendStore.Get<SkypeGroupModel>(Type, responseGroupId));
+        }
+
+        [HttpPost]
+        public ActionResult AddResponseGroup(SkypeGroupModel group)
+        {
+            if (string.IsNullOrWhiteSpace(group.ResponseGroupName))
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-responsegroups", "NameRequired") });
+            }
+            group.Agents = (group.Agents ?? new System.Collections.Generic.List<string>()).SelectMany(a => a.Split(',', '\n')).Select(a => a.Trim()).Where(a => a.Length > 0).ToList();
+            BackendStore.Save(Type, group);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-responsegroups", "ResponseGroupSaved") });
+        }
+
+        [HttpPost]
+        public ActionResult DeleteResponseGroup(int responseGroupId)
+        {
+            BackendStore.Delete(Type, responseGroupId);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-responsegroups", "ResponseGroupDeleted") });
+        }
+
+        /// <summary>The organization's Skype users with enterprise voice, offered as managers and agents.</summary>
+        public ActionResult GetVoiceEnabledUsers(int organizationId = 0)
+        {
+            var users = BackendStore.List<SkypeUserModel>("SkypeUser").Where(u => u.OrganizationId == organizationId && u.TelephonyOption == "enterprisevoice");
+            return Json(users.Select(u => new AyncComboboxDataOptionModel { Value = u.SIPAddress, DisplayName = u.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+    }
+}

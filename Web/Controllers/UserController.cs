@@ -1,0 +1,429 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.ActiveDirectory;
+using BRARENEX.Web.Models.CustomField;
+using BRARENEX.Web.Models.Gateway;
+using BRARENEX.Web.Models.Organizations;
+using BRARENEX.Web.Models.Reports;
+using BRARENEX.Web.Models.Shared;
+using BRARENEX.Web.Models.User;
+using BRARENEX.Web.Models.UserRole;
+using Newtonsoft.Json.Linq;
+
+namespace BRARENEX.Web.Controllers
+{
+    public class UserController : Controller
+    {
+        /// <summary>The family tree loads at most this many users of one owner at a time.</summary>
+        private const int TreePageSize = 100;
+
+        private static int Me { get { return SessionObjects.ConditionLoginedUserId; } }
+
+        /// <summary>The users the signed-in owner has (its children), with their owner's name.</summary>
+        private static List<UserModel> Children(int ownerId)
+        {
+            var owner = BackendStore.Get<UserModel>("User", ownerId);
+            var users = BackendStore.List<UserModel>("User").Where(u => u.OwnerId == ownerId).ToList();
+            users.ForEach(u => u.OwnerName = owner == null ? "" : owner.UserName);
+            return users;
+        }
+
+        /// <summary>A user of the signed-in owner, with its owner's name; null for anyone else's.</summary>
+        private static UserModel Child(int userId)
+        {
+            return Children(Me).FirstOrDefault(u => u.UserId == userId);
+        }
+
+        /// <summary>Sets some fields of a stored record, keeping the others.</summary>
+        private static void Update(string type, object id, object fields)
+        {
+            var record = BackendStore.Get<JObject>(type, id);
+            record.Merge(JObject.FromObject(fields));
+            BackendStore.Save(type, record);
+        }
+
+        public ActionResult ListUsers(int? id, string userName, int currentPage = 1, string sortBy = "UserName", string sortOrder = "asc")
+        {
+            var users = Children(Me).Where(u => (id == null || u.UserId == id)
+                && (string.IsNullOrEmpty(userName) || (u.UserName ?? "").IndexOf(userName, StringComparison.OrdinalIgnoreCase) >= 0));
+            var model = new UsersModel();
+            model.Users = ListPage.Of(model, users, currentPage, sortBy, sortOrder);
+            ViewBag.ShowAllMenus = !SessionObjects.IsSubadmin;
+            return PartialView(model);
+        }
+
+        public ActionResult ListUserFamilyTree()
+        {
+            ViewBag.UserRoles = BackendStore.List<UserRoleModel>("UserRole");
+            return View(new TemplateModel());
+        }
+
+        /// <summary>The tree's children of a user ("#" is the signed-in owner), as tree items.</summary>
+        public ActionResult GetChildren(string id)
+        {
+            int ownerId;
+            if (!int.TryParse(id, out ownerId))
+            {
+                ownerId = Me;
+            }
+            else if (ownerId != Me && !IsBelow(ownerId))
+            {
+                return HttpNotFound();
+            }
+            return PartialView("UserTree", new UsersModel { Users = Children(ownerId) });
+        }
+
+        /// <summary>The users of an owner as a list that loads more on demand.</summary>
+        public ActionResult FamilyTree(int? ownerId, int currentPage = 1)
+        {
+            var owner = ownerId ?? Me;
+            if (owner != Me && !IsBelow(owner))
+            {
+                return HttpNotFound();
+            }
+            ViewBag.CurrentPage = currentPage + 1;
+            ViewBag.OwnerId = owner;
+            var users = Children(owner).OrderBy(u => u.UserName).Skip((currentPage - 1) * TreePageSize).Take(TreePageSize).ToList();
+            return PartialView(new UsersModel { Users = users });
+        }
+
+        /// <summary>Whether the user is below the signed-in owner in the tree.</summary>
+        private static bool IsBelow(int userId)
+        {
+            var user = BackendStore.Get<UserModel>("User", userId);
+            for (var hops = 0; user != null && hops < 20; hops++)
+            {
+                if (user.OwnerId == Me)
+                {
+                    return true;
+                }
+                user = BackendStore.Get<UserModel>("User", user.OwnerId);
+            }
+            return false;
+        }
+
+        /// <summary>The resources a user still holds (the backend's "ConsumedResource" records).</summary>
+        public ActionResult GetConsumedResource(int userId)
+        {
+            ViewBag.Resources = BackendStore.List<JObject>("ConsumedResource").Where(r => (int)r["UserId"] == userId).Select(r => (string)r["ResourceName"]).ToList();
+            return PartialView(new UsersModel());
+        }
+
+        public ActionResult ListUsersForServerDedication(int currentPage = 1)
+        {
+            var model = new UsersModel();
+            model.Users = ListPage.Of(model, Children(Me), currentPage, "UserName", "asc");
+            return PartialView(model);
+        }
+
+        public ActionResult NewAdUsers(int userId)
+        {
+            var objects = BackendStore.List<OrganizationObjectModel>("OrganizationObject").Where(o => o.UserId == userId && Child(userId) != null).ToList();
+            return PartialView(new OrganizationObjectsModel { OrganizationObjects = objects });
+        }
+
+        public ActionResult UserDashboard(int id)
+        {
+            var user = Child(id);
+            if (user == null)
+            {
+                return HttpNotFound();
+            }
+            var model = new UserDetailsModel { UserInfo = user, GeneralProfile = Profile(user) };
+            ViewBag.ShowAllMenus = !SessionObjects.IsSubadmin;
+            ViewBag.ShowAuthMember = false;
+            ViewBag.ManualLoadBalancing = false;
+            ViewBag.IsDedicatedServerShow = false;
+            // A service's tab shows where the panel has the screen that lists a user's records of it.
+            ViewBag.TicketsAllowed = Has("Ticket");
+            ViewBag.MessageAllowed = Has("MessageCenter");
+            ViewBag.IsExchangeShow = Has("Organizations");
+            ViewBag.IsOffice365Show = Has("Office365Organization");
+            ViewBag.IsSharePointShow = Has("SharePointOrganizations");
+            ViewBag.IsSkypeShow = Has("SkypeOrganizations");
+            ViewBag.IsWebsiteShow = Has("Websites");
+            ViewBag.IsVMShow = Has("Vm");
+            ViewBag.IsDnsShow = Has("Dns");
+            ViewBag.IsMailDomainShow = Has("MailDomain");
+            ViewBag.IsDatabaseShow = Has("Database");
+            ViewBag.isAmazonVMShow = Has("AmazonVm");
+            ViewBag.isAzureVMShow = Has("AzureVm");
+            return View(model);
+        }
+
+        private static bool Has(string controller)
+        {
+            return typeof(UserController).Assembly.GetType("BRARENEX.Web.Controllers." + controller + "Controller") != null;
+        }
+
+        private static UserProfileModel Profile(UserModel user)
+        {
+            var profile = BackendStore.List<UserProfileModel>("UserProfile").FirstOrDefault(p => p.UserId == user.UserId)
+                ?? new UserProfileModel { UserId = user.UserId, FirstName = user.FirstName, LastName = user.LastName, EmailAddress = user.EmailAddress, Country = "", State = "" };
+            profile.UserName = user.UserName;
+            profile.RoleName = user.RoleName;
+            profile.CustomFields = profile.CustomFields ?? new List<CustomFieldModel>();
+            return profile;
+        }
+
+        /// <summary>The owner's custom fields that a profile of this kind shows.</summary>
+        private static List<CustomFieldModel> CustomFields(int ownerId, bool billing)
+        {
+            return BackendStore.List<CustomFieldModel>("CustomField").Where(f => f.OwnerId == ownerId && (billing ? f.IsBilling : f.IsGeneral || !f.IsBilling)).ToList();
+        }
+
+        public ActionResult UserProfile(int userId)
+        {
+            var user = userId == SessionObjects.LoginedUserId ? BackendStore.Get<UserModel>("User", userId) : Child(userId);
+            if (user == null)
+            {
+                return HttpNotFound();
+            }
+            var profile = Profile(user);
+            profile.Hflag = userId == SessionObjects.LoginedUserId;
+            ViewBag.CustomFields = CustomFields(user.OwnerId, false);
+            ViewBag.IsExisting = string.IsNullOrEmpty(profile.NewState) ? "1" : "0";
+            return Request.IsAjaxRequest() ? (ActionResult)PartialView(profile) : View(profile);
+        }
+
+        [HttpPost]
+        public ActionResult SetUserProfile(UserProfileModel model)
+        {
+            var user = model.UserId == SessionObjects.LoginedUserId ? BackendStore.Get<UserModel>("User", model.UserId) : Child(model.UserId);
+            if (user == null)
+            {
+                return HttpNotFound();
+            }
+            var fields = CustomFields(user.OwnerId, false);
+            if (string.IsNullOrWhiteSpace(model.FirstName) || string.IsNullOrWhiteSpace(model.EmailAddress)
+                || fields.Any(f => !f.Optional && string.IsNullOrWhiteSpace((model.CustomFields ?? new List<CustomFieldModel>()).Where(c => c.CustomFieldId == f.CustomFieldId).Select(c => c.Value).FirstOrDefault())))
+            {
+                ModelState.AddModelError("", Localizer.T("add-profile", "RequiredFieldsMissing"));
+            }
+            else
+            {
+                var stored = BackendStore.List<UserProfileModel>("UserProfile").FirstOrDefault(p => p.UserId == model.UserId);
+                model.UserProfileId = stored == null ? 0 : stored.UserProfileId;
+                model = BackendStore.Save("UserProfile", model);
+                Update("User", model.UserId, new { model.FirstName, model.LastName, model.EmailAddress });
+            }
+            model.UserName = user.UserName;
+            model.RoleName = user.RoleName;
+            model.Hflag = model.UserId == SessionObjects.LoginedUserId;
+            ViewBag.CustomFields = fields;
+            ViewBag.IsExisting = string.IsNullOrEmpty(model.NewState) ? "1" : "0";
+            return PartialView("UserProfile", model);
+        }
+
+        public ActionResult BillingProfile(int userId, int billingProfileId = 0)
+        {
+            var user = userId == SessionObjects.LoginedUserId ? BackendStore.Get<UserModel>("User", userId) : Child(userId);
+            var model = billingProfileId > 0 ? BackendStore.Get<BillingProfileModel>("BillingProfile", billingProfileId) : new BillingProfileModel { UserId = userId, Country = "", State = "" };
+            if (user == null || model == null || model.UserId != userId)
+            {
+                return HttpNotFound();
+            }
+            return BillingProfileView(model, user);
+        }
+
+        private ActionResult BillingProfileView(BillingProfileModel model, UserModel user)
+        {
+            model.CustomFields = model.CustomFields ?? new List<CustomFieldModel>();
+            ViewBag.UserName = user.UserName;
+            ViewBag.CustomFields = CustomFields(user.OwnerId, true);
+            ViewBag.GatewayList = BackendStore.List<UserGatewayModel>("UserGateway").Where(g => g.OwnerId == user.OwnerId).ToList();
+            var owner = BackendStore.Get<UserModel>("User", user.OwnerId);
+            ViewBag.HostBilling = (owner != null && owner.OwnerId == 0).ToString();
+            ViewBag.IsExisting = string.IsNullOrEmpty(model.NewState) ? "1" : "0";
+            return Request.IsAjaxRequest() ? (ActionResult)PartialView("BillingProfile", model) : View("BillingProfile", model);
+        }
+
+        [HttpPost]
+        public ActionResult SetBillingProfile(BillingProfileModel model)
+        {
+            var user = model.UserId == SessionObjects.LoginedUserId ? BackendStore.Get<UserModel>("User", model.UserId) : Child(model.UserId);
+            var stored = model.BillingProfileId > 0 ? BackendStore.Get<BillingProfileModel>("BillingProfile", model.BillingProfileId) : null;
+            if (user == null || (model.BillingProfileId > 0 && (stored == null || stored.UserId != model.UserId)))
+            {
+                return HttpNotFound();
+            }
+            if (string.IsNullOrWhiteSpace(model.FirstName) || string.IsNullOrWhiteSpace(model.BillingEmail))
+            {
+                ModelState.AddModelError("", Localizer.T("billing-profile", "RequiredFieldsMissing"));
+                return BillingProfileView(model, user);
+            }
+            if (stored != null)
+            {
+                // The card of a stored profile does not change here: the form shows it masked.
+                model.CreditCardNo = stored.CreditCardNo;
+                model.IsEnabled = stored.IsEnabled;
+            }
+            else
+            {
+                model.IsEnabled = true;
+                model.CreditCardNo = string.IsNullOrEmpty(model.CreditCardNo) || model.CreditCardNo.Length < 4 ? model.CreditCardNo
+                    : new string('X', model.CreditCardNo.Length - 4) + model.CreditCardNo.Substring(model.CreditCardNo.Length - 4);
+            }
+            model.UserName = user.UserName;
+            model.FullName = (model.FirstName + " " + model.LastName).Trim();
+            model = BackendStore.Save("BillingProfile", model);
+            return BillingProfileView(model, user);
+        }
+
+        public ActionResult UsersCreditCard()
+        {
+            return View(new TemplateModel());
+        }
+
+        public ActionResult ListUsersCreditCard(int? id, string userName, int currentPage = 1, string sortBy = "UserName", string sortOrder = "asc")
+        {
+            var users = Children(Me).Select(u => u.UserId).ToList();
+            var profiles = BackendStore.List<BillingProfileModel>("BillingProfile").Where(p => users.Contains(p.UserId) && (id == null || p.BillingProfileId == id)
+                && (string.IsNullOrEmpty(userName) || (p.UserName ?? "").IndexOf(userName, StringComparison.OrdinalIgnoreCase) >= 0));
+            var model = new BillingProfilesModel();
+            model.BillingProfiles = ListPage.Of(model, profiles, currentPage, sortBy, sortOrder);
+            return PartialView(model);
+        }
+
+        /// <summary>Turns a user's card on or off.</summary>
+        [HttpPost]
+        public ActionResult ActivateDeactivateCard(int billingProfileId)
+        {
+            var profile = BackendStore.Get<BillingProfileModel>("BillingProfile", billingProfileId);
+            if (profile == null || Child(profile.UserId) == null)
+            {
+                return Json(new { ErrorDescription = Localizer.T("user-manager", "NoSuchCard") });
+            }
+            Update("BillingProfile", billingProfileId, new { IsEnabled = !profile.IsEnabled });
+            return Json(new { ErrorDescription = "" });
+        }
+
+        public ActionResult EnableDisableUser(int userId)
+        {
+            var user = Child(userId);
+            return user == null ? (ActionResult)HttpNotFound() : PartialView(user);
+        }
+
+        /// <summary>Disables an enabled user in the way DisableUser names; enables a disabled one.</summary>
+        [HttpPost]
+        public ActionResult EnDisableUser(int userId, string disableUser)
+        {
+            var user = Child(userId);
+            if (user == null)
+            {
+                return HttpNotFound();
+            }
+            var disable = user.IsDisabled == 0;
+            Update("User", userId, new { IsDisabled = disable ? 1 : 0, DisableUser = disable ? disableUser ?? "restrictpanelaccess" : null });
+            return Content(Localizer.T("user-manager", disable ? "UserDisabled" : "UserEnabled"));
+        }
+
+        public ActionResult TerminateUserIndex()
+        {
+            ViewBag.ReportDisplayName = Localizer.T("user-manager", "TerminateUsers");
+            return View(new TemplateModel());
+        }
+
+        /// <summary>The owner's users with their billing summary, to choose whom to terminate.</summary>
+        public ActionResult TerminateUserList(int? id, int currentPage = 1, string sortBy = "UserName", string sortOrder = "asc")
+        {
+            var users = Children(Me).Select(u => u.UserId).ToList();
+            var reports = BackendStore.List<BillingReportModel>("BillingReport").Where(r => users.Contains(r.UserId) && (id == null || r.UserId == id));
+            var model = new BillingReportsModel();
+            model.BillingReports = ListPage.Of(model, reports, currentPage, sortBy, sortOrder);
+            return PartialView(model);
+        }
+
+        [HttpPost]
+        public ActionResult DeleteUser(int userId)
+        {
+            if (Child(userId) == null)
+            {
+                return Json(new { ErrorDescription = Localizer.T("user-manager", "NoSuchUser") });
+            }
+            if (Children(userId).Any())
+            {
+                return Json(new { ErrorDescription = Localizer.T("user-manager", "UserHasUsers") });
+            }
+            BackendStore.Delete("User", userId);
+            return Json(new { ErrorDescription = "" });
+        }
+
+        /// <summary>Asks the backend to mail the user a new password: it keeps the request as a "PasswordMail" record.</summary>
+        [HttpPost]
+        public ActionResult SendPassword(int? userId, string userName)
+        {
+            var user = Children(Me).FirstOrDefault(u => u.UserId == userId || (userId == null && u.UserName == userName));
+            if (user == null || string.IsNullOrEmpty(user.EmailAddress))
+            {
+                return Json(new { ErrorDescription = Localizer.T("user-manager", "NoEmailAddress") });
+            }
+            BackendStore.Save("PasswordMail", new JObject { { "UserId", user.UserId }, { "EmailAddress", user.EmailAddress }, { "RequestedBy", SessionObjects.UserName } });
+            return Json(new { ErrorDescription = "" });
+        }
+
+        /// <summary>Signs the session in as one of the owner's users.</summary>
+        [HttpPost]
+        public ActionResult AutoLogin(int userId)
+        {
+            var user = Child(userId);
+            if (user == null || user.IsDisabled != 0)
+            {
+                return Json(new { ErrorDescription = Localizer.T("user-manager", "CannotLogin") });
+            }
+            SessionObjects.SignIn(userId);
+            return Json(new { ErrorDescription = "", Url = Url.Action("Index", "Home") });
+        }
+
+        public ActionResult AssignOrganizations(int userId)
+        {
+            var user = Child(userId);
+            if (user == null)
+            {
+                return HttpNotFound();
+            }
+            ViewBag.Organizations = new UserOrganizationsListModel { UserOrganizations = BackendStore.List<UserOrganizationModel>("UserOrganization").Where(o => o.UserId == userId).ToList() };
+            return PartialView("AssignOrganizations", user);
+        }
+
+        /// <summary>The organizations that can be assigned, for the picker.</summary>
+        public ActionResult GetOrganizations()
+        {
+            var organizations = BackendStore.List<JObject>("Organization").Select(o => new { OrganizationId = (int)o["OrganizationId"], SystemName = (string)(o["SystemName"] ?? o["OrganizationName"]), DisplayName = (string)(o["DisplayName"] ?? o["OrganizationName"] ?? o["SystemName"]) });
+            return Json(organizations.ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>Replaces the user's organizations with the posted "id | sub-OU" pairs.</summary>
+        [HttpPost]
+        public ActionResult AssignExgOrganizations(int userId, string[] organizationData)
+        {
+            if (Child(userId) == null)
+            {
+                return HttpNotFound();
+            }
+            var organizations = BackendStore.List<JObject>("Organization");
+            foreach (var old in BackendStore.List<UserOrganizationModel>("UserOrganization").Where(o => o.UserId == userId))
+            {
+                BackendStore.Delete("UserOrganization", old.UserOrganizationId);
+            }
+            foreach (var pair in (organizationData ?? new string[0]).Select(d => d.Split('|')))
+            {
+                int organizationId;
+                var organization = int.TryParse(pair[0].Trim(), out organizationId) ? organizations.FirstOrDefault(o => (int)o["OrganizationId"] == organizationId) : null;
+                if (organization != null)
+                {
+                    BackendStore.Save("UserOrganization", new UserOrganizationModel
+                    {
+                        UserId = userId, OrganizationId = organizationId, SystemName = (string)(organization["SystemName"] ?? organization["OrganizationName"]),
+                        DisplayName = (string)(organization["DisplayName"] ?? organization["OrganizationName"] ?? organization["SystemName"]), SubOu = pair.Length > 1 ? pair[1].Trim() : ""
+                    });
+                }
+            }
+            return AssignOrganizations(userId);
+        }
+    }
+}

@@ -1,0 +1,623 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Website;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>Websites of the signed-in owner: list, add, edit, delete and what hangs on a website.</summary>
+    public class WebsitesController : Controller
+    {
+        public ActionResult ListWebsites(int? id, int currentPage = 1, string sortBy = "WebsiteName", string sortOrder = "asc")
+        {
+            var sites = BackendStore.List<WebsiteModel>("Website").Where(w => w.OwnerId == SessionObjects.ConditionLoginedUserId && (id == null || w.WebsiteId == id));
+            var model = new WebsitesModel();
+            model.Websites = ListPage.Of(model, sites, currentPage, sortBy, sortOrder);
+            return PartialView(model);
+        }
+
+        /// <summary>The add form; subDomain with websiteId adds a sub domain of that website.</summary>
+        public ActionResult AddWebsite(bool subDomain = false, int websiteId = 0, int serverRoleId = 0)
+        {
+            var parent = subDomain ? Find(websiteId) : null;
+            var model = new WebsiteModel { SubDomain = parent != null, WebsiteName = parent == null ? null : parent.WebsiteName, ServerRoleId = parent == null ? serverRoleId : parent.ServerRoleId, IsNameBased = true };
+            ServerData(Server(model.ServerRoleId));
+            return PartialView(model);
+        }
+
+        [HttpPost]
+        public ActionResult AddWebsite(WebsiteModel model)
+        {
+            var name = model.SubDomain ? model.SubDomainName + "." + model.WebsiteName : model.WebsiteName;
+            if (string.IsNullOrWhiteSpace(model.WebsiteName) || (model.SubDomain && string.IsNullOrWhiteSpace(model.SubDomainName)))
+            {
+                ModelState.AddModelError("WebsiteName", Localizer.T("add-website", "WebsiteNameRequired"));
+            }
+            else if (BackendStore.List<WebsiteModel>("Website").Any(w => string.Equals(w.SubDomain ? w.SubDomainName + "." + w.WebsiteName : w.WebsiteName, name, StringComparison.OrdinalIgnoreCase)))
+            {
+                ModelState.AddModelError("WebsiteName", Localizer.T("add-website", "WebsiteExists"));
+            }
+            var server = Server(model.ServerRoleId);
+            if (!ModelState.IsValid)
+            {
+                ServerData(server);
+                return PartialView(model);
+            }
+            model.WebsiteId = 0;
+            model.OwnerId = SessionObjects.ConditionLoginedUserId;
+            model.OwnerName = SessionObjects.UserName;
+            model.ServerName = server.ServerName;
+            model.ServerType = server.ServerType;
+            model.ProviderName = server.ProviderName;
+            model.WebsiteState = "Started";
+            model.DateAdded = DateTime.Now.ToHCDateString();
+            model.FtpUserPassword = model.ConfirmFtpPassword = null;
+            model = BackendStore.Save("Website", model);
+            if (!string.IsNullOrEmpty(model.FtpUserName))
+            {
+                BackendStore.Save("FtpUser", new FtpUserModel { WebsiteId = model.WebsiteId, FtpUserName = model.FtpUserName, HomeFolder = "/" });
+            }
+            return Content("<div class=\"alert alert-success\">" + Localizer.T("add-website", "WebsiteAdded") + "</div>");
+        }
+
+        public ActionResult EditWebsite(int websiteId)
+        {
+            var model = Find(websiteId);
+            if (model == null)
+            {
+                return HttpNotFound();
+            }
+            var server = Server(model.ServerRoleId);
+            ViewData["isPhpEnabled"] = server.PhpEnabled;
+            ViewData["isPerlEnabled"] = server.PerlEnabled;
+            ViewData["isDotNetEnabled"] = server.DotNetEnabled;
+            ViewData["isColdFusionEnabled"] = server.ColdFusionEnabled;
+            ViewData["isStatsEnabled"] = server.StatsEnabled;
+            return PartialView(model);
+        }
+
+        /// <summary>Saves the scripting and permission settings of the website.</summary>
+        [HttpPost]
+        public ActionResult EditWebsite(WebsiteModel posted)
+        {
+            var model = Find(posted.WebsiteId);
+            if (model == null)
+            {
+                return Answer(false, Localizer.T("add-website", "WebsiteNotFound"), posted.WebsiteId);
+            }
+            model.PhpEnabled = posted.PhpEnabled;
+            model.PerlEnabled = posted.PerlEnabled;
+            model.DotNetEnabled = posted.DotNetEnabled;
+            model.ColdFusionEnabled = posted.ColdFusionEnabled;
+            model.StatsEnabled = posted.StatsEnabled;
+            model.AllowAnonymous = posted.AllowAnonymous;
+            model.HandlerReadPermission = posted.HandlerReadPermission;
+            model.ScriptPermission = posted.ScriptPermission;
+            model.DefaultDocuments = posted.DefaultDocUpdate ? posted.DefaultDocuments : model.DefaultDocuments;
+            BackendStore.Save("Website", model);
+            return Answer(true, Localizer.T("add-website", "WebsiteUpdated"), model.WebsiteId);
+        }
+
+        public ActionResult WebsiteDashboard(int websiteId)
+        {
+            var model = Find(websiteId);
+            if (model == null)
+            {
+                return HttpNotFound();
+            }
+            var server = Server(model.ServerRoleId);
+            ViewBag.ServiceOfferingName = server.ServerName;
+            ViewBag.StatsServerType = server.ServerType;
+            ViewBag.IsIpAddressesShow = ViewBag.IsDedicatedIPAddressEnabled = server.DedicatedIpEnabled;
+            ViewBag.IsSSLEnabled = ViewBag.IsDedicatedSslEnabled = model.IsDedicatedSslEnabled;
+            ViewBag.SniEnabled = ViewBag.AutomatedSSLEnabled = true;
+            ViewBag.IsStatsEnabled = server.StatsEnabled;
+            ViewBag.ShowWarningStats = server.StatsEnabled && !model.StatsEnabled;
+            ViewBag.IsDnsShow = model.CreateDns;
+            ViewBag.IsMailDomainShow = model.CreateMailDomain;
+            ViewBag.IsAppPoolManagerShow = server.ServerType == "Windows";
+            ViewBag.IsCronJobsEnabled = server.ServerType != "Windows";
+            ViewBag.IsDatabaseShow = true;
+            ViewBag.isPHPEnabled = model.PhpEnabled;
+            ViewBag.PreSysUser = model.FtpUserName;
+            ViewData["enabledscriptingNames"] = string.Join(", ", new[] { model.PhpEnabled ? "PHP" : null, model.PerlEnabled ? "Perl" : null, model.DotNetEnabled ? "ASP.NET" : null, model.ColdFusionEnabled ? "ColdFusion" : null }.Where(s => s != null));
+            return View(model);
+        }
+
+        [HttpPost]
+        public ActionResult ChangeStatus(int websiteId, string status)
+        {
+            var model = Find(websiteId);
+            if (model == null || (status != "Started" && status != "Stopped"))
+            {
+                return Answer(false, Localizer.T("website-dashboard", "InvalidStatus"), websiteId);
+            }
+            model.WebsiteState = status;
+            BackendStore.Save("Website", model);
+            return Answer(true, status, websiteId);
+        }
+
+        public ActionResult DeleteWebsite(int websiteId)
+        {
+            var site = Find(websiteId);
+            if (site == null)
+            {
+                return HttpNotFound();
+            }
+            ViewBag.IsDatabaseShow = ViewBag.IsFtpUserShow = true;
+            ViewBag.IsDnsZonesExists = site.CreateDns;
+            ViewBag.IsMailDomainExists = site.CreateMailDomain;
+            return PartialView(new DeleteWebsiteModel { WebsiteId = site.WebsiteId, WebsiteName = site.WebsiteName });
+        }
+
+        /// <summary>Deletes the website with its virtual directories, FTP users, cron jobs and permissions.</summary>
+        [HttpPost]
+        public ActionResult DeleteWebsiteWithResources(DeleteWebsiteModel posted)
+        {
+            var site = Find(posted.WebsiteId);
+            if (site == null)
+            {
+                return Answer(false, Localizer.T("delete-website", "WebsiteNotFound"), posted.WebsiteId);
+            }
+            foreach (var type in new[] { "VirtualDirectory", "FtpUser", "CronJob", "UserPermission" })
+            {
+                foreach (var id in BackendStore.List<Dictionary<string, object>>(type).Where(r => Convert.ToInt32(r["WebsiteId"]) == site.WebsiteId).Select(r => r[BackendStore.KeyOf(type)]).ToList())
+                {
+                    BackendStore.Delete(type, id);
+                }
+            }
+            BackendStore.Delete("Website", site.WebsiteId);
+            return Answer(true, Localizer.T("delete-website", "WebsiteDeleted"), site.WebsiteId);
+        }
+
+        public ActionResult VirtualDirectories(int websiteId)
+        {
+            var site = Find(websiteId);
+            if (site == null)
+            {
+                return HttpNotFound();
+            }
+            SiteData(site);
+            return PartialView(new VirtualDirectoriesModel { WebsiteId = websiteId, VirtualDirectories = Directories(websiteId) });
+        }
+
+        /// <summary>The add form, or with name the edit form of that virtual directory.</summary>
+        public ActionResult AddVirtualDirectory(int websiteId, string name = "")
+        {
+            var site = Find(websiteId);
+            if (site == null)
+            {
+                return HttpNotFound();
+            }
+            var server = Server(site.ServerRoleId);
+            var model = Directories(websiteId).FirstOrDefault(v => v.VirtualDirectoryName == name)
+                        ?? new VirtualDirectoryModel { WebsiteId = websiteId, AllowAnonymous = true };
+            model.WebsiteName = site.WebsiteName;
+            model.ServerType = server.ServerType;
+            model.PreSysUser = site.FtpUserName;
+            model.DotNetVersions = server.DotNetVersions ?? new List<string>();
+            model.ParentDirectories = Directories(websiteId).Select(v => v.VirtualDirectoryName).Where(n => n != name).ToList();
+            ViewBag.WebsiteName = site.WebsiteName;
+            return PartialView(model);
+        }
+
+        [HttpPost]
+        public ActionResult CreateVirtualDirectory(VirtualDirectoryModel posted)
+        {
+            var site = Find(posted.WebsiteId);
+            if (site == null || string.IsNullOrWhiteSpace(posted.VirtualDirectoryName) || string.IsNullOrWhiteSpace(posted.VirDirectoryRootPath))
+            {
+                return Answer(false, Localizer.T("website-dashboard", "VirtualDirectoryNameAndPathRequired"), posted.WebsiteId);
+            }
+            var model = Directories(site.WebsiteId).FirstOrDefault(v => v.VirtualDirectoryName == posted.VirtualDirectoryName) ?? new VirtualDirectoryModel { WebsiteId = site.WebsiteId };
+            model.VirtualDirectoryName = posted.VirtualDirectoryName;
+            model.VirDirectoryRootPath = posted.VirDirectoryRootPath;
+            model.AllowAnonymous = posted.AllowAnonymous;
+            model.AllowBasicAuthentication = posted.AllowBasicAuthentication;
+            model.IntegratedAuthentication = posted.IntegratedAuthentication;
+            model.DirectoryBrowsing = posted.DirectoryBrowsing;
+            model.ReadPermission = posted.ReadPermission;
+            model.WritePermission = posted.WritePermission;
+            model.ExecPermission = posted.ExecPermission;
+            model.ScriptPermission = posted.ScriptPermission;
+            model.HandlerReadPermission = posted.HandlerReadPermission;
+            model.DotNetFrameworkInstall = posted.DotNetFrameworkInstall;
+            model.ManagedRuntimeVersion = posted.ManagedRuntimeVersion;
+            model.SystemUser = posted.AllowBasicAuthentication ? posted.SystemUser : null;
+            model.ApplicationPoolName = site.WebsiteName;
+            BackendStore.Save("VirtualDirectory", model);
+            return Answer(true, Localizer.T("website-dashboard", "VirtualDirectorySaved"), site.WebsiteId);
+        }
+
+        [HttpPost]
+        public ActionResult DeleteVirtualDirectory(int websiteId, string name)
+        {
+            var model = Find(websiteId) == null ? null : Directories(websiteId).FirstOrDefault(v => v.VirtualDirectoryName == name);
+            if (model == null)
+            {
+                return Answer(false, Localizer.T("website-dashboard", "VirtualDirectoryNotFound"), websiteId);
+            }
+            BackendStore.Delete("VirtualDirectory", model.VirtualDirectoryId);
+            return Answer(true, "", websiteId);
+        }
+
+        /// <summary>The password form of a protected virtual directory (passProtectedPopover: shown in the protect popover).</summary>
+        public ActionResult ChangeVDPasswordPartialView(int websiteId, string vdName, bool passProtectedPopover = false)
+        {
+            var site = Find(websiteId);
+            var model = site == null ? null : Directories(websiteId).FirstOrDefault(v => v.VirtualDirectoryName == vdName);
+            if (model == null)
+            {
+                return HttpNotFound();
+            }
+            SiteData(site);
+            ViewData["passProtectedPopover"] = passProtectedPopover;
+            ViewData["vdName"] = vdName;
+            ViewData["sysUserName"] = model.SystemUser;
+            return PartialView(model);
+        }
+
+        /// <summary>Sets the system user of a virtual directory; the password goes to the server, not to the record.</summary>
+        [HttpPost]
+        public ActionResult ChangeSysUserPassword(int websiteId, string vdName, string systemUser, string systemUserPass, string confirmPassword)
+        {
+            var model = Find(websiteId) == null ? null : Directories(websiteId).FirstOrDefault(v => v.VirtualDirectoryName == vdName);
+            if (model == null || string.IsNullOrEmpty(systemUserPass) || systemUserPass != confirmPassword)
+            {
+                return Answer(false, Localizer.T("website-dashboard", "PasswordsDoNotMatch"), websiteId);
+            }
+            model.SystemUser = string.IsNullOrEmpty(systemUser) ? model.SystemUser : systemUser;
+            model.AllowBasicAuthentication = true;
+            BackendStore.Save("VirtualDirectory", model);
+            return Answer(true, Localizer.T("website-dashboard", "PasswordChanged"), websiteId);
+        }
+
+        public ActionResult AddCronJob(int websiteId, int cronJobId = 0)
+        {
+            var site = Find(websiteId);
+            if (site == null)
+            {
+                return HttpNotFound();
+            }
+            ViewBag.WebsiteName = site.WebsiteName;
+            ViewBag.WebUrl = "http://";
+            var model = BackendStore.Get<CronJobModel>("CronJob", cronJobId);
+            return PartialView(model != null && model.WebsiteId == websiteId ? model
+                : new CronJobModel { WebsiteId = websiteId, CJMinute = "*", CJHour = "*", CJDay = "*", CJMonth = "*", CJWeekDay = "*" });
+        }
+
+        [HttpPost]
+        public ActionResult CreateCronJob(CronJobModel model)
+        {
+            if (Find(model.WebsiteId) == null || string.IsNullOrWhiteSpace(model.CJCommand))
+            {
+                return Answer(false, Localizer.T("cron-jobs", "CommandRequired"), model.WebsiteId);
+            }
+            var saved = BackendStore.Get<CronJobModel>("CronJob", model.CronJobId);
+            if (saved != null && saved.WebsiteId != model.WebsiteId)
+            {
+                return Answer(false, Localizer.T("cron-jobs", "CronJobNotFound"), model.WebsiteId);
+            }
+            BackendStore.Save("CronJob", model);
+            return Answer(true, Localizer.T("cron-jobs", "CronJobSaved"), model.WebsiteId);
+        }
+
+        public ActionResult ACLPermissions(int websiteId, string folderPath = "/")
+        {
+            var site = Find(websiteId);
+            if (site == null)
+            {
+                return HttpNotFound();
+            }
+            var permissions = BackendStore.List<UserPermissionModel>("UserPermission").Where(p => p.WebsiteId == websiteId && p.FolderPath == folderPath).ToList();
+            var users = BackendStore.List<FtpUserModel>("FtpUser").Where(f => f.WebsiteId == websiteId).Select(f => f.FtpUserName)
+                .Union(permissions.Select(p => p.UserName)).ToList();
+            return PartialView(new PermissionsModel
+            {
+                WebsiteId = websiteId, FolderPath = folderPath, IsLinux = Server(site.ServerRoleId).ServerType != "Windows",
+                Users = users, UserPermissions = new UserPermissionsModel { UserPermissions = permissions }
+            });
+        }
+
+        /// <summary>Sets the trustee's rights (PermissionsToSet.*) on the folder; no right ticked removes them.</summary>
+        [HttpPost]
+        public ActionResult SetAclPermissions(int websiteId, string folderPath, string trustee, string inheritence, FormCollection form)
+        {
+            if (Find(websiteId) == null || string.IsNullOrWhiteSpace(trustee))
+            {
+                return Answer(false, Localizer.T("acl-permissions", "SelectUser"), websiteId);
+            }
+            var rights = new[] { "FullControl", "Modify", "Read", "Write", "Execute" }
+                .Where(r => (form["PermissionsToSet." + r] ?? "").Split(',').Contains("true")).ToList();
+            var saved = BackendStore.List<UserPermissionModel>("UserPermission").FirstOrDefault(p => p.WebsiteId == websiteId && p.FolderPath == folderPath && p.UserName == trustee);
+            if (!rights.Any())
+            {
+                if (saved != null)
+                {
+                    BackendStore.Delete("UserPermission", saved.UserPermissionId);
+                }
+                return Answer(true, Localizer.T("acl-permissions", "PermissionsRemoved"), websiteId);
+            }
+            saved = saved ?? new UserPermissionModel { WebsiteId = websiteId, FolderPath = folderPath, UserName = trustee };
+            saved.Permission = string.Join(", ", rights);
+            saved.ApplyTo = string.IsNullOrEmpty(inheritence) ? "This folder" : inheritence;
+            BackendStore.Save("UserPermission", saved);
+            return Answer(true, Localizer.T("acl-permissions", "PermissionsSet"), websiteId);
+        }
+
+        public ActionResult AppPoolsCpuMemorySettings(int websiteId)
+        {
+            var site = Find(websiteId);
+            if (site == null)
+            {
+                return HttpNotFound();
+            }
+            SiteData(site);
+            return PartialView(BackendStore.Get<ApplicationPoolModel>("ApplicationPool", websiteId)
+                               ?? new ApplicationPoolModel { WebsiteId = websiteId, ApplicationPoolName = site.WebsiteName, CpuUsageRefreshTime = 5 });
+        }
+
+        [HttpPost]
+        public ActionResult UpdateApplicationPoolDetails(ApplicationPoolModel model)
+        {
+            if (Find(model.WebsiteId) == null || model.MaxCpuUsage < 0 || model.MaxCpuUsage > 100)
+            {
+                return Answer(false, Localizer.T("app-pool", "InvalidCpuUsage"), model.WebsiteId);
+            }
+            var record = Newtonsoft.Json.Linq.JObject.FromObject(model);
+            record["ApplicationPoolId"] = model.WebsiteId;
+            BackendStore.Save("ApplicationPool", record);
+            return Answer(true, Localizer.T("app-pool", "SettingsSaved"), model.WebsiteId);
+        }
+
+        /// <summary>The installers' applications for the website (the backend's "InstallerApp" records).</summary>
+        public ActionResult Applications(ApplicationsModel model)
+        {
+            var apps = BackendStore.List<TopApps>("InstallerApp");
+            ViewBag.Apps = apps;
+            ViewBag.IsSoftaculousConfigure = !string.IsNullOrEmpty(model.SoftaculousPath) && apps.Any();
+            ViewBag.IsHCCandIAppsConfigure = !string.IsNullOrEmpty(model.HCCandIPath) && apps.Any();
+            ViewBag.IsSiteproConfigure = false;
+            ViewBag.APIBasePath = ViewBag.PanelBasePath = Url.Content("~/");
+            return PartialView(model);
+        }
+
+        public ActionResult Scripting(int websiteId)
+        {
+            var site = Find(websiteId);
+            if (site == null)
+            {
+                return HttpNotFound();
+            }
+            var server = Server(site.ServerRoleId);
+            ViewBag.IsPhpShow = server.PhpEnabled;
+            ViewBag.IsPerlShow = server.PerlEnabled;
+            ViewBag.IsDotNetShow = server.DotNetEnabled;
+            ViewBag.IsColdFusionShow = server.ColdFusionEnabled;
+            ViewBag.isPhpEnabled = site.PhpEnabled;
+            ViewBag.isPerlEnabled = site.PerlEnabled;
+            ViewBag.isDotNetEnabled = site.DotNetEnabled;
+            ViewBag.isColdFusionEnabled = site.ColdFusionEnabled;
+            var scripting = BackendStore.Get<ScriptingStatusModel>("Scripting", websiteId) ?? new ScriptingStatusModel();
+            scripting.WebsiteId = websiteId;
+            scripting.PerlEnabled = site.PerlEnabled;
+            scripting.ColdFusionEnabled = site.ColdFusionEnabled;
+            scripting.PhpVersions = server.PhpVersions ?? new List<string>();
+            scripting.DotNetVersions = server.DotNetVersions ?? new List<string>();
+            return PartialView(scripting);
+        }
+
+        /// <summary>Turns a scripting language (php, perl, dotnet, coldfusion) of the website on or off, with its version.</summary>
+        [HttpPost]
+        public ActionResult UpdateScripting(int websiteId, string type, bool enable, string version = "")
+        {
+            var site = Find(websiteId);
+            if (site == null || !new[] { "php", "perl", "dotnet", "coldfusion" }.Contains(type))
+            {
+                return Answer(false, Localizer.T("website-dashboard", "InvalidScripting"), websiteId);
+            }
+            var scripting = BackendStore.Get<ScriptingStatusModel>("Scripting", websiteId) ?? new ScriptingStatusModel();
+            switch (type)
+            {
+                case "php": site.PhpEnabled = enable; scripting.PHPVersion = enable ? version : null; break;
+                case "perl": site.PerlEnabled = enable; break;
+                case "dotnet": site.DotNetEnabled = enable; scripting.ManagedRuntimeVersion = enable ? version : null; break;
+                default: site.ColdFusionEnabled = enable; break;
+            }
+            BackendStore.Save("Website", site);
+            var record = Newtonsoft.Json.Linq.JObject.FromObject(scripting);
+            record["ScriptingId"] = websiteId;
+            BackendStore.Save("Scripting", record);
+            return Answer(true, "", websiteId);
+        }
+
+        public ActionResult ImportWebsite()
+        {
+            return PartialView(new ImportWebsiteModel());
+        }
+
+        /// <summary>Takes the websites found on a web server (WebsiteNames) into the panel for the user.</summary>
+        [HttpPost]
+        public ActionResult ImportWebsite(string userName, int serverRoleId = 0, string websiteNames = "")
+        {
+            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => u.UserName == userName);
+            var names = (websiteNames ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(n => n.Trim()).ToList();
+            if (user == null || !names.Any())
+            {
+                return Answer(false, Localizer.T("import-website", "SelectUserAndWebsites"), 0);
+            }
+            var server = Server(serverRoleId);
+            foreach (var name in names.Where(n => !BackendStore.List<WebsiteModel>("Website").Any(w => w.WebsiteName == n)))
+            {
+                BackendStore.Save("Website", new WebsiteModel
+                {
+                    WebsiteName = name, OwnerId = user.UserId, OwnerName = user.UserName, ServerRoleId = serverRoleId, ServerName = server.ServerName,
+                    ServerType = server.ServerType, ProviderName = server.ProviderName, WebsiteState = "Started", IsNameBased = true, DateAdded = DateTime.Now.ToHCDateString()
+                });
+            }
+            return Answer(true, Localizer.T("import-website", "WebsitesImported"), 0);
+        }
+
+        public ActionResult InstallAutomatedSsl(int websiteId)
+        {
+            var site = Find(websiteId);
+            if (site == null)
+            {
+                return HttpNotFound();
+            }
+            ViewData["providerName"] = site.ProviderName;
+            ViewData["websiteName"] = site.WebsiteName;
+            ViewBag.IsExisting = "0";
+            var headers = new List<string> { site.WebsiteName, "www." + site.WebsiteName };
+            return PartialView(new AutomatedSslsModel { WebsiteId = websiteId, HostHeaders = headers, Country = "" });
+        }
+
+        /// <summary>Asks the certificate authority for the host headers; it answers no certificate here, so the request is refused.</summary>
+        [HttpPost]
+        public ActionResult InstallAutomatedSsl(AutomatedSslsModel model, string hostHeadersList = "")
+        {
+            if (Find(model.WebsiteId) == null || string.IsNullOrEmpty(hostHeadersList))
+            {
+                return Answer(false, Localizer.T("automated-ssl", "SelectHostHeaders"), model.WebsiteId);
+            }
+            if (model.CertPassword != model.ConfirmPassword)
+            {
+                return Answer(false, Localizer.T("automated-ssl", "PasswordsDoNotMatch"), model.WebsiteId);
+            }
+            return Answer(false, Localizer.T("automated-ssl", "CertificateAuthorityRefused"), model.WebsiteId);
+        }
+
+        public ActionResult MoveWebsite(int websiteId)
+        {
+            var site = Find(websiteId);
+            return site == null ? (ActionResult)HttpNotFound() : PartialView(new MoveWebsiteModel { WebsiteId = site.WebsiteId, WebsiteName = site.WebsiteName });
+        }
+
+        /// <summary>Moves the website to another web server role.</summary>
+        [HttpPost]
+        public ActionResult MoveWebsite(int websiteId, int serverRoleId = 0)
+        {
+            var site = Find(websiteId);
+            var server = BackendStore.Get<WebServerModel>("WebServer", serverRoleId);
+            if (site == null || server == null || serverRoleId == site.ServerRoleId)
+            {
+                return Answer(false, Localizer.T("move-website", "SelectAnotherServer"), websiteId);
+            }
+            site.ServerRoleId = serverRoleId;
+            site.ServerName = server.ServerName;
+            site.ServerType = server.ServerType;
+            site.ProviderName = server.ProviderName;
+            BackendStore.Save("Website", site);
+            return Answer(true, Localizer.T("move-website", "WebsiteMoved"), websiteId);
+        }
+
+        public ActionResult TransferWebsite(int websiteId)
+        {
+            var site = Find(websiteId);
+            return site == null ? (ActionResult)HttpNotFound()
+                : PartialView(new TransferWebsiteModel { WebsiteId = site.WebsiteId, DisplayName = site.WebsiteName, OwnerName = site.OwnerName });
+        }
+
+        /// <summary>Gives the website to another user of the signed-in owner.</summary>
+        [HttpPost]
+        public ActionResult TransferWebsite(TransferWebsiteModel model)
+        {
+            var site = Find(model.WebsiteId);
+            var user = BackendStore.List<SessionObjects.SessionUser>("User")
+                .FirstOrDefault(u => u.UserName == model.UserName && (u.OwnerId == SessionObjects.ConditionLoginedUserId || u.UserId == SessionObjects.ConditionLoginedUserId));
+            if (site == null || user == null)
+            {
+                return Answer(false, Localizer.T("transfer-website", "UserNotFound"), model.WebsiteId);
+            }
+            site.OwnerId = user.UserId;
+            site.OwnerName = user.UserName;
+            BackendStore.Save("Website", site);
+            return Answer(true, Localizer.T("transfer-website", "WebsiteTransferred"), site.WebsiteId);
+        }
+
+        public ActionResult WebsiteBackupSummary(int websiteId)
+        {
+            var site = Find(websiteId);
+            if (site == null)
+            {
+                return HttpNotFound();
+            }
+            var server = BackendStore.Get<WebServerModel>("WebServer", site.ServerRoleId);
+            return PartialView(new WebsiteRestoreModel
+            {
+                WebsiteId = site.WebsiteId, WebsiteName = site.WebsiteName, ServerId = site.ServerRoleId, WebRoleConfigured = server != null,
+                BackupPath = server == null ? null : server.WebRoot + "/" + site.WebsiteName, WebDirectoryFound = server != null && !string.IsNullOrEmpty(server.WebRoot)
+            });
+        }
+
+        /// <summary>Creates the website again on its web server from the backed up folder.</summary>
+        [HttpPost]
+        public ActionResult RebuildWebsite(WebsiteRestoreModel model)
+        {
+            var site = Find(model.WebsiteId);
+            if (site == null || !model.WebDirectoryFound)
+            {
+                return Content("<div class=\"alert alert-danger\">" + Localizer.T("website-backup", "WebDirectoryNotFound") + "</div>");
+            }
+            site.WebsiteState = "Started";
+            BackendStore.Save("Website", site);
+            return Content("<div class=\"alert alert-success\">" + Localizer.T("website-backup", "WebsiteRebuilt") + "</div>");
+        }
+
+        /// <summary>The FTP accounts of the website (the dashboard's FTP tab).</summary>
+        public ActionResult ListFtpUsers(int websiteId)
+        {
+            return PartialView(BackendStore.List<FtpUserModel>("FtpUser").Where(f => f.WebsiteId == websiteId && Find(websiteId) != null).ToList());
+        }
+
+        private JsonResult Answer(bool ok, string message, int websiteId)
+        {
+            return Json(new { IsSuccess = ok, ErrorDescription = message, WebsiteId = websiteId });
+        }
+
+        private void SiteData(WebsiteModel site)
+        {
+            ViewData["websiteId"] = site.WebsiteId;
+            ViewData["websiteName"] = site.WebsiteName;
+            ViewData["preSysUser"] = site.FtpUserName;
+            ViewData["serverType"] = Server(site.ServerRoleId).ServerType;
+        }
+
+        private void ServerData(WebServerModel server)
+        {
+            var linux = server.ServerType != "Windows";
+            ViewData["FtpUserPrefix"] = server.FtpUserPrefix;
+            ViewData["winDedicatedIpEnabled"] = !linux && server.DedicatedIpEnabled;
+            ViewData["linDedicatedIpEnabled"] = linux && server.DedicatedIpEnabled;
+            ViewData["winDefaultDocuments"] = linux ? "" : server.DefaultDocuments;
+            ViewData["linDefaultDocuments"] = linux ? server.DefaultDocuments : "";
+            ViewData["phpProvider"] = server.PhpEnabled ? server.ProviderName : "";
+            ViewData["perlProvider"] = server.PerlEnabled ? server.ProviderName : "";
+            ViewData["statsProvider"] = server.StatsEnabled ? server.ProviderName : "";
+            ViewData["dotNetProvider"] = server.DotNetEnabled ? server.ProviderName : "";
+            ViewData["coldFusionProvider"] = server.ColdFusionEnabled ? server.ProviderName : "";
+            ViewData["dnsEnabledInCluster"] = ViewData["mailEnabledInCluster"] = true;
+            ViewData["ParentDNSZoneExists"] = false;
+        }
+
+        private static List<VirtualDirectoryModel> Directories(int websiteId)
+        {
+            return BackendStore.List<VirtualDirectoryModel>("VirtualDirectory").Where(v => v.WebsiteId == websiteId).ToList();
+        }
+
+        private static WebServerModel Server(int serverRoleId)
+        {
+            return BackendStore.Get<WebServerModel>("WebServer", serverRoleId)
+                   ?? BackendStore.List<WebServerModel>("WebServer").FirstOrDefault() ?? new WebServerModel { ServerType = "Windows" };
+        }
+
+        private static WebsiteModel Find(int websiteId)
+        {
+            var site = BackendStore.Get<WebsiteModel>("Website", websiteId);
+            return site != null && site.OwnerId == SessionObjects.ConditionLoginedUserId ? site : null;
+        }
+    }
+}

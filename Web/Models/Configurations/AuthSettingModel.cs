@@ -1,0 +1,15 @@
+namespace BRARENEX.Web.Models.Configurations
+{
+    /// <summary>A second-factor method (the backend's "AuthSetting" record): AuthSettings describes its
+    /// fields as JSON; SettingValues holds their stored values as JSON SystemName/Value pairs.</summary>
+    public class AuthSettingModel
+    {
+        public int AuthSettingId { get; set; }
+        public string SystemName { get; set; }
+        public string DisplayName { get; set; }
+        public bool IsActive { get; set; }
+        public string Url { get; set; }
+        public string AuthSettings { get; set; }
+        public string SettingValues { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BRARENEX.Web.Models.ControlServer
+{
+    public class ControlServersConfiguredOperationSearchModel
+    {
+        public int ControlServerId { get; set; }
+    }
+}

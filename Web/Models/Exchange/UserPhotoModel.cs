@@ -1,0 +1,7 @@
+namespace BRARENEX.Web.Models.Exchange
+{
+    public class UserPhotoModel
+    {
+        public byte[] PictuureBytes { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Models.Gateway
+{
+    public class GatewayConfigVariablesModel : TemplateModel
+    {
+        public int GatewayId { get; set; }
+        public List<GatewayConfigVariableModel> GatewayConfVariables { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace BRARENEX.Web.Models.Gateway
+{
+    public class GatewaySearchModel
+    {
+        public bool IsHtmlBased { get; set; }
+        public string Flag { get; set; }
+    }
+}

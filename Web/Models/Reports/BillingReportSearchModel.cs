@@ -1,0 +1,8 @@
+namespace BRARENEX.Web.Models.Reports
+{
+    public class BillingReportSearchModel
+    {
+        public int UserId { get; set; }
+        public bool BillingDashboardFlag { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace BRARENEX.Web.Models.Reports
+{
+    public class BillingStatModel
+    {
+        public string DateText { get; set; }
+        public decimal Amount { get; set; }
+    }
+}

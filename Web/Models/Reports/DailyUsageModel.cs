@@ -1,0 +1,8 @@
+namespace BRARENEX.Web.Models.Reports
+{
+    public class DailyUsageModel
+    {
+        public string DateText { get; set; }
+        public long Count { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Web.Mvc;
+
+namespace BRARENEX.Web.Models.ServerRoles
+{
+    public class RdsServerRole
+    {
+        public int RdsServerRoleId { get; set; }
+        public int ServerId { get; set; }
+        public string ADAdmin { get; set; }
+        public string ADAdminPassword { get; set; }
+        public string ConnectionBrokerServer { get; set; }
+        public string DomainController { get; set; }
+        public string RDAdministrator { get; set; }
+        public string RDFqdn { get; set; }
+        public string RDPassword { get; set; }
+        public IEnumerable<SelectListItem> RdsServerTypes { get; set; }
+        public string RootOu { get; set; }
+        public string SelectedRdsServerType { get; set; }
+    }
+}

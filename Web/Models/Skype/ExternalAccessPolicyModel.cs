@@ -1,0 +1,6 @@
+namespace BRARENEX.Web.Models.Skype
+{
+    public class ExternalAccessPolicyModel : SkypePolicyModel
+    {
+    }
+}

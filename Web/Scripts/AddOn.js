@@ -1,0 +1,24 @@
+// The resources screen (list by type, sell the ticked resources as add-ons, delete) and the sold add-ons grid.
+var AddOn = {
+    Container: null,
+    BindAddOnGrid: function (container) {
+        AddOn.Container = container;
+    },
+    // Lists the resources of the type chosen in the ResourceType select (or of the given type).
+    ListResourceServerChange: function (select, type) {
+        var $c = AddOn.Container || $('#AddOnGridContainer');
+        Grid.Load($c, Common.MakeUrl('Resources/ListResources', { resourceType: type || $(select).val() }));
+    },
+    SellResources: function (sender) {
+        var ids = $('input[name=addons]:checked').map(function () { return this.value; }).get().join(',');
+        Layout.ModelDialog(Common.MakeUrl('Resources/SellResources', { addons: ids }), 'Sell add-ons');
+    },
+    DeleteResource: function (sender) {
+        var id = Grid.RowValue(sender, 'ResourceId');
+        Alert.Confirm('Delete this resource?', function () { SoldPlan.Post(Common.MakeUrl('Resources/DeleteResource'), { id: id }, Grid.DeleteRow); }, 'del');
+    },
+    DeleteAddOn: function (sender) {
+        var id = Grid.RowValue(sender, 'SoldAddOnId');
+        Alert.Confirm('Delete this add-on?', function () { SoldPlan.Post(Common.MakeUrl('AddOn/DeleteAddOn'), { id: id }, Grid.DeleteRow); }, 'del');
+    }
+};

@@ -1,0 +1,96 @@
+// The user screens: the users grid's buttons, the family tree and the user dashboard's links.
+var User = {
+    Id: function (sender, id) {
+        return id || Grid.RowValue(sender, 'UserId');
+    },
+    BindUserGrid: function (container) {
+        User.Container = container;
+    },
+    ViewDetails: function (sender) {
+        window.location.href = Common.MakeUrl('User/UserDashboard', { id: User.Id(sender) });
+    },
+    ShowDetails: function (sender, id) {
+        User.ViewDetails(sender, id);
+    },
+    GetDetails: function (sender, id) {
+        window.location.href = Common.MakeUrl('User/UserDashboard', { id: id });
+    },
+    EditUser: function (sender, id) {
+        Layout.ModelDialog(Common.MakeUrl('User/UserProfile', { userId: User.Id(sender, id) }), 'User Profile');
+    },
+    UserProfileTab: function (userId) {
+        Layout.ModelDialog(Common.MakeUrl('User/UserProfile', { userId: userId }), 'User Profile');
+    },
+    BillingProfiles: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('User/BillingProfile', { userId: User.Id(sender) }), 'Billing Profile');
+    },
+    EnableDisableUser: function (sender) {
+        var userId = User.Id(sender);
+        if (Grid.RowValue(sender, 'IsDisabled') != 0) {
+            User.Post('User/EnDisableUser', { userId: userId });
+        } else {
+            Layout.ModelDialog(Common.MakeUrl('User/EnableDisableUser', { userId: userId }), 'Disable User');
+        }
+    },
+    AuditLogs: function (sender) {
+        window.location.href = Common.MakeUrl('AuditLog/AuditLogIndex', { UserName: Grid.RowValue(sender, 'UserName') });
+    },
+    SessionAuditLogs: function (sender) {
+        User.AuditLogs(sender);
+    },
+    AutoLogin: function (sender, id) {
+        User.Post('User/AutoLogin', { userId: User.Id(sender, id) }, function (answer) { window.location.href = answer.Url; });
+    },
+    SendPassword: function (sender) {
+        User.Post('User/SendPassword', { userId: User.Id(sender) });
+    },
+    SendPasswordToUser: function (sender, userName) {
+        User.Post('User/SendPassword', { userName: userName });
+    },
+    DeleteUser: function (sender) {
+        var userId = User.Id(sender);
+        Alert.Confirm('Delete this user?', function () { User.Post('User/DeleteUser', { userId: userId }, function () { Grid.Reload(User.Container); }); }, 'del');
+    },
+    ShowAdMembers: function (userName, userId) {
+        Layout.ModelDialog(Common.MakeUrl('User/NewAdUsers', { userId: userId }), userName);
+    },
+    DedicatedServerSettings: function (userId) {
+        Layout.ModelDialog(Common.MakeUrl('User/ListUsersForServerDedication'), 'Servers');
+    },
+    GetMbxOrginizations: function (sender, userId, formId) {
+        $.getJSON(Common.MakeUrl('User/GetOrganizations'), function (organizations) {
+            var list = $('#' + formId + ' #divSelectedItems ul');
+            $.each(organizations, function (i, o) {
+                if (list.find('li[data-id="' + o.OrganizationId + '"]').length) return;
+                var li = $('<li class="control-item iterator"/>').attr({ 'data-id': o.OrganizationId, 'data-name': o.SystemName });
+                li.append($('<p/>').text(o.DisplayName + ' (' + o.SystemName + ')'), '<span class="item-cross">&times;</span>',
+                    $('<input type="hidden" name="OrganizationData"/>').val(o.OrganizationId + ' | '));
+                list.append(li);
+            });
+        });
+    },
+    // The family tree: a user's children open under it, a page at a time.
+    GetChildren: function (sender, id) {
+        var li = $(sender).closest('li');
+        if (li.children('ul, div.children').length) { li.children('ul, div.children').toggle(); return; }
+        $('<div class="children"/>').appendTo(li).load(Common.MakeUrl('User/FamilyTree', { ownerId: id }));
+    },
+    LoadMore: function (sender, page, ownerId) {
+        $(sender).closest('span').replaceWith($('<div/>').load(Common.MakeUrl('User/FamilyTree', { ownerId: ownerId, currentPage: page })));
+    },
+    ToggleSign: function (sender) {
+        $(sender).toggleClass('open');
+    },
+    Post: function (url, data, done) {
+        Layout.Loading(true);
+        $.post(Common.MakeUrl(url), data, function (answer) {
+            Layout.Loading(false);
+            if (typeof answer === 'string') { Layout.ShowMainStatusMsg(1, answer); Grid.SetRowStatus(0); return; }
+            Layout.ShowMainStatusMsg(answer.ErrorDescription ? 0 : 1, answer.ErrorDescription || 'Done');
+            if (!answer.ErrorDescription && done) done(answer);
+        });
+    }
+};
+$(document).on('click', '#divSelectedItems .item-cross', function () {
+    $(this).closest('li').remove();
+});
