@@ -17,13 +17,9 @@ namespace ASP
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.License;
-    using BRARENEX.Web.Models.Providers;
-    using BRARENEX.Web.Models.Providers.SshSupport;
     using BRARENEX.Web.Models.Servers;
     using BRARENEX.Web.Models.ServerRoles;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Users;
     using BRARENEX.Web.Models.Virtualization;
     
     
@@ -46,13 +42,9 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.License;
-    using BRARENEX.Web.Models.Providers;
-    using BRARENEX.Web.Models.Providers.SshSupport;
     using BRARENEX.Web.Models.Servers;
     using BRARENEX.Web.Models.ServerRoles;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Users;
     using BRARENEX.Web.Models.Virtualization;
     
     [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
@@ -107,6 +99,7 @@ WriteLiteral("\r\n");
   
     var Servers = (ServersModel)ViewBag.Servers;
     var VCenters = (VCenterListModel)ViewBag.VCenters;
+    var hasAssociatedServers = false;
 
             
             #line default
@@ -307,7 +300,7 @@ WriteLiteral("\r\n            </div>\r\n");
 
             
             #line 54 "..\..\Views\VCenter\ManageVCenter.cshtml"
-             var hasAssociatedServers = false;
+             hasAssociatedServers = false;
 
             
             #line default

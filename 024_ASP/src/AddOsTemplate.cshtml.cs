@@ -11,24 +11,8 @@ namespace ASP {
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Controllers;
     using BRARENEX.Web.Models.Virtualization;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Admin;
-    using BRARENEX.Web.Models.Admin.Alert;
-    using BRARENEX.Web.Models.Capacity;
-    using BRARENEX.Web.Models.Cloud;
-    using BRARENEX.Web.Models.Cloud.VMwarevCloud;
-    using BRARENEX.Web.Models.Common.Browse;
-    using BRARENEX.Web.Models.Common.Order;
-    using BRARENEX.Web.Models.Common.Security;
-    using BRARENEX.Web.Models.MetaData;
-    using BRARENEX.Web.Models.Monitoring;
-    using BRARENEX.Web.Models.MultiTenancy;
-    using BRARENEX.Web.Models.Performance;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Shared.BackUp;
-    using BRARENEX.Web.Models.Shared.Tag;
     
     #line 2 "..\..\Areas\Virtualization\Views\OsTemplates\AddOsTemplate.cshtml"
     using BRARENEX.Web.Common.Helpers;

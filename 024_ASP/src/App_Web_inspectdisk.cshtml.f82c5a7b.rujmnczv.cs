@@ -10,12 +10,7 @@ namespace ASP {
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Controllers;
-    using BRARENEX.Web.Helpers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Backup;
-    using BRARENEX.Web.Models.Libvirt;
-    using BRARENEX.Web.Models.TaskOpt;
-    using BRARENEX.Web.Models.VM;
     using BRARENEX.Web.Models.Virtualization;
     using SharedHelpers=BRARENEX.Web.Helpers.SharedHelpers;
     

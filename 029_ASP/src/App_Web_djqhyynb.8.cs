@@ -138,6 +138,8 @@ WriteLiteral(">\r\n        $.validator.unobtrusive.parse(\'#domainprivacy\');\r\
         }
     }
 }
+// Left out of the build: this factory names a view class that is not in the project (AddRegistrantConfiguration).
+#if FAST_OBJECT_FACTORY
 namespace __ASP {
     
     internal class FastObjectFactory_app_web_djqhyynb {
@@ -157,3 +159,4 @@ namespace __ASP {
         }
     }
 }
+#endif

@@ -121,6 +121,9 @@ Write(Html.Partial(tableName, new GridModel()
         }
     }
 }
+// The page factory of the precompiled site names pages of screens the first commit does not hold;
+// nothing calls it, so it is left out of the build like the parts' separate factory files.
+#if PRECOMPILED_PAGE_FACTORY
 namespace __ASP
 {
     using System;
@@ -186,4 +189,5 @@ namespace __ASP
         }
     }
 }
+#endif
 #pragma warning restore 1591

@@ -27,7 +27,6 @@ namespace ASP {
     using BRARENEX.Web.Models.Shared;
     
     #line 3 "..\..\Views\DomainRegistration\ChangePassword.cshtml."
-    using BRARENEX.Web.Util;
     
     #line default
     #line hidden

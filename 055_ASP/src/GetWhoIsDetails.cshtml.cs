@@ -16,13 +16,9 @@ namespace ASP
     using System.Xml.XPath;
     using BRARENEX.Web;
     using System.Collections.Generic;
-    using BRARENEX.Common.Service;
-    using BRARENEX.Model;
-    using BRARENEX.Service;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.DomainRegistration;
     using BRARENEX.Web.Models.RegisteredDomains;
     using BRARENEX.Web.Models.Shared;
 

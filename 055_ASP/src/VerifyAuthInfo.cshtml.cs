@@ -3,8 +3,6 @@ namespace ASP
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Contacts;
-    using BRARENEX.Web.Models.DomainsTransfers;
     using BRARENEX.Web.Models.RegisteredDomains;
     using BRARENEX.Web.Models.Shared;
     using System;
@@ -21,21 +19,14 @@ namespace ASP
     using System.Web.WebPages;
     
     #line 2 "..\..\Areas\Client\Views\DomainRegistration\VerifyAuthInfo.cshtml"
-    using BRARENEX.Web.Helpers;
     
     #line default
     #line hidden
     
     #line 1 "..\..\Areas\Client\Views\DomainRegistration\VerifyAuthInfo.cshtml"
-    using BRARENEX.Web.Common.Localization;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Common.Plugins;
-    using BRARENEX.Web.Logging;
-    using BRARENEX.Web.Models.AccountModels;
-    using BRARENEX.Web.Models.Authentication;
-    using BRARENEX.Web.Models.RegisteredWebsites;
     
     /// <summary>
     /// Page class for the view that collects a domain's transfer authorization code, typed to
@@ -215,6 +206,8 @@ WriteLiteral("</div>\r\n   \r\n\r\n    <script>\r\n    </script>\r\n");
         }
     }
 }
+// Left out of the build: this factory names view classes that are not in the project (AuthInfo, RenewDomain, ...).
+#if FAST_OBJECT_FACTORY
 namespace __ASP {
     using System;
     using System.Collections.Generic;
@@ -330,3 +323,4 @@ namespace __ASP {
         }
     }
 }
+#endif

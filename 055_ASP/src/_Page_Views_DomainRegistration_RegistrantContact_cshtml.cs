@@ -13,8 +13,6 @@ namespace ASP {
     using System.Web.WebPages;
     using System.Web.WebPages.Html;
     using BRARENEX;
-    using BRARENEX.Infra;
-    using BRARENEX.Model;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/DomainRegistration/RegistrantContact.cshtml")]

@@ -14,31 +14,16 @@ namespace ASP
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.SharedModels;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.CountryState;
     using BRARENEX.Web.Models.Dns;
-    using BRARENEX.Web.Models.File;
-    using BRARENEX.Web.Models.Folder;
-    using BRARENEX.Web.Models.LoggerModel;
-    using BRARENEX.Web.Models.Numbering;
-    using BRARENEX.Web.Models.Providers;
-    using BRARENEX.Web.Models.Services;
-    using BRARENEX.Web.Models.SharePoint;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.SidebarInfoModel;
-    using BRARENEX.Web.Models.Websites;
-    using BRARENEX.Web.Models.WorkFlow;
     
     #line 3 "..\..\Views\Dns\AddDnsZone.cshtml"
-    using BRARENEX.Web.ControlActions;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Controllers.Boilerplate;
     
     #line 7 "..\..\Views\Dns\AddDnsZone.cshtml"
-    using BRARENEX.Web.Models.Security;
     
     #line default
     #line hidden
@@ -57,14 +42,11 @@ namespace ASP
     #line hidden
     
     #line 4 "..\..\Views\Dns\AddDnsZone.cshtml"
-    using BRARENEX.Web.Models.SuppliersInfo;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.ProfileInfo;
     
     #line 6 "..\..\Views\Dns\AddDnsZone.cshtml"
-    using CheckBoxModel = BRARENEX.Web.Models.Shared.CheckBoxModel;
     
     #line default
     #line hidden

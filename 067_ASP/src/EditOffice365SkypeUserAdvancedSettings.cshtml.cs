@@ -117,7 +117,6 @@ namespace ASP {
     #line hidden
     
     #line 25 "D:\Source_code\HelpCenter\HC.Web\Views\Office365User\EditOffice365SkypeUserAdvancedSettings.cshtml"
-    using BRARENEX.Web.HCService;
     
     #line default
     #line hidden

@@ -26,37 +26,31 @@ namespace ASP
     #line hidden
     
     #line 3 "..\..\Views\Office365User\ListUsers.cshtml"
-    using HC.Alerts.Business;
     
     #line default
     #line hidden
     
     #line 4 "..\..\Views\Office365User\ListUsers.cshtml"
-    using HC.Core;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Views\Office365User\ListUsers.cshtml"
-    using HC.Core.Extensions;
     
     #line default
     #line hidden
     
     #line 6 "..\..\Views\Office365User\ListUsers.cshtml"
-    using HC.Core.Infrastructure;
     
     #line default
     #line hidden
     
     #line 7 "..\..\Views\Office365User\ListUsers.cshtml"
-    using HC.Core.Models;
     
     #line default
     #line hidden
     
     #line 8 "..\..\Views\Office365User\ListUsers.cshtml"
-    using HC.Core.Data;
     
     #line default
     #line hidden

@@ -13,9 +13,9 @@ namespace BRARENEX.Web.Common
     /// </summary>
     public static class AutocompleteHelper
     {
-        public static MvcHtmlString AutocompleteFor<TModel, TProperty>(this HtmlHelper<TModel> html, Expression<Func<TModel, TProperty>> expression, string action, string controller, string formId, string placeholder, string cssClass = "", RouteValueDictionary routeValues = null, string onSelect = "")
+        public static MvcHtmlString AutocompleteFor<TModel, TProperty>(this HtmlHelper<TModel> html, Expression<Func<TModel, TProperty>> expression, string action, string controller, string formId, string placeholder, string cssClass = "", RouteValueDictionary routeValues = null, string onSelect = "", string customClass = "")
         {
-            return Render(html, expression, action, controller, placeholder, cssClass, routeValues, onSelect, null, null);
+            return Render(html, expression, action, controller, placeholder, (cssClass + " " + customClass).Trim(), routeValues, onSelect, null, null);
         }
 
         /// <summary>As AutocompleteFor, the suggestions limited to the owner whose id (and name) the form's fields ownerIdFiled/ownerNameFiled hold.</summary>

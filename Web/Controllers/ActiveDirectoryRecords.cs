@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Models.ActiveDirectory;
 using BRARENEX.Web.Models.Shared;
@@ -17,6 +18,24 @@ namespace BRARENEX.Web.Controllers
             return BackendStore.List<ActiveDirectoryObjectModel>(Type).Where(o => o.ObjectType == objectType && o.OrganizationId == organizationId
                 && (string.IsNullOrEmpty(subOuName) || o.SubOuName == subOuName)
                 && (string.IsNullOrEmpty(search) || (o.SystemName ?? "").Contains(search) || (o.DisplayName ?? "").Contains(search)));
+        }
+
+        /// <summary>The organization's own OU in the directory, e.g. "OU=Fabrikam,DC=corp,DC=test".</summary>
+        public static string OrganizationDn(int organizationId)
+        {
+            var organization = BackendStore.Get<JObject>("Organization", organizationId) ?? new JObject();
+            return (string)organization["OrganizationDn"] ?? "OU=" + (string)organization["OrganizationName"];
+        }
+
+        /// <summary>An object's distinguished name: its name below its sub OU (if any) below the organization.</summary>
+        public static string Dn(ActiveDirectoryObjectModel o)
+        {
+            return (o.ObjectType == "ou" ? "OU=" : "CN=") + o.SystemName + (string.IsNullOrEmpty(o.SubOuName) ? "" : ",OU=" + o.SubOuName) + "," + OrganizationDn(o.OrganizationId);
+        }
+
+        public static ActiveDirectoryObjectModel ByDn(string dn)
+        {
+            return BackendStore.List<ActiveDirectoryObjectModel>(Type).FirstOrDefault(o => Dn(o) == dn);
         }
 
         /// <summary>The objects as options of a picker: value and text are the object's name.</summary>

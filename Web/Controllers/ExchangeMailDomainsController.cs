@@ -51,6 +51,20 @@ namespace BRARENEX.Web.Controllers
             return PartialView("AddOnlyMailDomain", domain);
         }
 
+        /// <summary>The organization's enabled mail domains, for a domain combobox.</summary>
+        public ActionResult ListAllMailDomains(int organizationId = 0)
+        {
+            var domains = BackendStore.List<ExchangeMailDomainModel>(Type).Where(d => d.OrganizationId == organizationId && !d.IsDisabled);
+            return Json(domains.Select(d => new AyncComboboxDataOptionModel { Value = d.MailDomain, DisplayName = d.MailDomain }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The mail domains of the on-premises and the Office 365 organization of a migration, for its target delivery domain.</summary>
+        public ActionResult ListExchangeHybridMailDomains(int exgOrganizationId = 0, int o365OrganizationId = 0)
+        {
+            var domains = BackendStore.List<ExchangeMailDomainModel>(Type).Where(d => (d.OrganizationId == exgOrganizationId || d.OrganizationId == o365OrganizationId) && !d.IsDisabled);
+            return Json(domains.Select(d => new AyncComboboxDataOptionModel { Value = d.MailDomain, DisplayName = d.MailDomain }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
         public ActionResult GetExgMailDomainTypes()
         {
             var types = new[] { "Authoritative", "InternalRelay", "ExternalRelay" };

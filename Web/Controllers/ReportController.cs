@@ -110,6 +110,11 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new PaymentsListModel { Payments = payments, TotalRecords = payments.Count });
         }
 
+        public ActionResult RecentSoldPlansByUser(BillingStatsSearchModel search)
+        {
+            return PartialView(BackendStore.List<SoldPlanModel>("SoldPlan").Where(p => p.OwnerId == Me && p.UserId == search.UserId).OrderByDescending(p => p.SoldDate).Take(5).ToList());
+        }
+
         public ActionResult MyInvoiceStats(BillingStatsSearchModel search)
         {
             var invoices = BackendStore.List<InvoiceModel>("Invoice").Where(i => i.OwnerId == Me && i.UserId == search.UserId).ToList();
@@ -497,9 +502,9 @@ namespace BRARENEX.Web.Controllers
             return PartialView(report);
         }
 
-        public ActionResult DownloadReport(int dynamicReportId, int filterList = 0)
+        public ActionResult DownloadReport(string dynamicReportName, int filterList = 0)
         {
-            var report = BackendStore.Get<DynamicReportModel>("DynamicReport", dynamicReportId);
+            var report = BackendStore.List<DynamicReportModel>("DynamicReport").FirstOrDefault(r => r.DynamicReportName == dynamicReportName);
             if (report == null)
             {
                 return HttpNotFound();

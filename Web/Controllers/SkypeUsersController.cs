@@ -254,6 +254,25 @@ namespace BRARENEX.Web.Controllers
             return PartialView("CallForwardingSettings", user.ToObject<SkypeUserForwardingSettingsModel>());
         }
 
+        public ActionResult ChangeSkypeUserPasswordPartialView(int skypeUserId)
+        {
+            ViewBag.SkypeUserId = skypeUserId;
+            return PartialView();
+        }
+
+        [HttpPost]
+        public ActionResult ChangeSkypeUserPassword(int skypeUserId, string password)
+        {
+            if (string.IsNullOrEmpty(password) || password.Length < 8)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("edit-skypeuser", "PasswordTooShort") });
+            }
+            var user = BackendStore.Get<JObject>(Type, skypeUserId);
+            user["PasswordChanged"] = System.DateTime.UtcNow;
+            BackendStore.Save(Type, user);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-skypeuser", "PasswordChanged") });
+        }
+
         /// <summary>The user's delegates (type "delegates") or simultaneous ring team: one SIP address a line.</summary>
         public ActionResult ManageDelegates(int skypeUserId, string type = "delegates")
         {

@@ -138,26 +138,27 @@ namespace BRARENEX.Web.Controllers
             ViewBag.ShowAuthMember = false;
             ViewBag.ManualLoadBalancing = false;
             ViewBag.IsDedicatedServerShow = false;
-            // A service's tab shows where the panel has the screen that lists a user's records of it.
-            ViewBag.TicketsAllowed = Has("Ticket");
-            ViewBag.MessageAllowed = Has("MessageCenter");
-            ViewBag.IsExchangeShow = Has("Organizations");
-            ViewBag.IsOffice365Show = Has("Office365Organization");
-            ViewBag.IsSharePointShow = Has("SharePointOrganizations");
-            ViewBag.IsSkypeShow = Has("SkypeOrganizations");
-            ViewBag.IsWebsiteShow = Has("Websites");
-            ViewBag.IsVMShow = Has("Vm");
-            ViewBag.IsDnsShow = Has("Dns");
-            ViewBag.IsMailDomainShow = Has("MailDomain");
-            ViewBag.IsDatabaseShow = Has("Database");
-            ViewBag.isAmazonVMShow = Has("AmazonVm");
-            ViewBag.isAzureVMShow = Has("AzureVm");
+            // A service's tab shows where the panel has the action that lists a user's records of it.
+            ViewBag.TicketsAllowed = Has("Ticket", "ListUserTickets");
+            ViewBag.MessageAllowed = Has("MessageCenter", "ListUserReceivedMessages");
+            ViewBag.IsExchangeShow = Has("Organizations", "ListUserOrganizations");
+            ViewBag.IsOffice365Show = Has("Office365Organization", "ListUserOffice365Organizations");
+            ViewBag.IsSharePointShow = Has("SharePointOrganizations", "ListUserSharePointOrganizations");
+            ViewBag.IsSkypeShow = Has("SkypeOrganizations", "ListUserSkypeOrganizations");
+            ViewBag.IsWebsiteShow = Has("Websites", "ListUserWebsites");
+            ViewBag.IsVMShow = Has("Vm", "ListUserVms");
+            ViewBag.IsDnsShow = Has("Dns", "ListUserDnsZones");
+            ViewBag.IsMailDomainShow = Has("MailDomain", "ListUserMailDomains");
+            ViewBag.IsDatabaseShow = Has("Database", "ListUserDatabases");
+            ViewBag.isAmazonVMShow = Has("AmazonVm", "ListUserAmazonVms");
+            ViewBag.isAzureVMShow = Has("AzureVm", "ListUserAzureVms");
             return View(model);
         }
 
-        private static bool Has(string controller)
+        private static bool Has(string controller, string action)
         {
-            return typeof(UserController).Assembly.GetType("BRARENEX.Web.Controllers." + controller + "Controller") != null;
+            var type = typeof(UserController).Assembly.GetType("BRARENEX.Web.Controllers." + controller + "Controller");
+            return type != null && type.GetMethods().Any(m => m.Name == action);
         }
 
         private static UserProfileModel Profile(UserModel user)
@@ -202,7 +203,7 @@ namespace BRARENEX.Web.Controllers
             if (string.IsNullOrWhiteSpace(model.FirstName) || string.IsNullOrWhiteSpace(model.EmailAddress)
                 || fields.Any(f => !f.Optional && string.IsNullOrWhiteSpace((model.CustomFields ?? new List<CustomFieldModel>()).Where(c => c.CustomFieldId == f.CustomFieldId).Select(c => c.Value).FirstOrDefault())))
             {
-                ModelState.AddModelError("", Localizer.T("add-profile", "RequiredFieldsMissing"));
+                ModelState.AddModelError(string.IsNullOrWhiteSpace(model.FirstName) ? "FirstName" : "EmailAddress", Localizer.T("add-profile", "RequiredFieldsMissing"));
             }
             else
             {
@@ -213,6 +214,9 @@ namespace BRARENEX.Web.Controllers
             }
             model.UserName = user.UserName;
             model.RoleName = user.RoleName;
+            model.Country = model.Country ?? "";
+            model.State = model.State ?? "";
+            model.CustomFields = model.CustomFields ?? new List<CustomFieldModel>();
             model.Hflag = model.UserId == SessionObjects.LoginedUserId;
             ViewBag.CustomFields = fields;
             ViewBag.IsExisting = string.IsNullOrEmpty(model.NewState) ? "1" : "0";
@@ -232,6 +236,8 @@ namespace BRARENEX.Web.Controllers
 
         private ActionResult BillingProfileView(BillingProfileModel model, UserModel user)
         {
+            model.Country = model.Country ?? "";
+            model.State = model.State ?? "";
             model.CustomFields = model.CustomFields ?? new List<CustomFieldModel>();
             ViewBag.UserName = user.UserName;
             ViewBag.CustomFields = CustomFields(user.OwnerId, true);
@@ -253,7 +259,7 @@ namespace BRARENEX.Web.Controllers
             }
             if (string.IsNullOrWhiteSpace(model.FirstName) || string.IsNullOrWhiteSpace(model.BillingEmail))
             {
-                ModelState.AddModelError("", Localizer.T("billing-profile", "RequiredFieldsMissing"));
+                ModelState.AddModelError(string.IsNullOrWhiteSpace(model.FirstName) ? "FirstName" : "BillingEmail", Localizer.T("billing-profile", "RequiredFieldsMissing"));
                 return BillingProfileView(model, user);
             }
             if (stored != null)

@@ -58,6 +58,13 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-vm", "VmUpdated") });
         }
 
+        /// <summary>The composite resources (resource bundles) a machine can take, for the general properties' list.</summary>
+        public ActionResult GetCResources()
+        {
+            return Json(BackendStore.List<BRARENEX.Web.Models.CResource.CResourceModel>("CompositeResource").Where(c => c.OwnerId == SessionObjects.ConditionLoginedUserId)
+                .Select(c => new AyncComboboxDataOptionModel { Value = c.CompositeResourceId.ToString(), DisplayName = c.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
         public ActionResult EditVlans(int id = 0)
         {
             var vm = Vm(id);
@@ -157,20 +164,20 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-vm", "KeyValuePairSaved") });
         }
 
-        public ActionResult VmBandwidthUsageReport(int id = 0, string searchDate = "", string graphType = "") { return Usage("VmBandwidthUsageReport", "Bandwidth", id, searchDate, graphType); }
-        public ActionResult VmBandwidthUsageReportHourly(int id = 0, string searchDate = "", string graphType = "") { return Usage("VmBandwidthUsageReport", "Bandwidth", id, searchDate, graphType); }
-        public ActionResult VmCpuUsageReport(int id = 0, string searchDate = "", string graphType = "") { return Usage("VmCpuUsageReport", "Cpu", id, searchDate, graphType); }
-        public ActionResult DailyMonthlyVmCpuUsageReport(int id = 0, string searchDate = "", string graphType = "") { return Usage("VmCpuUsageReport", "Cpu", id, searchDate, graphType); }
-        public ActionResult VmRamUsageReport(int id = 0, string searchDate = "", string graphType = "") { return Usage("VmRamUsageReport", "Ram", id, searchDate, graphType); }
-        public ActionResult DailyMonthlyVmRamUsageReport(int id = 0, string searchDate = "", string graphType = "") { return Usage("VmRamUsageReport", "Ram", id, searchDate, graphType); }
-        public ActionResult VmDiskIoUsageReport(int id = 0, string searchDate = "", string graphType = "") { return Usage("VmDiskIoUsageReport", "DiskIo", id, searchDate, graphType); }
-        public ActionResult DiskIoUsageReport(int id = 0, string searchDate = "", string graphType = "") { return Usage("VmDiskIoUsageReport", "DiskIo", id, searchDate, graphType); }
+        public ActionResult VmBandwidthUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmBandwidthUsageReport", "Bandwidth", id > 0 ? id : virtualMachineId, usageDate, graphType); }
+        public ActionResult VmBandwidthUsageReportHourly(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmBandwidthUsageReport", "Bandwidth", id > 0 ? id : virtualMachineId, usageDate, graphType); }
+        public ActionResult VmCpuUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmCpuUsageReport", "Cpu", id > 0 ? id : virtualMachineId, usageDate, graphType); }
+        public ActionResult DailyMonthlyVmCpuUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmCpuUsageReport", "Cpu", id > 0 ? id : virtualMachineId, usageDate, graphType); }
+        public ActionResult VmRamUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmRamUsageReport", "Ram", id > 0 ? id : virtualMachineId, usageDate, graphType); }
+        public ActionResult DailyMonthlyVmRamUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmRamUsageReport", "Ram", id > 0 ? id : virtualMachineId, usageDate, graphType); }
+        public ActionResult VmDiskIoUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmDiskIoUsageReport", "DiskIo", id > 0 ? id : virtualMachineId, usageDate, graphType); }
+        public ActionResult DiskIoUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmDiskIoUsageReport", "DiskIo", id > 0 ? id : virtualMachineId, usageDate, graphType); }
 
         private ActionResult Usage(string view, string resource, int id, string searchDate, string graphType)
         {
             ViewBag.VirtualMachineId = id;
             ViewBag.SearchDate = searchDate;
-            ViewBag.GraphType = string.IsNullOrEmpty(graphType) ? "Daily" : graphType;
+            ViewBag.GraphType = string.IsNullOrEmpty(graphType) ? null : graphType;
             ViewBag.ConsumedResources = BackendStore.List<VmResourceStatModel>("VmResourceStat")
                 .Where(s => s.VirtualMachineId == id && s.Resource == resource && (string.IsNullOrEmpty(searchDate) || (s.DateText ?? "").StartsWith(searchDate))).ToList();
             return PartialView(view);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Web;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
@@ -194,7 +195,7 @@ namespace BRARENEX.Web.Controllers
             }
             var server = Server(site.ServerRoleId);
             var model = Directories(websiteId).FirstOrDefault(v => v.VirtualDirectoryName == name)
-                        ?? new VirtualDirectoryModel { WebsiteId = websiteId, AllowAnonymous = true };
+                        ?? new VirtualDirectoryModel { WebsiteId = websiteId, AllowAnonymous = true, VirDirectoryRootPath = "/" };
             model.WebsiteName = site.WebsiteName;
             model.ServerType = server.ServerType;
             model.PreSysUser = site.FtpUserName;
@@ -459,6 +460,16 @@ namespace BRARENEX.Web.Controllers
                 });
             }
             return Answer(true, Localizer.T("import-website", "WebsitesImported"), 0);
+        }
+
+        /// <summary>Check boxes (named name) of the sites on the web servers that the panel does not hold yet.</summary>
+        public ActionResult ListWebsitesForSeletion(string name = "WebsiteNames", int serverRoleId = 0)
+        {
+            var known = BackendStore.List<WebsiteModel>("Website").Select(w => w.WebsiteName).ToList();
+            var sites = BackendStore.List<WebServerModel>("WebServer").Where(w => serverRoleId == 0 || w.WebServerId == serverRoleId)
+                .SelectMany(w => w.Sites ?? new List<string>()).Where(n => !known.Contains(n)).Distinct();
+            return Content(string.Concat(sites.Select(n => string.Format("<label class=\"checkbox-inline\"><input type=\"checkbox\" name=\"{0}\" value=\"{1}\" />{1}</label>",
+                HttpUtility.HtmlAttributeEncode(name), HttpUtility.HtmlEncode(n)))));
         }
 
         public ActionResult InstallAutomatedSsl(int websiteId)

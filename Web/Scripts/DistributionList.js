@@ -12,5 +12,17 @@ var DistributionList = {
     },
     GetDistributionListMembers: function (btn, organizationId, formName) {
         Exchange.PickRecipients(btn, '/ExchangeDistributionList/GetMbxUsers', { organizationId: organizationId }, $('form[name="' + formName + '"] #divSelectedItems ul'));
+    },
+    // Picks the dynamic list's administrator among the organization's mailboxes.
+    GetDynamicDistributionListAdmins: function (btn, organizationId) {
+        Exchange.PickRecipients(btn, '/ExchangeDistributionList/GetMbxUsers', { organizationId: organizationId }, $('<ul/>'), function (list) {
+            $(btn).closest('form').find('#RecipientName').val(list.find('input').last().val()).prop('disabled', false);
+        });
+    },
+    RemoveDynamicDlRule: function (id, rule, elementId, field) {
+        Exchange.Post('/ExchangeDynamicDistributionList/RemoveDynamicDlRule', { id: id, ruleName: field }, function () {
+            $('#' + elementId).closest('tr').remove();
+            $('#' + field).val('');
+        });
     }
 };

@@ -116,3 +116,110 @@ var ActiveDirectoryGroup = {
         Directory.Pick(btn, '/ActiveDirectoryGroups/GetUsers?organizationId=' + organizationId, formId, 'divRecipientsList', '', false);
     }
 };
+
+var ActiveDirectoryOrganization = {
+    container: null,
+    BindActiveDirectoryOrganizationGrid: function (container) { ActiveDirectoryOrganization.container = $(container); },
+    Refresh: function () { location.reload(); },
+    Save: function (form) { return Directory.Save(form, ActiveDirectoryOrganization.Refresh); },
+    AddOrganization: function () { Layout.ModelDialog('/ActiveDirectory/AddOrganization', 'Organization'); },
+    OrganizationDashboard: function (btn) {
+        location.href = '/ActiveDirectory/OrganizationDashboard?organizationId=' + Directory.RowValue(btn, 'OrganizationId');
+    },
+    DeleteOrganization: function (btn) {
+        if (confirm('Delete?')) Directory.Post('/ActiveDirectory/DeleteOrganization', { organizationId: Directory.RowValue(btn, 'OrganizationId') }, ActiveDirectoryOrganization.Refresh);
+    },
+    AddSubOu: function (btn, organizationId) { Layout.ModelDialog('/ActiveDirectory/AddSubOu?organizationId=' + organizationId, 'OU'); },
+    SabOusUsers: function (btn, organizationId) {
+        location.href = '/ActiveDirectoryUsers/Index?organizationId=' + organizationId + '&subOuName=' + encodeURIComponent(Directory.RowValue(btn, 'Name'));
+    },
+    SabOusGroups: function (btn, organizationId) {
+        ActiveDirectoryOrganization.ShowList(btn, '/ActiveDirectoryGroups/ListActiveDirectoryGroups?orgId=' + organizationId + '&subOuName=' + encodeURIComponent(Directory.RowValue(btn, 'Name')));
+    },
+    SabOusContacts: function (btn, organizationId) {
+        location.href = '/ActiveDirectoryContacts/Index?organizationId=' + organizationId + '&subOuName=' + encodeURIComponent(Directory.RowValue(btn, 'Name'));
+    },
+    ShowList: function (btn, url) {
+        $.get(url, function (html) { $('#adsublist').remove(); $('<div id="adsublist"/>').html(html).insertAfter($(btn).closest('.GridContainer')); });
+    },
+    RefreshStats: function (btn, organizationId) { location.reload(); },
+    // The tree's right pane: the objects of the organization or of one of its sub OUs.
+    ShowOu: function (link, organizationId, subOuName, serverRoleId) {
+        Directory.Reload($('#adtreeviewright'), '/ActiveDirectory/AdObjectsTreeviewRight?organizationId=' + organizationId + '&serverRoleId=' + serverRoleId + '&subOuName=' + encodeURIComponent(subOuName || ''));
+        ActiveDirectoryOrganization.CurrentOu = function () { ActiveDirectoryOrganization.ShowOu(link, organizationId, subOuName, serverRoleId); };
+    },
+    CurrentOu: function () { location.reload(); },
+    Dn: function (btn) { return $(btn).closest('tr').attr('data-dn'); },
+    EnDisableActiveDirectoryUser: function (btn, disable) {
+        Directory.Post('/ActiveDirectory/EnDisableObject', { objectDn: ActiveDirectoryOrganization.Dn(btn), disable: disable }, function () { ActiveDirectoryOrganization.CurrentOu(); });
+    },
+    ChangePassowrd: function (btn) {
+        var password = prompt('New password');
+        if (password) {
+            $.post('/ActiveDirectory/ChangeObjectPassword', { objectDn: ActiveDirectoryOrganization.Dn(btn), newPassword: password }, function (answer) {
+                Layout.ShowMainStatusMsg(answer.Status ? 1 : 0, answer.ErrorDescription);
+            });
+        }
+    },
+    Move: function (btn) {
+        var subOu = prompt('Move to OU (empty for the organization itself)', '');
+        if (subOu !== null) Directory.Post('/ActiveDirectory/MoveObject', { objectDn: ActiveDirectoryOrganization.Dn(btn), subOuName: subOu }, function () { ActiveDirectoryOrganization.CurrentOu(); });
+    },
+    OrgObjProperties: function (btn) {
+        Layout.ModelDialog('/ActiveDirectory/GetObjectDetails?objectDn=' + encodeURIComponent(ActiveDirectoryOrganization.Dn(btn)), 'Properties');
+    },
+    DeleteObject: function (btn) {
+        if (confirm('Delete?')) Directory.Post('/ActiveDirectory/DeleteObject', { objectDn: ActiveDirectoryOrganization.Dn(btn) }, function () { ActiveDirectoryOrganization.CurrentOu(); });
+    },
+    GetMembers: function (btn, organizationId, formId, divId, name, objectType, multi) {
+        Directory.Pick(btn, '/ActiveDirectory/GetMembers?organizationId=' + organizationId + '&objectType=' + (objectType || 'user'), formId, divId || 'divRecipientsList', name, multi === false || multi === 'false');
+    },
+    // The directory forms write their current values joined by '*'.
+    SetValuesFromString: function (values, divId, formId, name) {
+        Directory.AddItems((values || '').split('*'), divId, formId, name, false);
+    }
+};
+
+// The trusted directories list (ExchangeOrganization.js starts the ActiveDirectory object).
+var ActiveDirectory = window.ActiveDirectory || {};
+ActiveDirectory.ListOrganizations = function (btn) { location.href = '/ActiveDirectory/Organizations'; };
+ActiveDirectory.Edit = function (btn) {
+    var controller = prompt('Domain controller', $(btn).closest('tr').find('td').eq(0).text().trim());
+    if (controller) Directory.Post('/ActiveDirectory/UpdateActiveDirectoryTrust', { activeDirectoryTrustId: Directory.RowValue(btn, 'ActiveDirectoryTrustId'), domainController: controller }, function () { location.reload(); });
+};
+ActiveDirectory.Delete = function (btn) {
+    if (confirm('Delete?')) Directory.Post('/ActiveDirectory/DeleteActiveDirectoryTrust', { activeDirectoryTrustId: Directory.RowValue(btn, 'ActiveDirectoryTrustId') }, function () { $(btn).closest('tr').remove(); });
+};
+
+// The Exchange organizations list's buttons (ExchangeOrganization.js starts the object).
+(function (org) {
+    var open = function (path) {
+        return function (btn) { location.href = path + '?organizationId=' + Directory.RowValue(btn, 'OrganizationId'); };
+    };
+    org.MailBoxes = open('/ExgMailbox/Index');
+    org.DistributionList = open('/ExchangeDistributionList/Index');
+    org.MailContacts = open('/ExchangeMailContact/Index');
+    org.MailDomains = open('/ExchangeMailDomains/Index');
+    org.ResourceMailbox = open('/ExchangeResourceMailbox/Index');
+    org.PublicFolders = open('/ExchangePublicFolder/Index');
+    org.JournalRule = open('/ExchangeJournalRule/Index');
+    org.TransportRule = open('/ExchangeTransportRule/Index');
+    org.BlockedDomainRule = open('/ExchangeBlockedDomainRule/Index');
+    org.MailDisclaimer = open('/ExchangeMailDisclaimer/Index');
+    org.ProfileDefaults = open('/Organizations/ProfileDefault');
+    org.ListObject = open('/Organizations/ListObjectMode');
+    org.TriggerSync = function (btn) {
+        Directory.Post('/Organizations/TriggerSync', { organizationId: Directory.RowValue(btn, 'OrganizationId') });
+    };
+    org.DeleteOrganization = function (btn) {
+        if (confirm('Delete?')) Directory.Post('/Organizations/DeleteOrganization', { organizationId: Directory.RowValue(btn, 'OrganizationId') }, function () { $(btn).closest('tr').remove(); });
+    };
+    org.BindListObjectGrid = function (container) { org.listObjectContainer = $(container); };
+    // A list object mode row: its organization is on the row, its mode is the row's first cell.
+    org.ToggleListObjectMode = function (btn) {
+        var organizationId = Directory.RowValue(btn, 'OrganizationId');
+        Directory.Post('/Organizations/ToggleListObjectMode', { organizationId: organizationId, modeName: $(btn).closest('tr').find('td').first().text().trim() }, function () {
+            Directory.Reload(org.listObjectContainer, '/Organizations/ListObjectDetails?id=' + organizationId);
+        });
+    };
+})(window.ExchangeOrganization = window.ExchangeOrganization || {});

@@ -59,7 +59,7 @@ var User = {
     },
     GetMbxOrginizations: function (sender, userId, formId) {
         $.getJSON(Common.MakeUrl('User/GetOrganizations'), function (organizations) {
-            var list = $('#' + formId + ' #divSelectedItems ul');
+            var list = $('#' + formId).find('#divSelectedItems ul, #divSelectedOrg').first();
             $.each(organizations, function (i, o) {
                 if (list.find('li[data-id="' + o.OrganizationId + '"]').length) return;
                 var li = $('<li class="control-item iterator"/>').attr({ 'data-id': o.OrganizationId, 'data-name': o.SystemName });
@@ -91,6 +91,6 @@ var User = {
         });
     }
 };
-$(document).on('click', '#divSelectedItems .item-cross', function () {
+$(document).on('click', '#divSelectedItems .item-cross, #divSelectedOrg .item-cross', function () {
     $(this).closest('li').remove();
 });

@@ -14,10 +14,8 @@ namespace ASP
     using System.Web.UI;
     using System.Web.WebPages;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Common;
     using BRARENEX.Web.Models.Organizations;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Users;
     
     #line 1 "..\..\Areas\Report\Views\Report\InActiveMailboxReportIndex.cshtml"
     using BRARENEX.Web.Common;

@@ -15,10 +15,8 @@ namespace ASP
     using System.Web.WebPages;
     using System.Linq;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Common;
     using BRARENEX.Web.Models.Organizations;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Users;
     
     #line 1 "..\..\Areas\Report\Views\Report\ListFinancialReport.cshtml"
     using BRARENEX.Web.Common;

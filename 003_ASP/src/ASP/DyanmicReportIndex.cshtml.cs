@@ -17,7 +17,6 @@ namespace ASP
     using global::System.Web.Configuration;
     
     #line 2 "..\..\Views\Report\DyanmicReportIndex.cshtml"
-    using System.Web.Http;
     
     #line default
     #line hidden

@@ -19,11 +19,7 @@ namespace ASP
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Framework;
-    using BRARENEX.Web.Framework.Grid;
-    using BRARENEX.Web.Framework.UI;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Configuration;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]

@@ -12,14 +12,12 @@ namespace ASP {
     using System.Web.Routing;
     using BRARENEX.Web;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Helpers;
     using System.Collections.Generic;
     using System.Web.Mvc;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Common;
     
     #line 2 "..\..\Views\Report\FinancialReportIndex.cshtml"
-    using BRARENEX.Web.Models.Report;
     
     #line default
     #line hidden
@@ -31,7 +29,6 @@ namespace ASP {
     #line hidden
     
     #line 4 "..\..\Views\Report\FinancialReportIndex.cshtml"
-    using HC.Common;
     
     #line default
     #line hidden
@@ -77,7 +74,6 @@ namespace ASP {
     #line hidden
     
     #line 12 "..\..\Views\Report\FinancialReportIndex.cshtml"
-    using BRARENEX.Web.Models.Common;
     
     #line default
     #line hidden
@@ -89,7 +85,6 @@ namespace ASP {
     #line hidden
     
     #line 14 "..\..\Views\Report\FinancialReportIndex.cshtml"
-    using HC.Model;
     
     #line default
     #line hidden

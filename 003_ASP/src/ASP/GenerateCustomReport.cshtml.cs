@@ -28,30 +28,21 @@ namespace ASP
     #line hidden
     using System.Collections.Generic;
 
-    using BRARENEX.Web.HtmlHelpers.Helpers;
 
-    using BRARENEX.Web.Controllers.Shared;
 
-    using BRARENEX.Web.Boot.Mvc.Mandatory;
 
     using BRARENEX.Web.Common;
 
-    using BRARENEX.Web.Controllers.Shared;
 
-    using BRARENEX.Web.HtmlHelpers.Helpers;
 
     using BRARENEX.Web.Models.Shared;
 
-    using BRARENEX.Web.Themes;
-
-    using BRARENEX.Web.Menus;
 
 
 
 
-    using BRARENEX.Web.Models.Account;
 
-    using BRARENEX.Web.Controllers.Account;
+
 
     using BRARENEX.Web.Models.Shared;
 

@@ -13,7 +13,6 @@ namespace ASP {
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Azures;
     using BRARENEX.Web.Common;
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]

@@ -18,19 +18,15 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Layout;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Reports;
     
     #line 2 "..\..\Views\Report\AddFilter.cshtml"
-    using Castle.Core.Internal;
     
     #line default
     #line hidden
     
     #line 3 "..\..\Views\Report\AddFilter.cshtml"
-    using Microsoft.AspNet.Identity;
     
     #line default
     #line hidden
@@ -42,7 +38,6 @@ namespace ASP
     #line hidden
     
     #line 5 "..\..\Views\Report\AddFilter.cshtml"
-    using DevExpress.XtraPivotGrid;
     
     #line default
     #line hidden
@@ -60,55 +55,46 @@ namespace ASP
     #line hidden
     
     #line 8 "..\..\Views\Report\AddFilter.cshtml"
-    using BRARENEX.Web.Models.Dynamic;
     
     #line default
     #line hidden
     
     #line 9 "..\..\Views\Report\AddFilter.cshtml"
-    using BRARENEX.Web.Models.Estate.Companies;
     
     #line default
     #line hidden
     
     #line 10 "..\..\Views\Report\AddFilter.cshtml"
-    using BRARENEX.Web.MultiTenancy;
     
     #line default
     #line hidden
     
     #line 11 "..\..\Views\Report\AddFilter.cshtml"
-    using BRARENEX.Web.Views.Dynamic;
     
     #line default
     #line hidden
     
     #line 12 "..\..\Views\Report\AddFilter.cshtml"
-    using BRARENEX.Web.Models.Estate.Invoices;
     
     #line default
     #line hidden
     
     #line 15 "..\..\Views\Report\AddFilter.cshtml"
-    using System.Data.Entity;
     
     #line default
     #line hidden
     
     #line 16 "..\..\Views\Report\AddFilter.cshtml"
-    using Abp.Extensions;
     
     #line default
     #line hidden
     
     #line 17 "..\..\Views\Report\AddFilter.cshtml"
-    using BRARENEX.Web.Models.Estate.Parks;
     
     #line default
     #line hidden
     
     #line 18 "..\..\Views\Report\AddFilter.cshtml"
-    using BRARENEX.Web.Models.Caching;
     
     #line default
     #line hidden
@@ -120,43 +106,36 @@ namespace ASP
     #line hidden
     
     #line 20 "..\..\Views\Report\AddFilter.cshtml"
-    using Abp.Domain.Entities;
     
     #line default
     #line hidden
     
     #line 21 "..\..\Views\Report\AddFilter.cshtml"
-    using Abp.Runtime.Session;
     
     #line default
     #line hidden
     
     #line 22 "..\..\Views\Report\AddFilter.cshtml"
-    using Abp.Timing;
     
     #line default
     #line hidden
     
     #line 23 "..\..\Views\Report\AddFilter.cshtml"
-    using Abp.Application.Services.Dto;
     
     #line default
     #line hidden
     
     #line 24 "..\..\Views\Report\AddFilter.cshtml"
-    using Abp.Timing.Timezone;
     
     #line default
     #line hidden
     
     #line 25 "..\..\Views\Report\AddFilter.cshtml"
-    using BRARENEX.Web.AppCode;
     
     #line default
     #line hidden
     
     #line 26 "..\..\Views\Report\AddFilter.cshtml"
-    using BRARENEX.Web.Models.Report;
     
     #line default
     #line hidden
@@ -338,7 +317,7 @@ namespace ASP
 
 , Tuple.Create(Tuple.Create("", 1778), Tuple.Create("DynamicReport.DeleteDynamicReportFilter(this,", 1778), true)
 
-, Tuple.Create(Tuple.Create(" ", 1823), Tuple.Create(
+, Tuple.Create(Tuple.Create(" ", 1823), Tuple.Create<System.Object, System.Int32>(
 #line 74 "..\..\Views\Report\AddFilter.cshtml"
                                                                                                                                             Model.DynamicReportId
 
@@ -348,7 +327,7 @@ namespace ASP
 
 , Tuple.Create(Tuple.Create("", 1846), Tuple.Create(",", 1846), true)
 
-, Tuple.Create(Tuple.Create(" ", 1847), Tuple.Create(
+, Tuple.Create(Tuple.Create(" ", 1847), Tuple.Create<System.Object, System.Int32>(
 #line 74 "..\..\Views\Report\AddFilter.cshtml"
                                                                                                                                                                Model.FilterId
 

@@ -15,24 +15,14 @@ namespace ASP
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Catalog;
-    using BRARENEX.Web.Models.Cms;
-    using BRARENEX.Web.Models.Common;
-    using BRARENEX.Web.Models.Home;
-    using BRARENEX.Web.Models.ProductManagement;
-    using BRARENEX.Web.Models.Search;
     using BRARENEX.Web.Models.Shared;
     
     #line 1 "..\..\Views\Report\GetAllGatewayTransactions.cshtml"
-    using BRARENEX.Web.Models.Report;
     
     #line default
     #line hidden
-    using BRARENEX.Web.Models.Supplier;
     
     #line 2 "..\..\Views\Report\GetAllGatewayTransactions.cshtml"
-    using Omu.ValueInjecter;
     
     #line default
     #line hidden

@@ -25,7 +25,6 @@ namespace ASP {
     using BRARENEX.Web.Common;
     
     #line 967 "..\..\App_Web_a981zdzl\26\Views\Report\lib\..\..\ListInActiveMailboxReport.cshtml"
-    using SSRSReports.Models.SSRSReports.Models;
     
     #line default
     #line hidden

@@ -13,8 +13,6 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Common.JsTree;
-    using BRARENEX.Web.Models.Billing;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.Databases;
     
@@ -37,7 +35,6 @@ namespace ASP
     #line hidden
     
     #line 1 "..\..\Database\AddDatabaseUser.cshtml"
-    using BRARENEX.Web.Common.HtmlControlsHelpers;
     
     #line default
     #line hidden

@@ -59,7 +59,6 @@ namespace ASP {
     using System.Web.WebPages;
     
     #line 11 "/app/Views/Database/Index.cshtml"
-    using BRARENEX.Web.Common.Utils;
     
     #line default
     #line hidden
@@ -75,49 +74,41 @@ namespace ASP {
     #line hidden
     
     #line 13 "/app/Views/Database/Index.cshtml"
-    using BRARENEX.Web.Models.Projects;
     
     #line default
     #line hidden
     
     #line 14 "/app/Views/Database/Index.cshtml"
-    using BRARENEX.Web.Models.Servers;
     
     #line default
     #line hidden
     
     #line 15 "/app/Views/Database/Index.cshtml"
-    using BRARENEX.Web.Models.Slave;
     
     #line default
     #line hidden
     
     #line 16 "/app/Views/Database/Index.cshtml"
-    using BRARENEX.Web.Models.Websites;
     
     #line default
     #line hidden
     
     #line 17 "/app/Views/Database/Index.cshtml"
-    using BRARENEX.Web.Models.Backups;
     
     #line default
     #line hidden
     
     #line 18 "/app/Views/Database/Index.cshtml"
-    using BRARENEX.Web.Models.Domains;
     
     #line default
     #line hidden
     
     #line 19 "/app/Views/Database/Index.cshtml"
-    using BRARENEX.Web.Models.SslCertificates;
     
     #line default
     #line hidden
     
     #line 20 "/app/Views/Database/Index.cshtml"
-    using BRARENEX.Web.Models.Packages;
     
     #line default
     #line hidden
@@ -129,24 +120,19 @@ namespace ASP {
     #line hidden
     
     #line 22 "/app/Views/Database/Index.cshtml"
-    using BRARENEX.Web.Models.Plans;
     
     #line default
     #line hidden
     
     #line 23 "/app/Views/Database/Index.cshtml"
-    using BRARENEX.Web.Models.AdminIndividualSales;
     
     #line default
     #line hidden
     using System.Linq.Expressions;
     using System.ComponentModel.DataAnnotations;
-    using BRARENEX.Core;
-    using BRARENEX.Web.Common.Utils.Models;
     using System.IO;
     using System.Net.Http;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Core.Helpers;
     
     public class _Page_Views_Database_Index_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.TemplateModel>
     {

@@ -28,7 +28,6 @@ namespace ASP
     using System.Web.WebPages.Html;
     
     #line 2 "..\..\Views\Database\RestoreDatabase.cshtml"
-    using Resources;
     
     #line default
     #line hidden
@@ -54,7 +53,6 @@ namespace ASP
     using System.Web.Mvc.Ajax;
     
     #line 3 "..\..\Views\Database\RestoreDatabase.cshtml"
-    using HC.Model.Resources;
     
     #line default
     #line hidden
@@ -72,7 +70,6 @@ namespace ASP
     #line hidden
     
     #line 1 "..\..\Views\Database\RestoreDatabase.cshtml"
-    using BRARENEX.Web.Filters;
     
     #line default
     #line hidden

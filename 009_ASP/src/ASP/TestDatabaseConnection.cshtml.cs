@@ -17,29 +17,9 @@ namespace ASP
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Patient.Entities;
-    using BRARENEX.Patient.Model;
-    using BRARENEX.Customer.Entities;
-    using BRARENEX.Customer.Model;
-    using BRARENEX.Login.Entities;
-    using BRARENEX.Login.Model;
-    using BRARENEX.Common.Entities;
-    using BRARENEX.Common.Model;
-    using BRARENEX.AccessManage.Entities;
-    using BRARENEX.AccessManage.Model;
-    using BRARENEX.Masters.Entities;
-    using BRARENEX.Masters.Model;
-    using BRARENEX.Rebate.Entities;
-    using BRARENEX.Rebate.Model;
-    using BRARENEX.Web.Areas.Reports.Models;
     using System.Web.UI.HtmlControls;
     using System.Web.Configuration;
     using System.Web.WebPages.Html;
-    using BRARENEX.Rebate.Entities;
-    using BRARENEX.Rebate.Model;
-    using BRARENEX.AccessManage.Entities;
-    using BRARENEX.AccessManage.Model;
-    using BRARENEX.Web.Helpers;
     using BRARENEX.Web.Common.Helpers;
     
     #line 2 "..\..\Views\Database\TestDatabaseConnection.cshtml"

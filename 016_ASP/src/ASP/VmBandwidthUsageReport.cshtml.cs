@@ -505,7 +505,7 @@ WriteAttribute("onclick", Tuple.Create(" onclick=\"", 5031), Tuple.Create("\"", 
 , Tuple.Create(Tuple.Create(" ", 5178), Tuple.Create("\'virtualMachineId\',", 5179), true)
 , Tuple.Create(Tuple.Create(" ", 5198), Tuple.Create(
 #line 147 "..\..\Views\Vm\VmBandwidthUsageReport.cshtml"
-                                                                                                                   ViewBag.VirtualMachineId
+                                                                                                                   (object)ViewBag.VirtualMachineId
 
 #line default
 #line hidden

@@ -245,7 +245,7 @@ namespace ASP
   
     // The popup goes to the Browse action of WebsiteIO, not to the generic browse controller.
     var BrowseUrl = Url.Action("Browse", "WebsiteIO");
-    WebsiteFilesSearchModel browseModel = ((WebsiteFilesSearchModel)ViewData["Model"]);
+    WebsiteFilesSearchModel browseModel = ((WebsiteFilesSearchModel)(ViewData["Model"] ?? ViewData["searchModel"] ?? ViewData["WebsiteFilesSearch"]));
     // The serialized search model is appended so the popup starts in the same folder with the same
     // filters. The URL takes the form "<action url>?" followed by the query string.
     BrowseUrl = BrowseUrl + "?" + browseModel.ToQueryString(true);

@@ -2,8 +2,6 @@ namespace ASP {
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Enums;
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Common.HelperExtensions;
-    using BRARENEX.Web.Common.Mapper;
     using BRARENEX.Web.Models.Shared;
     using BRARENEX.Web.Models.SharePoint;
     using System;

@@ -16,12 +16,9 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using BRARENEX.Web;
-    using BRARENEX.Web.Helper;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Libraries.Security;
-    using BRARENEX.Libraries.Utilities;
     
     #line 1 "..\..\Views\Office365SharePointSites\ListOffice365SharePointSites.cshtml"
     using BRARENEX.Web.Models.SharePoint;

@@ -55,13 +55,11 @@ namespace ASP
     using System.Collections.Generic;
     
     #line 16 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using Microsoft.AspNet.Identity;
     
     #line 17 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using System.Reflection;
     
     #line 18 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using Kendo.Mvc.UI.Fluent;
     
     #line 19 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     
@@ -78,7 +76,6 @@ namespace ASP
     using System.Collections.Generic;
     
     #line 25 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using Microsoft.AspNet.Identity;
     
     #line 26 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     using BRARENEX.Web.Controllers;
@@ -91,7 +88,6 @@ namespace ASP
     #line 29 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     
     #line 30 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using HC.Model;
     
     #line 31 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     
@@ -116,7 +112,6 @@ namespace ASP
     #line 40 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     
     #line 41 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-    using Microsoft.AspNet.Identity;
     
     #line 42 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
     
@@ -130,7 +125,7 @@ namespace ASP
     using BRARENEX.Web.Common;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.WebPages.Razor", "3.0.0.0"), System.Runtime.CompilerServices.CreateNewOnMetadataUpdateAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.WebPages.Razor", "3.0.0.0")]
     public class _Page_Views_ActiveDirectory_AdObjectMemberOf_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Organizations.AdObjectModel> {
         
         public _Page_Views_ActiveDirectory_AdObjectMemberOf_cshtml() {

@@ -10,6 +10,7 @@ using System.Web.WebPages;
 using System.Web.UI.HtmlControls;
 using System.Web.Mvc;
 using System.Web.Mvc.Ajax;
+using System.Web.Mvc.Html;
 using BRARENEX.Web;
 using BRARENEX.Web.Models.Shared;
 using BRARENEX.Web.Common;

@@ -40,7 +40,6 @@ namespace ASP {
     #line hidden
     
     #line 1 "C:\Sources_2016\Hybrid\HybridCloud_Master_Repo\HybridCloud\source\HC.Web\Views\FailoverCluster\Index.cshtml"
-    using BRARENEX.Web.Models.Repository;
     
     #line default
     #line hidden

@@ -41,7 +41,6 @@ namespace ASP {
     #line hidden
     
     #line 2 "C:\Sources_2016\Hybrid\HybridCloud_Master_Repo\HybridCloud\source\HC.Web\Views\FailoverCluster\ListFailoverClusters.cshtml"
-    using BRARENEX.Web.Models.Repository;
     
     #line default
     #line hidden

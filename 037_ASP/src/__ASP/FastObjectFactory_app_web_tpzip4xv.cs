@@ -42,7 +42,6 @@ namespace __ASP {
     #line hidden
     
     #line 3 "C:\Sources_2016\Hybrid\HybridCloud_Master_Repo\HybridCloud\source\HC.Web\Views\FailoverCluster\Add.cshtml"
-    using BRARENEX.Web.Models.Repository;
     
     #line default
     #line hidden

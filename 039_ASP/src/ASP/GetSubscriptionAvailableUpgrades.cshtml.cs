@@ -30,7 +30,6 @@ namespace ASP
     #line hidden
     using System.Web.WebPages;
     
-    using BRARENEX.Web.Extensions;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.WebPages.Razor", "3.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Office365Subscriptions/GetSubscriptionAvailableUpgrades.cshtml")]

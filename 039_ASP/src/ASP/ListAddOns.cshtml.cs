@@ -21,13 +21,11 @@ namespace ASP
     using BRARENEX.Web.Models.Office365;
     
     #line 7 "..\..\Views\Office365Subscriptions\ListAddOns.cshtml"
-    using BRARENEX.Web.Models.Common;
     
     #line default
     #line hidden
     
     #line 8 "..\..\Views\Office365Subscriptions\ListAddOns.cshtml"
-    using Microsoft.Ajax.Utilities;
     
     #line default
     #line hidden
@@ -36,7 +34,6 @@ namespace ASP
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Mvc.CSharpRazorViewGenerator", "3.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Office365Subscriptions/ListAddOns.cshtml")]
-    [System.Runtime.Versioning.TargetFrameworkAttribute(".NETFramework,Version=v4.5", FrameworkDisplayName=".NET Framework 4.5")]
     public partial class _Page_Views_Office365Subscriptions_ListAddOns_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Office365.SubscriptionsModel>
     {
         public _Page_Views_Office365Subscriptions_ListAddOns_cshtml()

@@ -21,7 +21,6 @@ namespace ASP
     using BRARENEX.Web.Models.Office365;
     
     #line 11 "..\..\Views\Office365Subscriptions\ListNonCSPSubscriptions.cshtml"
-    using BRARENEX.Web.Models.Common;
     
     #line default
     #line hidden
@@ -39,14 +38,12 @@ namespace ASP
     #line hidden
     
     #line 12 "..\..\Views\Office365Subscriptions\ListNonCSPSubscriptions.cshtml"
-    using BRARENEX.Web.Models.PaymentGateway;
     
     #line default
     #line hidden
     using BRARENEX.Web.Models;
     
     #line 9 "..\..\Views\Office365Subscriptions\ListNonCSPSubscriptions.cshtml"
-    using Microsoft.Ajax.Utilities;
     
     #line default
     #line hidden
@@ -55,7 +52,6 @@ namespace ASP
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Mvc.CSharpRazorViewGenerator", "3.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Office365Subscriptions/ListNonCSPSubscriptions.cshtml")]
-    [System.Runtime.Versioning.TargetFrameworkAttribute(".NETFramework,Version=v4.5", FrameworkDisplayName=".NET Framework 4.5")]
     public partial class _Page_Views_Office365Subscriptions_ListNonCSPSubscriptions_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Office365.SubscriptionsModel>
     {
         public _Page_Views_Office365Subscriptions_ListNonCSPSubscriptions_cshtml()

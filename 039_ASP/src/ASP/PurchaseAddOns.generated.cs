@@ -25,67 +25,56 @@ namespace ASP
     using System.Web.Helpers;
     
     #line 7 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using System.Web.Http;
     
     #line default
     #line hidden
     
     #line 6 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using System.Web.Http.Controllers;
     
     #line default
     #line hidden
     
     #line 5 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using System.Web.Http.Dependencies;
     
     #line default
     #line hidden
     
     #line 4 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using System.Web.Http.ExceptionHandling;
     
     #line default
     #line hidden
     
     #line 13 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using System.Web.Http.Hosting;
     
     #line default
     #line hidden
     
     #line 11 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using System.Web.Http.Metadata;
     
     #line default
     #line hidden
     
     #line 12 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using System.Web.Http.Metadata.Providers;
     
     #line default
     #line hidden
     
     #line 14 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using System.Web.Http.Models;
     
     #line default
     #line hidden
     
     #line 10 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using System.Web.Http.Results;
     
     #line default
     #line hidden
     
     #line 8 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using System.Web.Http.Routing;
     
     #line default
     #line hidden
     
     #line 9 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using System.Web.Http.Validation;
     
     #line default
     #line hidden
@@ -100,17 +89,11 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Common.Localization;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Communicate;
-    using BRARENEX.Web.Models.DMS;
     using BRARENEX.Web.Models.Office365;
-    using BRARENEX.Web.Models.Search;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Providers;
     
     #line 15 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using Kendo.Mvc.UI;
     
     #line default
     #line hidden
@@ -134,7 +117,6 @@ namespace ASP
     #line hidden
     
     #line 19 "..\..\Views\Office365Subscriptions\PurchaseAddOns.cshtml"
-    using Office = Microsoft.Office.Core;
     
     #line default
     #line hidden

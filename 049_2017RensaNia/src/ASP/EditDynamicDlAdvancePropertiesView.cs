@@ -12,6 +12,7 @@ namespace ASP
     /// Renders the advanced-settings edit form for a dynamic distribution list and the script that
     /// wires it up once the form is inserted into the page.
     /// </summary>
+    [System.Web.WebPages.PageVirtualPath("~/Views/ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties.cshtml")]
     public class EditDynamicDlAdvancePropertiesView : WebViewPage<ExchangeDynamicListAdvPropModel>
     {
         public override void Execute()

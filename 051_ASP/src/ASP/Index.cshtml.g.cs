@@ -22,7 +22,6 @@ namespace ASP
     using BRARENEX.Web.Models;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using Common = HC.Model.HC_CORE.Common;
     
     public class _Page_Views_ExchangeHybridBatches_Index_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Shared.TemplateModel>
     {

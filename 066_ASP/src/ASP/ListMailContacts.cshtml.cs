@@ -17,12 +17,10 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.OAuth;
     using BRARENEX.Web.Models.Office365;
     using BRARENEX.Web.Models.Shared;
     
     #line 2 "..\..\Views\Office365MailContact\ListMailContacts.cshtml"
-    using BRARENEX.Web.Models.Users;
     
     #line default
     #line hidden

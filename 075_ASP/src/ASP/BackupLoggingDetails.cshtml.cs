@@ -80,55 +80,46 @@ namespace ASP {
     #line hidden
     
     #line 14 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.Contact;
     
     #line default
     #line hidden
     
     #line 15 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.AcceptFunding;
     
     #line default
     #line hidden
     
     #line 16 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.AccountType;
     
     #line default
     #line hidden
     
     #line 17 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.FinancialBenefit;
     
     #line default
     #line hidden
     
     #line 18 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.MemberConfirmation;
     
     #line default
     #line hidden
     
     #line 19 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.UsaAddress;
     
     #line default
     #line hidden
     
     #line 20 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.AddEditRole;
     
     #line default
     #line hidden
     
     #line 21 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.AddSecurityQuestions;
     
     #line default
     #line hidden
     
     #line 22 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.AddEditUser;
     
     #line default
     #line hidden
@@ -140,46 +131,31 @@ namespace ASP {
     #line hidden
     
     #line 24 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.Rbx;
     
     #line default
     #line hidden
     
     #line 25 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.DashBoard;
     
     #line default
     #line hidden
     
     #line 26 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Web.Models.UserLandingPage;
     
     #line default
     #line hidden
     
     #line 27 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using System.Web.Http;
     
     #line default
     #line hidden
-    using BRARENEX.Common;
     using BRARENEX.Web;
-    using BRARENEX.Common.Data;
-    using BRARENEX.Common.Data.Entities;
-    using BRARENEX.Common.Data.Entities.DataItems;
     
     #line 28 "..\..\Views\Rbx\BackupLoggingDetails.cshtml"
-    using BRARENEX.Common.Data.Repository;
     
     #line default
     #line hidden
-    using BRARENEX.Common.Data.Services;
-    using BRARENEX.Common.Models;
-    using BRARENEX.Common.ResourceLocalization;
-    using BRARENEX.Core;
-    using BRARENEX.Core.Constants;
     using BRARENEX.Web.Common;
-    using BRARENEX.Common.Mails;
     
     #line default
     #line hidden

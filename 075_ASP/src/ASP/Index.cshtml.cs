@@ -40,7 +40,6 @@ namespace ASP
     #line hidden
     
     #line 3 "..\..\Views\Rbx\Index.cshtml"
-    using BRARENEX.Web.HtmlExtensions;
     
     #line default
     #line hidden
@@ -52,25 +51,21 @@ namespace ASP
     #line hidden
     
     #line 5 "..\..\Views\Rbx\Index.cshtml"
-    using BRARENEX.Web.ViewModels.Shared;
     
     #line default
     #line hidden
     
     #line 6 "..\..\Views\Rbx\Index.cshtml"
-    using BRARENEX.Web.ViewModels.Rbx;
     
     #line default
     #line hidden
     
     #line 7 "..\..\Views\Rbx\Index.cshtml"
-    using BRARENEX.Web.ViewModels.Servers;
     
     #line default
     #line hidden
     
     #line 8 "..\..\Views\Rbx\Index.cshtml"
-    using BRARENEX.Web.Resources;
     
     #line default
     #line hidden

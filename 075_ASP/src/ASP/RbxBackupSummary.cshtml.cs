@@ -11,7 +11,6 @@ namespace ASP
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.ViewModels;
 
     #line 1 "..\..\Views\Rbx\RbxBackupSummary.cshtml"
     public class _Page_Views_Rbx_RbxBackupSummary_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Rbx.RbxRestoreServerModel>

@@ -8,29 +8,18 @@ using System.Web.Mvc;
 using System.Web.Mvc.Ajax;
 using System.Web.Mvc.Html;
 using System.Web.Routing;
-using BRARENEX.Core.Utils;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BRARENEX.Web;
 using BRARENEX.Web.Common;
-using BRARENEX.Web.Common.Html;
-using BRARENEX.Web.Common.JqGrid;
-using BRARENEX.Web.Common.Security;
 using BRARENEX.Web.Common.Helpers;
-using BRARENEX.Core.Context;
-using BRARENEX.Core.Helpers;
 using System.Web.UI.WebControls;
 using System.Web.SessionState;
 using System.Web.Security;
-using BRARENEX.Web.Resources;
-using BRARENEX.Core.Context;
 using System.Collections.Generic;
-using BRARENEX.Core.Services;
 using BRARENEX.Web.Controllers;
 using BRARENEX.Web.Models;
-using BRARENEX.Web.Services;
-using BRARENEX.Web.Services.Impl;
 
 namespace ASP
 {

@@ -23,7 +23,6 @@ namespace ASP
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Organizations;
     using BRARENEX.Web.Models.Shared;
-    using D = BRARENEX.Web.Models.Shared.DropdownModel;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]

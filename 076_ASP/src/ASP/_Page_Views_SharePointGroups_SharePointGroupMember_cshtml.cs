@@ -22,7 +22,6 @@ namespace ASP
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Organizations;
     using BRARENEX.Web.Models.Shared;
-    using D = BRARENEX.Web.Models.Shared.DropdownModel;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
@@ -146,7 +145,7 @@ WriteLiteral(" />\r\n");
 
             
             #line 39 "..\..\Views\SharePointGroups\_SharePointGroupMember.cshtml"
-   Write(SharedHelpers.RenderFormRow(L.T(Html, "edit-sharepointgroup",  "GroupName"  ), Helpers.InputMaskHelper.DisplayLabel(Html, Model.GroupName, ""), null, false, "", "", "", "", false));
+   Write(SharedHelpers.RenderFormRow(L.T(Html, "edit-sharepointgroup",  "GroupName"  ), C.Helpers.InputMaskHelper.DisplayLabel(Html, Model.GroupName, ""), null, false, "", "", "", "", false));
 
             
             #line default

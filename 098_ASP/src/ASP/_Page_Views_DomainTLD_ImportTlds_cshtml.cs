@@ -18,14 +18,12 @@ namespace ASP {
     using BRARENEX.Web;
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Common.Binders;
     using System.Linq.Expressions;
     using System.Web.Helpers;
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
     using System.Web.UI.WebControls;
-    using BRARENEX.Web.Models.ClientBanks;
     
     
     /// <summary>

@@ -8,5 +8,10 @@ namespace BRARENEX.Web.Models.ActiveDirectory
         public string Name { get; set; }
         public string EmailAddress { get; set; }
         public string DistinguishedName { get; set; }
+        public string ObjectType { get; set; }
+        public string ObjectDetailedType { get; set; }
+        public string Description { get; set; }
+        public bool Enabled { get; set; }
+        public bool IsManager { get; set; }
     }
 }

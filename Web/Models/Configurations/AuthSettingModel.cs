@@ -5,6 +5,8 @@ namespace BRARENEX.Web.Models.Configurations
     public class AuthSettingModel
     {
         public int AuthSettingId { get; set; }
+        /// <summary>"login" for a way to sign in, "2fa" for a second factor.</summary>
+        public string Purpose { get; set; }
         public string SystemName { get; set; }
         public string DisplayName { get; set; }
         public bool IsActive { get; set; }

@@ -5,7 +5,7 @@ namespace BRARENEX.Web.Models.Configurations
     {
         public string Label { get; set; }
         public string LabelSystemName { get; set; }
-        public decimal Value { get; set; }
+        public double Value { get; set; }
         /// <summary>The value as shown, with its unit.</summary>
         public string ValueText { get; set; }
         /// <summary>Whether the allocation has no limit.</summary>

@@ -4,6 +4,7 @@ namespace BRARENEX.Web.Models.Organizations
     public class OrganizationModel
     {
         public int OrganizationId { get; set; }
+        public int OwnerId { get; set; }
         public string SystemName { get; set; }
         public string OrganizationName { get; set; }
         public bool IsOffice365 { get; set; }
@@ -14,5 +15,6 @@ namespace BRARENEX.Web.Models.Organizations
         public int TotalMailboxes { get; set; }
         public int TotalMailDomains { get; set; }
         public bool OWAAccess { get; set; }
+        public bool ShowListObjectButton { get; set; }
     }
 }

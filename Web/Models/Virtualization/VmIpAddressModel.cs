@@ -12,5 +12,7 @@ namespace BRARENEX.Web.Models.Virtualization
         public string SubnetMask { get; set; }
         public string Gateway { get; set; }
         public bool IsPublic { get; set; }
+        public string PreferredDns { get; set; }
+        public string AlternateDns { get; set; }
     }
 }

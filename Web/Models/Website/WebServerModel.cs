@@ -20,5 +20,6 @@ namespace BRARENEX.Web.Models.Website
         public string WebRoot { get; set; }
         public List<string> PhpVersions { get; set; }
         public List<string> DotNetVersions { get; set; }
+        public List<string> Sites { get; set; }
     }
 }

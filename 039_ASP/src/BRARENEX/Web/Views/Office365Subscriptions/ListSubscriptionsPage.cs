@@ -9,6 +9,7 @@ using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Views.Office365Subscriptions
 {
+  [System.Web.WebPages.PageVirtualPath("~/Views/Office365Subscriptions/ListSubscriptions.cshtml")]
   public class ListSubscriptionsPage : WebViewPage<SubscriptionsModel>
   {
     public override void Execute()

@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Databases;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>Databases and database logins of the signed-in owner, which login may use which database, tasks and restores.</summary>
+    public class DatabaseController : Controller
+    {
+        public ActionResult Index()
+        {
+            ViewBag.UserName = SessionObjects.UserName;
+            return View(new TemplateModel());
+        }
+
+        public ActionResult ListDatabases(DatabaseSearchModel search, int? id, int currentPage = 1, string sortBy = "DatabaseName", string sortOrder = "asc")
+        {
+            var databases = Databases().Where(d => (id == null || d.DatabaseId == id) && (search == null || string.IsNullOrEmpty(search.OwnerName) || d.OwnerName == search.OwnerName));
+            var model = new DatabasesModel();
+            model.Databases = ListPage.Of(model, databases, currentPage, sortBy, sortOrder);
+            return PartialView(model);
+        }
+
+        public ActionResult DatabaseUserIndex()
+        {
+            return View(new TemplateModel());
+        }
+
+        /// <summary>The owner's database logins; databaseId keeps those that may use that database.</summary>
+        public ActionResult ListDatabaseUsers(int? id, int databaseId = 0, int currentPage = 1, string sortBy = "DatabaseUserName", string sortOrder = "asc")
+        {
+            var database = databaseId > 0 ? Find(databaseId) : null;
+            var users = Users().Where(u => (id == null || u.DatabaseUserId == id) && (database == null || (u.Databases ?? new List<string>()).Contains(database.DatabaseName)));
+            var model = new DatabaseUsersModel { DatabaseId = databaseId };
+            model.DatabaseUsers = ListPage.Of(model, users, currentPage, sortBy, sortOrder);
+            return PartialView(model);
+        }
+
+        public ActionResult AddDatabaseUser(int id = 0)
+        {
+            ViewData["LogginedUserName"] = SessionObjects.UserName;
+            return PartialView(id > 0 ? FindUser(id) : new DatabaseUserModel { OwnerId = SessionObjects.ConditionLoginedUserId, UserName = SessionObjects.UserName });
+        }
+
+        /// <summary>The owner's databases as check boxes of the login form.</summary>
+        [ChildActionOnly]
+        public ActionResult ListDatabasesPartialView()
+        {
+            return PartialView(new DatabaseUserModel { DatabaseList = Databases().Select(d => d.DatabaseName).ToList() });
+        }
+
+        /// <summary>Adds or updates a database login (DatabaseList: the databases it may use).</summary>
+        [HttpPost]
+        public ActionResult SetDatabaseUser(DatabaseUserModel model, string[] databaseList)
+        {
+            if (string.IsNullOrWhiteSpace(model.DatabaseUserName) || (model.DatabaseUserId == 0 && (string.IsNullOrEmpty(model.Password) || model.Password != model.ConfirmPassword)))
+            {
+                return Answer(false, Localizer.T("database-users", "UserNameAndPasswordRequired"));
+            }
+            var saved = model.DatabaseUserId > 0 ? FindUser(model.DatabaseUserId) : new DatabaseUserModel { OwnerId = SessionObjects.ConditionLoginedUserId, OwnerName = SessionObjects.UserName };
+            if (saved == null || Users().Any(u => u.DatabaseUserName == model.DatabaseUserName && u.DatabaseUserId != model.DatabaseUserId))
+            {
+                return Answer(false, Localizer.T("database-users", "UserExists"));
+            }
+            saved.DatabaseUserName = model.DatabaseUserName;
+            saved.InstanceName = model.InstanceName ?? saved.InstanceName;
+            saved.Databases = (databaseList ?? new string[0]).Intersect(Databases().Select(d => d.DatabaseName)).ToList();
+            saved.Password = saved.ConfirmPassword = null;
+            BackendStore.Save("DatabaseUser", saved);
+            return Answer(true, Localizer.T("database-users", "UserSaved"));
+        }
+
+        /// <summary>The login's database check boxes; a trailing ':' marks those it may use.</summary>
+        public ActionResult AssignDatabasestoUser(int id)
+        {
+            var user = FindUser(id);
+            if (user == null)
+            {
+                return HttpNotFound();
+            }
+            var assigned = user.Databases ?? new List<string>();
+            user.DatabaseList = Databases().Select(d => assigned.Contains(d.DatabaseName) ? d.DatabaseName + ":" : d.DatabaseName).ToList();
+            return PartialView(user);
+        }
+
+        [HttpPost]
+        public ActionResult AssignDatabases2User(int databaseUserId, string[] databaseList)
+        {
+            var user = FindUser(databaseUserId);
+            if (user == null)
+            {
+                return Answer(false, Localizer.T("database-users", "UserNotFound"));
+            }
+            user.Databases = (databaseList ?? new string[0]).Intersect(Databases().Select(d => d.DatabaseName)).ToList();
+            BackendStore.Save("DatabaseUser", user);
+            return Answer(true, Localizer.T("database-users", "DatabasesAssigned"));
+        }
+
+        /// <summary>The owner's login check boxes of the database; a trailing ':' marks those that may use it.</summary>
+        public ActionResult AssignUserstoDatabases(int id)
+        {
+            var database = Find(id);
+            if (database == null)
+            {
+                return HttpNotFound();
+            }
+            database.DatabaseUserList = Users().Select(u => (u.Databases ?? new List<string>()).Contains(database.DatabaseName) ? u.DatabaseUserName + ":" : u.DatabaseUserName).ToList();
+            return PartialView(database);
+        }
+
+        [HttpPost]
+        public ActionResult AssignUsers2Database(int databaseId, string[] databaseUserList)
+        {
+            var database = Find(databaseId);
+            if (database == null)
+            {
+                return Answer(false, Localizer.T("database", "DatabaseNotFound"));
+            }
+            var chosen = databaseUserList ?? new string[0];
+            foreach (var user in Users())
+            {
+                var databases = (user.Databases ?? new List<string>()).Where(n => n != database.DatabaseName).ToList();
+                if (chosen.Contains(user.DatabaseUserName))
+                {
+                    databases.Add(database.DatabaseName);
+                }
+                user.Databases = databases;
+                BackendStore.Save("DatabaseUser", user);
+            }
+            return Answer(true, Localizer.T("database", "UsersAssigned"));
+        }
+
+        [HttpPost]
+        public ActionResult DeleteDatabaseUser(int id)
+        {
+            if (FindUser(id) == null)
+            {
+                return Json(new { ErrorDescription = Localizer.T("database-users", "UserNotFound") });
+            }
+            BackendStore.Delete("DatabaseUser", id);
+            return Json(new { ErrorDescription = "" });
+        }
+
+        public ActionResult ImportDatabases()
+        {
+            return PartialView(new ImportDatabaseModel());
+        }
+
+        /// <summary>Takes the databases of the instance that the panel does not hold yet into the panel for the user.</summary>
+        [HttpPost]
+        public ActionResult ImportDatabaseDetails(string userName, string instanceName = "", string[] databaseNames = null)
+        {
+            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => u.UserName == userName);
+            var names = (databaseNames ?? new string[0]).Where(n => !string.IsNullOrWhiteSpace(n)).ToList();
+            if (user == null || !names.Any())
+            {
+                return Content("<div class=\"alert alert-danger\">" + Localizer.T("import-database", "SelectUserAndDatabases") + "</div>");
+            }
+            foreach (var name in names.Where(n => !BackendStore.List<DatabaseModel>("Database").Any(d => d.DatabaseName == n)))
+            {
+                BackendStore.Save("Database", new DatabaseModel { DatabaseName = name, OwnerId = user.UserId, OwnerName = user.UserName, InstanceName = instanceName, DatabaseType = "MSSQL" });
+            }
+            return Content("<div class=\"alert alert-success\">" + Localizer.T("import-database", "DatabasesImported") + "</div>");
+        }
+
+        public ActionResult ListDatabaseTasks(int databaseId, int? id, int currentPage = 1, string sortBy = "ScheduledDate", string sortOrder = "desc")
+        {
+            var tasks = Find(databaseId) == null ? new List<DatabaseTaskModel>()
+                : BackendStore.List<DatabaseTaskModel>("DatabaseTask").Where(t => t.DatabaseId == databaseId && (id == null || t.DatabaseTaskId == id)).ToList();
+            var model = new DatabaseTasksModel { DatabaseId = databaseId };
+            model.DatabaseTasks = ListPage.Of(model, tasks, currentPage, sortBy, sortOrder);
+            return PartialView(model);
+        }
+
+        public ActionResult RestoreDatabase(int databaseId)
+        {
+            var database = Find(databaseId);
+            if (database == null)
+            {
+                return HttpNotFound();
+            }
+            ViewBag.AllowUpload = true;
+            ViewBag.SelectedFileName = "";
+            return PartialView(new RestoreDatabaseModel { DatabaseId = database.DatabaseId, DatabaseName = database.DatabaseName, WebsiteId = database.WebsiteId, WebsiteName = database.WebsiteName, BrowsePath = "/" });
+        }
+
+        /// <summary>Schedules the restore of the database from the backup file (a "DatabaseTask" the server runs).</summary>
+        [HttpPost]
+        public ActionResult RestoreDatabaseFile(int databaseId, string browsePath)
+        {
+            var database = Find(databaseId);
+            if (database == null || string.IsNullOrWhiteSpace(browsePath) || browsePath.EndsWith("/"))
+            {
+                return Answer(false, Localizer.T("restore-database", "SelectBackupFile"));
+            }
+            BackendStore.Save("DatabaseTask", new DatabaseTaskModel { DatabaseId = databaseId, TaskName = "restore", TaskDisplayName = "Restore from " + browsePath, ScheduledDate = DateTime.Now.ToHCDateString(true) });
+            return Answer(true, Localizer.T("restore-database", "RestoreScheduled"));
+        }
+
+        public ActionResult TestDatabaseConnection(int databaseId)
+        {
+            var database = Find(databaseId);
+            if (database == null)
+            {
+                return HttpNotFound();
+            }
+            return PartialView(new DatabaseConnectivityModel
+            {
+                DatabaseId = database.DatabaseId, DatabaseName = database.DatabaseName, InstanceName = database.InstanceName,
+                DatabaseUserList = Users().Where(u => (u.Databases ?? new List<string>()).Contains(database.DatabaseName)).Select(u => u.DatabaseUserName).ToList()
+            });
+        }
+
+        /// <summary>Connecting needs the database server, which the backend stand-in does not run: a login of the database is answered as unreachable.</summary>
+        [HttpPost]
+        public ActionResult TestConnection(int databaseId, string databaseUserName, string databaseUserPassword)
+        {
+            var database = Find(databaseId);
+            var user = Users().FirstOrDefault(u => u.DatabaseUserName == databaseUserName);
+            if (database == null || user == null || !(user.Databases ?? new List<string>()).Contains(database.DatabaseName))
+            {
+                return Content("<div class=\"alert alert-danger\">" + Localizer.T("test-connection", "UserNotAssigned") + "</div>");
+            }
+            return Content("<div class=\"alert alert-danger\">" + Localizer.T("test-connection", "ServerUnreachable") + "</div>");
+        }
+
+        private JavaScriptResult Answer(bool ok, string message)
+        {
+            return JavaScript("Layout.ShowMainStatusMsg(" + (ok ? 1 : 0) + ", " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + ");" + (ok ? " Layout.CloseModelDialog(); Grid.Reload();" : ""));
+        }
+
+        private static List<DatabaseModel> Databases()
+        {
+            return BackendStore.List<DatabaseModel>("Database").Where(d => d.OwnerId == SessionObjects.ConditionLoginedUserId).ToList();
+        }
+
+        private static List<DatabaseUserModel> Users()
+        {
+            return BackendStore.List<DatabaseUserModel>("DatabaseUser").Where(u => u.OwnerId == SessionObjects.ConditionLoginedUserId).ToList();
+        }
+
+        private static DatabaseModel Find(int id)
+        {
+            return Databases().FirstOrDefault(d => d.DatabaseId == id);
+        }
+
+        private static DatabaseUserModel FindUser(int id)
+        {
+            return Users().FirstOrDefault(u => u.DatabaseUserId == id);
+        }
+    }
+}

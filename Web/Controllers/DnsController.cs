@@ -1,0 +1,250 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Dns;
+using BRARENEX.Web.Models.Website;
+using Newtonsoft.Json.Linq;
+
+namespace BRARENEX.Web.Controllers
+{
+    public class DnsController : Controller
+    {
+        private const string Zone = "DnsZone";
+
+        public ActionResult ListDnsZones(int CurrentPage = 1, string SortBy = "DnsZoneName", string SortOrder = "asc", string DnsZoneName = null)
+        {
+            var model = new DnsZonesModel();
+            var all = BackendStore.List<DnsZoneModel>(Zone)
+                .Where(z => !SessionObjects.IsClient || z.OwnerId == SessionObjects.LoginedUserId)
+                .Where(z => string.IsNullOrEmpty(DnsZoneName) || (z.DnsZoneName ?? "").ToLowerInvariant().Contains(DnsZoneName.ToLowerInvariant()));
+            model.DnsZones = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
+            return PartialView(model);
+        }
+
+        public ActionResult AddDnsZone(int websiteId = 0, bool webSiteDashBoard = false)
+        {
+            var model = new DnsZoneModel { OwnerId = SessionObjects.LoginedUserId, WebsiteId = websiteId, WebSiteDashBoard = webSiteDashBoard };
+            var website = BackendStore.Get<WebsiteModel>("Website", websiteId);
+            if (website != null)
+            {
+                model.DnsZoneName = website.WebsiteName;
+                model.OwnerId = website.OwnerId;
+            }
+            return PartialView(model);
+        }
+
+        /// <summary>The DNS servers of a provider type, for the server list of the add form.</summary>
+        public ActionResult GetDnsServers(string providerName)
+        {
+            var servers = BackendStore.List<JObject>("DnsServerRole")
+                .Where(r => (string)r["SelectedDnsServerType"] == providerName)
+                .Select(r => new { Value = (int)r["DnsServerRoleId"], DisplayName = ServerName((int)r["DnsServerRoleId"]) });
+            return Json(servers.ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        public ActionResult GetWebsiteDetails(int websiteId)
+        {
+            var website = BackendStore.Get<WebsiteModel>("Website", websiteId);
+            if (website == null)
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-zone", "WebsiteNotFound") }, JsonRequestBehavior.AllowGet);
+            }
+            return Json(new { IsSuccess = true, website.WebsiteId, website.OwnerId, website.OwnerName, website.IpAddress, WebsiteType = website.IsNameBased ? 1 : 0 }, JsonRequestBehavior.AllowGet);
+        }
+
+        [HttpPost]
+        public ActionResult SetDnsZone(DnsZoneModel model, int SelectedOwner = 0, bool CreateForMe = true)
+        {
+            var website = BackendStore.Get<WebsiteModel>("Website", model.WebsiteId);
+            if (website != null)
+            {
+                model.DnsZoneName = website.WebsiteName;
+                model.WebServerIp = website.IpAddress;
+                model.WebsiteType = website.IsNameBased ? 1 : 0;
+                SelectedOwner = website.OwnerId;
+            }
+            if (string.IsNullOrWhiteSpace(model.DnsZoneName) || string.IsNullOrWhiteSpace(model.WebServerIp))
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-zone", "ZoneNameAndIpRequired") });
+            }
+            model.DnsZoneName = model.DnsZoneName.Trim().ToLowerInvariant();
+            if (BackendStore.List<DnsZoneModel>(Zone).Any(z => z.DnsZoneName == model.DnsZoneName))
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-zone", "DnsZoneExists") });
+            }
+            var role = BackendStore.Get<JObject>("DnsServerRole", model.ServerRoleId);
+            if (role == null)
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-zone", "SelectServer") });
+            }
+            model.OwnerId = CreateForMe ? SessionObjects.LoginedUserId : SelectedOwner;
+            var owner = BackendStore.Get<JObject>("User", model.OwnerId);
+            model.OwnerName = owner == null ? model.UserName : (string)owner["UserName"];
+            model.DnsServerType = (string)role["SelectedDnsServerType"];
+            model.ServerName = ServerName(model.ServerRoleId);
+            model.SoaAdminEmail = (string)role["EmailAddress"];
+            model.NameServer1 = (string)role["NameServer1"];
+            model.NameServer2 = (string)role["NameServer2"];
+            model.SoaTtl = (int?)role["Ttl"] ?? 3600;
+            model.SoaRefresh = (int?)role["RefreshTime"] ?? 900;
+            model.SoaExpire = (int?)role["ExpireTime"] ?? 604800;
+            model.SoaRetry = (int?)role["NumberOfRetries"] ?? 3;
+            model.SoaSerial = 1;
+            model.Records = new List<DnsRecordModel> { new DnsRecordModel { Name = "@", Type = "A", Value = model.WebServerIp } };
+            if (model.WebsiteType == 1)
+            {
+                model.Records.Add(new DnsRecordModel { Name = "www", Type = "CNAME", Value = model.DnsZoneName });
+            }
+            if (!string.IsNullOrWhiteSpace(model.MailServerIp))
+            {
+                model.Records.Add(new DnsRecordModel { Name = "mail", Type = "A", Value = model.MailServerIp });
+                model.Records.Add(new DnsRecordModel { Name = "@", Type = "MX", Value = "mail." + model.DnsZoneName, Preference = "10" });
+            }
+            model.ZoneSettings = ZoneText(model);
+            model.Title = null;
+            model.BredCrums = null;
+            BackendStore.Save(Zone, model);
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("dns-zone", "DnsZoneAdded") });
+        }
+
+        [HttpGet]
+        public ActionResult UpdateDnsZone(int dnsZoneId, bool isDsKey = false)
+        {
+            var zone = BackendStore.Get<DnsZoneModel>(Zone, dnsZoneId);
+            if (zone == null)
+            {
+                return HttpNotFound();
+            }
+            zone.IsDNSDSKey = isDsKey;
+            if (isDsKey)
+            {
+                zone.ZoneSettings = zone.DsKey;
+            }
+            return PartialView(zone);
+        }
+
+        [ActionName("UpdateDnsZone")]
+        [AcceptVerbs(HttpVerbs.Post | HttpVerbs.Put)]
+        public ActionResult SaveDnsZone(int DnsZoneId, string ZoneSettings)
+        {
+            var zone = BackendStore.Get<DnsZoneModel>(Zone, DnsZoneId);
+            if (zone == null)
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("reseller-dns", "DnsZoneNotFound") });
+            }
+            zone.ZoneSettings = ZoneSettings;
+            zone.SoaSerial++;
+            BackendStore.Save(Zone, zone);
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("reseller-dns", "DnsZoneUpdated") });
+        }
+
+        [HttpGet]
+        public ActionResult UpdateDnsZoneStructure(int dnsZoneId)
+        {
+            var zone = BackendStore.Get<DnsZoneModel>(Zone, dnsZoneId);
+            if (zone == null)
+            {
+                return HttpNotFound();
+            }
+            return PartialView(new DnsAdvEditorModel
+            {
+                DnsZoneId = zone.DnsZoneId, DnsZoneName = zone.DnsZoneName, DnsServerType = zone.DnsServerType, SoaSerial = zone.SoaSerial,
+                SoaAdminEmail = zone.SoaAdminEmail, NameServer1 = zone.NameServer1, NameServer2 = zone.NameServer2, NameServer3 = zone.NameServer3,
+                NameServer4 = zone.NameServer4, SoaRefresh = zone.SoaRefresh, SoaRetry = zone.SoaRetry, SoaExpire = zone.SoaExpire, SoaTtl = zone.SoaTtl,
+                RecordsCollection = zone.Records ?? new List<DnsRecordModel>()
+            });
+        }
+
+        [ActionName("UpdateDnsZoneStructure")]
+        [AcceptVerbs(HttpVerbs.Post | HttpVerbs.Put)]
+        public ActionResult SaveDnsZoneStructure(DnsAdvEditorModel model)
+        {
+            var zone = BackendStore.Get<DnsZoneModel>(Zone, model.DnsZoneId);
+            if (zone == null)
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-structure", "DnsZoneNotFound") });
+            }
+            if (string.IsNullOrWhiteSpace(model.SoaAdminEmail) || string.IsNullOrWhiteSpace(model.NameServer1) || string.IsNullOrWhiteSpace(model.NameServer2))
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-structure", "RequiredFields") });
+            }
+            zone.SoaAdminEmail = model.SoaAdminEmail;
+            zone.NameServer1 = model.NameServer1;
+            zone.NameServer2 = model.NameServer2;
+            zone.NameServer3 = model.NameServer3;
+            zone.NameServer4 = model.NameServer4;
+            zone.SoaRefresh = model.SoaRefresh;
+            zone.SoaRetry = model.SoaRetry;
+            zone.SoaExpire = model.SoaExpire;
+            zone.SoaTtl = model.SoaTtl;
+            zone.Records = (model.DnsRecords ?? new List<DnsRecordModel>()).Where(r => !string.IsNullOrEmpty(r.Type)).ToList();
+            zone.SoaSerial++;
+            zone.ZoneSettings = ZoneText(zone);
+            BackendStore.Save(Zone, zone);
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("dns-structure", "DnsZoneUpdated") });
+        }
+
+        [HttpPost]
+        public ActionResult DeleteDnsZone(int dnsZoneId)
+        {
+            BackendStore.Delete(Zone, dnsZoneId);
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("reseller-dns", "DnsZoneDeleted") });
+        }
+
+        [HttpPost]
+        public ActionResult InstallUninstallDnsSec(int dnsZoneId, bool install)
+        {
+            var zone = BackendStore.Get<DnsZoneModel>(Zone, dnsZoneId);
+            if (zone == null || !zone.IsServerDNSSECAllowed)
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("reseller-dns", "DnsSecNotAllowed") });
+            }
+            zone.IsDNSSECInstalled = install;
+            BackendStore.Save(Zone, zone);
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("reseller-dns", install ? "DnsSecInstalled" : "DnsSecUninstalled") });
+        }
+
+        public ActionResult AddResellerDns()
+        {
+            var model = BackendStore.List<ResellerDnsModel>("ResellerDns").FirstOrDefault(r => r.OwnerId == SessionObjects.LoginedUserId)
+                ?? new ResellerDnsModel { OwnerId = SessionObjects.LoginedUserId };
+            return PartialView(model);
+        }
+
+        [HttpPost]
+        public ActionResult SetResellerDns(ResellerDnsModel model)
+        {
+            if (model.IsResellerEnable && (string.IsNullOrWhiteSpace(model.PNameServer) || string.IsNullOrWhiteSpace(model.SNameServer) || string.IsNullOrWhiteSpace(model.EmailAddress)))
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("reseller-dns", "RequiredFields") });
+            }
+            model.OwnerId = SessionObjects.LoginedUserId;
+            var existing = BackendStore.List<ResellerDnsModel>("ResellerDns").FirstOrDefault(r => r.OwnerId == model.OwnerId);
+            model.ResellerDnsId = existing == null ? 0 : existing.ResellerDnsId;
+            BackendStore.Save("ResellerDns", model);
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("reseller-dns", "ResellerDnsSaved") });
+        }
+
+        private static string ServerName(int dnsServerRoleId)
+        {
+            var role = BackendStore.Get<JObject>("DnsServerRole", dnsServerRoleId);
+            var server = role == null ? null : BackendStore.Get<JObject>("Server", (int)role["ServerId"]);
+            return server == null ? "" : (string)server["DisplayName"];
+        }
+
+        /// <summary>The zone as zone-file text: SOA, name servers and records.</summary>
+        private static string ZoneText(DnsZoneModel zone)
+        {
+            var lines = new List<string>
+            {
+                string.Format("$TTL {0}", zone.SoaTtl),
+                string.Format("@ IN SOA {0}. {1}. ( {2} {3} {4} {5} {6} )", zone.NameServer1, (zone.SoaAdminEmail ?? "").Replace('@', '.'), zone.SoaSerial, zone.SoaRefresh, zone.SoaRetry, zone.SoaExpire, zone.SoaTtl)
+            };
+            lines.AddRange(new[] { zone.NameServer1, zone.NameServer2, zone.NameServer3, zone.NameServer4 }.Where(n => !string.IsNullOrEmpty(n)).Select(n => "@ IN NS " + n + "."));
+            lines.AddRange((zone.Records ?? new List<DnsRecordModel>()).Select(r => string.Format("{0} IN {1} {2}{3}", r.Name, r.Type, string.IsNullOrEmpty(r.Preference) ? "" : r.Preference + " ", r.Value)));
+            return string.Join("\n", lines);
+        }
+    }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Office365;
+using BRARENEX.Web.Models.ServerRoles;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>The Office 365 organizations (customers), their creation and the offers taken up as resources.</summary>
+    public class Office365OrganizationController : Controller
+    {
+        private const string ResourceType = "O365Resource";
+
+        public ActionResult Index(int userId = 0, string userName = null)
+        {
+            ViewBag.O365CSPProviderEnabled = Office365Records.CspProviderEnabled();
+            ViewBag.UserId = userId;
+            ViewBag.UserName = userName;
+            return View(new TemplateModel());
+        }
+
+        public ActionResult ListOrganizations(Office365OrganizationSearchModel search)
+        {
+            var model = new Office365OrganizationsModel();
+            var organizations = BackendStore.List<Office365OrganizationModel>(Office365Records.OrganizationType).Where(o => o.IsOffice365
+                && (search.OwnerId == 0 || o.OwnerId == search.OwnerId) && Has(o.SystemName, search.SystemName) && Has(o.DefaultDomain, search.DefaultDomain) && Has(o.ServerName, search.ServerName));
+            model.Organizations = ListPage.Of(model, organizations, search.CurrentPage, search.SortBy, search.SortOrder);
+            // By path: the shared ListOrganizations view would be found first.
+            return PartialView("~/Views/Office365Organization/ListOrganizations.cshtml", model);
+        }
+
+        private static bool Has(string value, string search)
+        {
+            return string.IsNullOrEmpty(search) || (value ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+
+        public ActionResult AddOrganization()
+        {
+            ViewBag.IsO365CSPProviderEnabled = Office365Records.CspProviderEnabled();
+            return PartialView(new Office365OrganizationModel { AddForMe = true });
+        }
+
+        /// <summary>Creates the organization: a CSP customer needs its company, domain and the accepted agreement; a non-CSP one its domain prefix and account.</summary>
+        [HttpPost]
+        public ActionResult AddOrganization(Office365OrganizationModel posted, string isExisting)
+        {
+            var csp = posted.MailServerType != "office365noncsp";
+            if (csp)
+            {
+                if (string.IsNullOrWhiteSpace(posted.SystemName)) ModelState.AddModelError("SystemName", Localizer.T("add-office365org", "CompanyNameRequired"));
+                if (string.IsNullOrWhiteSpace(posted.DefaultDomain)) ModelState.AddModelError("DefaultDomain", Localizer.T("add-office365org", "DomainRequired"));
+                if (!posted.AgreementAccepted) ModelState.AddModelError("AgreementAccepted", Localizer.T("add-office365org", "AcceptAgreement"));
+            }
+            else
+            {
+                if (string.IsNullOrWhiteSpace(posted.PrimaryDomainPrefix)) ModelState.AddModelError("PrimaryDomainPrefix", Localizer.T("add-office365org", "DomainRequired"));
+                if (string.IsNullOrWhiteSpace(posted.UserName) || string.IsNullOrEmpty(posted.Password)) ModelState.AddModelError("UserName", Localizer.T("add-office365org", "AccountRequired"));
+            }
+            var role = BackendStore.Get<Office365ServerRole>("Office365ServerRole", posted.ServerRoleId);
+            if (role == null) ModelState.AddModelError("ServerRoleId", Localizer.T("add-office365org", "SelectServer"));
+            if (!ModelState.IsValid)
+            {
+                ViewBag.IsO365CSPProviderEnabled = Office365Records.CspProviderEnabled();
+                posted.Password = null;
+                return PartialView(posted);
+            }
+            var owner = posted.AddForMe || posted.OwnerId == 0 ? SessionObjects.ConditionLoginedUserId : posted.OwnerId;
+            var user = BackendStore.Get<Models.User.UserModel>("User", owner);
+            BackendStore.Save(Office365Records.OrganizationType, new Office365OrganizationModel
+            {
+                IsOffice365 = true, OwnerId = owner, OwnerName = user == null ? posted.OwnerName : user.UserName, MailServerType = posted.MailServerType, ServerRoleId = posted.ServerRoleId,
+                ServerName = ServerName(role), SystemName = csp ? posted.SystemName : posted.PrimaryDomainPrefix, DefaultDomain = csp ? posted.DefaultDomain : posted.PrimaryDomainPrefix + ".onmicrosoft.com",
+                Country = posted.Country, AddressLine1 = posted.AddressLine1, AddressLine2 = posted.AddressLine2, City = posted.City, State = isExisting == "1" ? posted.NewState : posted.ExistingState,
+                ZipCode = posted.ZipCode, FirstName = posted.FirstName, LastName = posted.LastName, EmailAddress = posted.EmailAddress, PhoneNumber = posted.PhoneNumber,
+                AgreementAccepted = posted.AgreementAccepted, UserName = posted.UserName
+            });
+            return Content("<div class=\"alert alert-success\">" + Server.HtmlEncode(Localizer.T("add-office365org", "OrganizationCreated")) + "</div><script>Grid.Reload();</script>");
+        }
+
+        private static string ServerName(Office365ServerRole role)
+        {
+            var server = role == null ? null : BackendStore.Get<Models.Servers.ServerModel>("Server", role.ServerId);
+            return server == null ? "" : server.DisplayName;
+        }
+
+        /// <summary>The kinds of Office 365 server (provider) the user's organizations can be made on.</summary>
+        public ActionResult GetMailServerTypes(int userId = 0)
+        {
+            var types = BackendStore.List<Office365ServerRole>("Office365ServerRole").Select(r => r.SelectedOffice365ServerType).Where(t => !string.IsNullOrEmpty(t)).Distinct();
+            return Json(types.Select(t => new AyncComboboxDataOptionModel { Value = t, DisplayName = Localizer.T("add-office365org", t) }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        public ActionResult GetServers(string mailServerType)
+        {
+            var roles = BackendStore.List<Office365ServerRole>("Office365ServerRole").Where(r => r.SelectedOffice365ServerType == mailServerType);
+            return Json(roles.Select(r => new AyncComboboxDataOptionModel { Value = r.Office365ServerRoleId.ToString(), DisplayName = ServerName(r) }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        public ActionResult ListOffice365Offers(string region = null)
+        {
+            region = region ?? BackendStore.List<Office365ServerRole>("Office365ServerRole").Select(r => r.Region).FirstOrDefault();
+            ViewBag.ExisitngResources = new O365ResourcesModel { Resources = BackendStore.List<O365ResourceModel>(ResourceType).Where(r => r.Region == region).ToList() };
+            var offers = BackendStore.List<Office365OfferModel>("O365Offer").Where(o => string.IsNullOrEmpty(o.AddOnOf)).ToList();
+            return PartialView(new Office365OffersModel { Region = region, Offers = offers });
+        }
+
+        /// <summary>Takes up the checked offers (those posted with a Name) as the region's resources, with the services checked for each.</summary>
+        [HttpPost]
+        public ActionResult AddUpdateOffers(Office365OffersModel posted)
+        {
+            foreach (var old in BackendStore.List<O365ResourceModel>(ResourceType).Where(r => r.Region == posted.Region))
+            {
+                BackendStore.Delete(ResourceType, old.O365ResourceId);
+            }
+            foreach (var offer in (posted.Offers ?? new System.Collections.Generic.List<Office365OfferModel>()).Where(o => o != null && !string.IsNullOrEmpty(o.Name)))
+            {
+                BackendStore.Save(ResourceType, new O365ResourceModel
+                {
+                    Region = posted.Region, DisplayName = offer.Name,
+                    ResourcesMetadata = new O365ResourceMetadataModel { Exchange = new O365ServiceFlagModel { Enabled = offer.IsExchangeEnabled }, Sharepoint = new O365ServiceFlagModel { Enabled = offer.IsSharepointEnabled } }
+                });
+            }
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-offers", "OffersSaved") });
+        }
+    }
+}

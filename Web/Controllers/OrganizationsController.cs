@@ -1,0 +1,99 @@
+using System.Linq;
+using System.Web.Mvc;
+using Newtonsoft.Json.Linq;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Organizations;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>The Exchange organizations list and an organization's list object modes.</summary>
+    public class OrganizationsController : Controller
+    {
+        public ActionResult ListOrganizations(int currentPage = 1, string sortBy = null, string sortOrder = null, int organizationId = 0)
+        {
+            foreach (var button in new[] { "Mailboxes", "DistList", "MailContacts", "MailDomains", "ResourceMailboxes", "PublicFolders", "JournalRules", "BlockedDomainsRules", "MailDisclaimers", "TriggerOrganizationSync", "DeleteOrganization", "TransportRule", "ListObject" })
+            {
+                ViewData["Show" + button + "Btn"] = SessionObjects.IsHost || button != "DeleteOrganization";
+            }
+            var modes = BackendStore.List<ListObjectDetailModel>("ListObjectMode");
+            var users = BackendStore.List<JObject>("User");
+            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && (organizationId == 0 || o.OrganizationId == organizationId)).ToList();
+            foreach (var organization in organizations)
+            {
+                organization.SystemName = organization.SystemName ?? organization.OrganizationName;
+                organization.OwnerName = organization.OwnerName ?? users.Where(u => (int?)u["UserId"] == organization.OwnerId).Select(u => (string)u["UserName"]).FirstOrDefault();
+                organization.ShowListObjectButton = modes.Any(m => m.OrganizationId == organization.OrganizationId);
+            }
+            var model = new OrganizationsModel();
+            model.Organizations = ListPage.Of(model, organizations, currentPage, sortBy, sortOrder);
+            return PartialView(model);
+        }
+
+        public ActionResult ListObjectMode(int organizationId)
+        {
+            ViewBag.OrganizationId = organizationId;
+            ViewBag.OrganizationName = ExchangeRecords.OrganizationName(organizationId);
+            return View(new TemplateModel());
+        }
+
+        public ActionResult ListObjectDetails(int id = 0, int organizationId = 0, int currentPage = 1, string sortBy = null, string sortOrder = null)
+        {
+            var model = new ListObjectDetailsListModel();
+            model.ListObjectDetails = ListPage.Of(model, BackendStore.List<ListObjectDetailModel>("ListObjectMode").Where(m => m.OrganizationId == (id > 0 ? id : organizationId)), currentPage, sortBy, sortOrder);
+            return PartialView(model);
+        }
+
+        [HttpPost]
+        public ActionResult DeleteOrganization(int organizationId)
+        {
+            BackendStore.Delete("Organization", organizationId);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-organizations", "OrganizationDeleted") });
+        }
+
+        /// <summary>Asks the backend to read the organization again from its mail server.</summary>
+        [HttpPost]
+        public ActionResult TriggerSync(int organizationId)
+        {
+            var organization = BackendStore.Get<JObject>("Organization", organizationId);
+            organization["SyncRequested"] = System.DateTime.UtcNow;
+            BackendStore.Save("Organization", organization);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-organizations", "SyncRequested") });
+        }
+
+        [HttpPost]
+        public ActionResult ToggleListObjectMode(int organizationId, string modeName)
+        {
+            var mode = BackendStore.List<ListObjectDetailModel>("ListObjectMode").FirstOrDefault(m => m.OrganizationId == organizationId && m.ModeName == modeName);
+            if (mode == null)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-object", "ModeNotFound") });
+            }
+            mode.IsEnabled = !mode.IsEnabled;
+            BackendStore.Save("ListObjectMode", mode);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-object", mode.IsEnabled ? "ModeEnabled" : "ModeDisabled") });
+        }
+
+        /// <summary>The on-premises organizations, for an organization combobox.</summary>
+        public ActionResult GetOnPremOrganizationJson()
+        {
+            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365);
+            return Json(organizations.Select(o => new AyncComboboxDataOptionModel { Value = o.OrganizationId.ToString(), DisplayName = o.OrganizationName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>Stops a bulk operation that has not completed.</summary>
+        [HttpPost]
+        public ActionResult CancelBulkOperation(int bulkOperationId)
+        {
+            var operation = BackendStore.Get<JObject>("BulkOperation", bulkOperationId);
+            if (operation == null || (string)operation["Status"] == "COMPLETED")
+            {
+                return Json(new { ErrorDescription = "The operation cannot be cancelled" });
+            }
+            operation["Status"] = "CANCELLED";
+            BackendStore.Save("BulkOperation", operation);
+            return Json(new { ErrorDescription = "" });
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.ServerRoles;
+using BRARENEX.Web.Models.Servers;
+using BRARENEX.Web.Models.Shared;
+using BRARENEX.Web.Models.Virtualization;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>OS templates ("OsTemplate" records) held in a virtualization server's repository.</summary>
+    public class OsTemplatesController : Controller
+    {
+        public ActionResult Index()
+        {
+            return View(new TemplateModel());
+        }
+
+        public ActionResult ListOsTemplates(int CurrentPage = 1, string SortBy = "DisplayName", string SortOrder = "asc", string DisplayName = "", int ServerId = 0)
+        {
+            var model = new VmOsTemplatesModel();
+            var all = BackendStore.List<VmOsTemplateModel>("OsTemplate").Where(t =>
+                (string.IsNullOrEmpty(DisplayName) || (t.DisplayName ?? "").IndexOf(DisplayName, System.StringComparison.OrdinalIgnoreCase) >= 0)
+                && (ServerId == 0 || t.ServerId == ServerId));
+            model.OsTemplates = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
+            return PartialView(model);
+        }
+
+        public ActionResult AddOsTemplate(int id = 0)
+        {
+            var model = id == 0 ? new VmOsTemplateModel() : BackendStore.Get<VmOsTemplateModel>("OsTemplate", id);
+            return model == null ? (ActionResult)HttpNotFound() : PartialView(model);
+        }
+
+        [HttpPost]
+        public ActionResult AddOsTemplate(VmOsTemplateModel model)
+        {
+            var server = BackendStore.Get<ServerModel>("Server", model.ServerId);
+            if (string.IsNullOrWhiteSpace(model.DisplayName) || string.IsNullOrWhiteSpace(model.VhdPath) || server == null)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("add-ostemplate", "RequiredFieldsMissing") });
+            }
+            var saved = model.OsTemplateId == 0 ? null : BackendStore.Get<VmOsTemplateModel>("OsTemplate", model.OsTemplateId);
+            model.ServerDisplayName = server.DisplayName;
+            model.UsageCount = saved == null ? 0 : saved.UsageCount;
+            model.BaseOsType = saved == null ? model.BaseOsType : saved.BaseOsType;
+            model.OsAdminPassword = null;
+            model.ConfirmPassword = null;
+            BackendStore.Save("OsTemplate", model);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("add-ostemplate", "OsTemplateSaved") });
+        }
+
+        [HttpPost]
+        public ActionResult DeleteOsTemplate(int id = 0)
+        {
+            var template = BackendStore.Get<VmOsTemplateModel>("OsTemplate", id);
+            if (template != null && template.UsageCount > 0)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-ostemplates", "TemplateInUse") });
+            }
+            BackendStore.Delete("OsTemplate", id);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-ostemplates", "OsTemplateDeleted") });
+        }
+
+        /// <summary>The disk of a template as the backend read it (a "VhdDetail" record of its path).</summary>
+        public ActionResult InspectDisk(int id = 0)
+        {
+            var template = BackendStore.Get<VmOsTemplateModel>("OsTemplate", id);
+            if (template == null) return HttpNotFound();
+            ViewBag.VmName = template.DisplayName;
+            var details = BackendStore.List<VHDDetailsModel>("VhdDetail").FirstOrDefault(d => d.VHDPath == template.VhdPath) ?? new VHDDetailsModel { VHDPath = template.VhdPath };
+            return PartialView(details);
+        }
+
+        /// <summary>The virtualization servers a template can be kept on.</summary>
+        public ActionResult GetVmServers()
+        {
+            return Json(BackendStore.List<ServerModel>("Server").Where(s => s.ServerRoleId > 0)
+                .Select(s => new { Value = s.ServerId, DisplayName = s.DisplayName, RoleId = s.ServerRoleId, Provider = s.Platform }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        public ActionResult GetProviders()
+        {
+            return Json(BackendStore.List<RoleOptionModel>("RoleOption").Where(o => o.List == "VirtualizationServerTypes")
+                .Select(o => new { o.RoleOptionId, o.Value, o.Text }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Models.Shared;
+using Newtonsoft.Json.Linq;
+
+namespace BRARENEX.Web.Controllers
+{
+    public class ProvidersController : Controller
+    {
+        /// <summary>The provider types of a server role ("dnsserver" -> the RoleOption list "DnsServerTypes");
+        /// with ConfiguredOnly, those a server of that role (record "DnsServerRole") is set to.</summary>
+        public ActionResult GetProviderTypes(string ProviderName, string Platform, bool ConfiguredOnly = false)
+        {
+            var role = ProviderName ?? "";
+            var types = BackendStore.List<JObject>("RoleOption")
+                .Where(o => string.Equals((string)o["List"], role + "Types", StringComparison.OrdinalIgnoreCase));
+            if (ConfiguredOnly)
+            {
+                var configured = BackendStore.List<JObject>(role + "Role")
+                    .SelectMany(r => r.Properties().Where(p => string.Equals(p.Name, "Selected" + role + "Type", StringComparison.OrdinalIgnoreCase)))
+                    .Select(p => (string)p.Value).ToList();
+                types = types.Where(o => configured.Contains((string)o["Value"]));
+            }
+            return Json(types.Select(o => new AyncComboboxDataOptionModel { Value = (string)o["Value"], DisplayName = (string)o["Text"] }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BRARENEX.Web.Models.Databases
+{
+    public class DatabaseSearchModel
+    {
+        public string OwnerName { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Models.Office365
+{
+    /// <summary>Whether a service of a resource is on.</summary>
+    public class O365ServiceFlagModel
+    {
+        public bool Enabled { get; set; }
+    }
+}

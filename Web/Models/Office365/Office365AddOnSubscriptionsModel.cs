@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Models.Office365
+{
+    /// <summary>The add-ons a subscription has already bought.</summary>
+    public class Office365AddOnSubscriptionsModel
+    {
+        public List<O365SubscriptionModel> Subscriptions { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+// The database screens: the databases' and the logins' grids, login add/edit/delete and database assignment.
+var Database = {
+    Container: null,
+    BindDatabaseGrid: function (container) {
+        Database.Container = container;
+    },
+    DatabaseUsers: function () {
+        location.href = Common.MakeUrl('Database/DatabaseUserIndex');
+    },
+    CreateDbUserFromDbPage: function () {
+        Layout.ModelDialog(Common.MakeUrl('Database/AddDatabaseUser'), 'Database user');
+    },
+    EditDatabaseUser: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('Database/AddDatabaseUser', { id: Grid.RowValue(sender, 'DatabaseUserId') }), 'Database user');
+    },
+    AssignUnassignDataBases: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('Database/AssignDatabasestoUser', { id: Grid.RowValue(sender, 'DatabaseUserId') }), 'Databases');
+    },
+    DeleteDatabaseUser: function (sender) {
+        var id = Grid.RowValue(sender, 'DatabaseUserId');
+        Alert.Confirm('Delete this database user?', function () { SoldPlan.Post(Common.MakeUrl('Database/DeleteDatabaseUser'), { id: id }, Grid.DeleteRow); }, 'del');
+    },
+    AssignUsers: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('Database/AssignUserstoDatabases', { id: Grid.RowValue(sender, 'DatabaseId') }), Grid.RowValue(sender, 'DatabaseName'));
+    },
+    TestConnection: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('Database/TestDatabaseConnection', { databaseId: Grid.RowValue(sender, 'DatabaseId') }), Grid.RowValue(sender, 'DatabaseName'));
+    },
+    Restore: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('Database/RestoreDatabase', { databaseId: Grid.RowValue(sender, 'DatabaseId') }), Grid.RowValue(sender, 'DatabaseName'));
+    },
+    Tasks: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('Database/ListDatabaseTasks', { databaseId: Grid.RowValue(sender, 'DatabaseId') }), Grid.RowValue(sender, 'DatabaseName'));
+    }
+};

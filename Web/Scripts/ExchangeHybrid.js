@@ -1,0 +1,5 @@
+var ExchangeHybrid = {
+    AddEndpoint: function () {
+        Exchange.Form('/ExchangeHybridEndpoint/AddEndpoint', {}, $('.GridContainer').first(), function () { location.reload(); });
+    }
+};

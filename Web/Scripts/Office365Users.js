@@ -1,0 +1,31 @@
+// The Office 365 user list and settings forms; actions answer { ErrorCode, ErrorDescription }.
+var Office365Users = {
+    Row: function (el) { return $(el).GetGridSelectedRec(); },
+    EditOffice365User: function (el) {
+        var row = Office365Users.Row(el);
+        Layout.ModelDialog('/Office365User/AddUser?organizationId=' + row.organizationid + '&o365UserId=' + row.o365userid, $(el).text());
+    },
+    ShowDashboard: function (el) {
+        Layout.LoadContent('/ExgMailbox/MailboxDashboard?mailboxId=' + Office365Users.Row(el).mailboxid);
+    },
+    SkypeSettings: function (el) {
+        Layout.ModelDialog('/Office365User/EditOffice365SkypeUserAdvancedSettings?o365UserId=' + Office365Users.Row(el).o365userid, $(el).text());
+    },
+    DeleteUser: function (el) {
+        Alert.Confirm($(el).text() + '?', function () {
+            $.post('/Office365User/DeleteUser', { o365UserId: Office365Users.Row(el).o365userid }, function (answer) {
+                Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
+                Grid.Reload(el);
+            });
+        });
+    },
+    // Grants the policy chosen in the form's select of that name (kind).
+    UpdatePolicy: function (kind) {
+        var $form = $('#changeskypeuseradvancesettings');
+        $.post('/Office365User/UpdateSkypeUserPolicy', {
+            UserId: $form.find('[name=UserId]').first().val(), PolicyName: kind, PolicyValue: $form.find('select[name=' + kind + ']').val() || ''
+        }, function (answer) {
+            Layout.ShowPopupStatusMsg(answer.ErrorDescription, answer.ErrorCode == 0);
+        });
+    }
+};

@@ -1,0 +1,46 @@
+// The OS template screens: list buttons and the add form's server and provider lists.
+var OsTemplates = {
+    Id: function (sender) { return Servers.RowValue(sender, "OsTemplateId"); },
+    BindOsTemplatesGrid: function ($container) { Servers.BindServersGrid($container); },
+    AddOsTemplate: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl("OsTemplates/AddOsTemplate"), "");
+    },
+    EditOsTemplate: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl("OsTemplates/AddOsTemplate/" + OsTemplates.Id(sender)), "");
+    },
+    InspectDisk: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl("OsTemplates/InspectDisk/" + OsTemplates.Id(sender)), "");
+    },
+    DeleteOsTemplate: function (sender) {
+        if (confirm("?")) Servers.Post("OsTemplates/DeleteOsTemplate", { id: OsTemplates.Id(sender) }, true);
+    },
+    // Right-click on a row opens the template for editing.
+    ShowContextMenu: function (sender, e) {
+        if (e) e.preventDefault();
+        OsTemplates.EditOsTemplate(sender);
+    },
+    GetVmServers: function (serverId, repositoryId, providerId) {
+        var $select = $('#AddOsTemplate select#ServerId');
+        $.getJSON(Common.MakeUrl("OsTemplates/GetVmServers"), function (items) {
+            $select.empty();
+            $.each(items, function (i, o) { $select.append($('<option/>').val(o.Value).text(o.DisplayName).attr({ Provider: o.Provider, RoleId: o.RoleId, ServerRoleId: o.RoleId })); });
+            if (serverId) $select.val(serverId);
+            OsTemplates.FilterBaseOsTypesWithProvider(providerId);
+        });
+    },
+    FilterBaseOsTypesWithProvider: function (providerId) {
+        var $select = $('#AddOsTemplate select#ProviderId');
+        $('#AddOsTemplate #ServerRoleId').val($('#AddOsTemplate select#ServerId option:selected').attr('ServerRoleId'));
+        $.getJSON(Common.MakeUrl("OsTemplates/GetProviders"), function (items) {
+            $select.empty();
+            $.each(items, function (i, o) { $select.append($('<option/>').val(o.RoleOptionId).text(o.Text).attr('data-name', o.Value)); });
+            if (providerId) $select.val(providerId);
+            OsTemplates.ShowHideGenertionType($select.val());
+        });
+    },
+    ShowHideGenertionType: function (providerId) {
+        var name = $('#AddOsTemplate select#ProviderId option[value="' + providerId + '"]').attr('data-name') || '';
+        $('#AddOsTemplate #ProviderName').val(name);
+        $('#AddOsTemplate #GenerationType').closest('.form-group').toggle(name.toLowerCase() == 'hyperv');
+    }
+};

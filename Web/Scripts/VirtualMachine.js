@@ -1,0 +1,59 @@
+// The virtual machine screens' buttons.
+var VirtualMachine = {
+    Id: function (sender) { return Servers.RowValue(sender, "VirtualMachineId"); },
+    BindVmGrid: function ($container) { Servers.BindServersGrid($container); },
+    AddVM: function (sender) {
+        Layout.ShowMainStatusMsg(0, $(sender).text());
+    },
+    ShowDashboard: function (sender) {
+        location.href = Common.MakeUrl("Vm/VirtualMachineDashboard/" + VirtualMachine.Id(sender));
+    },
+    ShowDetail: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl("Vm/VmGeneralProperties/" + VirtualMachine.Id(sender)), "");
+    },
+    DeleteVm: function (sender) {
+        if (confirm("?")) Servers.Post("Vm/DeleteVm", { id: VirtualMachine.Id(sender) }, true);
+    },
+    State: function (id, state) { Servers.Post("Vm/ChangeVmState", { id: id, state: state }, true); },
+    StartVm: function (id) { VirtualMachine.State(id, "Start"); },
+    ShutdownVm: function (id) { VirtualMachine.State(id, "Shutdown"); },
+    RebootVm: function (id) { VirtualMachine.State(id, "Reboot"); },
+    PowerOff: function (id) { VirtualMachine.State(id, "PowerOff"); },
+    PauseVm: function (id) { VirtualMachine.State(id, "Pause"); },
+    Reinstall: function (id) {
+        Layout.ModelDialog(Common.MakeUrl("Vm/VmGeneralProperties/" + id), "");
+    },
+    ShowThumbnail: function (sender, src) {
+        window.open(src || $(sender).find('img').attr('src'));
+    },
+    ChangeCResource: function (select) {
+        $('form#addvmform #CResourceId').val($(select).val());
+    },
+    OsTemplatesChange: function (sender, selected) {
+        var $select = $('form#addvmform #CResourceId');
+        $.getJSON(Common.MakeUrl("Vm/GetCResources"), function (items) {
+            $select.empty().append($('<option/>'));
+            $.each(items, function (i, o) { $select.append($('<option/>').val(o.Value).text(o.DisplayName)); });
+            $select.val(selected);
+        });
+    },
+    DeleteAssignedIpAddress: function (ipAddressId, virtualMachineId, container) {
+        if (!confirm("?")) return;
+        $.post(Common.MakeUrl("Vm/DeleteAssignedIpAddress"), { ipAddressId: ipAddressId, virtualMachineId: virtualMachineId }, function (data) {
+            Layout.ShowMainStatusMsg(data.IsSuccess ? 1 : 0, data.ErrorDesc);
+            if (data.IsSuccess) $('#' + container).find('[onclick*="(' + ipAddressId + ',"]').closest('tr').remove();
+        });
+    },
+    // The nodes a machine can be moved to: the servers of its failover cluster.
+    GetFailOverNodes: function () {
+        var $select = $('#changeserverform #VMNode');
+        $.getJSON(Common.MakeUrl("FailoverCluster/GetClusterNodes"), function (items) {
+            $select.empty();
+            $.each(items, function (i, o) { $select.append($('<option/>').val(o.Value).text(o.DisplayName)); });
+        });
+    },
+    CheckVCenterChangeServer: function () { VirtualMachine.GetFailOverNodes(); },
+    ChangeVLanIp: function () {
+        $('#PublicVLanId, #PrivateVLanId').closest('form').find('[type=submit]').prop('disabled', false);
+    }
+};

@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class ConfigurationTests : PanelTest
+    {
+        public ConfigurationTests(PanelFixture panel) : base(panel) { }
+
+        private string PostForm(string path, params string[] pairs)
+        {
+            var form = new Dictionary<string, string>();
+            for (var i = 0; i < pairs.Length; i += 2)
+            {
+                form[pairs[i]] = pairs[i + 1];
+            }
+            return Post(path, form);
+        }
+
+        [Fact]
+        public void HostPanelAccessListGrowsAndShrinks()
+        {
+            Assert.Contains("203.0.113.5", Get("Configuration/AllowedIpAddresses"));
+            PostForm("Configuration/PermitHostPanelAccess", "AccessType", "allow", "IpAddress", "198.51.100.20", "Limit", "50");
+            Assert.Contains("198.51.100.20", Get("Configuration/WhiteListIpAddresses"));
+            PostForm("Configuration/DeleteHostPanelAccess", "ipAddress", "198.51.100.20", "accessType", "allow");
+            Assert.DoesNotContain("198.51.100.20", Get("Configuration/WhiteListIpAddresses"));
+        }
+
+        [Fact]
+        public void HostPanelAccessRefusesWhatIsNoAddress()
+        {
+            Assert.Contains("InvalidIpAddress", PostForm("Configuration/PermitHostPanelAccess", "AccessType", "allow", "IpAddress", "not-an-ip"));
+        }
+
+        [Fact]
+        public void SignInMethodIsChosenWithItsSettings()
+        {
+            Assert.Contains("placeholder=\"DomainController\"", Get("Configuration/AuthenticationSettings"));
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/SaveAuthenticationSettings", "AuthType", "ADUser", "DomainController", "dc1.example.com"));
+            Assert.Contains("dc1.example.com", Get("Configuration/AuthenticationSettings"));
+        }
+
+        [Fact]
+        public void SecondFactorIsSetForUsersAndForMe()
+        {
+            Assert.Contains("Text message code", Get("Configuration/TwoFactorAuthSetting"));
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "true", "ExpiryTime", "15", "EMAIL", "true"));
+            Assert.Matches("selected=\"selected\"\\s*>15<", Get("Configuration/TwoFactorAuthSetting"));
+            Assert.Contains("E-mail code", Get("Configuration/UserTwoFactorAuthSetting"));
+            Assert.Contains("InvalidCode", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "EMAIL", "VerificationOtp", "000000"));
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "EMAIL", "VerificationOtp", "482913"));
+        }
+
+        [Fact]
+        public void ModuleNotificationIsTurnedOn()
+        {
+            var page = Get("Configuration/ListModuleNotificationSettings");
+            Assert.Contains("Website deleted", page);
+            var token = Regex.Match(page, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            var saved = PostForm("Configuration/SaveModuleNotificationSettings", "__RequestVerificationToken", token,
+                "EventNotifications[0].EventNotificationId", "2", "EventNotifications[0].EventName", "WebsiteDeleted", "EventNotifications[0].IsEnabled", "true");
+            Assert.Matches("<input checked=\"checked\"[^>]*id=\"EventNotifications_1__IsEnabled\"", saved);
+        }
+
+        [Fact]
+        public void TemplateIsAssignedToOrganizations()
+        {
+            Assert.Contains("Standard mailbox", Get("Configuration/TemplateToOrganizations?templateId=1"));
+            PostForm("Configuration/AssignTemplateToOrganizations", "TemplateId", "1", "IsAssignedToAll", "true");
+            Assert.Matches("<input checked=\"checked\"[^>]*id=\"IsAssignedToAllOrg\"", Get("Configuration/TemplateToOrganizations?templateId=1"));
+        }
+
+        [Fact]
+        public void UsageIsListedAndGraphed()
+        {
+            Assert.Contains("12.5 GB", Get("Configuration/DiskUsageUsersList"));
+            Assert.Contains("120 GB", Get("Configuration/BandwidthUsageUsersList"));
+            Assert.Contains("12.5 GB", Get("Configuration/DiskUsageGraph/2"));
+            Assert.Contains("500 GB", Get("Configuration/BandwidthUsageDaughnutGraph/2"));
+            Assert.Contains("2026-12", Get("Configuration/BandwidthUsageGraph/2"));
+            var page = Get("Configuration/BandwidthUsageGraphPage/2");
+            Assert.Contains("bargraphdiv", page);
+            Assert.Contains("shop.north.example.com", page);
+        }
+    }
+}

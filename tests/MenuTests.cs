@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class MenuTests : PanelTest
+    {
+        public MenuTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void CustomMenuLinksAreListedAddedAndDeleted()
+        {
+            Assert.Contains("MenuItemGridContainer", Get("Menu/Index"));
+            Assert.Contains("Status Page", Get("Menu/ListCustomMenuItems"));
+            Assert.Contains("name=\"Url\"", Get("Menu/AddCustomMenu"));
+            var answer = Post("Menu/AddCustomMenu", new Dictionary<string, string> { { "DisplayName", "Wiki" }, { "Url", "http://wiki.example.com/" }, { "IsMain", "false" } });
+            Assert.Contains("\"ErrorDescription\":\"\"", answer);
+            Assert.Contains("Wiki", Get("Menu/ListCustomMenuItems"));
+            var id = System.Text.RegularExpressions.Regex.Match(answer, "\"CustomMenuId\":(\\d+)").Groups[1].Value;
+            Post("Menu/DeleteMenuItem", new Dictionary<string, string> { { "id", id } });
+            Assert.DoesNotContain("Wiki", Get("Menu/ListCustomMenuItems"));
+        }
+
+        [Fact]
+        public void CustomMenuLinkShowsItsDetails()
+        {
+            var details = Get("Menu/MenuItemDetails/2");
+            Assert.Contains("Support Desk", details);
+            Assert.Contains("token", details);
+        }
+
+        [Fact]
+        public void CustomMenuLinkPostsTheUsersCredentials()
+        {
+            var page = Get("Menu/OpenCustomMenuLink/2");
+            Assert.Contains("action=\"http://desk.example.com/login\"", page);
+            Assert.Contains("name=\"user\" type=\"hidden\" value=\"hostadmin\"", page);
+        }
+
+        [Fact]
+        public void CustomMenuLinkWithoutUrlIsRefused()
+        {
+            Assert.Contains("DisplayNameUrlRequired", Post("Menu/AddCustomMenu", new Dictionary<string, string> { { "DisplayName", "No link" }, { "Url", "" } }));
+        }
+    }
+}
