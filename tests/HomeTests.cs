@@ -18,6 +18,12 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void StatusBarReadsTheTaskProgressOfARecord()
+        {
+            Assert.Contains("\"Progress\":40", Get("Home/TaskProgress?recordId=1&module=VMS"));
+        }
+
+        [Fact]
         public void QuotaGraphAnswersAtItsAction()
         {
             Assert.Contains("class=\"graph\"", Get("Home/QuotaGraph"));

@@ -12,7 +12,6 @@ namespace ASP {
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Virtualization;
-    using SharedHelpers=BRARENEX.Web.Helpers.SharedHelpers;
     
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class _Page_Views_OsTemplates_InspectDisk_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Virtualization.VHDDetailsModel> {

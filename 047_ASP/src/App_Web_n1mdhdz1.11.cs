@@ -17,27 +17,9 @@ namespace ASP {
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common.Enums;
-    using BRARENEX.Web.Common.HC.Web.Common;
-    using BRARENEX.Web.Common.HtmlHelpers;
-    using BRARENEX.Web.Lib.AppInterface;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Admin;
-    using BRARENEX.Web.Models.Admin.Module;
-    using BRARENEX.Web.Models.Admin.Plan;
-    using BRARENEX.Web.Models.AdminCatalog;
-    using BRARENEX.Web.Models.Billing;
-    using BRARENEX.Web.Models.Common;
-    using BRARENEX.Web.Models.DataCenter;
     using BRARENEX.Web.Models.Iaas;
-    using BRARENEX.Web.Models.Iaas.Common;
-    using BRARENEX.Web.Models.Jobs;
-    using BRARENEX.Web.Models.Logging;
-    using BRARENEX.Web.Models.Saas.Common;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.SubscriptionInternal;
-    using BRARENEX.Web.Models.Subscriptions;
-    using BRARENEX.Web.Models.YellowStone.MoM;
     
     #line 2 "..\..\..\Views\Iaas\ListVmBillingDetail.cshtml"
     using BRARENEX.Web.Common;

@@ -14,21 +14,9 @@ namespace ASP {
     using System.Web.WebPages;
     using BRARENEX.Web;
     using BRARENEX.Web.Common;
-    using BRARENEX.Web.Models.Account;
-    using BRARENEX.Web.Models.Admin;
-    using BRARENEX.Web.Models.Apps;
-    using BRARENEX.Web.Models.Common;
-    using BRARENEX.Web.Models.Dashboard;
-    using BRARENEX.Web.Models.Log;
-    using BRARENEX.Web.Models.Role;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.TimeWorkflow;
-    using BRARENEX.Web.Models.Trust;
-    using BRARENEX.Model;
-    using BRARENEX.BLL;
     
     #line 2 "..\..\Views\Iaas\IaasBucketConfigIndex.cshtml"
-    using Resources;
     
     #line default
     #line hidden
@@ -40,24 +28,13 @@ namespace ASP {
     #line hidden
     
     #line 4 "..\..\Views\Iaas\IaasBucketConfigIndex.cshtml"
-    using BRARENEX.Common.Helpers;
     
     #line default
     #line hidden
     using System.Web.Configuration;
-    using BRARENEX.Model.Domain;
-    using BRARENEX.Common;
-    using BRARENEX.Web.Filters;
     using System.Web.UI.HtmlControls;
-    using BRARENEX.Web.Areas.Admin.Controllers;
-    using BRARENEX.Domain;
-    using BRARENEX.Web.Models.Label;
-    using BRARENEX.Web.Areas.Admin.Models;
-    using BRARENEX.Web.Models.Authorization;
-    using BRARENEX.BLL.SignalR;
     
     #line 5 "..\..\Views\Iaas\IaasBucketConfigIndex.cshtml"
-    using BRARENEX.Common.Resources;
     
     #line default
     #line hidden
@@ -87,13 +64,11 @@ namespace ASP {
     #line hidden
     
     #line 10 "..\..\Views\Iaas\IaasBucketConfigIndex.cshtml"
-    using iTextSharp.text;
     
     #line default
     #line hidden
     
     #line 11 "..\..\Views\Iaas\IaasBucketConfigIndex.cshtml"
-    using iTextSharp.text.pdf;
     
     #line default
     #line hidden
@@ -116,7 +91,6 @@ namespace ASP {
     #line hidden
     
     #line 15 "..\..\Views\Iaas\IaasBucketConfigIndex.cshtml"
-    using BRARENEX.Web.Helpers;
     
     #line default
     #line hidden
@@ -130,47 +104,13 @@ namespace ASP {
     using System.Web.WebPages;
     using System.Collections.Generic;
     using System.IO;
-    using BRARENEX.Common.Resources;
     using BRARENEX.Web.Common;
-    using BRARENEX.Common.Helpers;
-    using BRARENEX.BLL;
-    using BRARENEX.Common;
 
-using BRARENEX.Jobs;
-using BRARENEX.Model;
-using BRARENEX.Originator;
 using BRARENEX.Web;
-using BRARENEX.Web.Areas.Admin.Controllers;
-using BRARENEX.Web.Areas.Admin.Models.EnquiryForm;
 using BRARENEX.Web.Controllers;
-using BRARENEX.Web.Filters;
-using BRARENEX.Web.Helpers;
 using BRARENEX.Web.Models;
-using BRARENEX.Web.Models.Account;
-using BRARENEX.Web.Models.Admin;
-using BRARENEX.Web.Models.Apps;
-using BRARENEX.Web.Models.AssemblyView;
-using BRARENEX.Web.Models.Authorization;
-using BRARENEX.Web.Models.CallBills;
-using BRARENEX.Web.Models.Common;
-using BRARENEX.Web.Models.CustomControl;
-using BRARENEX.Web.Models.CustomerInput;
-using BRARENEX.Web.Models.Dashboard;
-using BRARENEX.Web.Models.Form;
-using BRARENEX.Web.Models.GridOptions;
-using BRARENEX.Web.Models.Job;
-using BRARENEX.Web.Models.JobType;
-using BRARENEX.Web.Models.Label;
-using BRARENEX.Web.Models.Menu;
-using BRARENEX.Web.Models.Report;
-using BRARENEX.Web.Models.Property;
-using BRARENEX.Web.Models.Log;
 using BRARENEX.Web.Models.Shared;
-using BRARENEX.Web.Models.Role;
-using BRARENEX.Web.Models.Trust;
-using BRARENEX.Web.Models.TimeWorkflow;
 
-using BRARENEX.Model.Domain;
 
 
 
@@ -183,14 +123,10 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls.WebParts;
 
 
-using BRARENEX.Web.Models.Search;
-using BRARENEX.Model.DataViewModel.ButtonDataView;
-using BRARENEX.BLL.SignalR;
 using Newtonsoft.Json.Serialization;
 using System.Linq.Expressions;using System.Web.WebPages.Html;
-using System.Web.WebPages.Scope;using Ionic.Zip;
+using System.Web.WebPages.Scope;
 using BRARENEX.Web.Models;
-using BRARENEX.Web.Models.Entity;
     using System;
     using System.Collections.Generic;
     

@@ -15,7 +15,6 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
-    using BRARENEX.Web.Bootstrap;
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Iaas;
     using BRARENEX.Web.Models.Shared;

@@ -27,7 +27,6 @@ namespace ASP
     #line default
     #line hidden
     using BRARENEX.Web.Common.Helpers;
-    using BRARENEX.Web.Helpers;
     
     #line 3 "..\..\Views\Iaas\AddIaasBucketConfig.cshtml"
     using BRARENEX.Web.Models.Iaas;

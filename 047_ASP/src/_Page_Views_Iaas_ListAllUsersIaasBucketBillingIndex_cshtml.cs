@@ -34,41 +34,25 @@ namespace ASP {
     
     using BRARENEX.Web.Models;
     
-    using BRARENEX.Web.Models.Account;
     
-    using BRARENEX.Web.Models.Admin;
     
-    using BRARENEX.Web.Models.Errors;
     
-    using BRARENEX.Web.Models.Gallery;
     
-    using BRARENEX.Web.Models.Groups;
     
-    using BRARENEX.Web.Models.Home;
     
-    using BRARENEX.Web.Models.Media;
     
-    using BRARENEX.Web.Models.Message;
     
-    using BRARENEX.Web.Models.Notice;
     
-    using BRARENEX.Web.Models.Org;
     
-    using BRARENEX.Web.Models.Portfolio;
     
-    using BRARENEX.Web.Models.Settings;
     
     using BRARENEX.Web.Models.Shared;
     
-    using BRARENEX.Web.Models.StorageUsage;
     
-    using BRARENEX.Web.Models.Support;
     
-    using BRARENEX.Web.Models.Topics;
     
     using BRARENEX.Web.Models.User;
     
-    using BRARENEX.Web.Models.Tenant;
     
     using System.Web;
     

@@ -41,7 +41,6 @@ namespace ASP
     #line hidden
     
     #line 5 "..\..\Views\Iaas\ListAllUsersIaasBucketBilling.cshtml"
-    using BRARENEX.Web.Common.Dropdowns;
     
     #line default
     #line hidden
@@ -57,7 +56,6 @@ namespace ASP
     
     #line default
     #line hidden
-    using BRARENEX.Web.Helpers;
     
     #line 8 "..\..\Views\Iaas\ListAllUsersIaasBucketBilling.cshtml"
     using BRARENEX.Web.Models.Iaas;

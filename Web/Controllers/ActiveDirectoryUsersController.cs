@@ -19,12 +19,12 @@ namespace BRARENEX.Web.Controllers
             return View(new TemplateModel());
         }
 
-        public ActionResult ListActiveDirectoryUsers(int organizationId = 0, string subOuName = null, string systemName = null, int currentPage = 1, string sortBy = null, string sortOrder = null)
+        public ActionResult ListActiveDirectoryUsers(int organizationId = 0, string subOuName = null, string displayName = null, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             ViewBag.OrganizationId = organizationId;
             ViewBag.SubOuName = subOuName;
             var model = new ActiveDirectoryUserListModel { OrganizationId = organizationId, SubOuName = subOuName };
-            model.ActiveDirectoryObjects = ListPage.Of(model, ActiveDirectoryRecords.Of("user", organizationId, subOuName, systemName), currentPage, sortBy, sortOrder);
+            model.ActiveDirectoryObjects = ListPage.Of(model, ActiveDirectoryRecords.Of("user", organizationId, subOuName, displayName), currentPage, sortBy, sortOrder);
             return PartialView(model);
         }
 

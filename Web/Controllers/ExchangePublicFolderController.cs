@@ -1,11 +1,20 @@
+using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Models.Exchange;
+using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Controllers
 {
     public class ExchangePublicFolderController : Controller
     {
+        /// <summary>The server's public folder mailboxes, for the default public folder combobox.</summary>
+        public ActionResult GetPublicFolderMailboxes(int serverRoleId = 0)
+        {
+            var mailboxes = BackendStore.List<ExchangePfMailboxModel>("PfMailbox").Where(p => p.ServerRoleId == serverRoleId);
+            return Json(mailboxes.Select(p => new AyncComboboxDataOptionModel { Value = p.PfMailboxName, DisplayName = p.PfMailboxName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
         /// <summary>The folder's dashboard; its property tabs have no views in the first commit, so none is shown.</summary>
         public ActionResult PublicFolderDashboard(int publicFolderId)
         {

@@ -274,5 +274,83 @@ namespace BRARENEX.Web.Controllers
             int pageSize = BRARENEX.Web.Common.SessionObjects.RecordsPerPage;
             return Json(new { Items = found.Skip((Math.Max(currentPage, 1) - 1) * pageSize).Take(pageSize).ToList(), PageSize = pageSize, TotalRecords = found.Count }, JsonRequestBehavior.AllowGet);
         }
+
+        public ActionResult EditBulkMailboxes(int organizationId)
+        {
+            var mailboxes = BackendStore.List<ExgMailboxModel>(MailboxType).Where(m => m.OrganizationId == organizationId).ToList();
+            ViewBag.IsEnable = true;
+            return PartialView(new ExgEditBulkMailboxModel
+            {
+                OrganizationId = organizationId,
+                OwnerId = Common.SessionObjects.LoginedUserId,
+                ServerRoleId = mailboxes.Select(m => m.ServerRoleId).FirstOrDefault(),
+                MailDomainName = mailboxes.Select(m => (m.EmailAddress ?? "").Split('@').Last()).FirstOrDefault(),
+                ExchangeRecipients = new List<RecipientModel>(),
+                MailboxSize = -1, MaxIncomingMsgSize = -1, MaxOutgoingMsgSize = -1, MaximumRecipients = -1, ProhibitSend = -1, WarnAt = -1, IsRetentionDefault = true
+            });
+        }
+
+        /// <summary>Applies the chosen settings to the chosen mailboxes (all of the organization's when none is chosen) and records the bulk operation.</summary>
+        [HttpPost]
+        public ActionResult EditBulkMailboxes(ExgEditBulkMailboxModel bulk, string property, bool owaEnabled = true, bool aSyncEnabled = true)
+        {
+            var chosen = (bulk.RecipientsAddresses ?? new string[0]).Where(a => !string.IsNullOrWhiteSpace(a)).ToList();
+            var mailboxes = BackendStore.List<ExgMailboxModel>(MailboxType).Where(m => m.OrganizationId == bulk.OrganizationId && (chosen.Count == 0 || chosen.Contains(m.EmailAddress))).ToList();
+            foreach (var mailbox in mailboxes)
+            {
+                if (property == "AdvancedProperties")
+                {
+                    mailbox.MailboxSize = bulk.MailboxSize;
+                    mailbox.OWA = bulk.OWA;
+                }
+                else if (property == "owapolicy")
+                {
+                    mailbox.OWA = owaEnabled;
+                }
+                else if (property == "activesyncpolicy")
+                {
+                    mailbox.ActiveSync = aSyncEnabled;
+                }
+                BackendStore.Save(MailboxType, mailbox);
+            }
+            var operation = BackendStore.Save("BulkOperation", new BulkOperationModel
+            {
+                OrganizationId = bulk.OrganizationId,
+                OrganizationName = ExchangeRecords.OrganizationName(bulk.OrganizationId),
+                OperationName = "UpdateBulkMailbox",
+                TriggeredAt = "Organization",
+                UpdateCriteria = chosen.Count == 0 ? "AllMailboxes" : "SelectedMailboxes",
+                Status = "COMPLETED",
+                StartTime = DateTime.Now,
+                LastUpdateTime = DateTime.Now,
+                TotalCount = mailboxes.Count,
+                SuccessCount = mailboxes.Count
+            });
+            return PartialView("GetBulkOperationStatus", operation);
+        }
+
+        /// <summary>The Exchange service offerings ("ExchangeCResource" records) and the mailbox limits each sets.</summary>
+        public ActionResult GetCResources()
+        {
+            return Content(new Newtonsoft.Json.Linq.JArray(BackendStore.List<Newtonsoft.Json.Linq.JObject>("ExchangeCResource")).ToString(), "application/json");
+        }
+
+        /// <summary>The server's ActiveSync policies with their settings, for the policy combobox.</summary>
+        public ActionResult GetAllActiveSyncPolicies(int serverRoleId = 0)
+        {
+            return Policies("ActiveSyncPolicy", serverRoleId);
+        }
+
+        public ActionResult GetAllOWAMailboxPolicies(int serverRoleId = 0)
+        {
+            return Policies("OwaPolicy", serverRoleId);
+        }
+
+        private ActionResult Policies(string type, int serverRoleId)
+        {
+            var policies = BackendStore.List<Newtonsoft.Json.Linq.JObject>(type).Where(p => (int?)p["ServerRoleId"] == serverRoleId).ToList();
+            policies.ForEach(p => { p["Value"] = p["Name"]; p["DisplayName"] = p["Name"]; });
+            return Content(new Newtonsoft.Json.Linq.JArray(policies).ToString(), "application/json");
+        }
     }
 }

@@ -33,9 +33,26 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new string[0]);
         }
 
+        /// <summary>The progress of the backend's task on a record (a VM being created...), as the status bar polls it.</summary>
+        public ActionResult TaskProgress(int recordId, string module, bool isCloud = false)
+        {
+            var task = BackendStore.List<TaskProgressRecord>("TaskProgress").FirstOrDefault(t => t.RecordId == recordId && t.Module == module && t.IsCloud == isCloud);
+            return Json(task ?? new TaskProgressRecord { RecordId = recordId, Module = module, IsCloud = isCloud, Status = "Queued" }, JsonRequestBehavior.AllowGet);
+        }
+
         private static MenuItemsModel MenuItems()
         {
             return new MenuItemsModel { MenuItems = BackendStore.List<MenuItemModel>("MenuItem").OrderBy(m => m.DisplayOrder).ToList() };
+        }
+
+        /// <summary>The backend's "TaskProgress" record: how far its task on a record of a module has come.</summary>
+        private class TaskProgressRecord
+        {
+            public int RecordId { get; set; }
+            public string Module { get; set; }
+            public bool IsCloud { get; set; }
+            public int Progress { get; set; }
+            public string Status { get; set; }
         }
 
         /// <summary>The backend's "Company" record: the panel owner's name and logo.</summary>

@@ -21,11 +21,12 @@ namespace BRARENEX.Web.Controllers
             return View(new TemplateModel());
         }
 
-        public ActionResult ListWorkflows(int organizationId = 0, int currentPage = 1, string sortBy = null, string sortOrder = null, int workflowId = 0)
+        public ActionResult ListWorkflows(int organizationId = 0, string sipDomainName = null, int currentPage = 1, string sortBy = null, string sortOrder = null, int workflowId = 0)
         {
             ViewBag.OrganizationId = organizationId;
             var model = new SkypeWorkflowListModel();
-            var workflows = BackendStore.List<SkypeWorkflowModel>(Type).Where(w => w.OrganizationId == organizationId && (workflowId == 0 || w.WorkflowId == workflowId));
+            var workflows = BackendStore.List<SkypeWorkflowModel>(Type).Where(w => w.OrganizationId == organizationId && (workflowId == 0 || w.WorkflowId == workflowId)
+                && (string.IsNullOrEmpty(sipDomainName) || w.WorkflowName.Contains(sipDomainName) || w.SIPAddress.Contains(sipDomainName)));
             model.SkypeWorkflows = ListPage.Of(model, workflows, currentPage, sortBy, sortOrder);
             return PartialView(model);
         }

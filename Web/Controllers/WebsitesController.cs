@@ -20,6 +20,14 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
+        /// <summary>The owner's websites whose name contains term, for the autocomplete boxes (label, value, id).</summary>
+        public ActionResult GetAllWebsites(string term = "")
+        {
+            var sites = BackendStore.List<WebsiteModel>("Website").Where(w => w.OwnerId == SessionObjects.ConditionLoginedUserId && (w.WebsiteName ?? "").Contains(term ?? ""))
+                .Select(w => new { label = w.WebsiteName, value = w.WebsiteName, id = w.WebsiteId }).ToList();
+            return Json(sites, JsonRequestBehavior.AllowGet);
+        }
+
         /// <summary>The add form; subDomain with websiteId adds a sub domain of that website.</summary>
         public ActionResult AddWebsite(bool subDomain = false, int websiteId = 0, int serverRoleId = 0)
         {

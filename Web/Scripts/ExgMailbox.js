@@ -34,5 +34,23 @@ var ExgMailbox = {
     },
     RefreshBulkDetails: function (organizationId, bulkOperationId) {
         Exchange.Dialog('/ExgMailbox/GetBulkOperationStatus', { bulkOperationId: bulkOperationId });
+    },
+    // Fills the service offering list of a bulk edit with the Exchange offerings.
+    LoadCResourceAdvancedProperties: function (domain) {
+        $.get('/ExgMailbox/GetCResources', function (offerings) {
+            var list = $('#CResourceId').empty().append('<option value="0"></option>');
+            $.each(offerings, function (i, o) { list.append($('<option/>').val(o.ExchangeCResourceId).text(o.Name)); });
+        });
+    },
+    // Puts the chosen offering's limits into the form's advanced properties.
+    CResourceChangeAdvancedProperties: function (select) {
+        $.get('/ExgMailbox/GetCResources', function (offerings) {
+            $.each(offerings, function (i, o) {
+                if (o.ExchangeCResourceId != $(select).val()) return;
+                $.each(['MailboxSize', 'MaxIncomingMsgSize', 'MaxOutgoingMsgSize', 'MaximumRecipients', 'ProhibitSend', 'WarnAt'], function (j, name) {
+                    if (o[name] !== undefined) $(select).closest('form').find('#' + name).val(o[name]);
+                });
+            });
+        });
     }
 };

@@ -1,36 +1,16 @@
 // The Skype screens' script objects: user policies, line URIs, policy profiles, federated partners,
 // workflows and SIP domains. Their actions answer { ErrorCode, ErrorDescription }.
+// The row, post and reload helpers are the directory screens' (OrganizationDirectory.js, loaded first).
 var Skype = {
-    // The value of a grid row's data column (DataCols), found on the button, its row or an element in it.
-    RowValue: function (el, name) {
-        var attr = 'data-' + name.toLowerCase();
-        var holder = $(el).closest('[' + attr + ']');
-        if (!holder.length) holder = $(el).closest('tr').find('[' + attr + ']').first();
-        return holder.attr(attr);
-    },
-    Post: function (url, data, done) {
-        Layout.Loading(true);
-        $.post(url, data, function (answer) {
-            Layout.Loading(false);
-            Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
-            if (answer.ErrorCode == 0 && done) done(answer);
-        });
-    },
-    Reload: function (container, url) {
-        $.get(url, function (html) { $(container).html(html); });
-    },
+    RowValue: Directory.RowValue,
+    Post: Directory.Post,
+    Reload: Directory.Reload,
     // A list page's grid, reloaded for the server chosen in its title.
     ListServerChange: function (select, url) {
         Skype.Reload($('.GridContainer').first(), url + '?serverRoleId=' + $(select).val());
     },
     // Posts a dialog's plain form; on success closes the dialog and reloads the page's grid.
-    SaveForm: function (form, refresh) {
-        Skype.Post(form.action, $(form).serialize(), function () {
-            Layout.CloseModelDialog();
-            refresh();
-        });
-        return false;
-    },
+    SaveForm: Directory.Save,
     // The script object of one kind of policy; create/edit name the actions of its form.
     Policy: function (kind, list, create, edit) {
         var self = {
@@ -276,23 +256,7 @@ var SkypeUsers = {
 
 // Adds the addresses chosen from a JSON option list as items of a form's #divSelectedItems list.
 Skype.PickAddresses = function (btn, url, formId) {
-    $.getJSON(url, function (options) {
-        var select = $('<select multiple class="form-control"/>'), list = $('#' + formId + ' #divSelectedItems ul');
-        $.each(options, function (i, o) { select.append($('<option/>').val(o.Value).text(o.DisplayName)); });
-        var add = $('<button type="button" class="btn btn-primary btn-xs">OK</button>').click(function () {
-            $.each(select.val() || [], function (i, address) {
-                if (list.find('input[value="' + address + '"]').length) return;
-                var item = $('<li class="control-item iterator"/>').append($('<p/>').text(address))
-                    .append($('<span class="item-cross">×</span>').click(function () { item.remove(); }))
-                    .append($('<input type="hidden" name="RecipientsAddresses"/>').val(address));
-                list.append(item);
-            });
-            picker.remove();
-        });
-        var picker = $('<div class="address-picker"/>').append(select).append(add);
-        $(btn).siblings('.address-picker').remove();
-        $(btn).after(picker);
-    });
+    Directory.Pick(btn, url, formId, '', '', false);
 };
 
 var SkypeResponseQueues = {

@@ -58,6 +58,12 @@ var Websites = {
     ToggleOwnersAC: function (sender) {
         $(sender).closest('form').find('.owners-ac').toggle($(sender).is(':checked'));
     },
+    // Opens the site builder for the website chosen in the launch form.
+    Sitepro: function (sender, websiteId) {
+        $.post(Common.MakeUrl('Applications/SetDnsZone'), { websiteId: websiteId }, function (answer) {
+            if (answer.IsSuccess) { window.open(answer.Url); Layout.CloseModelDialog(); } else { Layout.ShowMainStatusMsg(0, answer.ErrorDescription); }
+        });
+    },
     // Posts and shows the answer (IsSuccess, ErrorDescription); on success runs done.
     Post: function (path, data, done) {
         Layout.Loading(true);

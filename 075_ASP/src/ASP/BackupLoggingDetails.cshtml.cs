@@ -39,6 +39,7 @@ namespace ASP {
     #line default
     #line hidden
     using System.Web.Mvc;
+    using BRARENEX.Web.Models.Rbx;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
     

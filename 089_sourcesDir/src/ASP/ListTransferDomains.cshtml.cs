@@ -16,6 +16,7 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
+    using System.Web.Mvc.Html;
     
     #line 3 "C:\GHR\dnr\DynamicWeb\Views\TransferDomain\ListTransferDomains.cshtml"
     using BRARENEX.Web.Models.Shared;
@@ -36,7 +37,6 @@ namespace ASP
     #line hidden
     
     #line 6 "C:\GHR\dnr\DynamicWeb\Views\TransferDomain\ListTransferDomains.cshtml"
-    using DataAccessLayer;
     
     #line default
     #line hidden
@@ -125,6 +125,8 @@ WriteLiteral("\r\n");
         }
     }
 }
+// Left out of the build: this factory names view classes that stand only as Razor sources (Index, TransferDomain).
+#if FAST_OBJECT_FACTORY
 namespace __ASP {
     /// <summary>
     ///FastObjectFactory_app_web_dp0tmtoo class.
@@ -168,3 +170,4 @@ namespace __ASP {
         }
     }
 }
+#endif

@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using BRARENEX.Web.Models.Shared;
-
 namespace BRARENEX.Web.Models.Office365
 {
     /// <summary>The services an offer's resource enables.</summary>

@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using BRARENEX.Web.Models.Shared;
-
 namespace BRARENEX.Web.Models.Office365
 {
     /// <summary>An offer taken up as a resource (record "O365Resource").</summary>

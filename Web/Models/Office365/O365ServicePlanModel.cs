@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using BRARENEX.Web.Models.Shared;
-
 namespace BRARENEX.Web.Models.Office365
 {
     /// <summary>A service plan (app) of a subscription's licence.</summary>

@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using BRARENEX.Web.Models.Shared;
-
 namespace BRARENEX.Web.Models.Office365
 {
     /// <summary>A mail domain of an Office 365 organization (an "ExgMailDomain" record, as the user form's domain list reads them).</summary>

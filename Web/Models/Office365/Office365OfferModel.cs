@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using BRARENEX.Web.Models.Shared;
-
 namespace BRARENEX.Web.Models.Office365
 {
     /// <summary>An Office 365 offer (record "O365Offer"); an add-on names its base offer in AddOnOf, an upgrade its source offer in UpgradeOf.</summary>

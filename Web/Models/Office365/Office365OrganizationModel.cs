@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Models.Office365

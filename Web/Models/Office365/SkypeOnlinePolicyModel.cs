@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using BRARENEX.Web.Models.Shared;
-
 namespace BRARENEX.Web.Models.Office365
 {
     /// <summary>A Skype Online policy (record "SkypeOnlinePolicy"); PolicyType names its kind, e.g. VoicePolicies.</summary>

@@ -26,6 +26,10 @@ namespace BRARENEX.Web.Models.Servers
         public string SystemType { get; set; }
         public string OsVersion { get; set; }
         public string WorkGroup { get; set; }
+        public string BackupFrequencyDisplay { get; set; }
+        public string BackupTimeDisplay { get; set; }
+        public string LastBackupStatusDisplay { get; set; }
+        public string LastRestoreStatusDisplay { get; set; }
 
         public string DisplayServerIp { get { return string.IsNullOrEmpty(ServerIp) ? "" : ServerIp; } }
         public string SystemNameWithIp { get { return string.IsNullOrEmpty(ServerIp) ? DisplayName : DisplayName + " (" + ServerIp + ")"; } }

@@ -1,4 +1,3 @@
-
 namespace BRARENEX.Web.Models.SharePoint
 {
     /// <summary>A member of a SharePoint group.</summary>

@@ -1,4 +1,3 @@
-
 namespace BRARENEX.Web.Models.SharePoint
 {
     /// <summary>A role a SharePoint user can be given (record "SharePointRole").</summary>

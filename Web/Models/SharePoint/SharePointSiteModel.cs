@@ -1,4 +1,3 @@
-
 namespace BRARENEX.Web.Models.SharePoint
 {
     /// <summary>A SharePoint site or subsite (record "SPSite"); a subsite names its site in ParentSiteId, an Office 365 site has IsOffice365.</summary>

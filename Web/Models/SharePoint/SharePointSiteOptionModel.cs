@@ -1,4 +1,3 @@
-
 namespace BRARENEX.Web.Models.SharePoint
 {
     /// <summary>A choice of the site form's lists (record "SharePointSiteOption"): Kind is Locale, Template or TimeZone.</summary>

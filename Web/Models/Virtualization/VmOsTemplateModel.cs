@@ -32,5 +32,6 @@ namespace BRARENEX.Web.Models.Virtualization
         public int PrivateVlanId { get; set; }
         public string PrivateNetworkName { get; set; }
         public int UsageCount { get; set; }
+        public bool Cache { get; set; }
     }
 }

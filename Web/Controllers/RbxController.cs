@@ -1,0 +1,120 @@
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Rbx;
+using BRARENEX.Web.Models.Servers;
+using BRARENEX.Web.Models.Shared;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>Server backup and restore. What a backup at a path holds is the backend's "RbxBackup" record of that server and path;
+    /// backups and restores asked for are logged as "RbxLogging" records and shown on the server's row.</summary>
+    public class RbxController : Controller
+    {
+        public ActionResult Index()
+        {
+            return View(new TemplateModel());
+        }
+
+        public ActionResult ListRbxServers(int CurrentPage = 1, string SortBy = "DisplayName", string SortOrder = "asc")
+        {
+            var model = new ServersModel();
+            model.Servers = ListPage.Of(model, BackendStore.List<ServerModel>("Server").Where(s => s.ControlServerId == 0), CurrentPage, SortBy, SortOrder);
+            return PartialView(model);
+        }
+
+        public ActionResult RbxBackupSummary(int serverId = 0)
+        {
+            var model = Backup(serverId, null) ?? Empty(serverId);
+            return model == null ? (ActionResult)HttpNotFound() : PartialView(model);
+        }
+
+        [HttpPost]
+        public ActionResult BackupSummary(RbxRestoreServerModel model)
+        {
+            var server = BackendStore.Get<ServerModel>("Server", model.ServerId);
+            if (server == null || (model.IgnoreWeb && model.IgnoreMail && model.IgnoreDns && model.IgnoreDatabase))
+            {
+                return Content(Localizer.T("server-backup", "NothingToBackup"));
+            }
+            return Queue(server, "Backup");
+        }
+
+        public ActionResult RestoreServerPath(int serverId = 0)
+        {
+            var model = Empty(serverId);
+            if (model == null) return HttpNotFound();
+            var last = Logs(serverId).LastOrDefault(l => l.OperationType == "Restore");
+            model.RestoreStatus = last == null ? "" : last.OperationStatus;
+            model.RbxRestoreStatusForShowing = last == null ? "" : last.Status;
+            model.RbxRestoreOperationStatus = last == null ? "" : last.OperationStatus;
+            return PartialView(model);
+        }
+
+        [HttpPost]
+        public ActionResult AnalyzeBackupPath(int ServerId = 0, string BackupPath = "")
+        {
+            if (string.IsNullOrWhiteSpace(BackupPath))
+            {
+                return Content(Localizer.T("server-restore", "BackupPathRequired"));
+            }
+            var model = Backup(ServerId, BackupPath);
+            if (model == null)
+            {
+                return Content(Localizer.T("server-restore", "NoBackupFoundAtPath"));
+            }
+            return PartialView("RbxRestoreConflicts", model);
+        }
+
+        [HttpPost]
+        public ActionResult RebuildServer(int ServerId = 0)
+        {
+            var server = BackendStore.Get<ServerModel>("Server", ServerId);
+            if (server == null)
+            {
+                return Content(Localizer.T("server-restore", "ServerNotFound"));
+            }
+            return Queue(server, "Restore");
+        }
+
+        public ActionResult RefreshRestoreStatus(int serverId = 0)
+        {
+            var last = Logs(serverId).LastOrDefault(l => l.OperationType == "Restore");
+            return Json(new { Status = last == null ? "" : last.Status, StatusMessage = last == null ? "" : last.OperationStatus, Restored = 0, Remained = 100 }, JsonRequestBehavior.AllowGet);
+        }
+
+        public ActionResult BackupLoggingDetails(int serverId = 0)
+        {
+            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            if (server == null) return HttpNotFound();
+            var logs = Logs(serverId);
+            var last = logs.LastOrDefault() ?? new RbxLoggingModel();
+            return View(new RbxLoggingsModel { ServerId = serverId, LoggingList = logs, BackupServerName = server.DisplayName, ServerIp = server.ServerIp, OperationType = last.OperationType, OperationStatus = last.OperationStatus });
+        }
+
+        private ActionResult Queue(ServerModel server, string operation)
+        {
+            BackendStore.Save("RbxLogging", new RbxLoggingModel { ServerId = server.ServerId, BackupServerName = server.DisplayName, ServerIp = server.ServerIp, OperationType = operation, OperationStatus = "Queued", Status = "Queued" });
+            if (operation == "Backup") server.LastBackupStatusDisplay = "Queued"; else server.LastRestoreStatusDisplay = "Queued";
+            BackendStore.Save("Server", server);
+            return Content(Localizer.T("server-backup", operation + "Queued"));
+        }
+
+        private static System.Collections.Generic.List<RbxLoggingModel> Logs(int serverId)
+        {
+            return BackendStore.List<RbxLoggingModel>("RbxLogging").Where(l => l.ServerId == serverId).ToList();
+        }
+
+        private static RbxRestoreServerModel Empty(int serverId)
+        {
+            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            return server == null ? null : new RbxRestoreServerModel { ServerId = serverId, ServerName = server.DisplayName, IpAddress = server.ServerIp };
+        }
+
+        private static RbxRestoreServerModel Backup(int serverId, string path)
+        {
+            return BackendStore.List<RbxRestoreServerModel>("RbxBackup").FirstOrDefault(b => b.ServerId == serverId && (path == null || b.BackupPath == path));
+        }
+    }
+}

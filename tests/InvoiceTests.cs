@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class InvoiceTests : PanelTest
+    {
+        public InvoiceTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void IssuedInvoicesAreListed()
+        {
+            Assert.Contains("INV-1001", Get("Invoice/InvoicesListIndex"));
+        }
+
+        [Fact]
+        public void ReceivedInvoicesAreListed()
+        {
+            Assert.Contains("INV-1002", Get("Invoice/MyInvoicesIndex"));
+        }
+
+        [Fact]
+        public void InvoiceDetailsShowTheItems()
+        {
+            Assert.Contains("Business Mail plan", Get("Invoice/InvoiceDetails?invoiceId=1"));
+        }
+
+        [Fact]
+        public void ItemDetailsShowTheTaxesCharged()
+        {
+            Assert.Contains("Ontario HST", Get("Invoice/GetInvoiceItemDetails?invoiceItemId=11"));
+        }
+
+        [Fact]
+        public void UnbilledChargesAreListedByCustomer()
+        {
+            Assert.Contains(".30", Get("Invoice/UnbilledUsersIndex"));
+            Assert.Contains("Extra storage add-on", Get("Invoice/UnbilledInvoiceItems?userId=2"));
+            Assert.Contains("MyUnbilledAmount", Get("Invoice/MyUnbilledInvoiceItems"));
+        }
+
+        [Fact]
+        public void CancelledChargeLeavesTheUnbilledSum()
+        {
+            Assert.Contains("\"ErrorCode\":0", Post("Invoice/CancelInvoiceItem", new Dictionary<string, string> { { "invoiceItemId", "12" }, { "sourceItemId", "6" } }));
+            Assert.Contains("11.30", Get("Invoice/UnbilledUsersList"));
+        }
+
+        [Fact]
+        public void UnknownInvoiceIsNotFound()
+        {
+            Get("Invoice/InvoiceDetails?invoiceId=999", System.Net.HttpStatusCode.NotFound);
+        }
+    }
+}

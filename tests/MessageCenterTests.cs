@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class MessageCenterTests : PanelTest
+    {
+        public MessageCenterTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void ReceivedMessagesListTheSeedMessage()
+        {
+            Assert.Contains("Welcome to the message center", Get("MessageCenter/ListReceivedMessages"));
+        }
+
+        [Fact]
+        public void MessageDetailsShowItsBody()
+        {
+            Assert.Contains("Messages between users show here.", Get("MessageCenter/ShowMessageDetails?messageId=1"));
+        }
+
+        [Fact]
+        public void ChangeStatusTogglesReadAndUnread()
+        {
+            var before = Regex.Matches(Get("MessageCenter/ListReceivedMessages"), "Unread").Count;
+            Assert.Contains("\"ErrorCode\":0", Post("MessageCenter/ChangeStatus", new Dictionary<string, string> { { "messageId", "1" } }));
+            Assert.NotEqual(before, Regex.Matches(Get("MessageCenter/ListReceivedMessages"), "Unread").Count);
+        }
+
+        [Fact]
+        public void SentMessagesScreenListsAMessageOnceSent()
+        {
+            Post("MessageCenter/NewMessage", new Dictionary<string, string> { { "ToUserId", "1" }, { "MessageSubject", "Quota report ready" }, { "MessagePriority", "Low" }, { "MessageBody", "See the report." } });
+            Assert.Contains("Quota report ready", Get("MessageCenter/SentMessages"));
+        }
+
+        [Fact]
+        public void MessageWithoutSubjectIsRefused()
+        {
+            Assert.Contains("\"ErrorCode\":1", Post("MessageCenter/NewMessage", new Dictionary<string, string> { { "ToUserId", "1" }, { "MessageSubject", "" } }));
+        }
+    }
+}

@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class ReportTests : PanelTest
+    {
+        public ReportTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void CustomerBillingDashboardShowsItsInvoices()
+        {
+            Assert.Contains("$60", Get("Report/UserBillingDashboard?userId=2"));
+        }
+
+        [Fact]
+        public void VendorSummaryShowsWhatTheUserOwes()
+        {
+            Assert.Matches(@">\s*\$?30\s*<", Get("Report/VendorBillingSummary"));
+        }
+
+        [Fact]
+        public void TaxReportsShowTheTaxedItems()
+        {
+            Assert.Contains("UserTaxDetails", Get("Report/UserTaxReportList"));
+            Assert.Contains("Business Mail plan", Get("Report/GetUserTaxDetails?userId=2"));
+        }
+
+        [Fact]
+        public void GatewayTransactionsListTheCustomersPayments()
+        {
+            Assert.Contains("TX-777", Get("Report/GetAllGatewayTransactions"));
+        }
+
+        [Fact]
+        public void BillingFilterReportsAreOffered()
+        {
+            Assert.Contains("Due invoices", Get("Report/BillingFilterReportsIndex?GroupId=1&GroupName=Billing"));
+        }
+
+        [Fact]
+        public void InactiveMailboxReportListsOnlyInactiveMailboxes()
+        {
+            var page = Get("Report/InActiveMailboxReportIndex?days=30&organizationName=Contoso");
+            Assert.Contains("Old Shared Box", page);
+            Assert.DoesNotContain("Busy User", page);
+        }
+
+        [Fact]
+        public void FinancialReportShowsTheOrganizationsOffers()
+        {
+            var token = Regex.Match(Get("Report/ViewFinancialReport"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            Assert.Contains("Archive storage GB", Post("Report/ViewFinancialReport", new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "OrganizationName", "Contoso" } }));
+            Assert.Contains("viewfinancialreport", Post("Report/ViewFinancialReport", new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "OrganizationName", "" } }));
+        }
+
+        [Fact]
+        public void MessageTraceAndAzureReportsShowTheirRecords()
+        {
+            Assert.Contains("Quarterly results", Get("Report/MessageTrackingReportIndex"));
+            Assert.Contains("25%", Get("Report/AzureSpendingReportIndex"));
+        }
+
+        [Fact]
+        public void ActivityReportCountsCreatedMailboxes()
+        {
+            Assert.Contains("AddExgMailboxCreated", Get("Report/ExgActivityObjectsReportIndex"));
+        }
+
+        [Fact]
+        public void CustomReportIsListedShownAndDownloaded()
+        {
+            Assert.Contains("Mailbox sizes", Get("Report/ExchangeCustomReportIndex"));
+            Assert.Contains("ceo@contoso.com", Get("Report/GenerateCustomReport?reportId=1"));
+            Assert.Contains("ceo@contoso.com", Get("Report/DownloadCSV?reportId=1"));
+        }
+
+        [Fact]
+        public void DynamicReportAppliesTheSavedFilter()
+        {
+            Assert.Contains("Mailbox quota report", Get("Report/DyanmicReportIndex?GroupId=1&ReportGroup=Enterprise"));
+            Assert.Contains("intern@contoso.com", Get("Report/ReportIndex?dynamicReportId=1"));
+            Assert.DoesNotContain("intern@contoso.com", Get("Report/ListReport?DynamicReportId=1&FilterList=1"));
+        }
+
+        [Fact]
+        public void AddedFilterIsOffered()
+        {
+            var token = Regex.Match(Get("Report/AddFilter?reportId=1"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            Assert.Contains("\"ErrorCode\":0", Post("Report/AddUpdateFilter", new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "DynamicReportId", "1" }, { "FilterId", "0" }, { "IsEdit", "false" }, { "DisplayName", "Small mailboxes" }, { "CoulmnId[0]", "2" }, { "Operator[0]", "lessthan" }, { "Value1[0]", "100" }, { "Value2[0]", "" } }));
+            Assert.Contains("Small mailboxes", Get("Report/GetAllReportFilters?ReportId=1"));
+        }
+
+        [Fact]
+        public void DeletedFilterIsNoLongerOffered()
+        {
+            var token = Regex.Match(Get("Report/AddFilter?reportId=1"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            var added = Post("Report/AddUpdateFilter", new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "DynamicReportId", "1" }, { "FilterId", "0" }, { "DisplayName", "Short-lived filter" }, { "CoulmnId[0]", "1" }, { "Operator[0]", "contains" }, { "Value1[0]", "ceo" } });
+            var filterId = Regex.Match(added, "\"FilterId\":(\\d+)").Groups[1].Value;
+            Assert.Contains("\"ErrorCode\":0", Post("Report/DeleteDynamicReportFilter", new Dictionary<string, string> { { "reportId", "1" }, { "filterId", filterId } }));
+            Assert.DoesNotContain("Short-lived filter", Get("Report/GetAllReportFilters?ReportId=1"));
+        }
+
+        [Fact]
+        public void BillingReportListsTheCustomers()
+        {
+            Assert.Contains("TotalSoldPlans", Get("Report/BillingReportList"));
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class UserTests : PanelTest
+    {
+        public UserTests(PanelFixture panel) : base(panel) { }
+
+        private string PostForm(string path, params string[] pairs)
+        {
+            var form = new Dictionary<string, string>();
+            for (var i = 0; i < pairs.Length; i += 2)
+            {
+                form[pairs[i]] = pairs[i + 1];
+            }
+            return Post(path, form);
+        }
+
+        [Fact]
+        public void UsersAreListedWithTheirOwner()
+        {
+            var users = Get("User/ListUsers");
+            Assert.Contains("reseller1", users);
+            Assert.Contains("Northern resale", users);
+            Assert.Contains("hostadmin", users);
+        }
+
+        [Fact]
+        public void FamilyTreeOpensUserByUser()
+        {
+            Assert.Contains("id=\"tree\"", Get("User/ListUserFamilyTree"));
+            Assert.Contains("reseller1", Get("User/GetChildren?id=%23"));
+            Assert.Contains("client1", Get("User/GetChildren?id=2"));
+            Assert.Contains("User.GetChildren(this, 2)", Get("User/FamilyTree"));
+        }
+
+        [Fact]
+        public void DashboardShowsTheUsersProfile()
+        {
+            var dashboard = Get("User/UserDashboard/2");
+            Assert.Contains("North Hosting Ltd", dashboard);
+            Assert.Contains("1 Harbour Rd", dashboard);
+        }
+
+        [Fact]
+        public void ConsumedResourcesAndDirectoryUsersAreShown()
+        {
+            Assert.Contains("Websites (2)", Get("User/GetConsumedResource?userId=4"));
+            Assert.Contains("ann@north.example.com", Get("User/NewAdUsers?userId=2"));
+            Assert.Contains("onchange=\"dedicate('4','client2')\"", Get("User/ListUsersForServerDedication"));
+        }
+
+        [Fact]
+        public void ProfileIsShownAndSaved()
+        {
+            Assert.Contains("value=\"Leith\"", Get("User/UserProfile?userId=2"));
+            PostForm("User/SetUserProfile", "UserId", "2", "FirstName", "Reseller", "LastName", "One", "EmailAddress", "reseller1@example.com", "City", "Dundee", "Country", "GB");
+            Assert.Contains("value=\"Dundee\"", Get("User/UserProfile?userId=2"));
+        }
+
+        [Fact]
+        public void ProfileWithoutFirstNameIsRefused()
+        {
+            Assert.Contains("RequiredFieldsMissing", PostForm("User/SetUserProfile", "UserId", "4", "FirstName", "", "EmailAddress", "client2@example.com"));
+        }
+
+        [Fact]
+        public void BillingProfileIsShownAndSaved()
+        {
+            Assert.Contains("billing@north.example.com", Get("User/BillingProfile?userId=2&billingProfileId=101"));
+            PostForm("User/SetBillingProfile", "UserId", "4", "BillingProfileId", "0", "FirstName", "Client", "LastName", "Two", "BillingEmail", "pay@law.example.com", "CreditCardNo", "5500000000000004", "Month", "1", "Year", "2030");
+            var cards = Get("User/ListUsersCreditCard");
+            Assert.Contains("XXXXXXXXXXXX0004", cards);
+        }
+
+        [Fact]
+        public void CardIsTurnedOff()
+        {
+            Assert.Contains("UserGridContainer", Get("User/UsersCreditCard"));
+            PostForm("User/ActivateDeactivateCard", "billingProfileId", "101");
+            Assert.Contains("Inactive", Get("User/ListUsersCreditCard?id=101"));
+        }
+
+        [Fact]
+        public void UserIsDisabled()
+        {
+            Assert.Contains("restrictpanelaccessandsuspenduser", Get("User/EnableDisableUser?userId=4"));
+            PostForm("User/EnDisableUser", "userId", "4", "DisableUser", "suspenduser");
+            Assert.Contains("data-isdisabled=\"1\"", Get("User/ListUsers?id=4").ToLower());
+        }
+
+        [Fact]
+        public void UserIsTerminated()
+        {
+            Assert.Contains("TerminateUserGridContainer", Get("User/TerminateUserIndex"));
+            Assert.Contains("client3", Get("User/TerminateUserList"));
+            PostForm("User/DeleteUser", "userId", "5");
+            Assert.DoesNotContain("client3", Get("User/TerminateUserList"));
+        }
+
+        [Fact]
+        public void OrganizationsAreAssigned()
+        {
+            Assert.Contains("data-name=\"north\"", Get("User/AssignOrganizations?userId=2"));
+            Assert.Contains("Contoso", Get("User/GetOrganizations"));
+            Assert.Contains("Sales", PostForm("User/AssignExgOrganizations", "userId", "2", "OrganizationData", "1 | Sales"));
+        }
+    }
+}
