@@ -323,7 +323,7 @@ WriteLiteral("							    ");
 
             
             #line 225 "..\..\Views\ServerRoles\RdsRoleSettings.cshtml"
-                  Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "active-directory", "RootOrganizationalUnit"), Html.EditorFor(model => model.RootOu, "OUBrowse", new { @class = "form-control mandatory" ,mode = new BrowseModel { SelectedValue = Model.RootOu }, dependon = "mandatory" }), Html.ValidationMessageFor(model => model.RootOu)));
+                  Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "active-directory", "RootOrganizationalUnit"), Html.EditorFor(model => model.RootOu, "OUBrowse", new { @class = "form-control mandatory" ,Model = new BrowseModel { SelectedValue = Model.RootOu }, dependon = "mandatory" }), Html.ValidationMessageFor(model => model.RootOu)));
 
             
             #line default

@@ -1031,7 +1031,7 @@ WriteLiteral("            ");
             
             #line 230 "..\..\Views\ServerRoles\SkypeForBusinessRoleSettings.cshtml"
        Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "skype-server", "RootOrganizationalUnit"),
-                                        Html.EditorFor(model => model.RootOu, "OUBrowse", new { @class = "form-control mandatory", @browse = new BRARENEX.Web.Models.Shared.BrowseModel() { SelectedValue = Model.RootOu }, @cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.RootOu)));
+                                        Html.EditorFor(model => model.RootOu, "OUBrowse", new { @class = "form-control mandatory", Model = new BRARENEX.Web.Models.Shared.BrowseModel() { SelectedValue = Model.RootOu }, @cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.RootOu)));
 
             
             #line default

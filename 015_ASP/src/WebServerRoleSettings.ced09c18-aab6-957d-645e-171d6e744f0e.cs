@@ -287,7 +287,7 @@ Write("            ");
 
 // The domain controller fields sit inside the dependent block, so they are hidden while
 // DomainControllerEnabled is unchecked.
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DefaultOrganizationalUnit"), Html.EditorFor(model => model.DefaultOrganizationalUnit, "OUBrowse", new { @class = "form-control mandatory", browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.DefaultOrganizationalUnit }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.DefaultOrganizationalUnit)));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "DefaultOrganizationalUnit"), Html.EditorFor(model => model.DefaultOrganizationalUnit, "OUBrowse", new { @class = "form-control mandatory", Model = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.DefaultOrganizationalUnit }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.DefaultOrganizationalUnit)));
 
 WriteLiteral("\r\n        </div>\r\n");
 

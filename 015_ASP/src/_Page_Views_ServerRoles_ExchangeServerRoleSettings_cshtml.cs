@@ -800,7 +800,7 @@ WriteLiteral("                ");
 
 #line 179 "..\..\Views\ServerRoles\ExchangeServerRoleSettings.cshtml"
            Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "RootOrganizationalUnit"),
-                                                      Html.EditorFor(model => model.RootOu, "OUBrowse", new { BaseClass = "form-control mandatory", SelectedValue = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.RootOu }, mandatorylabel = "mandatory" }),
+                                                      Html.EditorFor(model => model.RootOu, "OUBrowse", new { BaseClass = "form-control mandatory", Model = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.RootOu }, mandatorylabel = "mandatory" }),
                                                       Html.ValidationMessageFor(model => model.RootOu)));
 
 #line default

@@ -99,7 +99,7 @@ namespace ASP {
 // The browse editor is given the server address and platform from ViewData, with SkipFiles set, so
 // the picker browses that server's folders only; the current DatabasePath seeds the selection. The
 // row passes false for the flag the other mandatory rows pass as true, and adds help text.
-Write(SharedHelpers.RenderFormRow(Localizer.T(Html,"database-server","SQLServerDatabasePath"), Html.EditorFor(model => model.DatabasePath, "Browse", new { model = new BRARENEX.Web.Models.Shared.BrowseModel {SelectedValue = @Model.DatabasePath, Ip = @serverIP, ServerType = @serverPlatform, SkipFiles = true } }), Html.ValidationMessageFor(model => model.DatabasePath), false, "", "", "", Localizer.T(Html,"database-server","sqlpathHelpText")));
+Write(SharedHelpers.RenderFormRow(Localizer.T(Html,"database-server","SQLServerDatabasePath"), Html.EditorFor(model => model.DatabasePath, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel {SelectedValue = @Model.DatabasePath, Ip = @serverIP, ServerType = @serverPlatform, SkipFiles = true } }), Html.ValidationMessageFor(model => model.DatabasePath), false, "", "", "", Localizer.T(Html,"database-server","sqlpathHelpText")));
 
             
             #line default

@@ -105,6 +105,8 @@ WriteLiteral("\r\n\r\n");
         }
     }
 }
+// Left out of the build: this factory names a view class that is not in the project (ConfigMetaData).
+#if FAST_OBJECT_FACTORY
 namespace __ASP {
     
     internal class FastObjectFactory_app_web_n1mdhdz1 {
@@ -145,5 +147,6 @@ namespace __ASP {
         }
     }
 }
+#endif
 
 #pragma warning restore 1591

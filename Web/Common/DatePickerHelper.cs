@@ -5,7 +5,7 @@ namespace BRARENEX.Web.Common
     public static class DatePickerHelper
     {
         /// <summary>A date text box (class "datepicker") with a calendar add-on.</summary>
-        public static MvcHtmlString DatePicker<TModel>(HtmlHelper<TModel> html, string name, string value)
+        public static MvcHtmlString DatePicker<TModel>(this HtmlHelper<TModel> html, string name, string value)
         {
             var input = new TagBuilder("input");
             input.MergeAttribute("type", "text");

@@ -146,6 +146,14 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorDescription = "" });
         }
 
+        /// <summary>The database instances (of the database type) the databases are on; with types, the database types.</summary>
+        public ActionResult GetInstances(string databaseType = "", bool types = false)
+        {
+            var instances = BackendStore.List<DatabaseModel>("Database").Where(d => string.IsNullOrEmpty(databaseType) || d.DatabaseType == databaseType)
+                .Select(d => types ? d.DatabaseType : d.InstanceName).Where(i => !string.IsNullOrEmpty(i)).Distinct().ToList();
+            return Json(instances, JsonRequestBehavior.AllowGet);
+        }
+
         public ActionResult ImportDatabases()
         {
             return PartialView(new ImportDatabaseModel());
@@ -236,12 +244,12 @@ namespace BRARENEX.Web.Controllers
 
         private static List<DatabaseModel> Databases()
         {
-            return BackendStore.List<DatabaseModel>("Database").Where(d => d.OwnerId == SessionObjects.ConditionLoginedUserId).ToList();
+            return BackendStore.List<DatabaseModel>("Database").Where(d => OwnerScope.Includes(d.OwnerId)).ToList();
         }
 
         private static List<DatabaseUserModel> Users()
         {
-            return BackendStore.List<DatabaseUserModel>("DatabaseUser").Where(u => u.OwnerId == SessionObjects.ConditionLoginedUserId).ToList();
+            return BackendStore.List<DatabaseUserModel>("DatabaseUser").Where(u => OwnerScope.Includes(u.OwnerId)).ToList();
         }
 
         private static DatabaseModel Find(int id)

@@ -6,157 +6,126 @@ using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.MailDomain;
 using BRARENEX.Web.Models.Shared;
-using BRARENEX.Web.Models.Website;
 using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
 {
-    /// <summary>Mail domains on the mail servers ("MailDomain" records; servers are "MailServerRole" records).</summary>
+    /// <summary>Mail domains of the mail servers ("MailDomain" records on "mailserverRole" servers) and their mailboxes.</summary>
     public class MailDomainController : Controller
     {
         private const string Type = "MailDomain";
 
-        public ActionResult Index(string websiteName = null, string userName = null)
+        private static bool Has(string value, string part)
         {
-            ViewBag.WebSiteName = websiteName;
+            return string.IsNullOrEmpty(part) || (value ?? "").IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+
+        private static List<JObject> MailServers()
+        {
+            return BackendStore.List<JObject>("mailserverRole");
+        }
+
+        public ActionResult Index(string userName = null, string webSiteName = null)
+        {
             ViewBag.UserName = userName;
+            ViewBag.WebSiteName = webSiteName;
             return View(new TemplateModel());
         }
 
-        public ActionResult ListMailDomains(MailDomainSearchModel search, int mailDomainId = 0, int currentPage = 1, string sortBy = "MailDomainName", string sortOrder = "asc")
+        public ActionResult ListMailDomains(MailDomainSearchModel search, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
+            var mailboxes = BackendStore.List<MailBoxModel>("DomainMailBox");
+            var domains = BackendStore.List<MailDomainModel>(Type).Where(d => Has(d.MailDomainName, search.MailDomainName) && Has(d.OwnerName, search.OwnerName)
+                && Has(d.ProviderName, search.ProviderName) && Has(d.ServerName, search.ServerName) && Has(d.WebsiteName, search.WebsiteName)).ToList();
+            domains.ForEach(d => d.TotalMailboxes = mailboxes.Count(m => m.MailDomainId == d.MailDomainId));
             var model = new MailDomainsModel();
-            var domains = BackendStore.List<MailDomainModel>(Type)
-                .Where(d => !SessionObjects.IsClient || d.OwnerId == SessionObjects.LoginedUserId)
-                .Where(d => mailDomainId == 0 || d.MailDomainId == mailDomainId)
-                .Where(d => Has(d.MailDomainName, search.MailDomainName) && Has(d.ServerName, search.ServerName) && Has(d.OwnerName, search.OwnerName) && Has(d.WebsiteName, search.WebsiteName))
-                .Where(d => string.IsNullOrEmpty(search.ProviderName) || d.ProviderName == search.ProviderName);
             model.MailDomains = ListPage.Of(model, domains, currentPage, sortBy, sortOrder);
             return PartialView(model);
         }
 
-        public ActionResult ListMailBoxes(int mailDomainId, int currentPage = 1, string sortBy = "MailBoxName", string sortOrder = "asc")
+        public ActionResult AddMailDomain()
         {
-            var domain = BackendStore.Get<MailDomainModel>(Type, mailDomainId) ?? new MailDomainModel();
-            var boxes = (domain.MailBoxes ?? new List<MailBoxModel>()).Select(b =>
-            {
-                b.MailDomainId = domain.MailDomainId;
-                b.MailDomainName = domain.MailDomainName;
-                b.WebsiteId = domain.WebsiteId;
-                return b;
-            });
-            var model = new MailBoxesModel { MailDomainId = mailDomainId };
-            model.MailBoxes = ListPage.Of(model, boxes, currentPage, sortBy, sortOrder);
-            return PartialView(model);
+            return PartialView(new MailDomainModel { OwnerId = SessionObjects.ConditionLoginedUserId });
         }
 
-        public ActionResult AddMailDomain(int websiteId = 0, bool webSiteDashBoard = false, int mailDomainId = 0)
-        {
-            var model = BackendStore.Get<MailDomainModel>(Type, mailDomainId)
-                ?? new MailDomainModel { OwnerId = SessionObjects.LoginedUserId, OwnerName = SessionObjects.UserName, WebsiteId = websiteId };
-            model.WebSiteDashBoard = webSiteDashBoard;
-            var website = BackendStore.Get<WebsiteModel>("Website", model.WebsiteId);
-            if (website != null)
-            {
-                model.WebsiteName = website.WebsiteName;
-                model.MailDomainName = model.MailDomainName ?? website.WebsiteName;
-                model.OwnerId = website.OwnerId;
-                model.OwnerName = website.OwnerName;
-            }
-            return PartialView(model);
-        }
-
-        /// <summary>Adds the mail domain on the chosen mail server, for the signed-in user (CreateForMe) or the user named.</summary>
+        /// <summary>Adds the domain on a mail server of the chosen provider, for the signed-in user or the named one.</summary>
         [HttpPost]
-        public ActionResult SetMailDomain(MailDomainModel model, bool CreateForMe = true)
+        public ActionResult SetMailDomain(MailDomainModel domain, bool createForMe = false)
         {
-            if (string.IsNullOrWhiteSpace(model.MailDomainName))
+            var server = MailServers().FirstOrDefault(s => domain.ServerRoleId != 0 ? (int?)s["ServerRoleId"] == domain.ServerRoleId : string.Equals((string)s["SelectedmailserverType"], domain.ProviderName, StringComparison.OrdinalIgnoreCase));
+            var owner = createForMe ? BackendStore.Get<JObject>("User", SessionObjects.ConditionLoginedUserId)
+                : BackendStore.List<JObject>("User").FirstOrDefault(u => string.Equals((string)u["UserName"], domain.UserName, StringComparison.OrdinalIgnoreCase));
+            if (string.IsNullOrWhiteSpace(domain.MailDomainName))
             {
-                return Answer(false, Localizer.T("mail-domain", "MailDomainNameRequired"));
+                ModelState.AddModelError("MailDomainName", "MailDomainName is required");
             }
-            model.MailDomainName = model.MailDomainName.Trim().ToLowerInvariant();
-            var existing = BackendStore.Get<MailDomainModel>(Type, model.MailDomainId);
-            if (existing == null && BackendStore.List<MailDomainModel>(Type).Any(d => d.MailDomainName == model.MailDomainName))
+            else if (server == null)
             {
-                return Answer(false, Localizer.T("mail-domain", "MailDomainExists"));
+                ModelState.AddModelError("ServerRoleId", "No mail server of that provider");
             }
-            var owner = CreateForMe ? BackendStore.Get<SessionObjects.SessionUser>("User", SessionObjects.LoginedUserId) : FindUser(model.UserName, model.OwnerId);
-            if (owner == null)
+            else if (owner == null)
             {
-                return Answer(false, Localizer.T("mail-domain", "SelectUser"));
+                ModelState.AddModelError("UserName", "Unknown owner");
             }
-            var role = BackendStore.Get<JObject>("MailServerRole", model.ServerRoleId);
-            if (role == null)
+            else if (BackendStore.List<MailDomainModel>(Type).Any(d => d.MailDomainId != domain.MailDomainId && string.Equals(d.MailDomainName, domain.MailDomainName, StringComparison.OrdinalIgnoreCase)))
             {
-                return Answer(false, Localizer.T("mail-domain", "SelectServer"));
+                ModelState.AddModelError("MailDomainName", "The mail domain already exists");
             }
-            var website = BackendStore.List<WebsiteModel>("Website").FirstOrDefault(w => w.WebsiteId == model.WebsiteId || w.WebsiteName == model.MailDomainName);
-            model.WebsiteId = website == null ? 0 : website.WebsiteId;
-            model.WebsiteName = website == null ? null : website.WebsiteName;
-            model.OwnerId = owner.UserId;
-            model.OwnerName = owner.UserName;
-            model.ProviderName = (string)role["SelectedMailServerType"];
-            model.DisplayProviders = BackendStore.List<JObject>("RoleOption").Where(o => (string)o["List"] == "MailServerTypes" && (string)o["Value"] == model.ProviderName).Select(o => (string)o["Text"]).FirstOrDefault();
-            model.ServerName = ServerName(role);
-            model.WebMailAccess = (bool?)role["WebMailEnabled"] ?? false;
-            if (existing != null)
+            else
             {
-                model.DistributionListName = existing.DistributionListName;
-                model.Members = existing.Members;
-                model.MailBoxes = existing.MailBoxes;
+                domain.OwnerId = (int)owner["UserId"];
+                domain.OwnerName = (string)owner["UserName"];
+                domain.ServerRoleId = (int)server["ServerRoleId"];
+                domain.ServerName = (string)server["ServerName"];
+                domain.ProviderName = (string)server["SelectedmailserverType"];
+                domain.DistributionListName = domain.DistributionListName ?? "everyone@" + domain.MailDomainName;
+                domain = BackendStore.Save(Type, domain);
             }
-            model.Title = null;
-            model.BredCrums = null;
-            BackendStore.Save(Type, model);
-            return Answer(true, Localizer.T("mail-domain", existing == null ? "MailDomainAdded" : "MailDomainUpdated"));
+            return PartialView("AddMailDomain", domain);
         }
 
         [HttpPost]
         public ActionResult DeleteMailDomain(int mailDomainId)
         {
+            if (BackendStore.List<MailBoxModel>("DomainMailBox").Any(m => m.MailDomainId == mailDomainId))
+            {
+                return Json(new { ErrorDescription = "Delete the domain's mailboxes first" });
+            }
             BackendStore.Delete(Type, mailDomainId);
-            return Answer(true, Localizer.T("mail-domain", "MailDomainDeleted"));
+            return Json(new { ErrorDescription = "" });
+        }
+
+        public ActionResult ListMailBoxes(int mailDomainId, int currentPage = 1, string sortBy = null, string sortOrder = null)
+        {
+            var model = new MailBoxesModel { MailDomainId = mailDomainId };
+            model.MailBoxes = ListPage.Of(model, BackendStore.List<MailBoxModel>("DomainMailBox").Where(m => m.MailDomainId == mailDomainId), currentPage, sortBy, sortOrder);
+            return PartialView(model);
         }
 
         [HttpPost]
-        public ActionResult DeleteMailBox(int mailDomainId, int mailBoxId)
+        public ActionResult DeleteMailBox(int mailBoxId)
         {
-            var domain = BackendStore.Get<JObject>(Type, mailDomainId);
-            var box = domain == null || domain["MailBoxes"] == null ? null : domain["MailBoxes"].FirstOrDefault(b => (int)b["MailBoxId"] == mailBoxId);
-            if (box == null)
-            {
-                return Answer(false, Localizer.T("mail-box", "MailBoxNotFound"));
-            }
-            box.Remove();
-            BackendStore.Save(Type, domain);
-            return Answer(true, Localizer.T("mail-box", "MailBoxDeleted"));
+            BackendStore.Delete("DomainMailBox", mailBoxId);
+            return Json(new { ErrorDescription = "" });
         }
 
         public ActionResult EditDistributionList(int mailDomainId)
         {
-            return PartialView(BackendStore.Get<DistributionListModel>(Type, mailDomainId) ?? new DistributionListModel());
+            var domain = BackendStore.Get<MailDomainModel>(Type, mailDomainId) ?? new MailDomainModel { MailDomainId = mailDomainId };
+            return PartialView(new DistributionListModel { MailDomainId = mailDomainId, OwnerId = domain.OwnerId, DistributionListName = domain.DistributionListName, Members = domain.Members });
         }
 
         [HttpPost]
-        public ActionResult UpdateDistributionList(DistributionListModel model)
+        public ActionResult UpdateDistributionList(DistributionListModel list)
         {
-            var domain = BackendStore.Get<JObject>(Type, model.MailDomainId);
-            if (domain == null || string.IsNullOrWhiteSpace(model.Members))
+            var domain = BackendStore.Get<MailDomainModel>(Type, list.MailDomainId);
+            if (domain == null || string.IsNullOrWhiteSpace(list.Members))
             {
-                return Answer(false, Localizer.T("distribution-list", "JS5"));
+                return Json(new { ErrorDescription = "Please enter a valid members." });
             }
-            domain["Members"] = model.Members.Trim();
+            domain.Members = string.Join(",", list.Members.Split(',').Select(m => m.Trim()).Where(m => m.Length > 0));
             BackendStore.Save(Type, domain);
-            return Answer(true, Localizer.T("distribution-list", "DistributionListUpdated"));
-        }
-
-        /// <summary>The mail servers (of a provider type, when given), for the server lists of the add and import forms.</summary>
-        public ActionResult GetMailServers(string providerName = null)
-        {
-            var servers = BackendStore.List<JObject>("MailServerRole")
-                .Where(r => string.IsNullOrEmpty(providerName) || (string)r["SelectedMailServerType"] == providerName)
-                .Select(r => new AyncComboboxDataOptionModel { Value = (string)r["MailServerRoleId"], DisplayName = ServerName(r) });
-            return Json(servers.ToList(), JsonRequestBehavior.AllowGet);
+            return Json(new { ErrorDescription = "" });
         }
 
         public ActionResult ImportMailDomain()
@@ -164,57 +133,45 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new ImportMailDomainModel());
         }
 
-        /// <summary>Takes the mail domains found on a mail server (MailDomainNames) into the panel for the owner.</summary>
-        [HttpPost]
-        public ActionResult ImportMailDomain(ImportMailDomainModel model)
+        /// <summary>The mail servers, for the import form.</summary>
+        public ActionResult GetMailServers(string provider = null)
         {
-            var owner = model.AddForMe ? BackendStore.Get<SessionObjects.SessionUser>("User", SessionObjects.ConditionLoginedUserId) : FindUser(model.OwnerName, model.OwnerId);
-            var role = BackendStore.Get<JObject>("MailServerRole", model.ServerId);
-            var names = (model.MailDomainNames ?? new List<string>()).Where(n => !string.IsNullOrWhiteSpace(n)).ToList();
-            if (owner == null || role == null || !names.Any())
-            {
-                return Answer(false, Localizer.T("import-maildomain", "SelectServerUserAndMailDomains"));
-            }
-            var known = BackendStore.List<MailDomainModel>(Type).Select(d => d.MailDomainName).ToList();
-            foreach (var name in names.Except(known))
-            {
-                BackendStore.Save(Type, new MailDomainModel
-                {
-                    MailDomainName = name, OwnerId = owner.UserId, OwnerName = owner.UserName, ServerRoleId = model.ServerId, ServerName = ServerName(role),
-                    ProviderName = (string)role["SelectedMailServerType"], WebMailAccess = (bool?)role["WebMailEnabled"] ?? false
-                });
-            }
-            return Answer(true, Localizer.T("import-maildomain", "MailDomainsImported"));
+            return Json(MailServers().Where(s => string.IsNullOrEmpty(provider) || string.Equals((string)s["SelectedmailserverType"], provider, StringComparison.OrdinalIgnoreCase)).Select(s => new AyncComboboxDataOptionModel { Value = (string)s["ServerRoleId"], DisplayName = (string)s["ServerName"] }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
-        /// <summary>The domains on the mail server (its record's MailDomains) that the panel does not hold yet, as { Id, Name }.</summary>
+        /// <summary>The DNS servers of a provider ("DnsServerRole" records), for the add form.</summary>
+        public ActionResult GetDnsServers(string provider = null)
+        {
+            var servers = BackendStore.List<JObject>("DnsServerRole").Where(s => string.IsNullOrEmpty(provider) || string.Equals((string)s["SelecteddnsserverType"], provider, StringComparison.OrdinalIgnoreCase));
+            return Json(servers.Select(s => new AyncComboboxDataOptionModel { Value = (string)s["ServerRoleId"], DisplayName = (string)s["ServerName"] }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The domains a mail server holds ("ServerMailDomain" records) that the panel does not have yet.</summary>
         public ActionResult ListMailDomainForSeletion(int serverId = 0)
         {
             var known = BackendStore.List<MailDomainModel>(Type).Select(d => d.MailDomainName).ToList();
-            var role = BackendStore.Get<JObject>("MailServerRole", serverId);
-            var names = role == null || role["MailDomains"] == null ? new List<string>() : role["MailDomains"].Values<string>().Except(known).ToList();
-            return Json(names.Select(n => new MultiSelectModel { Id = n, Name = n }).ToList(), JsonRequestBehavior.AllowGet);
+            var domains = BackendStore.List<JObject>("ServerMailDomain").Where(d => (serverId == 0 || (int?)d["ServerRoleId"] == serverId) && !known.Contains((string)d["MailDomainName"]));
+            return Json(domains.Select(d => new MultiSelectModel { Id = (string)d["MailDomainName"], Name = (string)d["MailDomainName"] }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
-        private static bool Has(string value, string part)
+        [HttpPost]
+        public ActionResult ImportMailDomain(ImportMailDomainModel import, bool addForMe = false)
         {
-            return string.IsNullOrEmpty(part) || (value ?? "").IndexOf(part.Trim(), StringComparison.OrdinalIgnoreCase) >= 0;
-        }
-
-        private static SessionObjects.SessionUser FindUser(string userName, int userId)
-        {
-            return BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => string.IsNullOrEmpty(userName) ? u.UserId == userId : u.UserName == userName);
-        }
-
-        private static string ServerName(JObject role)
-        {
-            var server = BackendStore.Get<JObject>("Server", (int)role["ServerId"]);
-            return server == null ? "" : (string)server["DisplayName"];
-        }
-
-        private ActionResult Answer(bool isSuccess, string message)
-        {
-            return Json(new { IsSuccess = isSuccess, ErrorDescription = message });
+            var names = (import.MailDomainNames ?? new string[0]).SelectMany(n => n.Split(',')).Select(n => n.Trim()).Where(n => n.Length > 0).ToList();
+            if (names.Count == 0)
+            {
+                return Json(new { ErrorDescription = "Select the mail domains to import" });
+            }
+            foreach (var name in names)
+            {
+                var posted = new MailDomainModel { MailDomainName = name, ServerRoleId = import.ServerId, UserName = import.OwnerName };
+                SetMailDomain(posted, addForMe);
+                if (!ModelState.IsValid)
+                {
+                    return Json(new { ErrorDescription = string.Join(" ", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage)) });
+                }
+            }
+            return Json(new { ErrorDescription = "" });
         }
     }
 }

@@ -76,7 +76,7 @@ namespace BRARENEX.Web.Controllers
         private static WebsiteModel Site(int websiteId)
         {
             var site = BackendStore.Get<WebsiteModel>("Website", websiteId);
-            return site != null && site.OwnerId == SessionObjects.ConditionLoginedUserId ? site : null;
+            return site != null && WebsitesController.Mine(site) ? site : null;
         }
     }
 }

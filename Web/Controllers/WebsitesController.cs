@@ -14,7 +14,7 @@ namespace BRARENEX.Web.Controllers
     {
         public ActionResult ListWebsites(int? id, int currentPage = 1, string sortBy = "WebsiteName", string sortOrder = "asc")
         {
-            var sites = BackendStore.List<WebsiteModel>("Website").Where(w => w.OwnerId == SessionObjects.ConditionLoginedUserId && (id == null || w.WebsiteId == id));
+            var sites = BackendStore.List<WebsiteModel>("Website").Where(w => Mine(w) && (id == null || w.WebsiteId == id));
             var model = new WebsitesModel();
             model.Websites = ListPage.Of(model, sites, currentPage, sortBy, sortOrder);
             return PartialView(model);
@@ -23,9 +23,24 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The owner's websites whose name contains term, for the autocomplete boxes (label, value, id).</summary>
         public ActionResult GetAllWebsites(string term = "")
         {
-            var sites = BackendStore.List<WebsiteModel>("Website").Where(w => w.OwnerId == SessionObjects.ConditionLoginedUserId && (w.WebsiteName ?? "").Contains(term ?? ""))
+            var sites = BackendStore.List<WebsiteModel>("Website").Where(w => Mine(w) && (w.WebsiteName ?? "").Contains(term ?? ""))
                 .Select(w => new { label = w.WebsiteName, value = w.WebsiteName, id = w.WebsiteId }).ToList();
             return Json(sites, JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The web servers (of the provider) as combo options.</summary>
+        public ActionResult GetWebServers(string providerName = "")
+        {
+            var servers = BackendStore.List<WebServerModel>("WebServer").Where(w => string.IsNullOrEmpty(providerName) || w.ProviderName == providerName)
+                .Select(w => new Models.Shared.AyncComboboxDataOptionModel { Value = w.WebServerId.ToString(), DisplayName = w.ServerName }).ToList();
+            return Json(servers, JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The IP addresses the web server offers to websites.</summary>
+        public ActionResult GetWebServerIps(int serverRoleId = 0)
+        {
+            var server = BackendStore.Get<WebServerModel>("WebServer", serverRoleId);
+            return Json(server == null || server.IpAddresses == null ? new List<string>() : server.IpAddresses, JsonRequestBehavior.AllowGet);
         }
 
         /// <summary>The add form; subDomain with websiteId adds a sub domain of that website.</summary>
@@ -38,8 +53,14 @@ namespace BRARENEX.Web.Controllers
         }
 
         [HttpPost]
-        public ActionResult AddWebsite(WebsiteModel model)
+        public ActionResult AddWebsite(WebsiteModel model, bool addForMe = true)
         {
+            var owner = addForMe ? null : BackendStore.List<SessionObjects.SessionUser>("User")
+                .FirstOrDefault(u => u.UserName == model.OwnerName && u.OwnerId == SessionObjects.ConditionLoginedUserId);
+            if (!addForMe && owner == null)
+            {
+                ModelState.AddModelError("OwnerName", Localizer.T("add-website", "SelUser"));
+            }
             var name = model.SubDomain ? model.SubDomainName + "." + model.WebsiteName : model.WebsiteName;
             if (string.IsNullOrWhiteSpace(model.WebsiteName) || (model.SubDomain && string.IsNullOrWhiteSpace(model.SubDomainName)))
             {
@@ -56,8 +77,8 @@ namespace BRARENEX.Web.Controllers
                 return PartialView(model);
             }
             model.WebsiteId = 0;
-            model.OwnerId = SessionObjects.ConditionLoginedUserId;
-            model.OwnerName = SessionObjects.UserName;
+            model.OwnerId = owner == null ? SessionObjects.ConditionLoginedUserId : owner.UserId;
+            model.OwnerName = owner == null ? SessionObjects.UserName : owner.UserName;
             model.ServerName = server.ServerName;
             model.ServerType = server.ServerType;
             model.ProviderName = server.ProviderName;
@@ -636,7 +657,13 @@ namespace BRARENEX.Web.Controllers
         private static WebsiteModel Find(int websiteId)
         {
             var site = BackendStore.Get<WebsiteModel>("Website", websiteId);
-            return site != null && site.OwnerId == SessionObjects.ConditionLoginedUserId ? site : null;
+            return site != null && Mine(site) ? site : null;
+        }
+
+        /// <summary>A website of the signed-in owner or of one of its users.</summary>
+        public static bool Mine(WebsiteModel site)
+        {
+            return OwnerScope.Includes(site.OwnerId);
         }
     }
 }

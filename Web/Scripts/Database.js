@@ -20,6 +20,20 @@ var Database = {
         var id = Grid.RowValue(sender, 'DatabaseUserId');
         Alert.Confirm('Delete this database user?', function () { SoldPlan.Post(Common.MakeUrl('Database/DeleteDatabaseUser'), { id: id }, Grid.DeleteRow); }, 'del');
     },
+    ShowError: function (field, message) {
+        $('[data-valmsg-for="' + field + '"]').text(message || '');
+    },
+    // The database types the owner's databases use, then their instances.
+    LoadUserProviders: function () {
+        Websites.Fill('#Provider', 'Database/GetInstances', { types: true }, Database.GetDatabaseUserServers);
+    },
+    GetDatabaseUserServers: function () {
+        Websites.Fill('#InstanceName', 'Database/GetInstances', { databaseType: $('#Provider').val() || '' });
+    },
+    // The user's databases are the ones the login form lists; nothing else depends on the user here.
+    GetListDetails: function () {
+        Database.ShowError('UserName', '');
+    },
     AssignUsers: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('Database/AssignUserstoDatabases', { id: Grid.RowValue(sender, 'DatabaseId') }), Grid.RowValue(sender, 'DatabaseName'));
     },

@@ -32,15 +32,9 @@ var Exchange = {
             });
         });
     },
-    // Opens what an action answers in a dialog (Layout.CloseModelDialog closes it).
+    // Opens what an action answers in the layout's dialog.
     Dialog: function (url, data) {
-        $.get(url, data, function (html) {
-            $('#exchangeDialog').remove();
-            var dialog = $('<div id="exchangeDialog" class="modal"><div class="modal-dialog"><div class="modal-content"><div class="modal-body"></div></div></div></div>');
-            dialog.find('.modal-body').html(html);
-            $('body').append(dialog);
-            if (dialog.modal) dialog.modal('show'); else dialog.show();
-        });
+        Layout.ModelDialog(url + '?' + $.param(data || {}));
     },
     // Lists the users an action answers ([{ DisplayName, EmailAddress }]) under the button; the chosen ones join the list.
     PickRecipients: function (btn, url, data, list, added) {

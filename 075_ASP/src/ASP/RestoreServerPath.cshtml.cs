@@ -384,7 +384,7 @@ WriteLiteral("\r\n            </h3>\r\n");
        Write(SharedHelpers.RenderFormRow(Localizer.T
 
 (Html,"server-restore","Location"), 
-                Html.EditorFor(model => model.BackupPath, "Browse", new { Browse = new BrowseModel{ SelectedValue =Model.BackupPath, Ip = Model.IpAddress, ServerType = "windows",SkipFiles=true}, @class = "mandatory" }),
+                Html.EditorFor(model => model.BackupPath, "Browse", new { BrowseModel = new BrowseModel{ SelectedValue =Model.BackupPath, Ip = Model.IpAddress, ServerType = "windows",SkipFiles=true}, @class = "mandatory" }),
                 Html.ValidationMessageFor(model => model.BackupPath)));
 
             

@@ -2,7 +2,7 @@ using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Models.MailDomain
 {
-    /// <summary>The default distribution list of a mail domain (read from the domain's record).</summary>
+    /// <summary>The default distribution list of a mail domain; Members is a comma separated list of addresses.</summary>
     public class DistributionListModel : TemplateModel
     {
         public int MailDomainId { get; set; }

@@ -30,6 +30,7 @@ namespace BRARENEX.Web.Models.Servers
         public string BackupTimeDisplay { get; set; }
         public string LastBackupStatusDisplay { get; set; }
         public string LastRestoreStatusDisplay { get; set; }
+        public bool DisableBackupButton { get; set; }
 
         public string DisplayServerIp { get { return string.IsNullOrEmpty(ServerIp) ? "" : ServerIp; } }
         public string SystemNameWithIp { get { return string.IsNullOrEmpty(ServerIp) ? DisplayName : DisplayName + " (" + ServerIp + ")"; } }

@@ -10,6 +10,7 @@ namespace BRARENEX.Web.Models.Virtualization
         public int ServerId { get; set; }
         public int ServerRoleId { get; set; }
         public string ServerDisplayName { get; set; }
+        public string ServerName { get { return ServerDisplayName; } }
         public int RepositoryId { get; set; }
         public int ProviderId { get; set; }
         public string ProviderName { get; set; }

@@ -21,5 +21,6 @@ namespace BRARENEX.Web.Models.Website
         public List<string> PhpVersions { get; set; }
         public List<string> DotNetVersions { get; set; }
         public List<string> Sites { get; set; }
+        public List<string> IpAddresses { get; set; }
     }
 }

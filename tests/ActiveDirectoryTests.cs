@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class ActiveDirectoryTests : PanelTest
+    {
+        public ActiveDirectoryTests(PanelFixture panel) : base(panel) { }
+
+        private static Dictionary<string, string> Form(params string[] pairs)
+        {
+            var form = new Dictionary<string, string>();
+            for (var i = 0; i < pairs.Length; i += 2)
+            {
+                form[pairs[i]] = pairs[i + 1];
+            }
+            return form;
+        }
+
+        [Fact]
+        public void ContactsAreListedAndAdded()
+        {
+            Assert.Contains("Vendor Desk", Get("ActiveDirectoryContacts/Index?organizationId=11"));
+            Assert.Contains("addadcontact", Get("ActiveDirectoryContacts/Add?organizationId=11"));
+            Post("ActiveDirectoryContacts/Add", Form("OrganizationId", "11", "SystemName", "Courier", "EmailAddress", "courier@vendor.test"));
+            Assert.Contains("Courier", Get("ActiveDirectoryContacts/ListActiveDirectoryContacts?organizationId=11"));
+            Assert.Contains("\"ErrorCode\":1", Post("ActiveDirectoryContacts/Add", Form("OrganizationId", "11", "SystemName", "No mail", "EmailAddress", "")));
+        }
+
+        [Fact]
+        public void UsersAreListedAddedAndEdited()
+        {
+            Assert.Contains("carl", Get("ActiveDirectoryUsers/Index?organizationId=11"));
+            Assert.Contains("dora", Get("ActiveDirectoryUsers/ListActiveDirectoryUsers?organizationId=11&subOuName=Sales"));
+            Post("ActiveDirectoryUsers/AddUser", Form("OrganizationId", "11", "SystemName", "erin", "LoginName", "FABRIKAM\\erin"));
+            Assert.Contains("erin", Get("ActiveDirectoryUsers/ListActiveDirectoryUsers?organizationId=11"));
+            Assert.Contains("Carl Jones", Get("ActiveDirectoryUsers/UserDashboard?id=1"));
+            Post("ActiveDirectoryUsers/ActiveDirectoryUserGeneralProfile", Form("ActiveDirectoryObjectId", "1", "DisplayName", "Carl J. Jones"));
+            Post("ActiveDirectoryUsers/UpdatedUserAccountSettings", Form("ActiveDirectoryObjectId", "1", "Upn", "carl.jones@fabrikam.test"));
+            Assert.Contains("carl.jones@fabrikam.test", Get("ActiveDirectoryUsers/UserDashboard?id=1"));
+            Assert.Contains("\"Status\":false", Post("ActiveDirectoryUsers/ChangePassword", Form("UserId", "1", "newPassword", "short")));
+        }
+
+        [Fact]
+        public void GroupsAreListedAndTheirMembersSaved()
+        {
+            Assert.Contains("Accounting", Get("ActiveDirectoryGroups/ListActiveDirectoryGroups?orgId=11"));
+            Assert.Contains("dashboardadmembers", Get("ActiveDirectoryGroups/Dashboard?id=3"));
+            Post("ActiveDirectoryGroups/UpdateGroupMembers", Form("ActiveDirectoryObjectId", "3", "RecipientsAddresses", "dora"));
+            Post("ActiveDirectoryGroups/UpdateGroupAdmin", Form("ActiveDirectoryObjectId", "3", "ListAdmins", "dora"));
+            Assert.Contains("Accounting", Get("ActiveDirectoryUsers/EditUserTelephonySettings?id=2"));
+        }
+
+        private const string CarlDn = "CN%3Dcarl%2COU%3DFabrikam%2CDC%3Dcorp%2CDC%3Dtest";
+
+        [Fact]
+        public void DirectoryOrganizationsAndSubOusAreListedAndAdded()
+        {
+            Assert.Contains("Fabrikam", Get("ActiveDirectory/Organizations"));
+            Post("ActiveDirectory/AddOrganization", Form("organizationName", "Northwind"));
+            Assert.Contains("Northwind", Get("ActiveDirectory/ListOrganizations"));
+            Assert.Contains("\"ErrorCode\":1", Post("ActiveDirectory/AddOrganization", Form("organizationName", "Northwind")));
+            Assert.Contains("OU=Sales,OU=Fabrikam", Get("ActiveDirectory/SubOus?organizationId=11"));
+            Post("ActiveDirectory/AddSubOu", Form("organizationId", "11", "name", "Support"));
+            Assert.Contains("OU=Support,OU=Fabrikam", Get("ActiveDirectory/ListSubOus?OrganizationId=11"));
+            Assert.Contains("dc01.corp.test", Get("ActiveDirectory/ListActiveDirectoryTrust"));
+        }
+
+        [Fact]
+        public void DirectoryTreeShowsObjectsAndMovesThem()
+        {
+            Assert.Contains("orgusercount", Get("ActiveDirectory/OrganizationDashboard?organizationId=11"));
+            Assert.Contains("adtreeviewright", Get("ActiveDirectory/AdTreeview?organizationId=11&serverRoleId=1"));
+            Assert.Contains("data-name=\"carl\"", Get("ActiveDirectory/AdObjectsTreeviewRight?organizationId=11"));
+            Assert.Contains("carl", Get("ActiveDirectory/ListAdObjectsRadio?organizationId=11&displayType=user"));
+            Post("ActiveDirectory/MoveObject", Form("objectDn", "CN=Vendor Desk,OU=Fabrikam,DC=corp,DC=test", "subOuName", "Sales"));
+            Assert.Contains("Vendor Desk", Get("ActiveDirectory/AdObjectsTreeviewRight?organizationId=11&subOuName=Sales"));
+        }
+
+        [Fact]
+        public void DirectoryMembershipsAndPropertiesAreSaved()
+        {
+            var accounting = "CN=Accounting,OU=Fabrikam,DC=corp,DC=test";
+            Assert.Contains("updatemembers", Get("ActiveDirectory/GroupMembers?objectDn=CN%3DAccounting%2COU%3DFabrikam%2CDC%3Dcorp%2CDC%3Dtest"));
+            Post("ActiveDirectory/UpdateGroupMembers", Form("objectDn", accounting, "RecipientsAddresses", "dora"));
+            Assert.Contains("dora", Get("ActiveDirectory/GroupMembers?objectDn=CN%3DAccounting%2COU%3DFabrikam%2CDC%3Dcorp%2CDC%3Dtest"));
+            Post("ActiveDirectory/UpdateGroupAdministrator", Form("objectDn", accounting, "RecipientsAddresses", "carl"));
+            Assert.Contains("carl", Get("ActiveDirectory/GroupAdministrator?objectDn=CN%3DAccounting%2COU%3DFabrikam%2CDC%3Dcorp%2CDC%3Dtest"));
+            Post("ActiveDirectory/UpdateMemberOf", Form("objectDn", "CN=carl,OU=Fabrikam,DC=corp,DC=test", "RecipientsAddresses", "Accounting"));
+            Assert.Contains("Accounting", Get("ActiveDirectory/AdObjectMemberOf?objectDn=" + CarlDn));
+            Post("ActiveDirectory/UpdateObjectDetails", Form("objectDn", "CN=carl,OU=Fabrikam,DC=corp,DC=test", "CanonicalName", "corp.test/Fabrikam/carl", "Protection", "true"));
+            Assert.Contains("corp.test/Fabrikam/carl", Get("ActiveDirectory/GetObjectDetails?objectDn=" + CarlDn));
+            Assert.Contains("\"ErrorCode\":1", Post("ActiveDirectory/DeleteObject", Form("objectDn", "CN=carl,OU=Fabrikam,DC=corp,DC=test")));
+        }
+
+        [Fact]
+        public void ExchangeOrganizationsAndListObjectModesAreShownAndToggled()
+        {
+            Assert.Contains("Fabrikam", Get("Organizations/ListOrganizations"));
+            Assert.Contains("GlobalAddressList", Get("Organizations/ListObjectMode?organizationId=11"));
+            Post("Organizations/ToggleListObjectMode", Form("organizationId", "11", "modeName", "GlobalAddressList"));
+            Assert.Contains("data-isenabled=\"True\">GlobalAddressList", Get("Organizations/ListObjectDetails?id=11"));
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class SharePointTests : PanelTest
+    {
+        public SharePointTests(PanelFixture panel) : base(panel) { }
+
+        private static Dictionary<string, string> Form(params string[] pairs)
+        {
+            var form = new Dictionary<string, string>();
+            for (var i = 0; i < pairs.Length; i += 2)
+            {
+                form[pairs[i]] = pairs[i + 1];
+            }
+            return form;
+        }
+
+        [Fact]
+        public void SitesSubSitesAndUsageAreShown()
+        {
+            Assert.Contains("Team Portal", Get("SharePointSites/Index?organizationId=1401"));
+            Assert.Contains("portal.contoso.test/hr", Get("SharePointSites/SubSiteIndex?siteId=1"));
+            Assert.Contains("311", Get("SharePointSites/UsageInfo?siteId=1"));
+        }
+
+        [Fact]
+        public void SubSiteIsDeleted()
+        {
+            Post("SharePointSites/DeleteSite", Form("siteId", "2"));
+            Assert.DoesNotContain("portal.contoso.test/hr", Get("SharePointSites/ListSharePointSubSites?siteId=1"));
+        }
+
+        [Fact]
+        public void GroupMembersAreSaved()
+        {
+            Assert.Contains("Portal Members", Get("SharePointGroups/ListSharePointGroups?siteId=1"));
+            Assert.Contains("ann@contoso.test", Get("SharePointGroups/SharePointGroupMember?siteId=1&groupName=Portal+Members"));
+            Post("SharePointGroups/SaveSharePointGroupMembers", Form("SPSiteId", "1", "GroupName", "Portal Members", "RecipientsAddresses", "bob@contoso.test"));
+            Assert.Contains("bob@contoso.test", Get("SharePointGroups/SharePointGroupMember?siteId=1&groupName=Portal+Members"));
+        }
+
+        [Fact]
+        public void Office365SiteIsCreated()
+        {
+            Assert.Contains("sites/sales", Get("Office365SharePointSites/Index?organizationId=1440"));
+            Assert.Contains("fabrikam365.sharepoint.com", Get("Office365SharePointSites/AddOffice365SharePointSite?organizationId=1440"));
+            Post("Office365SharePointSites/SaveSharePointSite", Form("OrganizationId", "1440", "SiteTitle", "Marketing", "ParentPath", "/teams/", "SiteName", "marketing"));
+            Assert.Contains("teams/marketing", Get("Office365SharePointSites/ListOffice365SharePointSites?organizationId=1440"));
+        }
+
+        [Fact]
+        public void Office365SiteWithoutTitleIsRefused()
+        {
+            Assert.Contains("TitleAndAddressRequired", Post("Office365SharePointSites/SaveSharePointSite", Form("OrganizationId", "1440", "SiteTitle", "", "SiteName", "")));
+        }
+
+        [Fact]
+        public void Office365GroupIsDeleted()
+        {
+            Assert.Contains("Sales Owners", Get("Office365SharePointGroups/Index?siteId=3"));
+            Post("SharePointGroups/DeleteSharePointGroup", Form("siteId", "3", "groupName", "Sales Owners"));
+            Assert.DoesNotContain("Sales Owners", Get("Office365SharePointGroups/ListSharePointGroups?siteId=3"));
+        }
+
+        [Fact]
+        public void SiteUserIsAddedOnce()
+        {
+            Assert.Contains("Contribute", Get("SharePointUsers/AddSharePointUser?siteId=1"));
+            var user = Form("SiteId", "1", "SPDomain", "contoso.test", "CreateNewUser", "true", "UserName", "carol", "Password", "Pw-12345", "ConfirmPassword", "Pw-12345", "SelectedRoles", "Read");
+            Assert.Contains("UserCreated", Post("SharePointUsers/SaveSharePointUser", user));
+            Assert.Contains("UserExists", Post("SharePointUsers/SaveSharePointUser", user));
+        }
+
+        [Fact]
+        public void WebApplicationIsAssigned()
+        {
+            Assert.DoesNotContain("checked", Get("SharePointConf/SharePointUsersWebApplications?userId=1&serverRoleId=1"));
+            Post("SharePointConf/AssignSharePointWebApplications2User", Form("UserId", "1", "ServerRoleId", "1", "SharePointWebApplications[0].SharePointWebApplicationId", "1", "SharePointWebApplications[0].IsAssigned", "true"));
+            Assert.Contains("checked=\"checked\"", Get("SharePointConf/SharePointUsersWebApplications?userId=1&serverRoleId=1"));
+        }
+    }
+}

@@ -1,0 +1,189 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class SkypeTests : PanelTest
+    {
+        public SkypeTests(PanelFixture panel) : base(panel) { }
+
+        private static Dictionary<string, string> Form(params string[] pairs)
+        {
+            var form = new Dictionary<string, string>();
+            for (var i = 0; i < pairs.Length; i += 2)
+            {
+                form[pairs[i]] = pairs[i + 1];
+            }
+            return form;
+        }
+
+        [Fact]
+        public void VoicePoliciesAreListedCreatedAndEdited()
+        {
+            Assert.Contains("VoiceStandard", Get("SkypeServer/ManageSkypeVoicePoliciesIndex"));
+            Assert.Contains("CallForwardingSimulRingUsageType", Get("SkypeServer/CreateSkypeVoicePolicy?serverRoleId=1"));
+            Post("SkypeServer/CreateSkypeVoicePolicy", Form("SkypeServerRoleId", "1", "Name", "VoiceNight", "Description", "Night shift", "PstnUsages", "International"));
+            Assert.Contains("VoiceNight", Get("SkypeServer/ListSkypeVoicePolicies?serverRoleId=1"));
+            Assert.Contains("Night shift", Get("SkypeServer/EditSkypeVoicePolicy?serverRoleId=1&name=VoiceNight"));
+            Assert.Contains("checked", Get("SkypeServer/ListPstnUsage?serverRoleId=1&type=pstn&isEdit=true&policyName=VoiceNight"));
+            Post("SkypeServer/EditSkypeVoicePolicy", Form("SkypeServerRoleId", "1", "Name", "VoiceNight", "Description", "Late shift"));
+            Assert.Contains("Late shift", Get("SkypeServer/ListSkypeVoicePolicies?serverRoleId=1"));
+        }
+
+        [Fact]
+        public void PolicyWithoutNameIsRefused()
+        {
+            Assert.Contains("\"ErrorCode\":1", Post("SkypeServer/CreateSkypeVoicePolicy", Form("SkypeServerRoleId", "1", "Name", "")));
+        }
+
+        [Fact]
+        public void ConferencingPoliciesAreListedCreatedAndEdited()
+        {
+            Assert.Contains("ConfLarge", Get("SkypeServer/ManageSkypeConferencingPoliciesIndex"));
+            Assert.Contains("AllowIPAudioVideo", Get("SkypeServer/CreateSkypeConferencingPolicy?serverRoleId=1"));
+            Post("SkypeServer/CreateSkypeConferencingPolicy", Form("SkypeServerRoleId", "1", "Name", "ConfSmall", "MaxMeetingSize", "10", "AllowIPAudioVideo", "none"));
+            Assert.Contains("ConfSmall", Get("SkypeServer/EditSkypeConferencingPolicy?serverRoleId=1&name=ConfSmall"));
+            Post("SkypeServer/EditSkypeConferencingPolicy", Form("SkypeServerRoleId", "1", "Name", "ConfSmall", "Description", "Team meetings"));
+            Assert.Contains("Team meetings", Get("SkypeServer/ListSkypeConferencingPolicies?serverRoleId=1"));
+        }
+
+        [Fact]
+        public void OtherPolicyKindsAreListedCreatedAndDeleted()
+        {
+            Assert.Contains("PinSixDigits", Get("SkypeServer/ManageSkypePinPoliciesIndex"));
+            Assert.Contains("MobileAllowed", Get("SkypeServer/ManageSkypeMobilityPoliciesIndex"));
+            Assert.Contains("ArchiveAll", Get("SkypeServer/ManageSkypeArchivingPoliciesIndex"));
+            Assert.Contains("FederationOnly", Get("SkypeServer/ManageSkypeExternalAccessPoliciesIndex"));
+            Assert.Contains("ChatEnabled", Get("SkypeServer/ManageSkypePersistantChatPoliciesIndex"));
+            Assert.Contains("LocationHQ", Get("SkypeServer/ManageSkypeLocationPoliciesIndex"));
+            Assert.Contains("SkypePolicyForm", Get("SkypeServer/CreateSkypePolicy?policyType=PersistentChat&serverRoleId=1"));
+            Post("SkypeServer/SaveSkypePolicy", Form("PolicyType", "PersistentChat", "SkypeServerRoleId", "1", "Name", "ChatOff", "isNew", "True"));
+            Assert.Contains("ChatOff", Get("SkypeServer/ListSkypePersistantChatPolicies?serverRoleId=1"));
+            Post("SkypeServer/DeleteSkypePolicy", Form("policyType", "PersistentChat", "serverRoleId", "1", "name", "ChatOff"));
+            Assert.DoesNotContain("ChatOff", Get("SkypeServer/ListSkypePersistantChatPolicies?serverRoleId=1"));
+        }
+
+        [Fact]
+        public void LocationPolicyIsCreated()
+        {
+            Assert.Contains("EmergencyDialString", Get("SkypeServer/CreateSkypeLocationPolicy?serverRoleId=1"));
+            Post("SkypeServer/CreateSkypeLocationPolicy", Form("SkypeServerRoleId", "1", "Name", "LocationBranch", "LocationRequired", "no"));
+            Assert.Contains("LocationBranch", Get("SkypeServer/ListSkypeLocationPolicies?serverRoleId=1"));
+        }
+
+        [Fact]
+        public void LineUrisAreListedAndAddedInBulk()
+        {
+            Assert.Contains("tel:+15550100", Get("SkypeServer/LineUriIndex"));
+            Assert.Contains("sfb01.fabrikam.test", Get("SkypeServer/AddLineURI?serverRoleId=1"));
+            Post("SkypeServer/AddLineURI", Form("ServerRoleId", "1", "LineURI", "tel:+15550201", "BulkLimit", "203"));
+            Assert.Contains("tel:+15550203", Get("SkypeServer/ListAllLineUri?serverRoleId=1"));
+        }
+
+        [Fact]
+        public void PolicyProfilesAreListedAndRenamed()
+        {
+            Assert.Contains("Sales profile", Get("SkypeServer/ListAllSkypePolicyProfiles?serverRoleId=1"));
+            Post("SkypeServer/RenameSkypePolicyProfile", Form("skypePolicyProfileId", "1", "profileName", "Support profile"));
+            Assert.Contains("Support profile", Get("SkypeServer/ListAllSkypePolicyProfiles?serverRoleId=1"));
+        }
+
+        [Fact]
+        public void XmppFederatedPartnerIsCreated()
+        {
+            Assert.Contains("skype-xmpp-federated-partners", Get("SkypeServer/CreateXmppFederatedPartners?serverRoleId=1"));
+            Assert.Contains("\"ErrorCode\":0", Post("SkypeServer/CreateXmppFederatedPartners", Form("SkypeServerRoleId", "1", "DomainName", "partner.test", "AdditionalDomains[0]", "chat.partner.test")));
+        }
+
+        [Fact]
+        public void UserPoolsAndApplicationServicesAreAssigned()
+        {
+            Assert.Contains("pool02.fabrikam.test", Get("SkypeServer/SkypeUsersServerPools?userId=1"));
+            var pools = Post("SkypeServer/AssignServerPools2User", Form("UserId", "1", "Pools[0].PoolName", "pool02.fabrikam.test", "Pools[0].IsAssigned", "true"));
+            Assert.Matches("checked=\"checked\"[^>]*Pools_0__IsAssigned|Pools_0__IsAssigned[^>]*checked=\"checked\"", pools);
+            var services = Post("SkypeServer/AssignServerApplicationServices2User", Form("UserId", "1", "ApplicationServices[0].ApplicationServiceName", "RGS-Service-1", "ApplicationServices[0].IsAssigned", "true"));
+            Assert.Matches("checked=\"checked\"[^>]*ApplicationServices_0__IsAssigned|ApplicationServices_0__IsAssigned[^>]*checked=\"checked\"", services);
+        }
+
+        [Fact]
+        public void WorkflowsAreListedAddedAndEdited()
+        {
+            Assert.Contains("Helpdesk", Get("SkypeWorkflows/Index?organizationId=11"));
+            Assert.Contains("addskypeworkflow", Get("SkypeWorkflows/AddSkypeWorkflow?organizationId=11"));
+            Post("SkypeWorkflows/AddSkypeWorkflow", Form("OrganizationId", "11", "OwnerId", "1", "ServerRoleId", "1", "WorkflowName", "Sales line",
+                "SIPAddress", "sales", "SIPDomain", "fabrikam.test", "LineURIId", "0", "Description", "Sales hunt group", "Type", "Unmanaged"));
+            Assert.Contains("Sales line", Get("SkypeWorkflows/ListWorkflows?organizationId=11"));
+            Assert.Contains("generalpropertiesUpdate", Get("SkypeWorkflows/EditGeneralProperties?workflowId=1"));
+            Post("SkypeWorkflows/SaveSkypeWorkflowGeneraSettings", Form("WorkflowId", "1", "serverRoleId", "1", "LineURIId", "0", "DisplayNumber", "101", "Description", "Helpdesk after hours"));
+            Assert.Contains("Helpdesk after hours", Get("SkypeWorkflows/Dashboard?workflowId=1"));
+        }
+
+        [Fact]
+        public void WorkflowVoiceResponseIsAdded()
+        {
+            Assert.Contains("addivreoption", Get("SkypeWorkflows/AddIVR?workflowId=1"));
+            Post("SkypeWorkflows/AddIVR", Form("workflowId", "1", "VoiceOption", "billing", "DigitOption", "2", "Calloption", "QUEUE", "QueueName", "Helpdesk queue"));
+            Assert.Contains("billing", Get("SkypeWorkflows/Dashboard?workflowId=1"));
+        }
+
+        [Fact]
+        public void SipDomainsAreListedAndCreated()
+        {
+            Assert.Contains("fabrikam.test", Get("SkypeSIPDomains/Index?organizationId=11"));
+            Assert.Contains("createsipdomain", Get("SkypeSIPDomains/CreateSIPDomain?organizationId=11"));
+            Post("SkypeSIPDomains/CreateSIPDomain", Form("OrganizationId", "11", "SIPDomainName", "Sip.Fabrikam.test"));
+            Assert.Contains("sip.fabrikam.test", Get("SkypeSIPDomains/ListSIPDomains?organizationId=11"));
+            Assert.Contains("\"ErrorCode\":1", Post("SkypeSIPDomains/CreateSIPDomain", Form("OrganizationId", "11", "SIPDomainName", "nodot")));
+        }
+
+        [Fact]
+        public void SkypeUsersAreListedAddedAndDisabled()
+        {
+            Assert.Contains("alice@fabrikam.test", Get("SkypeUsers/Index?organizationId=11"));
+            Assert.Contains("addskypeuser", Get("SkypeUsers/AddSkypeUser?organizationId=11"));
+            Post("SkypeUsers/AddSkypeUser", Form("OrganizationId", "11", "SkypeUserName", "bob@fabrikam.test", "DisplayName", "Bob", "SIPAddress", "bob@fabrikam.test"));
+            Post("SkypeUsers/AddBulkSkypeUsers", Form("organizationId", "11", "userNames", "carol@fabrikam.test\ndave@fabrikam.test"));
+            var list = Get("SkypeUsers/ListSkypeUsers?organizationId=11");
+            Assert.Contains("bob@fabrikam.test", list);
+            Assert.Contains("dave@fabrikam.test", list);
+            Assert.Contains("\"ErrorCode\":1", Post("SkypeUsers/AddSkypeUser", Form("OrganizationId", "11", "SkypeUserName", "", "SIPAddress", "")));
+        }
+
+        [Fact]
+        public void SkypeUserDashboardPoliciesAndForwardingAreSaved()
+        {
+            var dashboard = Get("SkypeUsers/UserDashboard?skypeUserId=1");
+            Assert.Contains("Alice Smith", dashboard);
+            Assert.Contains("PinSixDigits", Get("SkypeUsers/EditUserAdvancedSettings?skypeUserId=1"));
+            var policies = Post("SkypeUsers/UpdateSkypeUserPolicySettings", Form("SkypeUserId", "1", "SkypePolicyType", "custom", "ConferencingPolicy", "ConfLarge"));
+            Assert.Matches("selected[^>]*>\\s*ConfLarge|value=\"ConfLarge\"[^>]*selected", policies);
+            Assert.Contains("callforwardingsettings", Get("SkypeUsers/CallForwardingSettings?skypeUserId=1"));
+            Post("SkypeUsers/UpdateForwardCallingSettings", Form("SkypeUserId", "1", "SettingsCallType", "true", "EnableCallForwarding", "true", "ForwardImmidiately", "true", "ForwardTo", "tel:+15550999"));
+            Assert.Contains("tel:+15550999", Get("SkypeUsers/CallForwardingSettings?skypeUserId=1"));
+            Post("SkypeUsers/SaveDelegates", Form("skypeUserId", "1", "listName", "Delegates", "addresses", "bob@fabrikam.test"));
+            Assert.Contains("bob@fabrikam.test", Get("SkypeUsers/ManageDelegates?skypeUserId=1&type=true"));
+            Assert.Contains("changeskypeuserpassword", Get("SkypeUsers/ChangeSkypeUserPasswordPartialView?skypeUserId=1"));
+            Assert.Contains("\"ErrorCode\":0", Post("SkypeUsers/ChangeSkypeUserPassword", Form("skypeUserId", "1", "password", "Secret-Pass-1")));
+        }
+
+        [Fact]
+        public void ResponseQueuesAreListedAddedAndEdited()
+        {
+            Assert.Contains("Helpdesk queue", Get("SkypeResponseQueues/Index?organizationId=11"));
+            Assert.Contains("responsequeue", Get("SkypeResponseQueues/AddResponseQueue?organizationId=11"));
+            Post("SkypeResponseQueues/AddResponseQueue", Form("OrganizationId", "11", "ResponseQueueName", "Sales queue", "TimeoutAction", "Terminate", "RecipientsAddresses", "Tier 1 agents"));
+            Assert.Contains("Sales queue", Get("SkypeResponseQueues/ListSkypeResponseQueues?organizationId=11"));
+            Assert.Contains("Tier 1 agents", Get("SkypeResponseQueues/AddResponseQueue?responseQueueId=2"));
+            Assert.Contains("field-validation-error", Post("SkypeResponseQueues/AddResponseQueue", Form("OrganizationId", "11", "ResponseQueueName", "Helpdesk queue")));
+        }
+
+        [Fact]
+        public void ResponseGroupsAreListedAndAdded()
+        {
+            Assert.Contains("Tier 1 agents", Get("SkypeResponseGroup/Index?organizationId=11"));
+            Assert.Contains("addresponsegroup", Get("SkypeResponseGroup/AddResponseGroup?organizationId=11"));
+            Post("SkypeResponseGroup/AddResponseGroup", Form("OrganizationId", "11", "ResponseGroupName", "Tier 2 agents", "Agents", "bob@fabrikam.test"));
+            Assert.Contains("Tier 2 agents", Get("SkypeResponseGroup/ListSkypeResponseGroups?organizationId=11"));
+        }
+    }
+}
