@@ -20,14 +20,14 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("CustomFieldGridContainer", Get("CustomField/Index"));
             Assert.Contains("VAT Number", Get("CustomField/ListCustomFields"));
             Assert.Contains("value=\"Company Reg No\"", Get("CustomField/AddCustomField/1"));
-            Post("CustomField/AddCustomField", Form("Tax Office"));
+            Post("CustomField/SetCustomField", Form("Tax Office"));
             Assert.Contains("Tax Office", Get("CustomField/ListCustomFields"));
         }
 
         [Fact]
         public void CustomFieldWithoutNameIsRefused()
         {
-            Assert.Contains("FieldNameRequired", Post("CustomField/AddCustomField", Form("")));
+            Assert.Contains("FieldNameRequired", Post("CustomField/SetCustomField", Form("")));
         }
     }
 }

@@ -32,7 +32,7 @@ namespace BRARENEX.Web.Controllers
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        public ActionResult AddCustomField(CustomFieldModel model)
+        public ActionResult SetCustomField(CustomFieldModel model)
         {
             if (!ModelState.IsValid)
             {

@@ -6,7 +6,7 @@ namespace BRARENEX.Web.Controllers
 {
     public class ExchangeMailContactController : Controller
     {
-        /// <summary>The contact's dashboard; its property tabs have no views in the first commit, so none is shown.</summary>
+        /// <summary>The contact's dashboard with its general tab (the other tabs have no views in the first commit).</summary>
         public ActionResult MailContactDashboard(int id)
         {
             var contact = BackendStore.Get<ExchangeMailContactModel>("ExchangeMailContact", id);
@@ -15,11 +15,31 @@ namespace BRARENEX.Web.Controllers
                 return HttpNotFound();
             }
             contact.OrganizationName = ExchangeRecords.OrganizationName(contact.OrganizationId);
-            foreach (var tab in new[] { "GeneralProperties", "AdvancedProperties", "Email", "AcceptedSenders", "RejectedSenders" })
+            foreach (var tab in new[] { "AdvancedProperties", "Email", "AcceptedSenders", "RejectedSenders" })
             {
                 ViewData["Show" + tab + "Tab"] = false;
             }
+            ViewBag.ShowGeneralPropertiesTab = true;
             return View(contact);
+        }
+
+        public ActionResult EditMailContactGeneralSettings(int id)
+        {
+            return PartialView(BackendStore.Get<ExchangeMailContactModel>("ExchangeMailContact", id) ?? new ExchangeMailContactModel { ExchangeMailContactId = id });
+        }
+
+        [HttpPost]
+        public ActionResult EditMailContactGeneralSettings(ExchangeMailContactModel posted)
+        {
+            var contact = BackendStore.Get<ExchangeMailContactModel>("ExchangeMailContact", posted.ExchangeMailContactId);
+            if (contact == null || string.IsNullOrWhiteSpace(posted.DisplayName))
+            {
+                ModelState.AddModelError("DisplayName", "DisplayName is required");
+                return PartialView(posted);
+            }
+            contact.DisplayName = posted.DisplayName;
+            contact.ExternalEmailAddress = posted.ExternalEmailAddress;
+            return PartialView(BackendStore.Save("ExchangeMailContact", contact));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace BRARENEX.Web.Controllers
             return Json(mailboxes.Select(p => new AyncComboboxDataOptionModel { Value = p.PfMailboxName, DisplayName = p.PfMailboxName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
-        /// <summary>The folder's dashboard; its property tabs have no views in the first commit, so none is shown.</summary>
+        /// <summary>The folder's dashboard with its general tab (the other tabs have no views in the first commit).</summary>
         public ActionResult PublicFolderDashboard(int publicFolderId)
         {
             var folder = BackendStore.Get<ExchangePublicFolderModel>("PublicFolder", publicFolderId);
@@ -24,11 +24,31 @@ namespace BRARENEX.Web.Controllers
                 return HttpNotFound();
             }
             folder.OrganizationName = ExchangeRecords.OrganizationName(folder.OrganizationId);
-            foreach (var tab in new[] { "GeneralProperties", "AdvancedProperties", "Email", "AcceptedSenders", "RejectedSenders", "ForwardingAddress", "Permissions" })
+            foreach (var tab in new[] { "AdvancedProperties", "Email", "AcceptedSenders", "RejectedSenders", "ForwardingAddress", "Permissions" })
             {
                 ViewData["Show" + tab + "Tab"] = false;
             }
+            ViewBag.ShowGeneralPropertiesTab = true;
             return View(folder);
+        }
+
+        public ActionResult EditPublicFolderGeneralProperties(int publicFolderId)
+        {
+            return PartialView(BackendStore.Get<ExchangePublicFolderModel>("PublicFolder", publicFolderId) ?? new ExchangePublicFolderModel { PublicFolderId = publicFolderId });
+        }
+
+        [HttpPost]
+        public ActionResult EditPublicFolderGeneralProperties(ExchangePublicFolderModel posted)
+        {
+            var folder = BackendStore.Get<ExchangePublicFolderModel>("PublicFolder", posted.PublicFolderId);
+            if (folder == null || string.IsNullOrWhiteSpace(posted.PFName))
+            {
+                ModelState.AddModelError("PFName", "PFName is required");
+                return PartialView(posted);
+            }
+            folder.PFName = posted.PFName;
+            folder.IsMailEnabled = posted.IsMailEnabled;
+            return PartialView(BackendStore.Save("PublicFolder", folder));
         }
     }
 }

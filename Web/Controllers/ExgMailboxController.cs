@@ -83,7 +83,14 @@ namespace BRARENEX.Web.Controllers
             ViewBag.ResetPasswordOnNextLogon = false;
             ViewBag.MailServerType = "exchange";
             ViewData["IsOrgAdSyncEnabled"] = false;
-            return View(new ExchangeMailboxDashboardModel { MailboxId = mailboxId, MailboxDetails = mailbox, PhotoModel = new UserPhotoModel { PictuureBytes = new byte[0] } });
+            return View(new ExchangeMailboxDashboardModel { MailboxId = mailboxId, MailboxDetails = mailbox, PhotoModel = BackendStore.Get<UserPhotoModel>("UserPhoto", mailboxId) ?? new UserPhotoModel { PictuureBytes = new byte[0] } });
+        }
+
+        [HttpPost]
+        public ActionResult RemoveUserPhoto(int mailboxId)
+        {
+            BackendStore.Delete("UserPhoto", mailboxId);
+            return Json(new { ErrorDescription = "" });
         }
 
         public ActionResult ActiveSync()

@@ -5,6 +5,7 @@ namespace ASP {
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Web.Mvc.Html;
     
     public class _Page_Views_AzureOsTemplates_ListAzureOsTemplates_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.CloudVirtualization.CloudOsTemplatesModel> {
         public _Page_Views_AzureOsTemplates_ListAzureOsTemplates_cshtml() {

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class CResourceTests : PanelTest
+    {
+        public CResourceTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void CompositeResourcesAreListedAndAdded()
+        {
+            Assert.Contains("Web Starter Pack", Get("CResource/ListCResources"));
+            Assert.Contains("frmAddUpateCRes", Get("CResource/AddCResource"));
+            Assert.Contains("\"ErrorDescription\":\"\"", Post("CResource/SaveCResource", new Dictionary<string, string>
+                { { "DisplayName", "Site Bundle" }, { "CategoryName", "webserver" }, { "Resources[0].ResourceId", "1" }, { "Resources[0].Quantity", "3" } }));
+            Assert.Contains("Site Bundle", Get("CResource/ListCResources"));
+        }
+
+        [Fact]
+        public void CompositeResourceWithoutNameIsRefused()
+        {
+            Assert.Contains("NameAndCategoryRequired", Post("CResource/SaveCResource", new Dictionary<string, string> { { "DisplayName", "" }, { "CategoryName", "webserver" } }));
+        }
+
+        [Fact]
+        public void CompositeResourceShowsItsDetailsAndResources()
+        {
+            var details = Get("CResource/CResourceDetails/1");
+            Assert.Contains("Web Starter Pack", details);
+            Assert.Contains("Websites", details);
+            Assert.Contains("PrimaryResource", Get("CResource/GetCResourceResources?categoryName=webserver"));
+        }
+
+        [Fact]
+        public void CompositeResourceOfAPlanIsNotDeleted()
+        {
+            Assert.Contains("CResInUse", Post("CResource/DeleteCResource", new Dictionary<string, string> { { "id", "1" } }));
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class PlanTests : PanelTest
+    {
+        public PlanTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void PlansAreListedAndAnUnsoldPlanIsDeleted()
+        {
+            Assert.Contains("Basic Hosting", Get("Plan/ListPlans"));
+            Assert.Contains("Legacy Hosting", Get("Plan/ListPlans"));
+            Assert.Contains("\"ErrorDescription\":\"\"", Post("Plan/DeletePlan", new Dictionary<string, string> { { "id", "4" } }));
+            Assert.DoesNotContain("Legacy Hosting", Get("Plan/ListPlans"));
+        }
+
+        [Fact]
+        public void SoldPlanIsNotDeleted()
+        {
+            Assert.Contains("PlanIsSold", Post("Plan/DeletePlan", new Dictionary<string, string> { { "id", "1" } }));
+        }
+
+        [Fact]
+        public void ImportPlansAreTheOwnersPlans()
+        {
+            var list = Get("Plan/ListImportPlans");
+            Assert.Contains("Reseller Starter", list);
+            Assert.DoesNotContain("Basic Hosting", list);
+        }
+
+        [Fact]
+        public void PlanDetailsShowResourcesAndSoldPrices()
+        {
+            var details = Get("Plan/PlanDetails/1?type=sold&soldPlanId=1");
+            Assert.Contains("Starter web hosting plan", details);
+            Assert.Contains("Web Starter Pack", details);
+            Assert.Contains("$9.99", details);
+            Assert.Contains("10%", details);
+        }
+
+        [Fact]
+        public void PlanResourcesShowTheCatalogWithThePlansQuantities()
+        {
+            var form = Get("Plan/PlanResources?planId=2");
+            Assert.Contains("DNS Zones", form);
+            Assert.Contains("data-resid=\"3\" class=\" form-control\" id=\"Qty\" name=\"Qty\" value=\"10\"", form);
+        }
+
+        [Fact]
+        public void AmazonPlanResourcesShowTheResourceRows()
+        {
+            var form = Get("Plan/AmazonPlanResources?planId=1");
+            Assert.Contains("composite2", form);
+            Assert.Contains("Backup Slots", form);
+        }
+    }
+}
