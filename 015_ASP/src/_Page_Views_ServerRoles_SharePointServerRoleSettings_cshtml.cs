@@ -466,7 +466,7 @@ WriteLiteral("                ");
             #line 129 "..\..\Views\ServerRoles\SharePointServerRoleSettings.cshtml"
            Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "RootOrganizationalUnit"), Html.EditorFor(model => model.RootOu, "OUBrowse", new
       {
-          @class = "form-control mandatory", adPropertiesModel = new BrowseModel
+          @class = "form-control mandatory", Model = new BrowseModel
           {
               SelectedValue = Model.RootOu
           }, adVisibilityRules = "mandatory"

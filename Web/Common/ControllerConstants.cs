@@ -5,7 +5,7 @@ namespace ASP
     {
         public static class Rds
         {
-            public const string LIST_ORGANIZATIONS = "ListOrganizations";
+            public const string LIST_ORGANIZATIONS = "~/Views/RdsOrganization/ListOrganizations.cshtml";
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
@@ -5,6 +6,7 @@ using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.BillingConfig;
 using BRARENEX.Web.Models.Currency;
 using BRARENEX.Web.Models.Invoice;
+using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -71,6 +73,17 @@ namespace BRARENEX.Web.Controllers
             }
             BackendStore.Save("BillingConfig", new BillingConfigModel { BillingConfigId = userId, DefaultCurrency = DefaultCurrency, ExchangeRate = ExchangeRate });
             return Content(Localizer.T("billing-config", "CurrencySettingsSaved"));
+        }
+
+        /// <summary>The recurring durations of a plan (type "plan") or of an add-on resource, as combobox options.</summary>
+        public ActionResult GetItemRecurringDurations(int id = 0, int itemID = 0, int planId = 0, string type = null, string itemType = null)
+        {
+            var key = id > 0 ? id : itemID > 0 ? itemID : planId;
+            var billing = (itemType ?? type ?? "").ToLowerInvariant() == "plan"
+                ? (BackendStore.Get<Models.Plan.PlanModel>("Plan", key) ?? new Models.Plan.PlanModel()).BillingDetails
+                : (BackendStore.Get<Models.Resource.ResourceModel>("Resource", key) ?? new Models.Resource.ResourceModel()).BillingDetails;
+            var durations = billing == null || billing.RecurringDurations == null ? new List<ItemRecurringDurationsModel>() : billing.RecurringDurations;
+            return Json(durations.Select(d => new AyncComboboxDataOptionModel { Value = d.ItemRecurringDurationId.ToString(), DisplayName = d.RecurringDuration }).ToList(), JsonRequestBehavior.AllowGet);
         }
     }
 }

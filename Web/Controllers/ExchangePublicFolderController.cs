@@ -15,7 +15,7 @@ namespace BRARENEX.Web.Controllers
             return Json(mailboxes.Select(p => new AyncComboboxDataOptionModel { Value = p.PfMailboxName, DisplayName = p.PfMailboxName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
-        /// <summary>The folder's dashboard with its general tab (the other tabs have no views in the first commit).</summary>
+        /// <summary>The folder's dashboard with its general tab, whose pane the view fills from EditPublicFolderAdvancedProperties (the other tabs have no views in the first commit).</summary>
         public ActionResult PublicFolderDashboard(int publicFolderId)
         {
             var folder = BackendStore.Get<ExchangePublicFolderModel>("PublicFolder", publicFolderId);
@@ -32,13 +32,13 @@ namespace BRARENEX.Web.Controllers
             return View(folder);
         }
 
-        public ActionResult EditPublicFolderGeneralProperties(int publicFolderId)
+        public ActionResult EditPublicFolderAdvancedProperties(int publicFolderId)
         {
             return PartialView(BackendStore.Get<ExchangePublicFolderModel>("PublicFolder", publicFolderId) ?? new ExchangePublicFolderModel { PublicFolderId = publicFolderId });
         }
 
         [HttpPost]
-        public ActionResult EditPublicFolderGeneralProperties(ExchangePublicFolderModel posted)
+        public ActionResult EditPublicFolderAdvancedProperties(ExchangePublicFolderModel posted)
         {
             var folder = BackendStore.Get<ExchangePublicFolderModel>("PublicFolder", posted.PublicFolderId);
             if (folder == null || string.IsNullOrWhiteSpace(posted.PFName))

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
@@ -13,17 +14,29 @@ namespace BRARENEX.Web.Controllers
         /// with ConfiguredOnly, those a server of that role (record "DnsServerRole") is set to.</summary>
         public ActionResult GetProviderTypes(string ProviderName, string Platform, bool ConfiguredOnly = false)
         {
-            var role = ProviderName ?? "";
+            return Json(Types(ProviderName, ConfiguredOnly).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The provider types of one server role (serverRole) or of several (commaSeperatedProTypes), as GetProviderTypes.</summary>
+        public ActionResult GetProvidersCombo(string serverRole, string commaSeperatedProTypes, bool ConfiguredOnly = false)
+        {
+            var roles = (commaSeperatedProTypes ?? serverRole ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            return Json(roles.SelectMany(r => Types(r.Trim(), ConfiguredOnly)).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        private static IEnumerable<AyncComboboxDataOptionModel> Types(string role, bool configuredOnly)
+        {
+            role = role ?? "";
             var types = BackendStore.List<JObject>("RoleOption")
                 .Where(o => string.Equals((string)o["List"], role + "Types", StringComparison.OrdinalIgnoreCase));
-            if (ConfiguredOnly)
+            if (configuredOnly)
             {
                 var configured = BackendStore.List<JObject>(role + "Role")
                     .SelectMany(r => r.Properties().Where(p => string.Equals(p.Name, "Selected" + role + "Type", StringComparison.OrdinalIgnoreCase)))
                     .Select(p => (string)p.Value).ToList();
                 types = types.Where(o => configured.Contains((string)o["Value"]));
             }
-            return Json(types.Select(o => new AyncComboboxDataOptionModel { Value = (string)o["Value"], DisplayName = (string)o["Text"] }).ToList(), JsonRequestBehavior.AllowGet);
+            return types.Select(o => new AyncComboboxDataOptionModel { Value = (string)o["Value"], DisplayName = (string)o["Text"] });
         }
     }
 }

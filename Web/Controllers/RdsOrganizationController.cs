@@ -14,12 +14,15 @@ namespace BRARENEX.Web.Controllers
     {
         public ActionResult Index()
         {
-            return View(Organizations(1, "OrganizationName", "asc", ""));
+            var model = Organizations(1, "OrganizationName", "asc", "");
+            model.Title = Localizer.T("list-rdsorganizations", "Quick-Link2-list-organizations");
+            model.BredCrums = new System.Collections.Generic.List<string> { Localizer.T("list-rdsorganizations", "Provisioning"), model.Title };
+            return View(model);
         }
 
         public ActionResult ListOrganizations(int CurrentPage = 1, string SortBy = "OrganizationName", string SortOrder = "asc", string OrganizationName = "")
         {
-            return PartialView(Organizations(CurrentPage, SortBy, SortOrder, OrganizationName));
+            return PartialView(ASP.ControllerConstants.Rds.LIST_ORGANIZATIONS, Organizations(CurrentPage, SortBy, SortOrder, OrganizationName));
         }
 
         public ActionResult AddRDSOrganization()

@@ -122,6 +122,13 @@ namespace BRARENEX.Web.Controllers
             return Json(names, JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The servers holding a virtualization role, for the OS template search combobox.</summary>
+        public ActionResult GetVmServersCombo()
+        {
+            return Json(BackendStore.List<ServerModel>("Server").Where(s => s.ServerRoleId > 0)
+                .Select(s => new AyncComboboxDataOptionModel { Value = s.ServerId.ToString(), DisplayName = s.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
         /// <summary>The connection test: what the backend knows of the machine at serverIp (a "ServerInfo" record).</summary>
         [HttpPost]
         public ActionResult GetServerInfo(string serverIp, string platform, string userName, string userPassword)

@@ -396,6 +396,13 @@ namespace BRARENEX.Web.Controllers
             return PartialView("AssignOrganizations", user);
         }
 
+        /// <summary>The signed-in owner's users whose name holds the typed term, for the user autocompletes ({ id, label, value }).</summary>
+        public ActionResult GetAllUsers(string term)
+        {
+            var users = Children(Me).Where(u => string.IsNullOrEmpty(term) || (u.UserName ?? "").IndexOf(term, StringComparison.OrdinalIgnoreCase) >= 0);
+            return Json(users.Select(u => new { id = u.UserId, label = u.UserName, value = u.UserName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
         /// <summary>The organizations that can be assigned, for the picker.</summary>
         public ActionResult GetOrganizations()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
@@ -52,10 +53,164 @@ namespace BRARENEX.Web.Controllers
                 BackendStore.Save("WebsiteFile", new FileFolderModel
                 {
                     WebsiteFileId = existing == null ? 0 : existing.WebsiteFileId, WebsiteId = websiteId, Path = Folder(basePath), Name = name,
-                    ObjectType = "File", Size = (file.ContentLength + 1023) / 1024, ModifiedTime = DateTime.Now.ToHCDateString(true)
+                    ObjectType = "File", Size = (file.ContentLength + 1023) / 1024, ModifiedTime = DateTime.Now.ToHCDateString(true),
+                    Content = Convert.ToBase64String(new System.IO.BinaryReader(file.InputStream).ReadBytes(file.ContentLength))
                 });
             }
             return UploadView(websiteId, basePath, Localizer.T("file-mgr", "FilesUploaded"), true);
+        }
+
+        /// <summary>Creates an empty file or folder (objectType) called name in the folder path.</summary>
+        [HttpPost]
+        public ActionResult NewItem(int websiteId, string path, string name, string objectType)
+        {
+            var refusal = Refusal(websiteId, path, name);
+            if (refusal != null)
+            {
+                return Answer(false, refusal);
+            }
+            var folder = objectType == "Folder";
+            BackendStore.Save("WebsiteFile", new FileFolderModel { WebsiteId = websiteId, Path = Norm(path), Name = name.Trim(), ObjectType = folder ? "Folder" : "File", ModifiedTime = DateTime.Now.ToHCDateString(true) });
+            return Answer(true, Localizer.T("file-mgr", folder ? "FolderCreated" : "FileCreated"));
+        }
+
+        [HttpPost]
+        public ActionResult Rename(int websiteId, string path, string name, string newName)
+        {
+            var item = Item(websiteId, path, name);
+            var refusal = item == null ? Localizer.T("file-mgr", "NotFound") : Refusal(websiteId, path, newName);
+            if (refusal != null)
+            {
+                return Answer(false, refusal);
+            }
+            string from = Child(path, name), to = Child(path, newName.Trim());
+            foreach (var inner in Inside(websiteId, from))
+            {
+                inner.Path = to + inner.Path.Substring(from.Length);
+                BackendStore.Save("WebsiteFile", inner);
+            }
+            item.Name = newName.Trim();
+            item.ModifiedTime = DateTime.Now.ToHCDateString(true);
+            BackendStore.Save("WebsiteFile", item);
+            return Answer(true, Localizer.T("file-mgr", "Renamed"));
+        }
+
+        /// <summary>Deletes the named files and folders (with their content) of the folder path.</summary>
+        [HttpPost]
+        public ActionResult Delete(int websiteId, string path, string[] names)
+        {
+            foreach (var item in (names ?? new string[0]).Select(n => Item(websiteId, path, n)).Where(i => i != null))
+            {
+                foreach (var gone in Inside(websiteId, Child(path, item.Name)).Concat(new[] { item }))
+                {
+                    BackendStore.Delete("WebsiteFile", gone.WebsiteFileId);
+                }
+            }
+            return Answer(true, Localizer.T("file-mgr", "Deleted"));
+        }
+
+        /// <summary>Copies (or, with cut, moves) the named files and folders of the folder path into the folder target.</summary>
+        [HttpPost]
+        public ActionResult CopyMove(int websiteId, string path, string[] names, string target, bool cut = false)
+        {
+            target = Norm(target);
+            var items = (names ?? new string[0]).Select(n => Item(websiteId, path, n)).ToList();
+            var dest = Item(websiteId, target.Substring(0, target.LastIndexOf('/')), target.Substring(target.LastIndexOf('/') + 1));
+            if (Site(websiteId) == null || (target != "/" && (dest == null || dest.ObjectType != "Folder")))
+            {
+                return Answer(false, Localizer.T("file-mgr", "FolderNotFound"));
+            }
+            if (!items.Any() || items.Any(i => i == null || Item(websiteId, target, i.Name) != null || (target + "/").StartsWith(Child(path, i.Name) + "/")))
+            {
+                return Answer(false, Localizer.T("file-mgr", "CannotCopyHere"));
+            }
+            foreach (var item in items)
+            {
+                string from = Child(path, item.Name), to = Child(target, item.Name);
+                foreach (var moved in Inside(websiteId, from).Concat(new[] { item }))
+                {
+                    moved.Path = moved == item ? target : to + moved.Path.Substring(from.Length);
+                    moved.WebsiteFileId = cut ? moved.WebsiteFileId : 0;
+                    BackendStore.Save("WebsiteFile", moved);
+                }
+            }
+            return Answer(true, Localizer.T("file-mgr", cut ? "Moved" : "Copied"));
+        }
+
+        /// <summary>Packs the named files and folders of the folder path into one archive there (name.zip, or Archive.zip for several).</summary>
+        [HttpPost]
+        public ActionResult Zip(int websiteId, string path, string[] names)
+        {
+            var items = (names ?? new string[0]).Select(n => Item(websiteId, path, n)).Where(i => i != null).ToList();
+            var zip = (items.Count == 1 ? items[0].Name : "Archive") + ".zip";
+            var refusal = items.Any() ? Refusal(websiteId, path, zip) : Localizer.T("file-mgr", "NotFound");
+            if (refusal != null)
+            {
+                return Answer(false, refusal);
+            }
+            var entries = items.SelectMany(i => Inside(websiteId, Child(path, i.Name)).Concat(new[] { i })).ToList();
+            foreach (var entry in entries)
+            {
+                entry.Path = "/" + entry.Path.Substring(Norm(path).TrimEnd('/').Length).TrimStart('/');
+                entry.WebsiteFileId = 0;
+            }
+            BackendStore.Save("WebsiteFile", new FileFolderModel { WebsiteId = websiteId, Path = Norm(path), Name = zip, ObjectType = "File", Size = entries.Sum(e => e.Size), ModifiedTime = DateTime.Now.ToHCDateString(true), Entries = entries });
+            return Answer(true, Localizer.T("file-mgr", "Zipped"));
+        }
+
+        /// <summary>Unpacks an archive made by Zip into its folder, replacing files of the same name.</summary>
+        [HttpPost]
+        public ActionResult Unzip(int websiteId, string path, string name)
+        {
+            var zip = Item(websiteId, path, name);
+            if (zip == null || zip.Entries == null)
+            {
+                return Answer(false, Localizer.T("file-mgr", "NotAnArchive"));
+            }
+            foreach (var entry in zip.Entries)
+            {
+                var existing = Item(websiteId, Norm(path) + entry.Path, entry.Name);
+                entry.Path = Norm(Norm(path) + entry.Path);
+                entry.WebsiteId = websiteId;
+                entry.WebsiteFileId = existing == null ? 0 : existing.WebsiteFileId;
+                BackendStore.Save("WebsiteFile", entry);
+            }
+            return Answer(true, Localizer.T("file-mgr", "Unzipped"));
+        }
+
+        public ActionResult Download(int websiteId, string path, string name)
+        {
+            var item = Item(websiteId, path, name);
+            return item == null || item.ObjectType != "File" ? (ActionResult)HttpNotFound() : File(Convert.FromBase64String(item.Content ?? ""), "application/octet-stream", item.Name);
+        }
+
+        /// <summary>The text of a file in a form (code: for the code editor).</summary>
+        public ActionResult EditFile(int websiteId, string path, string name, bool code = false)
+        {
+            var item = Item(websiteId, path, name);
+            if (item == null || item.ObjectType != "File")
+            {
+                return HttpNotFound();
+            }
+            ViewBag.Code = code;
+            ViewBag.Text = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(item.Content ?? ""));
+            return PartialView(item);
+        }
+
+        [HttpPost, ValidateInput(false)]
+        public ActionResult SaveFile(int websiteId, string path, string name, string content)
+        {
+            var item = Item(websiteId, path, name);
+            if (item == null || item.ObjectType != "File")
+            {
+                return Answer(false, Localizer.T("file-mgr", "NotFound"));
+            }
+            var bytes = System.Text.Encoding.UTF8.GetBytes(content ?? "");
+            item.Content = Convert.ToBase64String(bytes);
+            item.Size = (bytes.Length + 1023) / 1024;
+            item.ModifiedTime = DateTime.Now.ToHCDateString(true);
+            BackendStore.Save("WebsiteFile", item);
+            return Answer(true, Localizer.T("file-mgr", "FileSaved"));
         }
 
         private ActionResult UploadView(int websiteId, string path, string message, bool ok)
@@ -66,6 +221,47 @@ namespace BRARENEX.Web.Controllers
             ViewBag.FilesUploadedMsg = message;
             ViewBag.IsSuccess = ok ? 1 : 0;
             return View("Upload");
+        }
+
+        private JsonResult Answer(bool ok, string message)
+        {
+            return Json(new { IsSuccess = ok, ErrorDescription = message });
+        }
+
+        /// <summary>Why name can't be given to a new item of the folder path (null: it can).</summary>
+        private static string Refusal(int websiteId, string path, string name)
+        {
+            if (Site(websiteId) == null)
+            {
+                return Localizer.T("file-mgr", "NotFound");
+            }
+            if (string.IsNullOrWhiteSpace(name) || name.IndexOfAny(new[] { '/', '\\' }) >= 0)
+            {
+                return Localizer.T("file-mgr", "InvalidName");
+            }
+            return Item(websiteId, path, name.Trim()) != null ? Localizer.T("file-mgr", "NameExists") : null;
+        }
+
+        private static FileFolderModel Item(int websiteId, string path, string name)
+        {
+            return Site(websiteId) == null ? null : BackendStore.List<FileFolderModel>("WebsiteFile").FirstOrDefault(f => f.WebsiteId == websiteId && Norm(f.Path) == Norm(path) && f.Name == name);
+        }
+
+        /// <summary>Everything below the folder whose full path is folder.</summary>
+        private static List<FileFolderModel> Inside(int websiteId, string folder)
+        {
+            return BackendStore.List<FileFolderModel>("WebsiteFile").Where(f => f.WebsiteId == websiteId && (f.Path == folder || f.Path.StartsWith(folder + "/"))).ToList();
+        }
+
+        /// <summary>"/", "/wwwroot", "/wwwroot/images": the form of a record's Path.</summary>
+        private static string Norm(string path)
+        {
+            return "/" + (path ?? "").Trim().Trim('/');
+        }
+
+        private static string Child(string path, string name)
+        {
+            return Norm(path).TrimEnd('/') + "/" + name;
         }
 
         private static string Folder(string path)

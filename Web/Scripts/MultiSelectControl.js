@@ -1,5 +1,6 @@
 // The MultiOption picker (Views/Shared/MultiOption): lists under the picker's button the items that its ControllerAction
-// answers ([{ Id, Name }], asked with the fields of the picker's form); a ticked item joins the picker's list.
+// answers ([{ Id, Name }], asked with the fields of the picker's form; without one, the url's own action, e.g. Setting/MultiSelectList);
+// a ticked item joins the picker's list.
 var MultiSelectControl = {
     OpenPopUp: function (url) {
         var q = {}, esc = function (s) { return String(s).replace(/&/g, '&amp;').replace(/"/g, '&quot;').replace(/</g, '&lt;'); };
@@ -7,7 +8,7 @@ var MultiSelectControl = {
         var $div = $('#div' + q.ContainerName), $list = $div.find('ul.items-parent');
         $div.find('.multi-select-picker').remove();
         var $picker = $('<div class="multi-select-picker"/>').insertAfter($div.children('button').first());
-        $.getJSON(Common.MakeUrl(q.ControllerAction), $div.closest('form').serialize(), function (items) {
+        $.getJSON(q.ControllerAction ? Common.MakeUrl(q.ControllerAction) : Common.MakeUrl(url.split('?')[0], q), $div.closest('form').serialize(), function (items) {
             $.each(items || [], function (i, item) {
                 if ($list.find('li[data-id="' + esc(item.Id) + '"]').length) { return; }
                 $('<label class="checkbox-inline"><input type="checkbox"/> </label>').appendTo($picker).append(document.createTextNode(item.Name))

@@ -15,11 +15,9 @@ namespace ASP
     using global::System.Web.WebPages;
     using global::BRARENEX.Web;
     using global::BRARENEX.Web.Common;
-    using global::BRARENEX.Web.Extensions;
     using global::BRARENEX.Web.Models.Shared;
     
     #line 1 "..\..\Views\NatIpAddress\NatIpAddressesIndex.cshtml"
-    using BRARENEX.Web.Models.Admin;
     
     #line default
     #line hidden

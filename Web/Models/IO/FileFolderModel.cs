@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace BRARENEX.Web.Models.IO
 {
     /// <summary>A file or folder of a website's space (the backend's "WebsiteFile" record; Path is its folder).</summary>
@@ -10,5 +12,9 @@ namespace BRARENEX.Web.Models.IO
         public string ObjectType { get; set; }
         public long Size { get; set; }
         public string ModifiedTime { get; set; }
+        /// <summary>The file's bytes, base64.</summary>
+        public string Content { get; set; }
+        /// <summary>Of an archive made by Zip: the zipped files and folders, Path relative to the folder it was made in.</summary>
+        public List<FileFolderModel> Entries { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace BRARENEX.Web.Models.Virtualization
         public bool OnPremises { get; set; }
         public bool IsIaasMachine { get; set; }
         public string VmStatus { get; set; }
-        public string VmStatusBadge { get; set; }
+        public string VmStatusBadge { get { return "<span class=\"badge\">" + System.Web.HttpUtility.HtmlEncode(VmStatus) + "</span>"; } }
         public string Thumbnail { get; set; }
         public int CpuCores { get; set; }
         public int RamSize { get; set; }
@@ -37,8 +37,8 @@ namespace BRARENEX.Web.Models.Virtualization
         public int PrivateVLanId { get; set; }
         public int PublicVLanId { get; set; }
         public bool IsAccessDenied { get; set; }
-        public string Size { get; set; }
-        public string DisplayProviders { get; set; }
-        public string VmStatusBadgeWithActions { get; set; }
+        public string Size { get { return CpuCores + " vCPU / " + RamSize + " MB / " + HardDriveSize + " GB"; } }
+        public string DisplayProviders { get { return ProviderName; } }
+        public string VmStatusBadgeWithActions { get { return VmStatusBadge; } }
     }
 }

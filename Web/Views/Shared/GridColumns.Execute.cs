@@ -135,6 +135,10 @@ namespace ASP
                     return string.IsNullOrEmpty(column.ColName) ? html : html.Replace("'" + column.ColName + "'", "'" + HttpUtility.HtmlAttributeEncode(text) + "'");
                 case ColumnTypes.Localization:
                     return HttpUtility.HtmlEncode(Localizer.T("Templates", text));
+                case ColumnTypes.TextList:
+                    var items = value as System.Collections.IEnumerable;
+                    return items == null || value is string ? HttpUtility.HtmlEncode(text)
+                        : string.Join("<br />", items.Cast<object>().Select(i => HttpUtility.HtmlEncode(Text(i))));
                 default:
                     return value is bool ? BoolText((bool)value) : HttpUtility.HtmlEncode(text);
             }

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class ExchangeHybridTests : PanelTest
+    {
+        public ExchangeHybridTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void EndpointAddedToTheList()
+        {
+            Assert.Contains("EXCH01-Cloud", Get("ExchangeHybridEndpoint/Index"));
+            Post("ExchangeHybridEndpoint/AddEndpoint", new Dictionary<string, string> { { "MigrationEndpointName", "EXCH02-Cloud" }, { "ExchangeServerRoleId", "1" }, { "O365OrganizationId", "2" } });
+            Assert.Contains("EXCH02-Cloud", Get("ExchangeHybridEndpoint/EndpointList"));
+        }
+
+        [Fact]
+        public void EndpointWithoutNameIsRefused()
+        {
+            Assert.Contains("required", Post("ExchangeHybridEndpoint/AddEndpoint", new Dictionary<string, string> { { "MigrationEndpointName", "" } }));
+        }
+
+        [Fact]
+        public void BatchAddedWithItsUsers()
+        {
+            Assert.Contains("Wave1", Get("ExchangeHybridBatches/Index?endpointId=1&endpointName=EXCH01-Cloud&o365OrganizationId=2&exchangeServerRoleId=1"));
+            Assert.Contains("Offboarding", Get("ExgHybridSettings/GetMigrationTypes"));
+            Post("ExchangeHybridBatches/AddEndpointBatch", new Dictionary<string, string> { { "EndpointId", "1" }, { "EndpointName", "EXCH01-Cloud" }, { "O365OrganizationId", "2" }, { "ExchangeServerRoleId", "1" }, { "BatchName", "Wave2" }, { "BatchType", "Onboarding" }, { "OrganizationId", "1" }, { "RecipientsAddresses", "bob@contoso.test" } });
+            Assert.Contains("Wave2", Get("ExchangeHybridBatches/EndpointBatchList?endpointId=1"));
+            Assert.Contains("bob@contoso.test", Get("ExchangeHybridBatches/BatchUsersIndex?batchName=Wave2&o365OrganizationId=2&endpointId=1"));
+        }
+
+        [Fact]
+        public void BatchIsCompleted()
+        {
+            Post("ExchangeHybridBatches/CompleteBatch", new Dictionary<string, string> { { "identity", "Wave1" } });
+            Assert.Contains("Completing", Get("ExchangeHybridBatches/EndpointBatchList?endpointId=1&name=Wave1"));
+        }
+    }
+}

@@ -1,0 +1,200 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class ExchangeTests : PanelTest
+    {
+        public ExchangeTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void JournalRulesListSeededAndAddedRules()
+        {
+            Assert.Contains("Audit all mail", Get("ExchangeJournalRule/Index?organizationId=1"));
+            Post("ExchangeJournalRule/AddJournalRule", new Dictionary<string, string> { { "OrganizationId", "1" }, { "JournalRuleName", "Legal journal" }, { "JournalingMailbox", "legal@contoso.test" } });
+            Assert.Contains("Legal journal", Get("ExchangeJournalRule/ListJournalRules?organizationId=1"));
+        }
+
+        [Fact]
+        public void JournalRuleWithoutNameIsRefused()
+        {
+            Assert.Contains("required", Post("ExchangeJournalRule/AddJournalRule", new Dictionary<string, string> { { "OrganizationId", "1" }, { "JournalRuleName", "" } }));
+        }
+
+        [Fact]
+        public void TransportRuleAddedWithItsCondition()
+        {
+            Assert.Contains("Block spam senders", Get("ExchangeTransportRule/Index?organizationId=1"));
+            Assert.Contains("The subject includes", Get("ExchangeTransportRule/AddTransportRule?organizationId=1"));
+            Post("ExchangeTransportRule/AddTransportRule", new Dictionary<string, string> { { "OrganizationId", "1" }, { "TransportRuleName", "Tag invoices" }, { "Conditions.Index", "2" }, { "Conditions[2].TransRuleConditionId", "2" }, { "Conditions[2].IsAdded", "true" }, { "Conditions[2].Value", "invoice" } });
+            Assert.Contains("Tag invoices", Get("ExchangeTransportRule/ListExchangeTransportRules?organizationId=1&transportRuleName=Tag"));
+        }
+
+        [Fact]
+        public void TransportRuleIsDisabled()
+        {
+            Post("ExchangeTransportRule/EnableDisableTransRule", new Dictionary<string, string> { { "transportRuleId", "1" } });
+            Assert.Contains("Disabled", Get("ExchangeTransportRule/ListExchangeTransportRules?organizationId=1&transportRuleName=spam"));
+        }
+
+        [Fact]
+        public void MailboxesListAndStats()
+        {
+            Assert.Contains("alice@contoso.test", Get("ExgMailbox/ListMailboxes?organizationId=1"));
+            Assert.Contains("1520", Get("ExgMailbox/MailboxStats?mailboxId=1"));
+        }
+
+        [Fact]
+        public void PublicFolderAndMailContactDashboards()
+        {
+            Assert.Contains("sales-archive@contoso.test", Get("ExchangePublicFolder/PublicFolderDashboard?publicFolderId=1"));
+            Assert.Contains("carol@partner.test", Get("ExchangeMailContact/MailContactDashboard?id=1"));
+            Post("ExchangeMailContact/EditMailContactGeneralSettings", new Dictionary<string, string> { { "ExchangeMailContactId", "1" }, { "DisplayName", "Carol P. Partner" }, { "ExternalEmailAddress", "carol@partner.test" } });
+            Assert.Contains("Carol P. Partner", Get("ExchangeMailContact/MailContactDashboard?id=1"));
+            Post("ExchangePublicFolder/EditPublicFolderAdvancedProperties", new Dictionary<string, string> { { "PublicFolderId", "1" }, { "PFName", "Sales Records" }, { "IsMailEnabled", "true" } });
+            Assert.Contains("Sales Records", Get("ExchangePublicFolder/PublicFolderDashboard?publicFolderId=1"));
+        }
+
+        [Fact]
+        public void DistributionListMembersAreSaved()
+        {
+            Assert.Contains("Sales Team", Get("ExchangeDistributionList/ListDistributionList?organizationId=1"));
+            Assert.Contains("alice@contoso.test", Get("ExchangeDistributionList/DistributionListDashboard?dlid=1"));
+            Post("ExchangeDistributionList/EditDistributionListMember", new Dictionary<string, string> { { "ExchangeDistributionListId", "1" }, { "RecipientsAddresses", "bob@contoso.test" } });
+            Assert.Contains("Bob Jones|bob@contoso.test", Get("ExchangeDistributionList/EditDistributionListMember?dlid=1"));
+        }
+
+        [Fact]
+        public void DistributionListRejectedSenderIsSaved()
+        {
+            Post("ExchangeDistributionList/DistributionListRejectedSenders", new Dictionary<string, string> { { "ExchangeDistributionListId", "1" }, { "RecipientsAddresses", "alice@contoso.test" } });
+            Assert.Contains("alice@contoso.test", Get("ExchangeDistributionList/DistributionListRejectedSenders?dlid=1"));
+        }
+    
+
+        [Fact]
+        public void ActiveSyncPolicySetAsDefault()
+        {
+            Assert.Contains("Strict devices", Get("ExgConf/ListAllASyncPolices?serverRoleId=1"));
+            Post("ExgConf/SetASyncPolicyAsDefault", new Dictionary<string, string> { { "policyId", "2" } });
+            Assert.Contains("data-name=\"Strict devices\" data-isdefault=\"True\"", Get("ExgConf/ListAllASyncPolices?serverRoleId=1"));
+        }
+
+        [Fact]
+        public void MailDbPoolAdded()
+        {
+            Assert.Contains("Main pool", Get("ExgConf/MailDbPool"));
+            Post("ExgConf/AddMailDbPool", new Dictionary<string, string> { { "ServerRoleId", "1" }, { "PoolName", "Archive pool" }, { "Databases", "DB09" } });
+            Assert.Contains("Archive pool", Get("ExgConf/ListAllMailDbPools?serverRoleId=1"));
+        }
+
+        [Fact]
+        public void PublicFolderMailboxUnassigned()
+        {
+            Assert.Contains("checked=&#39;checked&#39;", Get("ExgConf/AssignPfMailbox2?userId=1&serverRoleId=1"));
+            Assert.DoesNotContain("checked=&#39;checked&#39;", Post("ExgConf/AssignPfMailbox", new Dictionary<string, string> { { "UserId", "1" }, { "ServerRoleId", "1" } }));
+        }
+    
+
+        [Fact]
+        public void DynamicDistributionListAddedAndItsRuleRemoved()
+        {
+            Assert.Contains("contoso.test", Get("ExchangeMailDomains/ListAllMailDomains?organizationId=1"));
+            Get("ExchangeDynamicDistributionList/AddDynamicDistributionList?organizationId=1");
+            Post("ExchangeDynamicDistributionList/AddDynamicDistributionList", new Dictionary<string, string> { { "OrganizationId", "1" }, { "DisplayName", "Dyn Marketing" }, { "EmailAddress", "dynmkt" }, { "MaildomainName", "contoso.test" }, { "Rules.IsAllRecipients", "true" } });
+            Assert.Contains("dynmkt@contoso.test", Get("ExchangeDistributionList/ListDistributionList?organizationId=1"));
+            Assert.Contains("value=\"Sales\"", Get("ExchangeDynamicDistributionList/EditDynamicDistributionListMember?dlid=2"));
+            Post("ExchangeDynamicDistributionList/RemoveDynamicDlRule", new Dictionary<string, string> { { "id", "2" }, { "ruleName", "RuleDepartment" } });
+            Assert.DoesNotContain("value=\"Sales\"", Get("ExchangeDynamicDistributionList/EditDynamicDistributionListMember?dlid=2"));
+        }
+
+        [Fact]
+        public void DynamicDistributionListWithoutNameIsRefused()
+        {
+            Assert.Contains("DisplayName is required", Post("ExchangeDynamicDistributionList/AddDynamicDistributionList", new Dictionary<string, string> { { "OrganizationId", "1" }, { "DisplayName", "" } }));
+        }
+
+        [Fact]
+        public void DynamicDistributionListPropertiesAndSendAs()
+        {
+            Post("ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties", new Dictionary<string, string> { { "Id", "2" }, { "DisplayName", "All Sales People" }, { "InComingMessageSizeLimit", "-1" } });
+            Assert.Contains("All Sales People", Get("ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties?dlid=2"));
+            Post("ExchangeDynamicDistributionList/SaveDynamicDistributionListSendAsPermission", new Dictionary<string, string> { { "ExchangeDistributionListId", "2" }, { "RecipientsAddresses", "bob@contoso.test" } });
+            Assert.Contains("bob@contoso.test", Get("ExchangeDynamicDistributionList/DynamicDlSendAsPermission?dlid=2"));
+        }
+    
+
+        [Fact]
+        public void MailboxDashboardAndItsPanels()
+        {
+            var dashboard = Get("ExgMailbox/MailboxDashboard?mailboxId=1");
+            Assert.Contains("Alice Smith", dashboard);
+            Assert.Contains("bob@contoso.test", dashboard);
+            Assert.Contains("anprovdev", Get("ExgMailbox/ActiveSync"));
+            Assert.Contains("instntmsgngenb", Get("ExgMailbox/OWAPolicy"));
+            Assert.Contains("AllMailboxes", Get("ExgMailbox/GetBulkOperationStatus?bulkOperationId=1"));
+            Assert.Contains("iVBORw0KGgo", dashboard);
+            Post("ExgMailbox/RemoveUserPhoto", new Dictionary<string, string> { { "mailboxId", "1" } });
+            Assert.DoesNotContain("iVBORw0KGgo", Get("ExgMailbox/MailboxDashboard?mailboxId=1"));
+        }
+
+        [Fact]
+        public void MailboxSenderListsAreSaved()
+        {
+            Post("ExgMailbox/SaveUserMailboxAcceptedSenders", new Dictionary<string, string> { { "MailboxId", "1" }, { "RecipientsAddresses", "bob@contoso.test" } });
+            Assert.Contains("bob@contoso.test", Get("ExgMailbox/UserMailboxAcceptedSenders?mailboxId=1"));
+            Post("ExgMailbox/SaveUserMailboxRejectedSenders", new Dictionary<string, string> { { "MailboxId", "1" }, { "RecipientsAddresses", "spam@bad.test" } });
+            Assert.Contains("spam@bad.test", Get("ExgMailbox/UserMailboxRejectedSenders?mailboxId=1"));
+            Post("ExgMailbox/SaveUserMailboxSendOnBehalf", new Dictionary<string, string> { { "MailboxId", "2" }, { "RecipientsAddresses", "alice@contoso.test" } });
+            Assert.Contains("alice@contoso.test", Get("ExgMailbox/UserMailboxSendOnBehalf?mailboxId=2"));
+        }
+
+        [Fact]
+        public void MailboxPasswordsThatDifferAreRefused()
+        {
+            Assert.Contains("do not match", Post("ExgMailbox/ChangeUserMailboxPassword", new Dictionary<string, string> { { "MailboxId", "1" }, { "Password", "Secret#1" }, { "ConfirmPassword", "Secret#2" } }));
+        }
+
+        [Fact]
+        public void MailboxLitigationHoldAndArchive()
+        {
+            Post("ExgMailbox/EditLitigationHold", new Dictionary<string, string> { { "MailboxId", "2" }, { "LitigationHoldEnabled", "true" }, { "RetentionComment", "Case 42" }, { "Duration", "-1" } });
+            Assert.Contains("Case 42", Get("ExgMailbox/EditLitigationHold?mailboxId=2"));
+            Assert.Contains("Alice Smith Archive", Get("ExgMailbox/ArchvieMbxSettings?mailboxId=1"));
+            Post("ExgMailbox/AddArchiveMailbox", new Dictionary<string, string> { { "MailboxId", "2" }, { "ArchiveName", "Bob Archive" }, { "ArchiveQuota", "500" } });
+            Assert.Contains("Bob Archive", Get("ExgMailbox/ListArchvieMbxSettings?mailboxId=2"));
+        }
+
+        [Fact]
+        public void MailDomainAddedToTheOrganization()
+        {
+            Assert.Contains("contoso.test", Get("ExchangeMailDomains/Index?organizationId=1"));
+            Post("ExchangeMailDomains/AddNewMailDomain", new Dictionary<string, string> { { "OrganizationId", "1" }, { "MailDomain", "fabrikam.test" }, { "MailDomainType", "InternalRelay" } });
+            Assert.Contains("fabrikam.test", Get("ExchangeMailDomains/ListMailDomains?organizationId=1"));
+            Assert.Contains("required", Post("ExchangeMailDomains/AddNewMailDomain", new Dictionary<string, string> { { "OrganizationId", "1" }, { "MailDomain", "" } }));
+        }
+
+        [Fact]
+        public void ResourceMailboxForwardingAndPolicies()
+        {
+            Assert.Contains("boardroom@contoso.test", Get("ExchangeResourceMailbox/ListMailboxes?organizationId=1"));
+            Assert.Contains("Board Room", Get("ExchangeResourceMailbox/MailboxDashboard?mailboxId=3"));
+            Post("ExchangeResourceMailbox/SaveResourceMailboxEmailForwarding", new Dictionary<string, string> { { "MailboxId", "3" }, { "EnableForwardAddress", "true" }, { "RecipientName", "alice@contoso.test" } });
+            Assert.Contains("alice@contoso.test", Get("ExchangeResourceMailbox/ResourceMailboxEmailForwarding?mailboxId=3"));
+            Post("ExchangeResourceMailbox/SaveResourceOutPolicy", new Dictionary<string, string> { { "MailboxId", "3" }, { "RecipientsAddresses", "bob@contoso.test" } });
+            Assert.Contains("bob@contoso.test", Get("ExchangeResourceMailbox/ResourceOutPolicy?mailboxId=3"));
+            Post("ExchangeResourceMailbox/SaveResourceMailboxSendOnBehalf", new Dictionary<string, string> { { "MailboxId", "3" }, { "RecipientsAddresses", "alice@contoso.test" } });
+            Assert.Contains("alice@contoso.test", Get("ExchangeResourceMailbox/ResourceMailboxSendOnBehalf?mailboxId=3"));
+        }
+    
+
+        [Fact]
+        public void BulkEditSetsTheChosenMailboxSize()
+        {
+            Assert.Contains("editbulkmailbox", Get("ExgMailbox/EditBulkMailboxes?organizationId=1"));
+            Assert.Contains("Strict devices", Get("ExgMailbox/GetAllActiveSyncPolicies?serverRoleId=1"));
+            Assert.Contains("SelectedMailboxes", Post("ExgMailbox/EditBulkMailboxes", new Dictionary<string, string> { { "OrganizationId", "1" }, { "Property", "AdvancedProperties" }, { "MailboxSize", "4096" }, { "RecipientsAddresses", "bob@contoso.test" } }));
+            Assert.Contains("4096 MB", Get("ExgMailbox/ListMailboxes?organizationId=1"));
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class MailDomainTests : PanelTest
+    {
+        public MailDomainTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void MailDomainAddedOnTheProvidersServer()
+        {
+            Assert.Contains("northwind.test", Get("MailDomain/Index"));
+            Assert.Contains("addmaildomain", Get("MailDomain/AddMailDomain"));
+            Post("MailDomain/SetMailDomain", new Dictionary<string, string> { { "MailDomainName", "adventure.test" }, { "ProviderName", "HMAIL" }, { "CreateForMe", "true" } });
+            Assert.Contains("adventure.test", Get("MailDomain/ListMailDomains?MailDomainName=adventure"));
+        }
+
+        [Fact]
+        public void MailDomainWithoutNameIsRefused()
+        {
+            Assert.Contains("MailDomainName is required", Post("MailDomain/SetMailDomain", new Dictionary<string, string> { { "MailDomainName", "" }, { "ProviderName", "HMAIL" }, { "CreateForMe", "true" } }));
+        }
+
+        [Fact]
+        public void MailBoxesAndDistributionListOfADomain()
+        {
+            Assert.Contains("ann@northwind.test", Get("MailDomain/ListMailBoxes?mailDomainId=1"));
+            Post("MailDomain/UpdateDistributionList", new Dictionary<string, string> { { "MailDomainId", "1" }, { "Members", "ann@northwind.test, sam@northwind.test" } });
+            Assert.Contains("sam@northwind.test", Get("MailDomain/EditDistributionList?mailDomainId=1"));
+        }
+
+        [Fact]
+        public void MailDomainImportedFromItsServer()
+        {
+            Assert.Contains("ImportMailDomain", Get("MailDomain/ImportMailDomain"));
+            Assert.Contains("tailspin.test", Get("MailDomain/ListMailDomainForSeletion?serverId=94"));
+            Post("MailDomain/ImportMailDomain", new Dictionary<string, string> { { "ServerId", "94" }, { "AddForMe", "true" }, { "MailDomainNames", "tailspin.test" } });
+            Assert.Contains("tailspin.test", Get("MailDomain/ListMailDomains?MailDomainName=tailspin"));
+        }
+    }
+}
