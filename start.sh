@@ -37,6 +37,9 @@ http {
 }
 CONF
 export MONO_IOMAP=all
+# Each panel compiles its pages in its own temporary folder.
+export TMPDIR="$scratch/tmp"
+mkdir -p "$TMPDIR"
 fastcgi-mono-server4 /applications=/:"$site"/ /socket=tcp:127.0.0.1:$fcgi > "$scratch/fastcgi.log" 2>&1 &
 mono_pid=$!
 nginx -c "$scratch/nginx.conf" &

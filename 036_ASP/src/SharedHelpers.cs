@@ -69,9 +69,10 @@ namespace ASP
             return string.Format("<li class='active'><div class='btn-group' style='vertical-align: baseline;'><{2} data-toggle='dropdown' class='breadcrum-dropdown dropdown-toggle' aria-expanded='false'>{0} <span class='caret'></span></{2}><ul class='dropdown-menu mt7 bg-silver' role='menu'>{1}</ul></div></li>", current, items, tag);
         }
 
-        public static System.Web.WebPages.HelperResult RenderFormRow(string label, System.Web.Mvc.MvcHtmlString control, MvcHtmlString validationMsg = null, bool isMandatory = true, string caption = "", string customClasses = "", string divClass = "", string helpText = "", bool useSpaceInCaption = false, bool isNumeric = false, string itemtype = "", bool required = false, string placeHolder = "", bool isLabel = false, string isSuperior = "")
+        public static System.Web.WebPages.HelperResult RenderFormRow(string label, System.Web.Mvc.MvcHtmlString control, MvcHtmlString validationMsg = null, bool isMandatory = true, string caption = "", string customClasses = "", string divClass = "", string helpText = "", bool useSpaceInCaption = false, bool isNumeric = false, string itemtype = "", bool required = false, string placeHolder = "", bool isLabel = false, string isSuperior = "", bool errorOriented = false)
         {
             if (!string.IsNullOrEmpty(isSuperior)) divClass += " " + isSuperior;
+            if (errorOriented) divClass += " error-oriented";
             isMandatory = (isMandatory || required) && !isLabel;
             if (string.IsNullOrEmpty(caption)) caption = placeHolder;
             if (isNumeric) divClass += " numeric";

@@ -340,5 +340,11 @@ namespace BRARENEX.Web.Controllers
             BackendStore.Save(Type, record);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("ad-org-dashboard", "ObjectSaved") });
         }
+
+        /// <summary>The stats box of the organizations page (the resources of its server role).</summary>
+        public ActionResult GetStats(string serverRole, string resources)
+        {
+            return ResourcesController.Stats(this, serverRole, resources);
+        }
     }
 }

@@ -28,18 +28,6 @@ namespace BRARENEX.Web.Controllers
         }
 
         [HttpPost]
-        public ActionResult UpdateGroupAdmin(int activeDirectoryObjectId, string listAdmins)
-        {
-            return Update(activeDirectoryObjectId, "ManagedBy", listAdmins ?? "");
-        }
-
-        [HttpPost]
-        public ActionResult UpdateGroupMembers(int activeDirectoryObjectId, List<string> recipientsAddresses)
-        {
-            return Update(activeDirectoryObjectId, "ListMembers", new JArray(recipientsAddresses ?? new List<string>()));
-        }
-
-        [HttpPost]
         public ActionResult Delete(int id)
         {
             BackendStore.Delete(ActiveDirectoryRecords.Type, id);
@@ -50,14 +38,6 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetUsers(int organizationId = 0)
         {
             return Json(ActiveDirectoryRecords.Options("user", organizationId), JsonRequestBehavior.AllowGet);
-        }
-
-        private ActionResult Update(int id, string field, JToken value)
-        {
-            var group = BackendStore.Get<JObject>(ActiveDirectoryRecords.Type, id);
-            group[field] = value;
-            BackendStore.Save(ActiveDirectoryRecords.Type, group);
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("active-directory-dashboard", "GroupSaved") });
         }
     }
 }

@@ -119,6 +119,14 @@ namespace BRARENEX.Web.Controllers
             return Page("AuthenticationSettings", new ConfigurationItemsModel { ConfigurationItems = new List<ConfigurationItemModel>() });
         }
 
+        /// <summary>Whether the backend reaches the domain controller: it does for a directory it holds a trust of ("ActiveDirectoryTrust").</summary>
+        public ActionResult CheckAdConnectivity(string domainController, string adAdmin, string password, string rootOu, string authType)
+        {
+            var reached = !string.IsNullOrWhiteSpace(domainController) && BackendStore.List<JObject>("ActiveDirectoryTrust")
+                .Any(t => string.Equals((string)t["DomainController"], domainController.Trim(), StringComparison.OrdinalIgnoreCase));
+            return Json(new { IsSuccess = reached, ErrorCode = reached ? 0 : 1 }, JsonRequestBehavior.AllowGet);
+        }
+
         /// <summary>Makes AuthType the active way to sign in and keeps the fields its settings describe.</summary>
         [HttpPost]
         public ActionResult SaveAuthenticationSettings(string authType, FormCollection form)

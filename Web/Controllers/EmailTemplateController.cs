@@ -6,6 +6,7 @@ using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.MailSettings;
 using BRARENEX.Web.Models.Setting;
 using BRARENEX.Web.Models.Shared;
+using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -53,6 +54,32 @@ namespace BRARENEX.Web.Controllers
                 model = MailSettings();
             }
             return PartialView("ListTemplateForMailSettings", model);
+        }
+
+        /// <summary>The users a template (by system name) is sent to when it is not sent to all users: the owner's users, its chosen ones ticked.</summary>
+        public ActionResult ListUsersForMailSettings(string templateName)
+        {
+            var template = BackendStore.List<JObject>("EmailTemplate").FirstOrDefault(t => (string)t["TemplateSystemName"] == templateName);
+            if (template == null)
+            {
+                return HttpNotFound();
+            }
+            var chosen = (template["MailToUserIds"] ?? new JArray()).Select(i => (string)i).ToList();
+            ViewBag.TemplateName = templateName;
+            return View(BackendStore.List<JObject>("User").Where(u => (int?)u["OwnerId"] == SessionObjects.ConditionLoginedUserId)
+                .Select(u => new MultiSelectModel { Id = (string)u["UserId"], Name = (string)u["UserName"], Attribute = chosen.Contains((string)u["UserId"]) ? 1 : 0 }).ToList());
+        }
+
+        [HttpPost]
+        public ActionResult ListUsersForMailSettings(string templateName, string[] userIds)
+        {
+            foreach (var template in BackendStore.List<JObject>("EmailTemplate").Where(t => (string)t["TemplateSystemName"] == templateName))
+            {
+                template["MailToUserIds"] = new JArray(userIds ?? new string[0]);
+                BackendStore.Save("EmailTemplate", template);
+            }
+            ViewBag.Message = Localizer.T("email-templates", "MailSettingsSaved");
+            return ListUsersForMailSettings(templateName);
         }
 
         /// <summary>The mail settings of the default language's templates.</summary>

@@ -3,8 +3,10 @@ using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Currency;
 using BRARENEX.Web.Models.Gateway;
 using BRARENEX.Web.Models.Shared;
+using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -116,6 +118,32 @@ namespace BRARENEX.Web.Controllers
             gateway.IsConfigured = gateway.GatewayConfVariables.All(v => !string.IsNullOrEmpty(v.VariableValue));
             BackendStore.Save("Gateway", gateway);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("customize-gateway", gateway.IsConfigured ? "GatewayConfigured" : "GatewaySaved") });
+        }
+
+        /// <summary>The popup of the currencies (the active ones) a gateway charges in.</summary>
+        public ActionResult GatewayCurrencySetting(int gatewayId)
+        {
+            var gateway = BackendStore.Get<JObject>("Gateway", gatewayId);
+            if (gateway == null)
+            {
+                return HttpNotFound();
+            }
+            ViewBag.Currencies = BackendStore.List<CurrencyModel>("Currency").Where(c => c.IsActivated).ToList();
+            return PartialView(gateway);
+        }
+
+        [HttpPost]
+        public ActionResult GatewayCurrencySetting(int gatewayId, int[] currencyIds)
+        {
+            var gateway = BackendStore.Get<JObject>("Gateway", gatewayId);
+            if (gateway == null)
+            {
+                return HttpNotFound();
+            }
+            gateway["CurrencyIds"] = new JArray(currencyIds ?? new int[0]);
+            BackendStore.Save("Gateway", gateway);
+            ViewBag.Message = Localizer.T("list-gateway", "CurrenciesSaved");
+            return GatewayCurrencySetting(gatewayId);
         }
 
         [HttpPost]

@@ -18,6 +18,7 @@ namespace BRARENEX.Web.Controllers
             public int UserId { get; set; }
             public int OwnerId { get; set; }
             public string UserName { get; set; }
+            public string EmailAddress { get; set; }
         }
 
         private static int Me
@@ -155,6 +156,73 @@ namespace BRARENEX.Web.Controllers
             ViewBag.TaxAmount = item.TaxAmount;
             ViewBag.Amount = item.Amount;
             return PartialView(new InvoiceItemTaxDetailsModel { ItemTaxDetails = item.ItemTaxDetails ?? new List<InvoiceItemTaxModel>() });
+        }
+
+        /// <summary>The e-mail form of an invoice page, for a customer of the signed-in owner.</summary>
+        public ActionResult SendInvoiceEmail(int sendEmailToUserId)
+        {
+            var user = Customer(sendEmailToUserId);
+            if (user == null)
+            {
+                return HttpNotFound();
+            }
+            ViewBag.EmailAddress = user.EmailAddress;
+            return PartialView();
+        }
+
+        /// <summary>Queues the invoice content (field Content) with the subject and text as a mail to the customer. The content is
+        /// markup, which request validation refuses (Mono validates even with ValidateInput off): it is read from the body itself.</summary>
+        [HttpPost]
+        public ActionResult SendEmail(string subject, string body, int userId)
+        {
+            Request.InputStream.Position = 0;
+            var content = System.Web.HttpUtility.ParseQueryString(new System.IO.StreamReader(Request.InputStream).ReadToEnd())["Content"];
+            var user = Customer(userId);
+            if (user == null || string.IsNullOrWhiteSpace(user.EmailAddress))
+            {
+                return Json(new { Status = 0, ErrorDescription = Localizer.T("invoice-details", "NoEmailAddress") });
+            }
+            BackendStore.Save("MailQueue", new { MailQueueId = 0, ToAddress = user.EmailAddress, FromUserId = Me, Subject = subject, Body = body, Content = content, DateAdded = DateTime.Now });
+            return Json(new { Status = 1, ErrorDescription = Localizer.T("invoice-details", "EmailQueued") });
+        }
+
+        /// <summary>The billing report's popup adding a manual charge to a customer's next invoice.</summary>
+        public ActionResult GenerateManualInvoiceItem(int userId)
+        {
+            return AmountForm(userId, null, false);
+        }
+
+        [HttpPost]
+        public ActionResult GenerateManualInvoiceItem(int userId, decimal? amount, string description)
+        {
+            if (Customer(userId) == null || !(amount > 0) || string.IsNullOrWhiteSpace(description))
+            {
+                return AmountForm(userId, Localizer.T("billing-report", "EnterAmountAndDescription"), false);
+            }
+            var itemId = BackendStore.List<UnbilledItemModel>("UnbilledItem").Select(i => i.InvoiceItemId).DefaultIfEmpty(0).Max() + 1;
+            BackendStore.Save("UnbilledItem", new UnbilledItemModel
+            {
+                UserId = userId, OwnerId = Me, InvoiceItemId = itemId, SourceItemId = itemId, InvoiceItemType = "manual", SourceItemName = description, Description = description,
+                InvoiceItemStatus = "due", Quantity = 1, UnitPrice = amount.Value, SubAmount = amount.Value, Amount = amount.Value, FromDate = DateTime.Today, ToDate = DateTime.Today, ItemTaxDetails = new List<InvoiceItemTaxModel>()
+            });
+            return AmountForm(userId, Localizer.T("billing-report", "ManualItemAdded"), true);
+        }
+
+        private ActionResult AmountForm(int userId, string message, bool saved)
+        {
+            ViewBag.Action = "GenerateManualInvoiceItem";
+            ViewBag.Controller = "Invoice";
+            ViewBag.Section = "billing-report";
+            ViewBag.UserId = userId;
+            ViewBag.Message = message;
+            ViewBag.Saved = saved;
+            return PartialView("AmountForm");
+        }
+
+        private static UserRecord Customer(int userId)
+        {
+            var user = BackendStore.Get<UserRecord>("User", userId);
+            return user != null && user.OwnerId == Me ? user : null;
         }
 
         /// <summary>Cancels the not yet invoiced charges of one plan or add-on of a customer.</summary>

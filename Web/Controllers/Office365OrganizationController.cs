@@ -125,5 +125,11 @@ namespace BRARENEX.Web.Controllers
             }
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-offers", "OffersSaved") });
         }
+
+        /// <summary>The stats box of the organizations page (the resources of its server role).</summary>
+        public ActionResult GetStats(string serverRole, string resources)
+        {
+            return ResourcesController.Stats(this, serverRole, resources);
+        }
     }
 }

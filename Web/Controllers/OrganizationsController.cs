@@ -82,6 +82,14 @@ namespace BRARENEX.Web.Controllers
             return Json(organizations.Select(o => new AyncComboboxDataOptionModel { Value = o.OrganizationId.ToString(), DisplayName = o.OrganizationName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The signed-in owner's (and its users') mail organizations whose name holds the typed term, for the report's autocomplete.</summary>
+        public ActionResult GetUserNonAdOrganizationsForAutoComplete(string term)
+        {
+            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && OwnerScope.Includes(o.OwnerId)
+                && (string.IsNullOrEmpty(term) || (o.OrganizationName ?? "").IndexOf(term, System.StringComparison.OrdinalIgnoreCase) >= 0));
+            return Json(organizations.Select(o => o.OrganizationName).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
         /// <summary>Stops a bulk operation that has not completed.</summary>
         [HttpPost]
         public ActionResult CancelBulkOperation(int bulkOperationId)

@@ -116,5 +116,34 @@ namespace BRARENEX.Web.Controllers
             model.Payments = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(model);
         }
+
+        /// <summary>The add-funds popup of the billing report: a payment the owner registers for its customer.</summary>
+        public ActionResult RegisterPayment(int userId)
+        {
+            return AmountForm(userId, null, false);
+        }
+
+        [HttpPost]
+        public ActionResult RegisterPayment(int userId, decimal? amount, string description)
+        {
+            var user = BackendStore.Get<Models.User.UserModel>("User", userId);
+            if (user == null || user.OwnerId != Me || !(amount > 0))
+            {
+                return AmountForm(userId, Localizer.T("billing-report", "EnterValidAmount"), false);
+            }
+            BackendStore.Save("Payment", new PaymentTransactionModel { UserId = userId, OwnerId = Me, Amount = amount.Value, PaymentDate = DateTime.Now, GatewayName = "Manual", TransactionId = description, Status = "Paid" });
+            return AmountForm(userId, Localizer.T("billing-report", "PaymentRegistered"), true);
+        }
+
+        private ActionResult AmountForm(int userId, string message, bool saved)
+        {
+            ViewBag.Action = "RegisterPayment";
+            ViewBag.Controller = "Payment";
+            ViewBag.Section = "billing-report";
+            ViewBag.UserId = userId;
+            ViewBag.Message = message;
+            ViewBag.Saved = saved;
+            return PartialView("AmountForm");
+        }
     }
 }

@@ -368,6 +368,32 @@ namespace BRARENEX.Web.Controllers
             return PartialView(BackendStore.List<ExchangeCustomReportModel>("ExchangeCustomReport"));
         }
 
+        /// <summary>The popup defining a custom report (its name and columns); the backend fills its rows.</summary>
+        public ActionResult AddExchangeCustomReport()
+        {
+            return PartialView();
+        }
+
+        [HttpPost]
+        public ActionResult AddExchangeCustomReport(string reportName, string columns)
+        {
+            var names = (columns ?? "").Split(',').Select(c => c.Trim()).Where(c => c.Length > 0).ToList();
+            ViewBag.Saved = !string.IsNullOrWhiteSpace(reportName) && names.Any();
+            if (ViewBag.Saved)
+            {
+                BackendStore.Save("ExchangeCustomReport", new ExchangeCustomReportModel { ReportName = reportName.Trim(), Columns = names, Rows = new List<List<string>>() });
+            }
+            ViewBag.Message = Localizer.T("dynamic-reports", ViewBag.Saved ? "ReportAdded" : "EnterNameAndColumns");
+            return PartialView();
+        }
+
+        /// <summary>The details popup of a tracked message.</summary>
+        public ActionResult GetMessageTracking(int messageTrackingReportId)
+        {
+            var message = BackendStore.Get<Newtonsoft.Json.Linq.JObject>("MessageTrackingReport", messageTrackingReportId);
+            return message == null ? (ActionResult)HttpNotFound() : PartialView("RecordDetails", message);
+        }
+
         public ActionResult GenerateCustomReport(int reportId)
         {
             var report = BackendStore.Get<ExchangeCustomReportModel>("ExchangeCustomReport", reportId);

@@ -90,6 +90,29 @@ namespace BRARENEX.Web.Controllers
             return Content("<div class=\"alert alert-success\">" + Localizer.T("resource-manager", "AddOnsSold") + "</div>");
         }
 
+        /// <summary>A stats record (record "ResourceStats") of a user, of one server role and resource (SystemName).</summary>
+        private class StatsRecord : ResourceStatsModel
+        {
+            public int UserId { get; set; }
+            public string ServerRole { get; set; }
+            public string SystemName { get; set; }
+        }
+
+        /// <summary>The stats box of a list page (its StatsDiv): the signed-in user's resources of the server role, those named in resources where given.</summary>
+        public ActionResult GetResourcesStats(string serverRole, string resources)
+        {
+            return Stats(this, serverRole, resources);
+        }
+
+        internal static ActionResult Stats(Controller controller, string serverRole, string resources)
+        {
+            var names = (resources ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            controller.ViewBag.ResourcesStats = BackendStore.List<StatsRecord>("ResourceStats").Where(r => r.UserId == SessionObjects.ConditionLoginedUserId
+                && string.Equals(r.ServerRole, serverRole, StringComparison.OrdinalIgnoreCase) && (names.Length == 0 || names.Contains(r.SystemName))).Cast<ResourceStatsModel>().ToList();
+            controller.ViewBag.IsWbAdmin = SessionObjects.IsClient;
+            return new PartialViewResult { ViewName = "~/Views/Widget/ResourcesStats.cshtml", ViewData = controller.ViewData, TempData = controller.TempData };
+        }
+
         [HttpPost]
         public ActionResult DeleteResource(int id)
         {

@@ -129,6 +129,12 @@ namespace BRARENEX.Web.Controllers
                 .Select(s => new AyncComboboxDataOptionModel { Value = s.ServerId.ToString(), DisplayName = s.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The servers holding a virtualization role, for the IP pool forms' server list.</summary>
+        public ActionResult GetVmClustersServersCombo()
+        {
+            return GetVmServersCombo();
+        }
+
         /// <summary>The connection test: what the backend knows of the machine at serverIp (a "ServerInfo" record).</summary>
         [HttpPost]
         public ActionResult GetServerInfo(string serverIp, string platform, string userName, string userPassword)

@@ -28,10 +28,24 @@ namespace BRARENEX.Web.Controllers
             return PartialView("AddSharePointUser", model);
         }
 
-        /// <summary>Adds a new user (UserName@SPDomain) to the site with the checked roles.</summary>
-        [HttpPost]
-        public ActionResult SaveSharePointUser(SharePointUserModel posted)
+        /// <summary>The directory users of the site's organization that are not yet users of the site ("choose existing").</summary>
+        public ActionResult GetSharePointExistingUsers(int siteId)
         {
+            var site = BackendStore.Get<SharePointSiteModel>(SharePointSitesController.Type, siteId) ?? new SharePointSiteModel();
+            var members = BackendStore.List<SharePointUserModel>(Type).Where(u => u.SiteId == siteId).Select(u => u.UserName).ToList();
+            return Json(ActiveDirectoryRecords.Of("user", site.OrganizationId, null).Where(u => !members.Contains(u.Upn))
+                .Select(u => new { Value = u.Upn, DisplayName = u.DisplayName ?? u.SystemName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>Adds a new user (UserName@SPDomain), or with "use existing" the chosen directory user (ExistingUserName), to the site with the checked roles.</summary>
+        [HttpPost]
+        public ActionResult SaveSharePointUser(SharePointUserModel posted, string existingUserName, bool createNewUser = false)
+        {
+            if (!createNewUser && !string.IsNullOrEmpty(existingUserName))
+            {
+                posted.UserName = existingUserName.Split('@')[0];
+                posted.Password = posted.ConfirmPassword = "-";
+            }
             var userName = (posted.UserName ?? "").Trim() + "@" + posted.SPDomain;
             if (string.IsNullOrWhiteSpace(posted.UserName)) ModelState.AddModelError("UserName", Localizer.T("add-sharepointuser", "UserNameRequired"));
             else if (BackendStore.List<SharePointUserModel>(Type).Any(u => u.SiteId == posted.SiteId && u.UserName == userName)) ModelState.AddModelError("UserName", Localizer.T("add-sharepointuser", "UserExists"));

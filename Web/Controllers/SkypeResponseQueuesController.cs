@@ -12,7 +12,7 @@ namespace BRARENEX.Web.Controllers
     /// <summary>The response group queues of an organization's Skype service.</summary>
     public class SkypeResponseQueuesController : Controller
     {
-        private const string Type = "ResponseQueue";
+        internal const string Type = "ResponseQueue";
 
         /// <summary>What a queue does with a call on timeout or overflow.</summary>
         private static readonly string[] CallActions = { "Terminate", "TransferToQueue", "TransferToUri", "TransferToVoicemailUri", "TransferToPstn" };
@@ -37,22 +37,6 @@ namespace BRARENEX.Web.Controllers
         {
             var queue = responseQueueId == 0 ? new SkypeQueueModel { OrganizationId = organizationId } : BackendStore.Get<SkypeQueueModel>(Type, responseQueueId);
             return PartialView(Prepare(queue));
-        }
-
-        [HttpPost]
-        public ActionResult AddResponseQueue(SkypeQueueModel queue)
-        {
-            if (BackendStore.List<SkypeQueueModel>(Type).Any(q => q.OrganizationId == queue.OrganizationId && q.ResponseQueueName == queue.ResponseQueueName && q.ResponseQueueId != queue.ResponseQueueId))
-            {
-                ModelState.AddModelError("ResponseQueueName", Localizer.T("add-responsequeue", "QueueNameInUse"));
-            }
-            if (!ModelState.IsValid)
-            {
-                return PartialView(Prepare(queue));
-            }
-            queue.ExchangeRecipients = null;
-            BackendStore.Save(Type, queue);
-            return Content("<script>Layout.CloseModelDialog(); SkypeResponseQueues.Refresh();</script>");
         }
 
         [HttpPost]
@@ -81,7 +65,7 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>The queue's organization, owner and server, and its agents as the form lists them.</summary>
-        private static SkypeQueueModel Prepare(SkypeQueueModel queue)
+        internal static SkypeQueueModel Prepare(SkypeQueueModel queue)
         {
             var organization = BackendStore.Get<JObject>("Organization", queue.OrganizationId) ?? new JObject();
             queue.OrganizationName = (string)organization["OrganizationName"];

@@ -285,10 +285,10 @@ namespace BRARENEX.Web.Controllers
             return View(new TemplateModel());
         }
 
-        public ActionResult ListUsersCreditCard(int? id, string userName, int currentPage = 1, string sortBy = "UserName", string sortOrder = "asc")
+        public ActionResult ListUsersCreditCard(int? id, string userName, int currentPage = 1, string sortBy = "UserName", string sortOrder = "asc", int creditCardTypeId = 0)
         {
             var users = Children(Me).Select(u => u.UserId).ToList();
-            var profiles = BackendStore.List<BillingProfileModel>("BillingProfile").Where(p => users.Contains(p.UserId) && (id == null || p.BillingProfileId == id)
+            var profiles = BackendStore.List<BillingProfileModel>("BillingProfile").Where(p => users.Contains(p.UserId) && (id == null || p.BillingProfileId == id) && (creditCardTypeId == 0 || p.CreditCardTypeId == creditCardTypeId)
                 && (string.IsNullOrEmpty(userName) || (p.UserName ?? "").IndexOf(userName, StringComparison.OrdinalIgnoreCase) >= 0));
             var model = new BillingProfilesModel();
             model.BillingProfiles = ListPage.Of(model, profiles, currentPage, sortBy, sortOrder);

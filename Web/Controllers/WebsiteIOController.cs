@@ -15,6 +15,13 @@ namespace BRARENEX.Web.Controllers
     {
         private const int MaxContentLength = 4096;
 
+        /// <summary>The file manager section of the website dashboard: it hosts the listing of the root folder.</summary>
+        public ActionResult FolderMgr(int websiteId)
+        {
+            ViewBag.WebsiteId = websiteId;
+            return PartialView();
+        }
+
         public ActionResult FoldersRight(int websiteId, string path = "/")
         {
             var site = Site(websiteId);
@@ -197,9 +204,13 @@ namespace BRARENEX.Web.Controllers
             return PartialView(item);
         }
 
-        [HttpPost, ValidateInput(false)]
-        public ActionResult SaveFile(int websiteId, string path, string name, string content)
+        /// <summary>Saves the posted text (form field content) as the file's content. The text may hold markup, which request
+        /// validation refuses (Mono validates even with ValidateInput off): it is read from the body itself.</summary>
+        [HttpPost]
+        public ActionResult SaveFile(int websiteId, string path, string name)
         {
+            Request.InputStream.Position = 0;
+            var content = HttpUtility.ParseQueryString(new System.IO.StreamReader(Request.InputStream).ReadToEnd())["content"];
             var item = Item(websiteId, path, name);
             if (item == null || item.ObjectType != "File")
             {

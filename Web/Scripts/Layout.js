@@ -138,6 +138,15 @@ var Layout = {
     }
 };
 
+// Sections marked ibox-content-async load their content from their data-url, also inside loaded content.
+Layout.LoadAsyncContent = function (root) {
+    $('.ibox-content-async[data-url]', root).each(function () {
+        var $section = $(this);
+        $section.load($section.attr('data-url'), function () { Layout.LoadAsyncContent($section); });
+    });
+};
+$(function () { Layout.LoadAsyncContent(document); });
+
 // Enable/Disable on jQuery sets: the views call $(...).Enable() and $(...).Disable().
 $.fn.Enable = function () { return this.prop('disabled', false).removeClass('disabled'); };
 $.fn.Disable = function () { return this.prop('disabled', true).addClass('disabled'); };

@@ -17,41 +17,16 @@ namespace ASP
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages.Html;
-    using BRARENEX.HE.SDK.Aws;
-    using BRARENEX.HE.SDK.BizUtility.Models;
-    using BRARENEX.HE.SDK.BizUtility.Models.Microsoft;
-    using BRARENEX.HE.SDK.BizUtility.Models.Vmware.Enum;
-    using BRARENEX.HE.SDK.Common;
-    using BRARENEX.HE.SDK.Common.Models;
-    using BRARENEX.HE.SDK.Constants;
-    using BRARENEX.HE.SDK.Resources;
-    using BRARENEX.HE.Service;
-    using BRARENEX.HE.Service.Core.Templates;
-    using BRARENEX.HE.Service.Enum;
-    using BRARENEX.HE.Service.Extension;
-    using BRARENEX.HE.Service.Helpers;
-    using BRARENEX.HE.Service.Web.Membership;
-    using BRARENEX.Web.Areas.API;
-    using BRARENEX.Web.Areas.API.Models;
-    using BRARENEX.Web.Areas.Hosting.Models;
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Common.Enums;
-    using BRARENEX.Web.Common.Extensions;
     using BRARENEX.Web.Common.Helpers;
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models;
-    using BRARENEX.Web.Models.Billings;
-    using BRARENEX.Web.Models.Hosting;
-    using BRARENEX.Web.Models.Kloudo;
-    using BRARENEX.Web.Models.Managed;
-    using BRARENEX.Web.Models.Microsoft;
     using BRARENEX.Web.Models.Setting;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.Vat;
     using BRARENEX.Web.Models.Virtualization;
     
     #line 1 "..\..\Views\IpAddress\ListPrivateIpAddresses.cshtml"
-    using Microsoft.Web.Administration;
     
     #line default
     #line hidden
@@ -60,8 +35,6 @@ namespace ASP
     using BRARENEX.Web.Common.Helpers;
     using BRARENEX.Web.Models;
     using BRARENEX.Web.Models.Shared;
-    using BRARENEX.Web.Models.UI.ViewModels.Hosting.Common;
-    using BRARENEX.Web.Models.Vat;
     
     [System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]

@@ -11,5 +11,7 @@ namespace BRARENEX.Web.Models.MailSettings
         public bool SendMailToAllUsers { get; set; }
         public bool SendMailToMe { get; set; }
         public string CCTo { get; set; }
+        /// <summary>The users it goes to when not to all users (EmailTemplate/ListUsersForMailSettings).</summary>
+        public System.Collections.Generic.List<string> MailToUserIds { get; set; }
     }
 }

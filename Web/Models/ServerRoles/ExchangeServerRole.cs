@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 
 namespace BRARENEX.Web.Models.ServerRoles
@@ -9,6 +10,7 @@ namespace BRARENEX.Web.Models.ServerRoles
         public int ServerId { get; set; }
         public bool ActAsBackupServerOnly { get; set; }
         public string AdministratorLogin { get; set; }
+        [DataType(DataType.Password)]
         public string AdministratorPassword { get; set; }
         public bool AutoDeleteAfterDownload { get; set; }
         public bool BlackBerryServiceEnabled { get; set; }
@@ -18,6 +20,7 @@ namespace BRARENEX.Web.Models.ServerRoles
         public int DeleteFileAfterHours { get; set; }
         public string DomainAdministrator { get; set; }
         public string DomainController { get; set; }
+        [DataType(DataType.Password)]
         public string DomainPassword { get; set; }
         public bool DontSetPasswordToNeverExpire { get; set; }
         public IEnumerable<SelectListItem> ExchangeServerTypes { get; set; }
@@ -32,6 +35,7 @@ namespace BRARENEX.Web.Models.ServerRoles
         public string SelectedBlackBerryServer { get; set; }
         public string SelectedExchangeServerType { get; set; }
         public string SharedNetworkPath { get; set; }
+        [DataType(DataType.Password)]
         public string SharedNetworkPathPassword { get; set; }
         public string SharedNetworkPathUser { get; set; }
     }
