@@ -95,6 +95,12 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorDescription = "" });
         }
 
+        /// <summary>The base OS types (records "BaseOsType"), for the OS type search comboboxes.</summary>
+        public ActionResult GetAllBaseOsTypes()
+        {
+            return Json(BackendStore.List<BaseOsTypeModel>("BaseOsType").Select(o => new { Value = o.BaseOsTypeId, o.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
         private static CResourceModel Find(int id)
         {
             var model = BackendStore.Get<CResourceModel>("CompositeResource", id);

@@ -10,6 +10,7 @@ namespace BRARENEX.Web.Controllers
     {
         public ActionResult Index()
         {
+            ViewBag.IsShowLicences = true;
             return View();
         }
 

@@ -135,6 +135,13 @@ namespace BRARENEX.Web.Controllers
             return GetVmServersCombo();
         }
 
+        /// <summary>The Azure servers (records "CloudServer"), for the Azure template search combobox.</summary>
+        public ActionResult GetAzureServersCombo()
+        {
+            return Json(BackendStore.List<JObject>("CloudServer").Where(s => (string)s["ProviderName"] == "Azure")
+                .Select(s => new AyncComboboxDataOptionModel { Value = (string)s["CloudServerId"], DisplayName = (string)s["ServerName"] }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
         /// <summary>The connection test: what the backend knows of the machine at serverIp (a "ServerInfo" record).</summary>
         [HttpPost]
         public ActionResult GetServerInfo(string serverIp, string platform, string userName, string userPassword)

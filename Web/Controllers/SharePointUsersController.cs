@@ -41,15 +41,11 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult SaveSharePointUser(SharePointUserModel posted, string existingUserName, bool createNewUser = false)
         {
-            if (!createNewUser && !string.IsNullOrEmpty(existingUserName))
-            {
-                posted.UserName = existingUserName.Split('@')[0];
-                posted.Password = posted.ConfirmPassword = "-";
-            }
-            var userName = (posted.UserName ?? "").Trim() + "@" + posted.SPDomain;
-            if (string.IsNullOrWhiteSpace(posted.UserName)) ModelState.AddModelError("UserName", Localizer.T("add-sharepointuser", "UserNameRequired"));
+            var existing = !createNewUser && !string.IsNullOrEmpty(existingUserName);
+            var userName = existing ? existingUserName : (posted.UserName ?? "").Trim() + "@" + posted.SPDomain;
+            if (!existing && string.IsNullOrWhiteSpace(posted.UserName)) ModelState.AddModelError("UserName", Localizer.T("add-sharepointuser", "UserNameRequired"));
             else if (BackendStore.List<SharePointUserModel>(Type).Any(u => u.SiteId == posted.SiteId && u.UserName == userName)) ModelState.AddModelError("UserName", Localizer.T("add-sharepointuser", "UserExists"));
-            if (string.IsNullOrEmpty(posted.Password) || posted.Password != posted.ConfirmPassword) ModelState.AddModelError("ConfirmPassword", Localizer.T("add-sharepointuser", "PasswordMismatch"));
+            if (!existing && (string.IsNullOrEmpty(posted.Password) || posted.Password != posted.ConfirmPassword)) ModelState.AddModelError("ConfirmPassword", Localizer.T("add-sharepointuser", "PasswordMismatch"));
             if (!ModelState.IsValid)
             {
                 posted.SiteUrl = (BackendStore.Get<SharePointSiteModel>(SharePointSitesController.Type, posted.SiteId) ?? new SharePointSiteModel()).ClickUrl;

@@ -28,6 +28,15 @@ namespace BRARENEX.Web.Controllers
             return Json(sites, JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>As GetAllWebsites, for the owner chosen in the form (ownerId), else the signed-in user's.</summary>
+        public ActionResult GetUserWebsites(string term = "", int ownerId = 0)
+        {
+            var owner = ownerId > 0 ? ownerId : SessionObjects.LoginedUserId;
+            var sites = BackendStore.List<WebsiteModel>("Website").Where(w => w.OwnerId == owner && (w.WebsiteName ?? "").Contains(term ?? ""))
+                .Select(w => new { label = w.WebsiteName, value = w.WebsiteName, id = w.WebsiteId }).ToList();
+            return Json(sites, JsonRequestBehavior.AllowGet);
+        }
+
         /// <summary>The web servers (of the provider) as combo options.</summary>
         public ActionResult GetWebServers(string providerName = "")
         {

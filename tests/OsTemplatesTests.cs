@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class OsTemplatesTests : PanelTest
+    {
+        public OsTemplatesTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void TemplatesAreListedAndInspected()
+        {
+            Assert.Contains("seed-win2019-template", Get("OsTemplates/Index"));
+            Assert.Contains("11.2 GB", Get("OsTemplates/InspectDisk/1"));
+        }
+
+        [Fact]
+        public void TemplateIsAdded()
+        {
+            Assert.Contains("id=\"AddOsTemplate\"", Get("OsTemplates/AddOsTemplate"));
+            Post("OsTemplates/AddOsTemplate", new Dictionary<string, string> { { "DisplayName", "added-debian-template" }, { "ServerId", "1" }, { "VhdPath", "D:\\Templates\\debian.vhdx" }, { "ProviderName", "HyperV" } });
+            Assert.Contains("added-debian-template", Get("OsTemplates/ListOsTemplates?DisplayName=debian"));
+        }
+
+        [Fact]
+        public void TemplateWithoutDiskIsRefused()
+        {
+            Assert.Contains("RequiredFieldsMissing", Post("OsTemplates/AddOsTemplate", new Dictionary<string, string> { { "DisplayName", "x" }, { "ServerId", "1" }, { "VhdPath", "" } }));
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class ServersTests : PanelTest
+    {
+        public ServersTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void ServersAreListed()
+        {
+            Assert.Contains("ServersGridContainer", Get("Servers/Index"));
+            Assert.Contains("seed-linux-02", Get("Servers/ListServers"));
+        }
+
+        [Fact]
+        public void ServerIsAddedAndEdited()
+        {
+            Assert.Contains("id=\"AddServer\"", Get("Servers/AddServer?serverType=2"));
+            Post("Servers/AddServer", new Dictionary<string, string> { { "DisplayName", "added-remote-07" }, { "Platform", "Remote" }, { "OnPremises", "true" }, { "RolesType", "2" }, { "serverRoles.dnsserver", "true" } });
+            Assert.Contains("added-remote-07", Get("Servers/ListServers?SystemName=added-remote"));
+            Assert.Contains("seed-web-01", Get("Servers/EditServer?serverId=1"));
+            Post("Servers/SaveRoles", new Dictionary<string, string> { { "serverId", "2" }, { "serverRoles.dnsserver", "true" } });
+            Assert.Contains("seed-linux-02", Get("Servers/ListServers?ServerRole=dnsserver"));
+        }
+
+        [Fact]
+        public void ServerWithoutNameIsRefused()
+        {
+            Assert.Contains("DisplayNameRequired", Post("Servers/AddServer", new Dictionary<string, string> { { "DisplayName", "" }, { "Platform", "Remote" } }));
+        }
+
+        [Fact]
+        public void ServerDashboardShowsSystemAndUsage()
+        {
+            Assert.Contains("Windows Server 2019", Get("Servers/ServerDashboard?serverId=1"));
+            Assert.Contains("\"RamUsage\": 41", Get("Servers/GetRamUsageSummary?serverId=1"));
+        }
+
+        [Fact]
+        public void LicenceActivationIsRefused()
+        {
+            Assert.Contains("\"ErrorCode\":1", Post("Servers/ActivateLicense", new Dictionary<string, string> { { "serverId", "1" } }));
+        }
+    }
+}

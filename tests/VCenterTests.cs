@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class VCenterTests : PanelTest
+    {
+        public VCenterTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void VCentersAreListedAndAdded()
+        {
+            Assert.Contains("seed-vcenter", Get("VCenter/Index"));
+            Assert.Contains("id=\"VCenter\"", Get("VCenter/ManageVCenter"));
+            Post("VCenter/ManageVCenter", new Dictionary<string, string> { { "DisplayName", "added-vcenter" }, { "ServerApiUrl", "https://10.0.0.42/sdk" }, { "VCenterUser", "admin" }, { "ServerRolesIds", "3" } });
+            Assert.Contains("seed-web-01", Get("VCenter/ListVCenters?DisplayName=added"));
+        }
+
+        [Fact]
+        public void VCenterWithoutUrlIsRefused()
+        {
+            Assert.Contains("RequiredFieldsMissing", Post("VCenter/ManageVCenter", new Dictionary<string, string> { { "DisplayName", "x" }, { "ServerApiUrl", "" } }));
+        }
+    }
+}

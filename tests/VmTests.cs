@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class VmTests : PanelTest
+    {
+        public VmTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void VmsAreListedWithDashboard()
+        {
+            Assert.Contains("VMGridContainer", Get("Vm/Index"));
+            Assert.Contains("seed-vm-01", Get("Vm/ListVms"));
+            Assert.Contains("seed-vm-01", Get("Vm/VirtualMachineDashboard/1"));
+        }
+
+        [Fact]
+        public void GeneralPropertiesAreUpdated()
+        {
+            Assert.Contains("id=\"addvmform\"", Get("Vm/VmGeneralProperties/1"));
+            Post("Vm/UpdateVm", new Dictionary<string, string> { { "VirtualMachineId", "1" }, { "CpuCores", "6" }, { "RamSize", "8192" }, { "HardDriveSize", "80" } });
+            Assert.Contains("value=\"8192\"", Get("Vm/VmGeneralProperties/1"));
+        }
+
+        [Fact]
+        public void VmWithoutCoresIsRefused()
+        {
+            Assert.Contains("InvalidResources", Post("Vm/UpdateVm", new Dictionary<string, string> { { "VirtualMachineId", "1" }, { "CpuCores", "0" }, { "RamSize", "0" } }));
+        }
+
+        [Fact]
+        public void VlansAreSet()
+        {
+            Assert.Contains("id=\"updatevlan\"", Get("Vm/EditVlans/1"));
+            Post("Vm/SetVLanId", new Dictionary<string, string> { { "VirtualMachineId", "1" }, { "PrivateVLanId", "12" }, { "PublicVLanId", "0" } });
+            Assert.Contains("12", Get("Vm/IncludeVlans/1"));
+        }
+
+        [Fact]
+        public void IpAddressesAreAssignedAndReleased()
+        {
+            Assert.Contains("203.0.113.10", Get("Vm/GetAllPublicIpAddresses/1"));
+            Assert.Contains("\"IsSuccess\":true", Post("Vm/AssignVmIpAddressesPrivate", new Dictionary<string, string> { { "virtualMachineId", "1" }, { "noOfPrivateIpAddresses", "1" } }));
+            Assert.Contains("192.168.10.5", Get("Vm/GetAllPrivateIPAddresses/1"));
+            Post("Vm/DeleteAssignedIpAddress", new Dictionary<string, string> { { "ipAddressId", "3" }, { "virtualMachineId", "1" } });
+            Assert.DoesNotContain("192.168.10.5", Get("Vm/GetAllPrivateIPAddresses/1"));
+        }
+
+        [Fact]
+        public void PowerStateIsChanged()
+        {
+            Post("Vm/ChangeVmState", new Dictionary<string, string> { { "id", "1" }, { "state", "Pause" } });
+            Assert.Contains("Paused", Get("Vm/ListVms"));
+            Post("Vm/ChangeVmState", new Dictionary<string, string> { { "id", "1" }, { "state", "Start" } });
+        }
+
+        [Theory]
+        [InlineData("VmCpuUsageReport", "17.5")]
+        [InlineData("VmRamUsageReport", "2048")]
+        [InlineData("VmBandwidthUsageReport", "312.25")]
+        [InlineData("VmDiskIoUsageReport", "44.5")]
+        public void UsageReportsShowSeedUsage(string report, string usage)
+        {
+            Assert.Contains(usage, Get("Vm/" + report + "/1"));
+        }
+
+        [Fact]
+        public void KeyValuePairNeedsKey()
+        {
+            Assert.Contains("id=\"CreateKeyValuePair\"", Get("Vm/AddKeyValuePair"));
+            Assert.Contains("KeyRequired", Post("Vm/CreateKeyValuePair", new Dictionary<string, string> { { "virtualMachineId", "1" } }));
+        }
+    }
+}
