@@ -15,6 +15,7 @@ namespace BRARENEX.Web
             Backend.BackendStore.Load(Server.MapPath("~/App_Data/backend-seed.json"));
             AreaRegistration.RegisterAllAreas();
             RouteConfig.RegisterRoutes(RouteTable.Routes);
+            GlobalFilters.Filters.Add(new DirectRequestLayoutFilter());
             var engine = new PrecompiledViewEngine(typeof(MvcApplication).Assembly);
             ViewEngines.Engines.Insert(0, engine);
             VirtualPathFactoryManager.RegisterVirtualPathFactory(engine);

@@ -12,8 +12,9 @@ namespace BRARENEX.Web.Tests
             var page = Get("");
             Assert.Contains("hostadmin", page);
             Assert.Contains("Example Hosting", page);
-            Assert.Contains("href=\"/User/UserProfile/1\"", page);
-            Assert.Contains("href=\"/Websites/Index\"", page);
+            Assert.Contains("href=\"/User/UserProfile?userId=1\"", page);
+            Assert.Contains("href=\"/Websites/ListWebsites\"", page);
+            Assert.Contains("Virtual Machines", page);
             Assert.Contains("/Scripts/lib/jquery.min.js", page);
         }
 
@@ -21,6 +22,12 @@ namespace BRARENEX.Web.Tests
         public void StatusBarReadsTheTaskProgressOfARecord()
         {
             Assert.Contains("\"Progress\":40", Get("Home/TaskProgress?recordId=1&module=VMS"));
+        }
+
+        [Fact]
+        public void AListScreenAskedForByTheBrowserGetsTheMainLayout()
+        {
+            Assert.Contains("/Scripts/lib/jquery.min.js", Get("Plan/ListPlans"));
         }
 
         [Fact]

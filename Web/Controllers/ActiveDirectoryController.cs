@@ -346,5 +346,13 @@ namespace BRARENEX.Web.Controllers
         {
             return ResourcesController.Stats(this, serverRole, resources);
         }
+
+        /// <summary>The OU picker of the OUBrowse editor template: the organizations' OUs and their sub OUs in the directory.</summary>
+        public ActionResult Index()
+        {
+            var ous = BackendStore.List<JObject>("Organization").Where(o => o["OrganizationDn"] != null).Select(o => (string)o["OrganizationDn"])
+                .Concat(BackendStore.List<ActiveDirectoryObjectModel>(ActiveDirectoryRecords.Type).Where(o => o.ObjectType == "ou").Select(ActiveDirectoryRecords.Dn));
+            return PartialView("BrowseList", ous.Distinct().OrderBy(o => o).ToList());
+        }
     }
 }

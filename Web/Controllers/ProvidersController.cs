@@ -24,7 +24,7 @@ namespace BRARENEX.Web.Controllers
             return Json(roles.SelectMany(r => Types(r.Trim(), ConfiguredOnly)).ToList(), JsonRequestBehavior.AllowGet);
         }
 
-        private static IEnumerable<AyncComboboxDataOptionModel> Types(string role, bool configuredOnly)
+        internal static IEnumerable<AyncComboboxDataOptionModel> Types(string role, bool configuredOnly)
         {
             role = role ?? "";
             var types = BackendStore.List<JObject>("RoleOption")

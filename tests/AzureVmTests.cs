@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class AzureVmTests : PanelTest
+    {
+        public AzureVmTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void AzureMachinesScreenListsTheMachines()
+        {
+            Assert.Contains("seed-azure-vm", Get("AzureVm/AzureIndex"));
+        }
+
+        [Fact]
+        public void MachineDetailsShowTheTemplate()
+        {
+            var details = Get("AzureVm/ShowAzureVmDetails?virtualMachineId=1");
+            Assert.Contains("azureadmin", details);
+            Assert.Contains("Seed Windows 2019", details);
+        }
+
+        [Fact]
+        public void OrderedMachineIsListedAsPending()
+        {
+            Assert.Contains("addazurevmform", Get("AzureVm/AddAzureVm"));
+            Assert.Contains("Seed Windows 2019", Get("AzureVm/GetOsTemplates?baseOsTypeId=1&serverRoleId=31"));
+            Assert.Contains("Grid.AddRow", Post("AzureVm/CreateVm", new Dictionary<string, string> { { "AddForMe", "true" }, { "ServerRoleId", "31" }, { "OsTemplateId", "1" }, { "CResourceId", "87" }, { "DisplayName", "ordered-vm" }, { "OsAdminName", "adm" }, { "OsAdminPassword", "Pa55!word" }, { "ConfirmPassword", "Pa55!word" } }));
+            var list = Get("AzureVm/ListVms");
+            Assert.Contains("ordered-vm", list);
+            Assert.Contains("pending", list);
+        }
+
+        [Fact]
+        public void MachineWithMismatchedPasswordsIsRefused()
+        {
+            Assert.Contains("PasswordsDoNotMatch", Post("AzureVm/CreateVm", new Dictionary<string, string> { { "AddForMe", "true" }, { "ServerRoleId", "31" }, { "OsTemplateId", "1" }, { "CResourceId", "87" }, { "DisplayName", "bad-vm" }, { "OsAdminName", "adm" }, { "OsAdminPassword", "a1" }, { "ConfirmPassword", "b2" } }));
+        }
+    }
+}

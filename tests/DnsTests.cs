@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class DnsTests : PanelTest
+    {
+        public DnsTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void ZoneListShowsTheSeedZone()
+        {
+            Assert.Contains("seed-zone.test", Get("Dns/ListDnsZones"));
+        }
+
+        [Fact]
+        public void AddedZoneIsListed()
+        {
+            Assert.Contains("adddnszone", Get("Dns/AddDnsZone"));
+            Assert.Contains("\"IsSuccess\":true", Post("Dns/SetDnsZone", new Dictionary<string, string> { { "ServerRoleId", "1" }, { "DnsZoneName", "added-zone.test" }, { "WebServerIp", "10.0.0.50" }, { "WebsiteType", "1" }, { "CreateForMe", "true" } }));
+            Assert.Contains("added-zone.test", Get("Dns/ListDnsZones"));
+        }
+
+        [Fact]
+        public void ZoneWithoutNameIsRefused()
+        {
+            Assert.Contains("\"IsSuccess\":false", Post("Dns/SetDnsZone", new Dictionary<string, string> { { "ServerRoleId", "1" }, { "DnsZoneName", "" }, { "WebServerIp", "10.0.0.50" } }));
+        }
+
+        [Fact]
+        public void ZoneTextEditIsShown()
+        {
+            Post("Dns/UpdateDnsZone", new Dictionary<string, string> { { "DnsZoneId", "1" }, { "ZoneSettings", "www IN A 10.0.0.77" } });
+            Assert.Contains("10.0.0.77", Get("Dns/UpdateDnsZone?dnsZoneId=1"));
+        }
+
+        [Fact]
+        public void ZoneEditorSavesRecords()
+        {
+            Assert.Contains("ns1.seed-host.test", Get("Dns/UpdateDnsZoneStructure?dnsZoneId=1"));
+            Post("Dns/UpdateDnsZoneStructure", new Dictionary<string, string> { { "DnsZoneId", "1" }, { "SoaAdminEmail", "dns@seed-host.test" }, { "NameServer1", "ns1.seed-host.test" }, { "NameServer2", "ns2.seed-host.test" }, { "SoaRefresh", "900" }, { "SoaRetry", "3" }, { "SoaExpire", "604800" }, { "SoaTtl", "3600" }, { "DnsRecords[0].Name", "ftp" }, { "DnsRecords[0].Type", "A" }, { "DnsRecords[0].Value", "10.0.0.88" } });
+            Assert.Contains("10.0.0.88", Get("Dns/UpdateDnsZoneStructure?dnsZoneId=1"));
+        }
+
+        [Fact]
+        public void ResellerNameServersAreSaved()
+        {
+            Post("Dns/SetResellerDns", new Dictionary<string, string> { { "IsResellerEnable", "true" }, { "PNameServer", "ns1.reseller.test" }, { "SNameServer", "ns2.reseller.test" }, { "EmailAddress", "dns@reseller.test" } });
+            Assert.Contains("ns1.reseller.test", Get("Dns/AddResellerDns"));
+        }
+    }
+}

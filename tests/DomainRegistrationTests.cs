@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class DomainRegistrationTests : PanelTest
+    {
+        public DomainRegistrationTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void RegistrationFormNamesTheDomainAndTheRegistrarRefuses()
+        {
+            Assert.Contains("newsite.com", Get("DomainRegistration/RegisterDomain?tldId=1&secondLevelDomain=newsite"));
+            Assert.Contains("RefusedByRegistrar", Post("DomainRegistration/RegisterDomain", new Dictionary<string, string> { { "TldId", "1" }, { "SecondLevelDomain", "newsite" }, { "Password", "Pa55word!" }, { "ConfirmPassword", "Pa55word!" }, { "FirstName", "Ann" }, { "Email", "ann@newsite.com" } }));
+        }
+
+        [Fact]
+        public void NameServersAreShownAndEmptyOnesRefused()
+        {
+            Assert.Contains("ns1.seed-host.test", Get("DomainRegistration/ChangeNameServers?registrationId=1"));
+            Assert.Contains("EnterNameServers", Post("DomainRegistration/ChangeNameServers", new Dictionary<string, string> { { "RegistrationId", "1" }, { "PNameServer", "" }, { "SNameServer", "" } }));
+        }
+
+        [Fact]
+        public void PasswordChangeNeedsMatchingPasswords()
+        {
+            Assert.Contains("seed-domain.com", Get("DomainRegistration/ChangePassword?registrationId=1"));
+            Assert.Contains("PasswordsDoNotMatch", Post("DomainRegistration/ChangePassword", new Dictionary<string, string> { { "RegistrationId", "1" }, { "Password", "a1" }, { "ConfirmPassword", "b2" } }));
+        }
+
+        [Fact]
+        public void ContactFormsShowTheContactsAndGoToTheRegistrar()
+        {
+            Assert.Contains("Sam", Get("DomainRegistration/RegistrantContact?registrationId=1"));
+            Assert.Contains("Sam", Get("DomainRegistration/AdministrativeContact?registrationId=1"));
+            Assert.Contains("Tia", Get("DomainRegistration/TechnicalContact?registrationId=1"));
+            Assert.Contains("RefusedByRegistrar", Post("DomainRegistration/TechnicalContact", new Dictionary<string, string> { { "RegistrationId", "1" }, { "FName", "Tom" }, { "EmailAddress", "tom@seed-domain.com" } }));
+        }
+
+        [Fact]
+        public void WhoisShowsTheDomainContacts()
+        {
+            var whois = Get("DomainRegistration/GetWhoIsDetails?registrationId=1");
+            Assert.Contains("Sam", whois);
+            Assert.Contains("2027-01-10", whois);
+        }
+
+        [Fact]
+        public void AuthInfoIsVerified()
+        {
+            Assert.Contains("seed-domain.com", Get("DomainRegistration/VerifyAuthInfo?domainId=1"));
+            Assert.Contains("AuthInfoVerified", Post("DomainRegistration/VerifyAuthInfo", new Dictionary<string, string> { { "DomainId", "1" }, { "AuthInfo", "SeedAuth-42" } }));
+        }
+
+        [Fact]
+        public void RegistrarContactsAreListedAndCopyGoesToTheRegistrar()
+        {
+            Assert.Contains("GA123-GANDI", Get("DomainRegistration/ListGandiContacts?registrantName=Gandi&tldId=2"));
+            Assert.Contains("copycontact", Get("DomainRegistration/CopyContact?contactId=1&registrantName=Gandi"));
+            Assert.Contains("SelectTld", Post("DomainRegistration/CopyContact", new Dictionary<string, string> { { "ContactId", "1" }, { "RegistrantName", "Gandi" }, { "NewTldId", "0" } }));
+        }
+    }
+}

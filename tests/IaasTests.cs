@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BRARENEX.Web.Tests
+{
+    public class IaasTests : PanelTest
+    {
+        public IaasTests(PanelFixture panel) : base(panel) { }
+
+        [Fact]
+        public void BucketScreenListsTheBuckets()
+        {
+            Assert.Contains("seed-billing-bucket", Get("Iaas/IaasBucketConfigIndex"));
+        }
+
+        [Fact]
+        public void SavedBucketIsListedWithItsFileName()
+        {
+            Assert.Contains("iaasbucketconfig", Get("Iaas/AddIaasBucketConfig"));
+            Assert.Contains("BucketConfigSaved", Post("Iaas/SaveIaasBucketConfig", new Dictionary<string, string> { { "BucketName", "added-bucket" }, { "AccountId", "555" }, { "AccessId", "AKIA1" }, { "SecretKey", "s1" }, { "FileNameWithOutAccountId", "report.csv" } }));
+            var list = Get("Iaas/ListIaasBucketConfigs");
+            Assert.Contains("added-bucket", list);
+            Assert.Contains("555-report.csv", list);
+        }
+
+        [Fact]
+        public void BucketWithoutKeysIsRefused()
+        {
+            Assert.Contains("EnterBucketDetails", Post("Iaas/SaveIaasBucketConfig", new Dictionary<string, string> { { "BucketName", "b" }, { "AccountId", "1" }, { "AccessId", "" }, { "SecretKey", "" } }));
+        }
+
+        [Fact]
+        public void BillingIsSummedPerUserAndPerMachine()
+        {
+            Assert.Contains("25.75", Get("Iaas/ListAllUsersIaasBucketBillingIndex"));
+            Assert.Contains("22.50", Get("Iaas/ListUserBucketBillingIndex?OwnerName=Client%20Two&UserName=client2"));
+            Assert.Contains("12.50", Get("Iaas/ListVmBillingDetailIndex?UserName=client2&ItemName=seed-vm-01"));
+        }
+
+        [Fact]
+        public void ManualInvoiceAddsTheMargin()
+        {
+            Assert.Contains("25.75", Get("Iaas/ListGenerateManualInvoice?OwnerName=Client%20Two&UserName=client2"));
+            Assert.Contains("InvoiceGenerated", Post("Iaas/IaasManualInvoice", new Dictionary<string, string> { { "UserName", "client2" }, { "OwnerName", "Client Two" }, { "ItemDescription", "Cloud usage" }, { "MarginRate", "10" } }));
+            Assert.Contains("28.33", Get("Invoice/InvoicesList?UserId=4"));
+        }
+    }
+}
