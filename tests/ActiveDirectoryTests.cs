@@ -46,8 +46,8 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("Accounting", Get("ActiveDirectoryGroups/ListActiveDirectoryGroups?orgId=11"));
             Assert.Contains("dashboardadmembers", Get("ActiveDirectoryGroups/Dashboard?id=3"));
-            Post("ActiveDirectoryGroup/UpdateGroupMembers", Form("ActiveDirectoryObjectId", "3", "RecipientsAddresses", "dora"));
-            Post("ActiveDirectoryGroup/UpdateGroupAdmin", Form("ActiveDirectoryObjectId", "3", "ListAdmins", "dora"));
+            Post("ActiveDirectoryGroups/UpdateGroupMembers", Form("ActiveDirectoryObjectId", "3", "RecipientsAddresses", "dora"));
+            Post("ActiveDirectoryGroups/UpdateGroupAdmin", Form("ActiveDirectoryObjectId", "3", "ListAdmins", "dora"));
             Assert.Contains("Accounting", Get("ActiveDirectoryUsers/EditUserTelephonySettings?id=2"));
         }
 

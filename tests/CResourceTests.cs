@@ -12,6 +12,7 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("Web Starter Pack", Get("CResource/ListCResources"));
             Assert.Contains("frmAddUpateCRes", Get("CResource/AddCResource"));
+            Assert.Contains("\"Value\":\"webserver\"", Get("HostingServices/GetAllHostingServices"));
             Assert.Contains("\"ErrorDescription\":\"\"", Post("CResource/SaveCResource", new Dictionary<string, string>
                 { { "DisplayName", "Site Bundle" }, { "CategoryName", "webserver" }, { "Resources[0].ResourceId", "1" }, { "Resources[0].Quantity", "3" } }));
             Assert.Contains("Site Bundle", Get("CResource/ListCResources"));

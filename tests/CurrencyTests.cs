@@ -26,7 +26,7 @@ namespace BRARENEX.Web.Tests
         public void SavedBillingCurrencyIsSelected()
         {
             Assert.Contains("CurrencySettingsSaved", Post("BillingConfig/UpdateCurrencyConfig", new Dictionary<string, string> { { "DefaultCurrency", "2" }, { "ExchangeRate", "1" } }));
-            Assert.Matches("value=\"2\"[^>]*selected", Get("BillingConfig/CurrencyConfigurations"));
+            Assert.Matches("value=\"2\"[^>]*selected", Get("BillingConfig/Index"));
         }
 
         [Fact]

@@ -53,7 +53,8 @@ namespace BRARENEX.Web.Tests
         public void RestoreIsScheduledAsATask()
         {
             Assert.Contains("Nightly backup", Get("Database/ListDatabaseTasks?databaseId=1"));
-            Assert.Contains("RestoreDatabaseFile", Get("Database/RestoreDatabase?databaseId=1"));
+            Assert.Contains("mandatory BrowseRadio", Get("Database/RestoreDatabase?databaseId=1"));
+            Assert.Contains("/example.bak", Get("WebsiteIO/Browse?WebsiteId=1&SkipFiles=False"));
             Post("Database/RestoreDatabaseFile", new Dictionary<string, string> { { "DatabaseId", "1" }, { "BrowsePath", "/backups/shopdb.bak" } });
             Assert.Contains("/backups/shopdb.bak", Get("Database/ListDatabaseTasks?databaseId=1"));
         }

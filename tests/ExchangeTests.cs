@@ -196,5 +196,13 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("SelectedMailboxes", Post("ExgMailbox/EditBulkMailboxes", new Dictionary<string, string> { { "OrganizationId", "1" }, { "Property", "AdvancedProperties" }, { "MailboxSize", "4096" }, { "RecipientsAddresses", "bob@contoso.test" } }));
             Assert.Contains("4096 MB", Get("ExgMailbox/ListMailboxes?organizationId=1"));
         }
+
+        [Fact]
+        public void BreadcrumbsOpenTheOrganizationsAndTheirLists()
+        {
+            Assert.Contains("contoso-shared", Get("Organizations"));
+            Assert.Contains("alice@contoso.test", Get("ExgMailbox?key=1"));
+            Assert.Contains("sales@contoso.test", Get("ExchangeDistributionList?orgId=1"));
+        }
     }
 }

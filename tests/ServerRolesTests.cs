@@ -36,5 +36,11 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("ns1.changed.test", form);
             Assert.Contains("10.0.0.9", form);
         }
+
+        [Fact]
+        public void WebServerSettingsListTheServerIps()
+        {
+            Assert.Contains("value=\"10.0.0.11\"", Get("WebServer/GetServerIpsCheckboxList?serverId=1"));
+        }
     }
 }

@@ -43,5 +43,11 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("\"ErrorCode\":1", Post("Servers/ActivateLicense", new Dictionary<string, string> { { "serverId", "1" } }));
         }
+
+        [Fact]
+        public void EditServerConnectionTestAnswersGet()
+        {
+            Assert.Contains("ServerNotReachable", Get("Servers/GetServerInfo?serverIp=10.9.9.9&platform=Windows"));
+        }
     }
 }

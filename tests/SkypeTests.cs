@@ -171,10 +171,10 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("Helpdesk queue", Get("SkypeResponseQueues/Index?organizationId=11"));
             Assert.Contains("responsequeue", Get("SkypeResponseQueues/AddResponseQueue?organizationId=11"));
-            Post("SkypeResponseGroup/AddResponseQueue", Form("OrganizationId", "11", "ResponseQueueName", "Sales queue", "TimeoutAction", "Terminate", "RecipientsAddresses", "Tier 1 agents"));
+            Post("SkypeResponseQueues/AddResponseQueue", Form("OrganizationId", "11", "ResponseQueueName", "Sales queue", "TimeoutAction", "Terminate", "RecipientsAddresses", "Tier 1 agents"));
             Assert.Contains("Sales queue", Get("SkypeResponseQueues/ListSkypeResponseQueues?organizationId=11"));
             Assert.Contains("Tier 1 agents", Get("SkypeResponseQueues/AddResponseQueue?responseQueueId=2"));
-            Assert.Contains("field-validation-error", Post("SkypeResponseGroup/AddResponseQueue", Form("OrganizationId", "11", "ResponseQueueName", "Helpdesk queue")));
+            Assert.Contains("field-validation-error", Post("SkypeResponseQueues/AddResponseQueue", Form("OrganizationId", "11", "ResponseQueueName", "Helpdesk queue")));
         }
 
         [Fact]

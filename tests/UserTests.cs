@@ -100,6 +100,13 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void DashboardDescriptionIsSaved()
+        {
+            Assert.Contains("\"IsSuccess\":true", PostForm("User/EditUserDetail", "UserId", "61", "Description", "Quiet client"));
+            Assert.Contains("Quiet client", Get("User/ListUsers?id=61"));
+        }
+
+        [Fact]
         public void OrganizationsAreAssigned()
         {
             Assert.Contains("data-name=\"north\"", Get("User/AssignOrganizations?userId=2"));

@@ -21,5 +21,11 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("RequiredFieldsMissing", Post("VCenter/ManageVCenter", new Dictionary<string, string> { { "DisplayName", "x" }, { "ServerApiUrl", "" } }));
         }
+
+        [Fact]
+        public void UnknownVCenterDoesNotConnect()
+        {
+            Assert.Contains("\"isConnected\":\"false\"", Get("VirtualizationServer/CheckVCenterConnectivity?serverApiUrl=https://10.9.9.9/sdk"));
+        }
     }
 }

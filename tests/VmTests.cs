@@ -71,5 +71,12 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("id=\"CreateKeyValuePair\"", Get("Vm/AddKeyValuePair"));
             Assert.Contains("KeyRequired", Post("Vm/CreateKeyValuePair", new Dictionary<string, string> { { "virtualMachineId", "1" } }));
         }
+
+        [Fact]
+        public void DashboardQuickLinksChangePasswordAndTakeSnapshot()
+        {
+            Assert.Contains("\"IsSuccess\":true", Post("Vm/ChangePassword", new Dictionary<string, string> { { "virtualMachineId", "1" }, { "OsAdminPassword", "Secret1!" }, { "ConfirmPassword", "Secret1!" } }));
+            Assert.Contains("\"IsSuccess\":true", Post("Vm/TakeSnapShotQuickLink", new Dictionary<string, string> { { "virtualMachineId", "1" }, { "SnapShotName", "before-upgrade" } }));
+        }
     }
 }

@@ -89,7 +89,17 @@ namespace BRARENEX.Web.Tests
         public void ApplicationsAndScriptingAreShown()
         {
             Assert.Contains("WordPress", Get("Websites/Applications?WebsiteId=1&OwnerId=1&SoftaculousPath=/apps/"));
-            Assert.Contains("8.2", Get("Websites/Scripting?websiteId=1"));
+            Assert.Contains("UpdateScripting('#scriptingUI', '1','php',true, '8.2')", Get("Websites/Scripting?websiteId=1"));
+        }
+
+        [Fact]
+        public void WebsiteIpAndStatisticsAreChangedOnItsDashboard()
+        {
+            PostForm("Websites/UpdateIPAddress", "websiteId", "3", "ipAddress", "10.0.0.11");
+            PostForm("Websites/UpdateStatStatus", "websiteId", "3", "enable", "true");
+            var dashboard = Get("Websites/WebsiteDashboard?websiteId=3");
+            Assert.Contains("10.0.0.11", dashboard);
+            Assert.Contains("label label-success\" id=\"dashboardStatStatusText", dashboard);
         }
 
         [Fact]

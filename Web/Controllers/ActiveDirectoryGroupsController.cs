@@ -10,6 +10,12 @@ namespace BRARENEX.Web.Controllers
     /// <summary>The groups of an organization's directory: list, dashboard, manager and members.</summary>
     public class ActiveDirectoryGroupsController : Controller
     {
+        /// <summary>The breadcrumbs and the organization list open the group list as ActiveDirectoryGroups?orgId= (or organizationId=).</summary>
+        public ActionResult Index(int organizationId = 0, int orgId = 0)
+        {
+            return RedirectToAction("ListActiveDirectoryGroups", new { organizationId = organizationId > 0 ? organizationId : orgId });
+        }
+
         public ActionResult ListActiveDirectoryGroups(int organizationId = 0, int orgId = 0, string ouName = null, string subOuName = null, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             organizationId = organizationId > 0 ? organizationId : orgId;
@@ -38,6 +44,26 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetUsers(int organizationId = 0)
         {
             return Json(ActiveDirectoryRecords.Options("user", organizationId), JsonRequestBehavior.AllowGet);
+        }
+
+        [HttpPost]
+        public ActionResult UpdateGroupAdmin(int activeDirectoryObjectId, string listAdmins)
+        {
+            return Update(activeDirectoryObjectId, "ManagedBy", listAdmins ?? "");
+        }
+
+        [HttpPost]
+        public ActionResult UpdateGroupMembers(int activeDirectoryObjectId, List<string> recipientsAddresses)
+        {
+            return Update(activeDirectoryObjectId, "ListMembers", new JArray(recipientsAddresses ?? new List<string>()));
+        }
+
+        private ActionResult Update(int id, string field, JToken value)
+        {
+            var group = BackendStore.Get<JObject>(ActiveDirectoryRecords.Type, id);
+            group[field] = value;
+            BackendStore.Save(ActiveDirectoryRecords.Type, group);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("active-directory-dashboard", "GroupSaved") });
         }
     }
 }

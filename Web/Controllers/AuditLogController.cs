@@ -15,6 +15,12 @@ namespace BRARENEX.Web.Controllers
             return View(new TemplateModel());
         }
 
+        /// <summary>The same screen under the name the Exchange activity report's links give it.</summary>
+        public ActionResult Index()
+        {
+            return View("AuditLogIndex", new TemplateModel());
+        }
+
         /// <summary>The audit log of the signed-in owner's users, filtered as the search fields ask.</summary>
         public ActionResult AuditLogList(string userName, string actionName, string sourceObjectName, string httpMethod, string dateFrom, string dateTo, string ipAddress,
             int currentPage = 1, string sortBy = "DatePerformed", string sortOrder = "desc")

@@ -37,6 +37,12 @@ namespace BRARENEX.Web.Controllers
             return BackendStore.List<InvoiceModel>("Invoice").Any(i => i.UserId == userId || i.OwnerId == userId);
         }
 
+        /// <summary>The billing configuration: of its screens only the currency configuration is held.</summary>
+        public ActionResult Index()
+        {
+            return RedirectToAction("CurrencyConfigurations");
+        }
+
         public ActionResult CurrencyConfigurations()
         {
             var userId = SessionObjects.ConditionLoginedUserId;

@@ -361,7 +361,7 @@ namespace BRARENEX.Web.Controllers
             months = months.Skip(Math.Max(0, months.Count - duration)).ToList();
             ViewBag.UserId = id;
             ViewBag.MounthCount = duration;
-            ViewBag.ScaleValue = "\"GB\"";
+            ViewBag.ScaleValue = Math.Max(1, Math.Ceiling(months.Select(m => m.Value).DefaultIfEmpty(0).Max() / 5));
             return PartialView(new BandwidthUsageReportModel { BandwidthReport = months });
         }
 

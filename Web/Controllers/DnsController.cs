@@ -67,17 +67,17 @@ namespace BRARENEX.Web.Controllers
             }
             if (string.IsNullOrWhiteSpace(model.DnsZoneName) || string.IsNullOrWhiteSpace(model.WebServerIp))
             {
-                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-zone", "ZoneNameAndIpRequired") });
+                return Saved(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-zone", "ZoneNameAndIpRequired") });
             }
             model.DnsZoneName = model.DnsZoneName.Trim().ToLowerInvariant();
             if (BackendStore.List<DnsZoneModel>(Zone).Any(z => z.DnsZoneName == model.DnsZoneName))
             {
-                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-zone", "DnsZoneExists") });
+                return Saved(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-zone", "DnsZoneExists") });
             }
             var role = BackendStore.Get<JObject>("DnsServerRole", model.ServerRoleId);
             if (role == null)
             {
-                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-zone", "SelectServer") });
+                return Saved(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-zone", "SelectServer") });
             }
             model.OwnerId = CreateForMe ? SessionObjects.LoginedUserId : SelectedOwner;
             var owner = BackendStore.Get<JObject>("User", model.OwnerId);
@@ -106,7 +106,13 @@ namespace BRARENEX.Web.Controllers
             model.Title = null;
             model.BredCrums = null;
             BackendStore.Save(Zone, model);
-            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("dns-zone", "DnsZoneAdded") });
+            return Saved(new { IsSuccess = true, ErrorDescription = Localizer.T("dns-zone", "DnsZoneAdded") });
+        }
+
+        /// <summary>The add form names no success handler: its answer is a script that hands the result to Dns.Saved.</summary>
+        private ActionResult Saved(object answer)
+        {
+            return JavaScript("Dns.Saved(" + Newtonsoft.Json.JsonConvert.SerializeObject(answer) + ");");
         }
 
         [HttpGet]

@@ -14,6 +14,12 @@ namespace BRARENEX.Web.Controllers
             return BackendStore.Get<ExchangeDistributionListModel>(Type, dlid) ?? new ExchangeDistributionListModel { ExchangeDistributionListId = dlid };
         }
 
+        /// <summary>The breadcrumbs and the organization list open the distribution list list as ExchangeDistributionList?orgId= (or organizationId=).</summary>
+        public ActionResult Index(int organizationId = 0, int orgId = 0)
+        {
+            return RedirectToAction("ListDistributionList", new { organizationId = organizationId > 0 ? organizationId : orgId });
+        }
+
         public ActionResult ListDistributionList(int organizationId = 0, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             var model = new ExchangeDistributionListsModel { OrganizationId = organizationId };

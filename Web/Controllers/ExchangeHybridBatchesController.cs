@@ -51,8 +51,7 @@ namespace BRARENEX.Web.Controllers
             var users = (batch.RecipientsAddresses ?? new string[0]).Where(u => !string.IsNullOrWhiteSpace(u)).Distinct().ToList();
             if (users.Count == 0)
             {
-                ModelState.AddModelError("RecipientsAddresses", "Select the users to migrate");
-                return PartialView(batch);
+                return JavaScript("Layout.ShowPopupStatusMsg(" + Newtonsoft.Json.JsonConvert.SerializeObject("Select the users to migrate") + ", false);");
             }
             var offboarding = batch.BatchType == "Offboarding";
             var name = string.IsNullOrWhiteSpace(batch.BatchName) ? batch.EndpointName + "-" + DateTime.Now.ToString("yyyyMMddHHmmss") : batch.BatchName;
@@ -75,8 +74,7 @@ namespace BRARENEX.Web.Controllers
             {
                 BackendStore.Save("MigrationUser", new MigrationUserModel { BatchName = name, O365OrganizationId = batch.O365OrganizationId, Username = user, StatusWithError = "Queued" });
             }
-            ViewBag.Message = "Saved";
-            return PartialView(batch);
+            return JavaScript("Layout.CloseModelDialog(); location.reload();");
         }
 
         private MigrationBatchModel Batch(string identity)

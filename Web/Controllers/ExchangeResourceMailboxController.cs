@@ -20,6 +20,12 @@ namespace BRARENEX.Web.Controllers
             return BackendStore.Get<ExgMailboxModel>(Type, mailboxId) ?? new ExgMailboxModel { MailboxId = mailboxId };
         }
 
+        /// <summary>The breadcrumbs and the organization list open the resource mailbox list as ExchangeResourceMailbox?orgId= (or organizationId=).</summary>
+        public ActionResult Index(int organizationId = 0, int orgId = 0)
+        {
+            return RedirectToAction("ListMailboxes", new { organizationId = organizationId > 0 ? organizationId : orgId });
+        }
+
         public ActionResult ListMailboxes(int organizationId = 0, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             ViewBag.OrganizationId = organizationId;

@@ -63,9 +63,20 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult MailDbPool()
         {
-            ViewBag.ExchangeServers = BackendStore.List<JObject>("ExchangeServer")
-                .Select(s => new AyncComboboxDataOptionModel { Value = (string)s["ServerRoleId"], DisplayName = (string)s["Name"] }).ToList();
+            ViewBag.ExchangeServers = ExchangeServers();
             return View(new TemplateModel());
+        }
+
+        /// <summary>The Exchange servers as combobox options (value: their server role).</summary>
+        private static List<AyncComboboxDataOptionModel> ExchangeServers()
+        {
+            return BackendStore.List<JObject>("ExchangeServer")
+                .Select(s => new AyncComboboxDataOptionModel { Value = (string)s["ServerRoleId"], DisplayName = (string)s["Name"] }).ToList();
+        }
+
+        public ActionResult GetExchangeServersJson()
+        {
+            return Json(ExchangeServers(), JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult ListAllMailDbPools(int serverRoleId = 0)

@@ -17,6 +17,12 @@ namespace BRARENEX.Web.Controllers
             return BackendStore.Get<ExgMailboxModel>(MailboxType, mailboxId) ?? new ExgMailboxModel { MailboxId = mailboxId };
         }
 
+        /// <summary>The breadcrumbs and the organization list open the mailbox list as ExgMailbox?key= (or orgId=, organizationId=).</summary>
+        public ActionResult Index(int organizationId = 0, int orgId = 0, int key = 0)
+        {
+            return RedirectToAction("ListMailboxes", new { organizationId = organizationId > 0 ? organizationId : orgId > 0 ? orgId : key });
+        }
+
         public ActionResult ListMailboxes(int organizationId = 0, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             ViewBag.OrganizationId = organizationId;

@@ -108,7 +108,7 @@ namespace BRARENEX.Web.Controllers
             var gateway = BackendStore.Get<GatewayModel>("Gateway", model.GatewayId);
             if (gateway == null)
             {
-                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("customize-gateway", "GatewayNotFound") });
+                return Status(false, Localizer.T("customize-gateway", "GatewayNotFound"));
             }
             gateway.GatewayConfVariables = (model.GatewayConfVariables ?? new List<GatewayConfigVariableModel>()).Where(v => !string.IsNullOrEmpty(v.VariableName)).ToList();
             for (var i = 0; i < gateway.GatewayConfVariables.Count; i++)
@@ -117,7 +117,13 @@ namespace BRARENEX.Web.Controllers
             }
             gateway.IsConfigured = gateway.GatewayConfVariables.All(v => !string.IsNullOrEmpty(v.VariableValue));
             BackendStore.Save("Gateway", gateway);
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("customize-gateway", gateway.IsConfigured ? "GatewayConfigured" : "GatewaySaved") });
+            return Status(true, Localizer.T("customize-gateway", gateway.IsConfigured ? "GatewayConfigured" : "GatewaySaved"));
+        }
+
+        /// <summary>The answer to a form whose target is the form itself: a script that shows the status.</summary>
+        private JavaScriptResult Status(bool ok, string message)
+        {
+            return JavaScript("Layout.ShowMainStatusMsg(" + (ok ? 1 : 0) + ", " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + ");");
         }
 
         /// <summary>The popup of the currencies (the active ones) a gateway charges in.</summary>

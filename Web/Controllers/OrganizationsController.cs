@@ -11,6 +11,12 @@ namespace BRARENEX.Web.Controllers
     /// <summary>The Exchange organizations list and an organization's list object modes.</summary>
     public class OrganizationsController : Controller
     {
+        /// <summary>The Exchange screens' breadcrumbs open the organization list as /Organizations.</summary>
+        public ActionResult Index()
+        {
+            return RedirectToAction("ListOrganizations");
+        }
+
         public ActionResult ListOrganizations(int currentPage = 1, string sortBy = null, string sortOrder = null, int organizationId = 0)
         {
             foreach (var button in new[] { "Mailboxes", "DistList", "MailContacts", "MailDomains", "ResourceMailboxes", "PublicFolders", "JournalRules", "BlockedDomainsRules", "MailDisclaimers", "TriggerOrganizationSync", "DeleteOrganization", "TransportRule", "ListObject" })

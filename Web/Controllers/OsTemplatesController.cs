@@ -39,7 +39,7 @@ namespace BRARENEX.Web.Controllers
             var server = BackendStore.Get<ServerModel>("Server", model.ServerId);
             if (string.IsNullOrWhiteSpace(model.DisplayName) || string.IsNullOrWhiteSpace(model.VhdPath) || server == null)
             {
-                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("add-ostemplate", "RequiredFieldsMissing") });
+                return Saved(1, Localizer.T("add-ostemplate", "RequiredFieldsMissing"));
             }
             var saved = model.OsTemplateId == 0 ? null : BackendStore.Get<VmOsTemplateModel>("OsTemplate", model.OsTemplateId);
             model.ServerDisplayName = server.DisplayName;
@@ -48,7 +48,13 @@ namespace BRARENEX.Web.Controllers
             model.OsAdminPassword = null;
             model.ConfirmPassword = null;
             BackendStore.Save("OsTemplate", model);
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("add-ostemplate", "OsTemplateSaved") });
+            return Saved(0, Localizer.T("add-ostemplate", "OsTemplateSaved"));
+        }
+
+        /// <summary>The add form names no success handler: its answer is a script that hands the result to OsTemplates.Saved.</summary>
+        private ActionResult Saved(int errorCode, string description)
+        {
+            return JavaScript("OsTemplates.Saved(" + Newtonsoft.Json.JsonConvert.SerializeObject(new { ErrorCode = errorCode, ErrorDescription = description }) + ");");
         }
 
         [HttpPost]

@@ -14,6 +14,12 @@ namespace BRARENEX.Web.Controllers
 {
     public class PlanController : Controller
     {
+        /// <summary>The list under the name the dashboard widgets' links give it.</summary>
+        public ActionResult Index()
+        {
+            return RedirectToAction("ListPlans");
+        }
+
         /// <summary>The signed-in owner's plans; with refreshRow, the one plan of that id.</summary>
         public ActionResult ListPlans(int? id, int currentPage = 1, string sortBy = "DisplayName", string sortOrder = "asc")
         {

@@ -143,15 +143,14 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>The connection test: what the backend knows of the machine at serverIp (a "ServerInfo" record).</summary>
-        [HttpPost]
         public ActionResult GetServerInfo(string serverIp, string platform, string userName, string userPassword)
         {
             var info = BackendStore.List<JObject>("ServerInfo").FirstOrDefault(i => (string)i["ServerIp"] == serverIp);
             if (info == null)
             {
-                return Json(new { ErrorCode = "ServerNotReachable", BuildNo = "", MachineName = "", IsPrimary = false });
+                return Json(new { ErrorCode = "ServerNotReachable", BuildNo = "", MachineName = "", IsPrimary = false }, JsonRequestBehavior.AllowGet);
             }
-            return Json(new { ErrorCode = "", BuildNo = (string)info["BuildNo"], MachineName = (string)info["MachineName"], IsPrimary = (bool?)info["IsPrimary"] ?? false });
+            return Json(new { ErrorCode = "", BuildNo = (string)info["BuildNo"], MachineName = (string)info["MachineName"], IsPrimary = (bool?)info["IsPrimary"] ?? false }, JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult ServerDashboard(int serverId = 0)

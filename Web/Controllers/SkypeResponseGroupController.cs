@@ -60,22 +60,5 @@ namespace BRARENEX.Web.Controllers
             var users = BackendStore.List<SkypeUserModel>("SkypeUser").Where(u => u.OrganizationId == organizationId && u.TelephonyOption == "enterprisevoice");
             return Json(users.Select(u => new AyncComboboxDataOptionModel { Value = u.SIPAddress, DisplayName = u.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
         }
-
-        /// <summary>Saves a queue of the response queue form (Views/SkypeResponseQueues/AddResponseQueue), which posts here.</summary>
-        [HttpPost]
-        public ActionResult AddResponseQueue(SkypeQueueModel queue)
-        {
-            if (BackendStore.List<SkypeQueueModel>(SkypeResponseQueuesController.Type).Any(q => q.OrganizationId == queue.OrganizationId && q.ResponseQueueName == queue.ResponseQueueName && q.ResponseQueueId != queue.ResponseQueueId))
-            {
-                ModelState.AddModelError("ResponseQueueName", Localizer.T("add-responsequeue", "QueueNameInUse"));
-            }
-            if (!ModelState.IsValid)
-            {
-                return PartialView("~/Views/SkypeResponseQueues/AddResponseQueue.cshtml", SkypeResponseQueuesController.Prepare(queue));
-            }
-            queue.ExchangeRecipients = null;
-            BackendStore.Save(SkypeResponseQueuesController.Type, queue);
-            return Content("<script>Layout.CloseModelDialog(); SkypeResponseQueues.Refresh();</script>");
-        }
     }
 }

@@ -33,10 +33,28 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
+        [HttpGet]
         public ActionResult AddResponseQueue(int organizationId = 0, int responseQueueId = 0)
         {
             var queue = responseQueueId == 0 ? new SkypeQueueModel { OrganizationId = organizationId } : BackendStore.Get<SkypeQueueModel>(Type, responseQueueId);
             return PartialView(Prepare(queue));
+        }
+
+        /// <summary>Saves a queue of the response queue form (Views/SkypeResponseQueues/AddResponseQueue): its Ajax.BeginForm gives "SkypeResponseGroup" as route values, so it posts to this controller.</summary>
+        [HttpPost]
+        public ActionResult AddResponseQueue(SkypeQueueModel queue)
+        {
+            if (BackendStore.List<SkypeQueueModel>(Type).Any(q => q.OrganizationId == queue.OrganizationId && q.ResponseQueueName == queue.ResponseQueueName && q.ResponseQueueId != queue.ResponseQueueId))
+            {
+                ModelState.AddModelError("ResponseQueueName", Localizer.T("add-responsequeue", "QueueNameInUse"));
+            }
+            if (!ModelState.IsValid)
+            {
+                return PartialView("~/Views/SkypeResponseQueues/AddResponseQueue.cshtml", Prepare(queue));
+            }
+            queue.ExchangeRecipients = null;
+            BackendStore.Save(Type, queue);
+            return Content("<script>Layout.CloseModelDialog(); SkypeResponseQueues.Refresh();</script>");
         }
 
         [HttpPost]

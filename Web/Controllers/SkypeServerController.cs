@@ -263,7 +263,7 @@ namespace BRARENEX.Web.Controllers
             {
                 BackendStore.Save("LineUri", new LineUriModel { ServerRoleId = model.ServerRoleId, LineURI = uri });
             }
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("line-uris", "LineURIAdded") });
+            return Content("<script>Layout.CloseModelDialog(); SkypeLineURIs.Refresh();</script>");
         }
 
         [HttpPost]

@@ -9,6 +9,12 @@ namespace BRARENEX.Web.Controllers
 {
     public class SoldPlanController : Controller
     {
+        /// <summary>The list under the name the dashboard widgets' links give it.</summary>
+        public ActionResult Index()
+        {
+            return RedirectToAction("ListSoldPlans");
+        }
+
         /// <summary>The plans the signed-in owner sold; planId keeps those of one plan, id (refreshRow) one sale.</summary>
         public ActionResult ListSoldPlans(int? id, int planId = 0, int currentPage = 1, string sortBy = "SoldDate", string sortOrder = "desc")
         {

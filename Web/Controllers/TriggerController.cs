@@ -74,7 +74,7 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>The actions and tags of an entity, which the form offers for "TriggerAt" and "TriggerTag".</summary>
-        public ActionResult GetTriggerTags(int triggerEntityId)
+        public ActionResult GetTriggerTags(int triggerEntityId = 0)
         {
             var entity = BackendStore.Get<TriggerEntityModel>("TriggerEntity", triggerEntityId) ?? new TriggerEntityModel();
             return Json(new { Actions = entity.Actions ?? new List<string>(), Tags = entity.Tags ?? new List<string>() }, JsonRequestBehavior.AllowGet);

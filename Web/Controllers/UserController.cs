@@ -328,6 +328,18 @@ namespace BRARENEX.Web.Controllers
             return Content(Localizer.T("user-manager", disable ? "UserDisabled" : "UserEnabled"));
         }
 
+        /// <summary>The description the user dashboard's basic detail popover edits.</summary>
+        [HttpPost]
+        public ActionResult EditUserDetail(int userId, string description)
+        {
+            if (Child(userId) == null)
+            {
+                return HttpNotFound();
+            }
+            Update("User", userId, new { Description = description });
+            return Json(new { IsSuccess = true, ErrorDetails = Localizer.T("user-dashboard", "DetailsSaved") });
+        }
+
         public ActionResult TerminateUserIndex()
         {
             ViewBag.ReportDisplayName = Localizer.T("user-manager", "TerminateUsers");

@@ -39,7 +39,7 @@ namespace BRARENEX.Web.Controllers
         {
             if (string.IsNullOrWhiteSpace(model.DisplayName) || string.IsNullOrWhiteSpace(model.ServerApiUrl))
             {
-                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("vcenter-management", "RequiredFieldsMissing") });
+                return Saved(1, Localizer.T("vcenter-management", "RequiredFieldsMissing"));
             }
             int roleId;
             model.ServerRolesList = (ServerRolesIds ?? new string[0]).Where(s => int.TryParse(s, out roleId)).Select(int.Parse).Distinct().ToList();
@@ -51,7 +51,13 @@ namespace BRARENEX.Web.Controllers
             model.DisplayNodes = string.Join(", ", BackendStore.List<ServerModel>("Server").Where(s => model.ServerRolesList.Contains(s.ServerRoleId)).Select(s => s.DisplayName));
             model.VirtualMachinesCount = saved == null ? 0 : saved.VirtualMachinesCount;
             BackendStore.Save("VCenter", model);
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("vcenter-management", "VCenterSaved") });
+            return Saved(0, Localizer.T("vcenter-management", "VCenterSaved"));
+        }
+
+        /// <summary>The form names no success handler: its answer is a script that hands the result to VCenter.Saved.</summary>
+        private ActionResult Saved(int errorCode, string description)
+        {
+            return JavaScript("VCenter.Saved(" + Newtonsoft.Json.JsonConvert.SerializeObject(new { ErrorCode = errorCode, ErrorDescription = description }) + ");");
         }
 
         [HttpPost]

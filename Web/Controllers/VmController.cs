@@ -164,6 +164,30 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-vm", "KeyValuePairSaved") });
         }
 
+        [HttpPost]
+        public ActionResult ChangePassword(int virtualMachineId = 0, string OsAdminPassword = "", string ConfirmPassword = "", bool OnlyUpdateDatabase = false)
+        {
+            var vm = Vm(virtualMachineId);
+            if (vm == null || string.IsNullOrEmpty(OsAdminPassword) || OsAdminPassword != ConfirmPassword)
+            {
+                return Json(new { IsSuccess = false, ErrorDesc = Localizer.T("vm-dashboard", "PasswordNotChanged") });
+            }
+            vm.OsAdminPassword = OsAdminPassword;
+            BackendStore.Save("VirtualMachine", vm);
+            return Json(new { IsSuccess = true, ErrorDesc = Localizer.T("vm-dashboard", "PasswordChanged") });
+        }
+
+        [HttpPost]
+        public ActionResult TakeSnapShotQuickLink(int virtualMachineId = 0, string SnapShotName = "")
+        {
+            if (string.IsNullOrWhiteSpace(SnapShotName) || Vm(virtualMachineId) == null)
+            {
+                return Json(new { IsSuccess = false, ErrorDesc = Localizer.T("vm-dashboard", "SnapShotNameRequired") });
+            }
+            BackendStore.Save("VmSnapShot", new { VmSnapShotId = 0, VirtualMachineId = virtualMachineId, SnapShotName = SnapShotName });
+            return Json(new { IsSuccess = true, ErrorDesc = Localizer.T("vm-dashboard", "SnapShotTaken") });
+        }
+
         public ActionResult VmBandwidthUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmBandwidthUsageReport", "Bandwidth", id > 0 ? id : virtualMachineId, usageDate, graphType); }
         public ActionResult VmBandwidthUsageReportHourly(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmBandwidthUsageReport", "Bandwidth", id > 0 ? id : virtualMachineId, usageDate, graphType); }
         public ActionResult VmCpuUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmCpuUsageReport", "Cpu", id > 0 ? id : virtualMachineId, usageDate, graphType); }

@@ -35,6 +35,14 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new FileFolderListModel { SubFolderStructure = items });
         }
 
+        /// <summary>The picker of the WebsiteBrowse editor template: the website's folders (and files unless skipFiles) by full path.</summary>
+        public ActionResult Browse(int websiteId, bool skipFiles = false)
+        {
+            var entries = Site(websiteId) == null ? new List<string>() : Inside(websiteId, "").Where(f => !skipFiles || f.ObjectType == "Folder")
+                .Select(f => Child(f.Path, f.Name)).OrderBy(f => f).ToList();
+            return PartialView("BrowseList", entries);
+        }
+
         public ActionResult Upload(int websiteId, string path = "")
         {
             return Site(websiteId) == null ? (ActionResult)HttpNotFound() : UploadView(websiteId, path, null, false);

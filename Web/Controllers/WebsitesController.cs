@@ -179,6 +179,35 @@ namespace BRARENEX.Web.Controllers
             return Answer(true, status, websiteId);
         }
 
+        /// <summary>Turns the website's statistics on or off.</summary>
+        [HttpPost]
+        public ActionResult UpdateStatStatus(int websiteId, bool enable)
+        {
+            var model = Find(websiteId);
+            if (model == null)
+            {
+                return Answer(false, Localizer.T("delete-website", "WebsiteNotFound"), websiteId);
+            }
+            model.StatsEnabled = enable;
+            BackendStore.Save("Website", model);
+            return Answer(true, "", websiteId);
+        }
+
+        /// <summary>Binds the website to one of its web server's IP addresses.</summary>
+        [HttpPost]
+        public ActionResult UpdateIPAddress(int websiteId, string ipAddress)
+        {
+            var model = Find(websiteId);
+            var server = model == null ? null : BackendStore.Get<WebServerModel>("WebServer", model.ServerRoleId);
+            if (server == null || server.IpAddresses == null || !server.IpAddresses.Contains(ipAddress))
+            {
+                return Answer(false, Localizer.T("website-dashboard", "SelectIPAddress"), websiteId);
+            }
+            model.IpAddress = ipAddress;
+            BackendStore.Save("Website", model);
+            return Answer(true, "", websiteId);
+        }
+
         public ActionResult DeleteWebsite(int websiteId)
         {
             var site = Find(websiteId);
@@ -314,6 +343,13 @@ namespace BRARENEX.Web.Controllers
             return Answer(true, Localizer.T("website-dashboard", "PasswordChanged"), websiteId);
         }
 
+        /// <summary>Protects the website's statistics (virtual directory vdName) with a system user's password.</summary>
+        [HttpPost]
+        public ActionResult PasswordProtectedStats(int websiteId, string vdName, string sysUserName, string newPassword)
+        {
+            return ChangeSysUserPassword(websiteId, vdName, sysUserName, newPassword, newPassword);
+        }
+
         public ActionResult AddCronJob(int websiteId, int cronJobId = 0)
         {
             var site = Find(websiteId);
@@ -446,6 +482,7 @@ namespace BRARENEX.Web.Controllers
             scripting.ColdFusionEnabled = site.ColdFusionEnabled;
             scripting.PhpVersions = server.PhpVersions ?? new List<string>();
             scripting.DotNetVersions = server.DotNetVersions ?? new List<string>();
+            ViewData["websiteId"] = websiteId;
             return PartialView(scripting);
         }
 

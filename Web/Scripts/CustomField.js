@@ -25,8 +25,8 @@ var CustomField = {
         });
     }
 };
-// The add/edit form comes without a form element: its Save button posts the form's fields.
+// The add/edit form's Save button posts the form's fields and answers in the script's way.
 $(document).on('click', '#customfieldtab #CustomFieldNext', function (e) {
     e.preventDefault();
-    CustomField.Post(Common.MakeUrl('CustomField/AddCustomField'), $('#customfieldtab :input').serialize());
+    CustomField.Post(Common.MakeUrl('CustomField/SetCustomField'), $('#customfieldtab :input').serialize());
 });

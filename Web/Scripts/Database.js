@@ -1,4 +1,6 @@
 // The database screens: the databases' and the logins' grids, login add/edit/delete and database assignment.
+var _addDb_Js18 = 'No such user.';
+var _dbNameValidation = 'Use only letters, digits and underscores.';
 var Database = {
     Container: null,
     BindDatabaseGrid: function (container) {
@@ -26,6 +28,16 @@ var Database = {
     // The database types the owner's databases use, then their instances.
     LoadUserProviders: function () {
         Websites.Fill('#Provider', 'Database/GetInstances', { types: true }, Database.GetDatabaseUserServers);
+    },
+    // The instances of the chosen database type (the server list of the form names no other).
+    GetDatabaseUserInstance: function () {
+        Database.GetDatabaseUserServers();
+    },
+    // Import form: without "for me" a user must be named.
+    ValidateUser: function () {
+        var ok = $('form#importdatabases2 #CreateForMe').is(':checked') || !!$.trim($('form#importdatabases2 #UserName').val());
+        Database.ShowError('UserName', ok ? '' : _addDb_Js18);
+        return ok;
     },
     GetDatabaseUserServers: function () {
         Websites.Fill('#InstanceName', 'Database/GetInstances', { databaseType: $('#Provider').val() || '' });

@@ -19,6 +19,17 @@ var DistributionList = {
             $(btn).closest('form').find('#RecipientName').val(list.find('input').last().val()).prop('disabled', false);
         });
     },
+    // Fills the form's service offering list with the Exchange offerings, the list's own one chosen.
+    LoadExchangeCResources: function (sender, cResourceId, organizationId, formId) {
+        $.get('/ExgMailbox/GetCResources', function (offerings) {
+            var list = $('#' + formId + ' #CResourceId').empty().append('<option value="0"></option>');
+            $.each(offerings, function (i, o) { list.append($('<option/>').val(o.ExchangeCResourceId).text(o.Name)); });
+            list.val(cResourceId || 0).removeClass('spinnerbg');
+        });
+    },
+    ExchangeCResourceChange: function (select, formId) {
+        ExgMailbox.CResourceChangeAdvancedProperties(select);
+    },
     RemoveDynamicDlRule: function (id, rule, elementId, field) {
         Exchange.Post('/ExchangeDynamicDistributionList/RemoveDynamicDlRule', { id: id, ruleName: field }, function () {
             $('#' + elementId).closest('tr').remove();

@@ -6,8 +6,12 @@ var Dns = {
         $.post(Dns.Url(action), data, function (answer) {
             Layout.Loading(false);
             Layout.ShowMainStatusMsg(answer.IsSuccess ? 1 : 0, answer.ErrorDescription);
-            if (answer.IsSuccess) { Grid.Reload(Grid.Container()); }
+            if (answer.IsSuccess) { location.reload(); }
         });
+    },
+    Saved: function (answer) {
+        Layout.ShowMainStatusMsg(answer.IsSuccess ? 1 : 0, answer.ErrorDescription);
+        if (answer.IsSuccess) { Layout.CloseModelDialog(); location.reload(); }
     },
     ProviderChange: function () {
         var f = $('form#adddnszone'), servers = f.find('#ServerRoleId').empty(), type = f.find('#ProviderName').val();

@@ -6,6 +6,9 @@ var EndpointBatch = {
     BindEndpointBatchGrid: function (container) {
         EndpointBatch.container = container;
     },
+    BindBatchUsersGrid: function (container) {
+        EndpointBatch.container = container;
+    },
     ListBatches: function (btn) {
         location.href = '/ExchangeHybridBatches/Index?' + $.param({ endpointId: Exchange.RowValue(btn, 'EndpointId'), endpointName: Exchange.RowValue(btn, 'MigrationEndpointName'), o365OrganizationId: Exchange.RowValue(btn, 'O365OrganizationId'), exchangeServerRoleId: Exchange.RowValue(btn, 'ExchangeServerRoleId') });
     },

@@ -1,3 +1,5 @@
+// The confirm text of the bulk mailbox edit's Save.
+var _editBulkMailbox = 'Apply these settings to the selected mailboxes?';
 var ExgMailbox = {
     Reload: function () {
         location.reload();

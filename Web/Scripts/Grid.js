@@ -6,7 +6,9 @@ var Grid = {
 
     Container: function (el) {
         var $c = el ? $(el).closest('.GridContainer') : $();
-        return $c.length ? $c : $('.GridContainer').first();
+        $c = $c.length ? $c : $('.GridContainer').first();
+        // A list asked for directly stands in the main layout's content, without a grid container.
+        return $c.length ? $c : $('#MainContent');
     },
 
     // The value the row of sender (the row itself or an element in it) carries as data-<name>.

@@ -150,3 +150,12 @@ $(function () { Layout.LoadAsyncContent(document); });
 // Enable/Disable on jQuery sets: the views call $(...).Enable() and $(...).Disable().
 $.fn.Enable = function () { return this.prop('disabled', false).removeClass('disabled'); };
 $.fn.Disable = function () { return this.prop('disabled', true).addClass('disabled'); };
+// The answer (ErrorDescription) to a form posted by ajax that has no handler or target on the page is shown as the status.
+$(document).ajaxSuccess(function (e, xhr, settings) {
+    var r = xhr.responseJSON;
+    if (!r || !r.ErrorDescription) { return; }
+    var own = $('form[data-ajax=true]').filter(function () { return this.action === settings.url && !$(this).attr('data-ajax-success') && !$($(this).attr('data-ajax-update') || []).length; });
+    if (own.length) { Layout.ShowMainStatusMsg(r.IsSuccess === false || r.ErrorCode > 0 ? 0 : 1, r.ErrorDescription); }
+});
+// The views' popovers carry forms (inputs, selects, buttons), which Bootstrap's sanitizer would strip.
+if ($.fn.popover) { $.fn.popover.Constructor.DEFAULTS.sanitize = false; }

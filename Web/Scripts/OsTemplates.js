@@ -19,6 +19,10 @@ var OsTemplates = {
         if (e) e.preventDefault();
         OsTemplates.EditOsTemplate(sender);
     },
+    Saved: function (answer) {
+        Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
+        if (answer.ErrorCode == 0) { Layout.CloseModelDialog(); location.reload(); }
+    },
     GetVmServers: function (serverId, repositoryId, providerId) {
         var $select = $('#AddOsTemplate select#ServerId');
         $.getJSON(Common.MakeUrl("OsTemplates/GetVmServers"), function (items) {
@@ -26,6 +30,7 @@ var OsTemplates = {
             $.each(items, function (i, o) { $select.append($('<option/>').val(o.Value).text(o.DisplayName).attr({ Provider: o.Provider, RoleId: o.RoleId, ServerRoleId: o.RoleId })); });
             if (serverId) $select.val(serverId);
             OsTemplates.FilterBaseOsTypesWithProvider(providerId);
+            $('#AddOsTemplate #btnAddOsTemplate').removeAttr('disabled');
         });
     },
     FilterBaseOsTypesWithProvider: function (providerId) {

@@ -21,6 +21,16 @@ var Plan = {
             $(this).toggle(!providers || (',' + providers + ',').indexOf(',' + val + ',') >= 0);
         });
     },
+    // Plan details: a composite resource's row opens (loaded once) to show the resources it holds.
+    ToggleCResourceResources: function (id) {
+        var $row = $('#Res' + id);
+        if ($row.attr('data-loaded') != 'true') {
+            $('#CResourceDetail' + id).load(Common.MakeUrl('CResource/CResourceDetails', { id: id }));
+            $row.attr('data-loaded', 'true');
+        }
+        $row.toggle();
+        $row.attr('data-visible', $row.is(':visible'));
+    },
     OpenSKUPopUp: function (url) {
         Layout.ModelDialog(url);
     },
@@ -28,3 +38,7 @@ var Plan = {
         $('#divPurchaseButton button[type=submit]').prop('disabled', !!disable);
     }
 };
+// The plan form's composite resource: its details under the selector.
+function GetCRDetails(id) {
+    if (parseInt(id, 10) > 0) { $('#csdetails').load(Common.MakeUrl('CResource/CResourceDetails', { id: id })); } else { $('#csdetails').empty(); }
+}

@@ -1,5 +1,6 @@
 // The RDS users screen's buttons.
 var Rds = {
+    BindRdsUsersGrid: function ($container) { Servers.BindServersGrid($container); },
     AddRdsUser: function (organizationId) {
         Layout.ModelDialog(Common.MakeUrl("Rds/AddRdsUser?organizationId=" + organizationId), "");
     },

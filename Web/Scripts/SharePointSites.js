@@ -18,6 +18,13 @@ var SharePointSites = {
     DeleteSite: function (el) {
         Alert.Confirm($(el).text() + '?', function () { SharePointSites.Post(el, '/SharePointSites/DeleteSite', { siteId: SharePointSites.Row(el).spsiteid }); });
     },
+    SharePointGroups: function (el) {
+        Layout.LoadContent('/SharePointGroups/ListSharePointGroups?siteId=' + SharePointSites.Row(el).spsiteid);
+    },
+    // Adds a user to the site (the user form of the site).
+    SharePointUsers: function (el) {
+        Layout.ModelDialog('/SharePointUsers/AddSharePointUser?siteId=' + SharePointSites.Row(el).spsiteid, $(el).text());
+    },
     Office365SharePointGroups: function (el) {
         Layout.LoadContent('/Office365SharePointGroups/Index?siteId=' + SharePointSites.Row(el).spsiteid);
     },

@@ -283,6 +283,7 @@ var SkypeResponseQueues = {
         $.getJSON('/SkypeServer/GetServerApplicationServices', { serverRoleId: serverRoleId }, function (services) {
             var select = $('#responsequeue #ApplicationService').empty().removeClass('spinnerbg');
             $.each(services, function (i, s) { select.append($('<option/>').val(s.Value).text(s.DisplayName)); });
+            $('#responsequeue #savebutton').removeAttr('disabled');
         });
     }
 };

@@ -1,5 +1,6 @@
 // The vCenter screen's buttons.
 var VCenter = {
+    BindVCenterGrid: function ($container) { Servers.BindServersGrid($container); },
     AddVCenter: function (sender) {
         Layout.ModelDialog(Common.MakeUrl("VCenter/ManageVCenter"), "");
     },
@@ -8,5 +9,9 @@ var VCenter = {
     },
     DeleteVCenter: function (sender) {
         if (confirm("?")) Servers.Post("VCenter/DeleteVCenter", { id: Servers.RowValue(sender, "VCenterId") }, true);
+    },
+    Saved: function (answer) {
+        Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
+        if (answer.ErrorCode == 0) { Layout.CloseModelDialog(); location.reload(); }
     }
 };

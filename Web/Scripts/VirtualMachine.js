@@ -1,4 +1,5 @@
 // The virtual machine screens' buttons.
+var _mailboxPasswordPrompt = 'Enter the new password.', _mailboxPasswordConfirmPrompt = 'The two passwords differ.', _snapshotquickaddPrompt = 'Enter the snapshot name.';
 var VirtualMachine = {
     Id: function (sender) { return Servers.RowValue(sender, "VirtualMachineId"); },
     BindVmGrid: function ($container) { Servers.BindServersGrid($container); },

@@ -1,4 +1,9 @@
 // The websites screens: the grid's buttons, the dashboard's status, scripting, virtual directories and folder permissions.
+var _passwordProtectedPrompt = 'Enter a user name of at most 9 characters.';
+var _mailboxPasswordPrompt = 'Enter the new password.';
+var _mailboxPasswordConfirmPrompt = 'The two passwords differ.';
+var _virtualDirectory_Js9 = 'The virtual directory is saved.';
+var _virtualDirectory_Js10 = 'The virtual directory could not be saved.';
 var Websites = {
     Id: function (sender) {
         return Grid.RowValue(sender, 'WebsiteId');
@@ -38,6 +43,18 @@ var Websites = {
             Websites.Post('Websites/DeleteVirtualDirectory', { websiteId: websiteId, name: unescape(name) }, function () { Layout.RefreshWidget('#vdListContainer'); });
         }, 'del');
     },
+    // The virtual directory form offers the .NET versions again, "no install" chosen; saving the form removes it.
+    UninstalVDDotNetFramework: function (sender, websiteId, name) {
+        $('#dotnetversionsUninstall').hide();
+        $('#dotnetversionsInstall, #dotnetversionsNoFound').show().find('select').val('');
+    },
+    // The dashboard's application installers open at the application's page.
+    SoftaculousHome: function (sender, websiteId, ownerId, token, path) {
+        window.open(path, '_blank');
+    },
+    HCCandIHome: function (sender, websiteId, ownerId, token, path) {
+        window.open(path, '_blank');
+    },
     ACLPermssions: function (sender, websiteId, folderPath) {
         Websites.Dialog('Websites/ACLPermissions', { websiteId: websiteId, folderPath: decodeURI(folderPath) });
     },
@@ -51,12 +68,37 @@ var Websites = {
         var status = $(sender).data('currentstatus') == 'Started' ? 'Stopped' : 'Started';
         Websites.Post('Websites/ChangeStatus', { websiteId: websiteId, status: status }, function () { location.reload(); });
     },
+    UpdateStatStatus: function (sender, websiteId) {
+        Websites.Post('Websites/UpdateStatStatus', { websiteId: websiteId, enable: $('#dashboardStatStatusText').hasClass('label-danger') }, function () { location.reload(); });
+    },
+    ViewStats: function (sender, websiteId) {
+        window.open('http://' + $.trim($('#websiteDashboardProperties h2').text()) + '/stats');
+    },
+    // The dashboard's IP popovers: the web server's addresses in a select, saved by UpdateIPAddress / ChangeDedicatedIP.
+    IpPopover: function (sender, content, select) {
+        $(sender).popover({ html: true, content: function () { return $(content).html(); } }).popover('show');
+        Websites.Fill('.popover-content ' + select, 'Websites/GetWebServerIps', { serverRoleId: $('#websiteDashboardProperties').data('serverroleid') });
+    },
+    OpenPopoverIpAddress: function (sender) {
+        Websites.IpPopover(sender, '#mypopovercontent', '#slctbxassignIP');
+    },
+    OpenPopoverChangeDedicatedIPAddress: function (sender) {
+        Websites.IpPopover(sender, '#changeipaddresspopovercontent', '#assignDedicatedIP');
+    },
+    UpdateIPAddress: function (sender) {
+        var ip = $(sender).closest('form').find('select').val();
+        Websites.Post('Websites/UpdateIPAddress', { websiteId: $('#websiteDashboardProperties').data('websiteid'), ipAddress: ip || '' }, function () { location.reload(); });
+    },
+    ChangeDedicatedIP: function (sender) {
+        Websites.UpdateIPAddress(sender);
+    },
     UpdateScripting: function (sender, websiteId, type, enable, version) {
         Websites.Post('Websites/UpdateScripting', { websiteId: websiteId, type: type, enable: enable, version: version || '' }, function () { Layout.RefreshWidget(sender); });
     },
     // Shows the owner box of the add form only when the website is not added for the signed-in user.
     ToggleOwnersAC: function (sender) {
         $(sender).closest('.checkbox').next('.no-pad').toggle(!$(sender).is(':checked'));
+        if ($(sender).is(':checked') && $('form #CResourceId').length) { Websites.LoadUserCResources(); }
     },
     // Opens the site builder for the website chosen in the launch form.
     Sitepro: function (sender, websiteId) {
@@ -79,6 +121,7 @@ var Websites = {
     // The web servers of the provider chosen in the form, then their IP addresses.
     ProviderChange: function () {
         Websites.Fill('form #ServerRoleId', 'Websites/GetWebServers', { providerName: $('form #ProviderName').val() || '' }, Websites.GetWebServerIps);
+        Websites.LoadUserCResources();
     },
     GetMoveWebServers: function () {
         Websites.Fill('form#Website #ServerRoleId, #ServerRoleId', 'Websites/GetWebServers', { providerName: $('#ProviderName').val() || '' });
@@ -96,12 +139,39 @@ var Websites = {
     GetWebServerIpsForEditWebsite: function () {
         Websites.Fill('form#editwebsiteform #IpAddress', 'Websites/GetWebServerIps', { serverRoleId: $('form#editwebsiteform #ServerRoleId').val() || 0 });
     },
-    // The owner's composite resources for the add/edit forms.
+    // The owner's composite resources for the add/edit forms, then "Custom" (0): the website's own settings.
     LoadUserCResources: function () {
-        Websites.Fill('form #CResourceId', 'Plan/GetCompositeResource');
+        Websites.Fill('form #CResourceId', 'Plan/GetCompositeResource', null, function () {
+            Websites.CResourceChange($('form #CResourceId').append($('<option/>').val(0).text('Custom'))[0]);
+        });
     },
     LoadUserCResourcesForEditWebsite: function () {
-        Websites.Fill('form#editwebsiteform #CResourceId', 'Plan/GetCompositeResource');
+        Websites.Fill('form#editwebsiteform #CResourceId', 'Plan/GetCompositeResource', null, function () {
+            Websites.CResourceChangeForEditWebsite($('form#editwebsiteform #CResourceId').append($('<option/>').val(0).text('Custom'))[0]);
+        });
+    },
+    // With "Custom" chosen, the server and the website's own settings are asked for.
+    CResourceChange: function (select) {
+        $(select).closest('form').find('#WebsiteCustomSettings, .ServersInfo').toggle($(select).val() == '0');
+    },
+    CResourceChangeForEditWebsite: function (select) {
+        Websites.CResourceChange(select);
+    },
+    // A ticked "superior" box shows the block of its data-target (run with the box as this).
+    ShowHideSections: function () {
+        $(this).closest('form').find('.dependent-on-' + $(this).data('target')).toggle(this.checked);
+    },
+    ToggleTOwnersAC: function (sender, userId) {
+        Websites.ToggleOwnersAC(sender);
+    },
+    // Import form: another web server lists its own websites, none chosen.
+    EmptySelectedWebsites: function () {
+        Websites.GetWebsites();
+    },
+    ValidateUser: function () {
+        var ok = $('form#importwebsite #CreateForMe').is(':checked') || !!$.trim($('form#importwebsite #UserName').val());
+        Websites.ShowError('UserName', ok ? '' : 'Select a user');
+        return ok;
     },
     // A DNS or mail server is asked for only once its provider is chosen.
     DnsProviderChange: function () {
@@ -123,3 +193,8 @@ var Websites = {
         });
     }
 };
+// The add virtual directory form: the address before the name follows the chosen parent directory.
+function getParentDirectoryVal(select) {
+    var $addon = $('#mypathname'), base = $addon.data('base') || $addon.text();
+    $addon.data('base', base).text(base + ($(select).val() ? $(select).val() + '/' : ''));
+}

@@ -293,7 +293,7 @@ WriteLiteral("\r\n                    </label></span>\r\n");
 
 WriteLiteral("                ");
 
-           Write(Html.EditorFor(model => model.BrowsePath, "WebsiteBrowse", new { WebsiteFilesSearch = new WebsiteFilesSearchModel { WebsiteId = Model.WebsiteId, SkipFiles = false, ServerType = "Windows", WebsiteName = Model.WebsiteName }, CssClass = "mandatory BrowseRadio" }));
+           Write(Html.EditorFor(model => model.BrowsePath, "WebsiteBrowse", new { WebsiteFilesSearch = new WebsiteFilesSearchModel { WebsiteId = Model.WebsiteId, SkipFiles = false, ServerType = "Windows", WebsiteName = Model.WebsiteName }, classToApply = "mandatory BrowseRadio" }));
 
         
         #line default

@@ -39,6 +39,6 @@ namespace BRARENEX.Web.Models.Virtualization
         public bool IsAccessDenied { get; set; }
         public string Size { get { return CpuCores + " vCPU / " + RamSize + " MB / " + HardDriveSize + " GB"; } }
         public string DisplayProviders { get { return ProviderName; } }
-        public string VmStatusBadgeWithActions { get { return VmStatusBadge; } }
+        public string VmStatusBadgeWithActions { get { return VmStatus; } }
     }
 }
