@@ -8,16 +8,6 @@ namespace BRARENEX.Web.Tests
     {
         public ConfigurationTests(PanelFixture panel) : base(panel) { }
 
-        private string PostForm(string path, params string[] pairs)
-        {
-            var form = new Dictionary<string, string>();
-            for (var i = 0; i < pairs.Length; i += 2)
-            {
-                form[pairs[i]] = pairs[i + 1];
-            }
-            return Post(path, form);
-        }
-
         [Fact]
         public void HostPanelAccessListGrowsAndShrinks()
         {
@@ -58,7 +48,7 @@ namespace BRARENEX.Web.Tests
         {
             var page = Get("Configuration/ListModuleNotificationSettings");
             Assert.Contains("Website deleted", page);
-            var token = Regex.Match(page, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            var token = Token(page);
             var saved = PostForm("Configuration/SaveModuleNotificationSettings", "__RequestVerificationToken", token,
                 "EventNotifications[0].EventNotificationId", "2", "EventNotifications[0].EventName", "WebsiteDeleted", "EventNotifications[0].IsEnabled", "true");
             Assert.Matches("<input checked=\"checked\"[^>]*id=\"EventNotifications_1__IsEnabled\"", saved);

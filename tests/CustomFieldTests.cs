@@ -10,7 +10,7 @@ namespace BRARENEX.Web.Tests
 
         private Dictionary<string, string> Form(string fieldName)
         {
-            var token = Regex.Match(Get("CustomField/AddCustomField"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            var token = Token(Get("CustomField/AddCustomField"));
             return new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "CustomFieldId", "0" }, { "FieldName", fieldName }, { "IsBilling", "true" }, { "Optional", "false" } };
         }
 

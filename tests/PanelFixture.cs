@@ -99,6 +99,28 @@ namespace BRARENEX.Web.Tests
             return text;
         }
 
+        protected string PostForm(string path, params string[] pairs)
+        {
+            return Post(path, Form(pairs));
+        }
+
+        /// <summary>The form of name/value pairs.</summary>
+        protected static Dictionary<string, string> Form(params string[] pairs)
+        {
+            var form = new Dictionary<string, string>();
+            for (var i = 0; i < pairs.Length; i += 2)
+            {
+                form[pairs[i]] = pairs[i + 1];
+            }
+            return form;
+        }
+
+        /// <summary>The anti-forgery token of the page's form.</summary>
+        protected static string Token(string page)
+        {
+            return Regex.Match(page, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+        }
+
         protected static string Excerpt(string text)
         {
             var title = Regex.Match(text, "<title>(.*?)</title>", RegexOptions.Singleline);

@@ -50,7 +50,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void FinancialReportShowsTheOrganizationsOffers()
         {
-            var token = Regex.Match(Get("Report/ViewFinancialReport"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            var token = Token(Get("Report/ViewFinancialReport"));
             Assert.Contains("Archive storage GB", Post("Report/ViewFinancialReport", new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "OrganizationName", "Contoso" } }));
             Assert.Contains("viewfinancialreport", Post("Report/ViewFinancialReport", new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "OrganizationName", "" } }));
         }
@@ -87,7 +87,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void AddedFilterIsOffered()
         {
-            var token = Regex.Match(Get("Report/AddFilter?reportId=1"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            var token = Token(Get("Report/AddFilter?reportId=1"));
             Assert.Contains("\"ErrorCode\":0", Post("Report/AddUpdateFilter", new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "DynamicReportId", "1" }, { "FilterId", "0" }, { "IsEdit", "false" }, { "DisplayName", "Small mailboxes" }, { "CoulmnId[0]", "2" }, { "Operator[0]", "lessthan" }, { "Value1[0]", "100" }, { "Value2[0]", "" } }));
             Assert.Contains("Small mailboxes", Get("Report/GetAllReportFilters?ReportId=1"));
         }
@@ -95,7 +95,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void DeletedFilterIsNoLongerOffered()
         {
-            var token = Regex.Match(Get("Report/AddFilter?reportId=1"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            var token = Token(Get("Report/AddFilter?reportId=1"));
             var added = Post("Report/AddUpdateFilter", new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "DynamicReportId", "1" }, { "FilterId", "0" }, { "DisplayName", "Short-lived filter" }, { "CoulmnId[0]", "1" }, { "Operator[0]", "contains" }, { "Value1[0]", "ceo" } });
             var filterId = Regex.Match(added, "\"FilterId\":(\\d+)").Groups[1].Value;
             Assert.Contains("\"ErrorCode\":0", Post("Report/DeleteDynamicReportFilter", new Dictionary<string, string> { { "reportId", "1" }, { "filterId", filterId } }));

@@ -7,16 +7,6 @@ namespace BRARENEX.Web.Tests
     {
         public SkypeTests(PanelFixture panel) : base(panel) { }
 
-        private static Dictionary<string, string> Form(params string[] pairs)
-        {
-            var form = new Dictionary<string, string>();
-            for (var i = 0; i < pairs.Length; i += 2)
-            {
-                form[pairs[i]] = pairs[i + 1];
-            }
-            return form;
-        }
-
         [Fact]
         public void VoicePoliciesAreListedCreatedAndEdited()
         {

@@ -10,7 +10,7 @@ namespace BRARENEX.Web.Tests
 
         private Dictionary<string, string> Form(string name, string rate)
         {
-            var token = Regex.Match(Get("TaxRule/AddTaxRule"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            var token = Token(Get("TaxRule/AddTaxRule"));
             return new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "TaxRuleId", "0" }, { "TaxRuleName", name }, { "TaxRate", rate }, { "Country", "0" }, { "NewState", "Quebec" }, { "IsExisting", "0" }, { "IsDisabled", "false" } };
         }
 

@@ -10,7 +10,7 @@ namespace BRARENEX.Web.Tests
 
         private Dictionary<string, string> Form(string name, string entityId)
         {
-            var token = Regex.Match(Get("Trigger/AddTrigger"), "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            var token = Token(Get("Trigger/AddTrigger"));
             return new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "TriggerId", "0" }, { "ServerRoleId", "1" }, { "Administrator", "admin" }, { "TriggerName", name }, { "TriggerEntityId", entityId }, { "TriggerAt", "Delete" }, { "Command", "C:\\Scripts\\Archive.ps1" }, { "SelectedTags[]", "DisplayName" } };
         }
 

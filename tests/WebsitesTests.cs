@@ -7,16 +7,6 @@ namespace BRARENEX.Web.Tests
     {
         public WebsitesTests(PanelFixture panel) : base(panel) { }
 
-        private string PostForm(string path, params string[] pairs)
-        {
-            var form = new Dictionary<string, string>();
-            for (var i = 0; i < pairs.Length; i += 2)
-            {
-                form[pairs[i]] = pairs[i + 1];
-            }
-            return Post(path, form);
-        }
-
         [Fact]
         public void WebsitesAreListedAndAdded()
         {
