@@ -33,7 +33,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The status line the forms put in place of their target.</summary>
         internal static ActionResult Answer(bool ok, string key)
         {
-            return new ContentResult { Content = string.Format("<div class=\"alert alert-{0}\">{1}</div>", ok ? "success" : "danger", HttpUtility.HtmlEncode(Localizer.T("domain-registration", key))) };
+            return AlertAnswer.Of(ok, "domain-registration", key);
         }
 
         private RegisteredDomainModel Domain(int registrationId)

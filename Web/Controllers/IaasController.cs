@@ -20,7 +20,7 @@ namespace BRARENEX.Web.Controllers
 
         private static ContentResult Answer(bool ok, string section, string key)
         {
-            return new ContentResult { Content = string.Format("<div class=\"alert alert-{0}\">{1}</div>{2}", ok ? "success" : "danger", HttpUtility.HtmlEncode(Localizer.T(section, key)), ok ? "<script>Grid.Reload(Iaas.Container);</script>" : "") };
+            return AlertAnswer.Of(ok, section, key, "<script>Grid.Reload(Iaas.Container);</script>");
         }
 
         public ActionResult IaasBucketConfigIndex()

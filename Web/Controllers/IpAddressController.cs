@@ -19,7 +19,7 @@ namespace BRARENEX.Web.Controllers
 
         private static ContentResult Answer(bool ok, string key)
         {
-            return new ContentResult { Content = string.Format("<div class=\"alert alert-{0}\">{1}</div>", ok ? "success" : "danger", HttpUtility.HtmlEncode(Localizer.T("ip-address", key))) };
+            return AlertAnswer.Of(ok, "ip-address", key);
         }
 
         private static bool IsIPv4(string text)

@@ -39,7 +39,7 @@ namespace BRARENEX.Web.Controllers
 
         private static ContentResult Answer(bool ok, string key)
         {
-            return new ContentResult { Content = string.Format("<div class=\"alert alert-{0}\">{1}</div>{2}", ok ? "success" : "danger", HttpUtility.HtmlEncode(Localizer.T("mac-address", key)), ok ? "<script>Grid.Reload();</script>" : "") };
+            return AlertAnswer.Of(ok, "mac-address", key, "<script>Grid.Reload();</script>");
         }
 
         /// <summary>Adds the address, or the range from it up to the last byte Limit (hex), to the server's pool.</summary>

@@ -45,7 +45,7 @@ namespace BRARENEX.Web.Controllers
 
         private static ContentResult Answer(bool ok, string key)
         {
-            return new ContentResult { Content = string.Format("<div class=\"alert alert-{0}\">{1}</div>{2}", ok ? "success" : "danger", HttpUtility.HtmlEncode(Localizer.T("nat-ipaddress", key)), ok ? "<script>Grid.Reload();</script>" : "") };
+            return AlertAnswer.Of(ok, "nat-ipaddress", key, "<script>Grid.Reload();</script>");
         }
 
         private static bool Is(string text, AddressFamily family, out IPAddress address)

@@ -1,9 +1,5 @@
 // The gateway screens: list buttons, the add/edit dialog (step 1: form fields) and the settings dialog (step 2).
 var Gateway = {
-    RowValue: function (sender, name) {
-        var tr = $(sender).closest('tr'), key = 'data-' + name.toLowerCase();
-        return tr.add(tr.find('*')).filter(function () { return this.hasAttribute && this.hasAttribute(key); }).first().attr(key);
-    },
     BindGatewayGrid: function (container) {
         Gateway.Container = container;
     },
@@ -11,17 +7,17 @@ var Gateway = {
         Layout.ModelDialog(Common.MakeUrl("Gateway/EditGateway?isHtml=" + (isHtml || false)), "Gateway");
     },
     EditGateway: function (sender, isHtml) {
-        Layout.ModelDialog(Common.MakeUrl("Gateway/EditGateway?gatewayId=" + Gateway.RowValue(sender, "GatewayId") + "&isHtml=" + $.trim(isHtml || "")), "Gateway");
+        Layout.ModelDialog(Common.MakeUrl("Gateway/EditGateway?gatewayId=" + Grid.RowValue(sender, "GatewayId") + "&isHtml=" + $.trim(isHtml || "")), "Gateway");
     },
     ConfigureGateway: function (sender) {
-        Layout.ModelDialog(Common.MakeUrl("Gateway/CustomizeGateway?gatewayId=" + Gateway.RowValue(sender, "GatewayId")), "Gateway");
+        Layout.ModelDialog(Common.MakeUrl("Gateway/CustomizeGateway?gatewayId=" + Grid.RowValue(sender, "GatewayId")), "Gateway");
     },
     GatewayCurrencySetting: function (sender) {
-        Layout.ModelDialog(Common.MakeUrl("Gateway/GatewayCurrencySetting?gatewayId=" + Gateway.RowValue(sender, "GatewayId")), "Gateway");
+        Layout.ModelDialog(Common.MakeUrl("Gateway/GatewayCurrencySetting?gatewayId=" + Grid.RowValue(sender, "GatewayId")), "Gateway");
     },
     DeleteGateway: function (sender) {
         Layout.Loading(true);
-        $.post(Common.MakeUrl("Gateway/DeleteGateway"), { gatewayId: Gateway.RowValue(sender, "GatewayId") }, function (answer) {
+        $.post(Common.MakeUrl("Gateway/DeleteGateway"), { gatewayId: Grid.RowValue(sender, "GatewayId") }, function (answer) {
             Layout.Loading(false);
             Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
             if (answer.ErrorCode == 0) location.reload();

@@ -1,14 +1,10 @@
 // The invoice screens: open an invoice, an item, a customer's unbilled charges; cancel a charge.
 var Invoice = {
-    RowValue: function (sender, name) {
-        var tr = $(sender).closest('tr'), key = 'data-' + name.toLowerCase();
-        return tr.add(tr.find('*')).filter(function () { return this.hasAttribute && this.hasAttribute(key); }).first().attr(key);
-    },
     BindInvoicesListGrid: function (container) {
         Invoice.Container = container;
     },
     InvoiceDetails: function (sender) {
-        Layout.LoadContent(Common.MakeUrl("Invoice/InvoiceDetails?invoiceId=" + Invoice.RowValue(sender, "InvoiceId")));
+        Layout.LoadContent(Common.MakeUrl("Invoice/InvoiceDetails?invoiceId=" + Grid.RowValue(sender, "InvoiceId")));
     },
     MyInvoiceDetails: function (sender) {
         Invoice.InvoiceDetails(sender);
@@ -17,7 +13,7 @@ var Invoice = {
         Layout.ModelDialog(Common.MakeUrl("Invoice/GetInvoiceItemDetails?invoiceItemId=" + invoiceItemId), "Invoice");
     },
     UnbilledInvoiceDetails: function (sender) {
-        Layout.LoadContent(Common.MakeUrl("Invoice/UnbilledInvoiceItems?userId=" + Invoice.RowValue(sender, "UserId")));
+        Layout.LoadContent(Common.MakeUrl("Invoice/UnbilledInvoiceItems?userId=" + Grid.RowValue(sender, "UserId")));
     },
     UserUnbilledInvoiceDetails: function (sender, userId) {
         Layout.LoadContent(Common.MakeUrl("Invoice/UnbilledInvoiceItems?userId=" + userId));

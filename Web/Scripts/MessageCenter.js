@@ -1,17 +1,13 @@
 // The message center's buttons: new message, message details, read/unread.
 var MessageCenter = {
-    RowValue: function (sender, name) {
-        var tr = $(sender).closest('tr'), key = 'data-' + name.toLowerCase();
-        return tr.add(tr.find('*')).filter(function () { return this.hasAttribute && this.hasAttribute(key); }).first().attr(key);
-    },
     NewMessage: function (sender) {
         Layout.ModelDialog(Common.MakeUrl("MessageCenter/NewMessage"), "MessageCenter");
     },
     MessageDetails: function (sender) {
-        Layout.ModelDialog(Common.MakeUrl("MessageCenter/ShowMessageDetails?messageId=" + MessageCenter.RowValue(sender, "MessageId")), "MessageCenter");
+        Layout.ModelDialog(Common.MakeUrl("MessageCenter/ShowMessageDetails?messageId=" + Grid.RowValue(sender, "MessageId")), "MessageCenter");
     },
     ChangeStatus: function (sender) {
-        MessageCenter.Post(Common.MakeUrl("MessageCenter/ChangeStatus"), { messageId: MessageCenter.RowValue(sender, "MessageId") });
+        MessageCenter.Post(Common.MakeUrl("MessageCenter/ChangeStatus"), { messageId: Grid.RowValue(sender, "MessageId") });
     },
     SendMessage: function (form) {
         MessageCenter.Post(form.action, $(form).serialize());

@@ -1,10 +1,6 @@
 // The tax rule screens: add/edit dialog, delete, and the province list of the chosen country.
 var TaxRuleManager = {
     Container: null,
-    RowValue: function (sender, name) {
-        var tr = $(sender).closest('tr'), key = 'data-' + name.toLowerCase();
-        return tr.add(tr.find('*')).filter(function () { return this.hasAttribute && this.hasAttribute(key); }).first().attr(key);
-    },
     BindTaxRuleGrid: function (container) {
         TaxRuleManager.Container = container;
         $(document).on('submit', 'form#taxdetails', function () {
@@ -19,11 +15,11 @@ var TaxRuleManager = {
         Layout.ModelDialog(Common.MakeUrl("TaxRule/AddTaxRule"), "TaxRule");
     },
     EditTaxRule: function (sender) {
-        Layout.ModelDialog(Common.MakeUrl("TaxRule/AddTaxRule?taxRuleId=" + TaxRuleManager.RowValue(sender, "TaxRuleId")), "TaxRule");
+        Layout.ModelDialog(Common.MakeUrl("TaxRule/AddTaxRule?taxRuleId=" + Grid.RowValue(sender, "TaxRuleId")), "TaxRule");
     },
     DeleteTaxRule: function (sender) {
         Layout.Loading(true);
-        $.post(Common.MakeUrl("TaxRule/DeleteTaxRule"), { taxRuleId: TaxRuleManager.RowValue(sender, "TaxRuleId") }, function (answer) {
+        $.post(Common.MakeUrl("TaxRule/DeleteTaxRule"), { taxRuleId: Grid.RowValue(sender, "TaxRuleId") }, function (answer) {
             Layout.Loading(false);
             Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
             if (answer.ErrorCode == 0) location.reload();

@@ -1,9 +1,5 @@
 // The ticket screens' buttons and search.
 var Ticket = {
-    RowValue: function (sender, name) {
-        var tr = $(sender).closest('tr'), key = 'data-' + name.toLowerCase();
-        return tr.add(tr.find('*')).filter(function () { return this.hasAttribute && this.hasAttribute(key); }).first().attr(key);
-    },
     BindTicketGrid: function (container) {
         $('#TicketNumber, #Subject, #Category, #TicketStatus').on('change', function () {
             var query = $.param({ TicketNumber: $('#TicketNumber').val(), Subject: $('#Subject').val(), Category: $('#Category').val() || '', TicketStatus: $('#TicketStatus').val() || '' });
@@ -14,10 +10,10 @@ var Ticket = {
         Layout.ModelDialog(Common.MakeUrl('Ticket/AddTicket'), 'Ticket');
     },
     ViewTicket: function (sender) {
-        Layout.ModelDialog(Common.MakeUrl('Ticket/ShowTicketDetails?ticketId=' + Ticket.RowValue(sender, 'TicketId')), 'Ticket');
+        Layout.ModelDialog(Common.MakeUrl('Ticket/ShowTicketDetails?ticketId=' + Grid.RowValue(sender, 'TicketId')), 'Ticket');
     },
     CloseTicket: function (sender) {
-        Ticket.Post(Common.MakeUrl('Ticket/CloseTicket'), { ticketId: Ticket.RowValue(sender, 'TicketId') });
+        Ticket.Post(Common.MakeUrl('Ticket/CloseTicket'), { ticketId: Grid.RowValue(sender, 'TicketId') });
     },
     SaveTicket: function (form) {
         Ticket.Post(form.action, $(form).serialize());

@@ -1,9 +1,5 @@
 // The trigger screens' buttons and the add/edit form's entity-dependent lists.
 var Triggers = {
-    RowValue: function (sender, name) {
-        var tr = $(sender).closest('tr'), key = 'data-' + name.toLowerCase();
-        return tr.add(tr.find('*')).filter(function () { return this.hasAttribute && this.hasAttribute(key); }).first().attr(key);
-    },
     EntityData: function (done) {
         $.getJSON(Common.MakeUrl("Trigger/GetTriggerTags?triggerEntityId=" + $('#addtrigger #TriggerEntityId').val()), done);
     },
@@ -28,7 +24,7 @@ var Triggers = {
         $('#taglist').append(row).append($('<input type="hidden" name="SelectedTags[]"/>').val(tag));
     },
     EditTrigger: function (sender) {
-        Layout.ModelDialog(Common.MakeUrl("Trigger/AddTrigger?triggerId=" + Triggers.RowValue(sender, "TriggerId")), "Trigger");
+        Layout.ModelDialog(Common.MakeUrl("Trigger/AddTrigger?triggerId=" + Grid.RowValue(sender, "TriggerId")), "Trigger");
     },
     EnableDisableTrigger: function (sender) {
         Triggers.Post("Trigger/EnableDisableTrigger", sender);
@@ -38,7 +34,7 @@ var Triggers = {
     },
     Post: function (url, sender) {
         Layout.Loading(true);
-        $.post(Common.MakeUrl(url), { triggerId: Triggers.RowValue(sender, "TriggerId") }, function (answer) {
+        $.post(Common.MakeUrl(url), { triggerId: Grid.RowValue(sender, "TriggerId") }, function (answer) {
             Layout.Loading(false);
             Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
             if (answer.ErrorCode == 0) location.reload();
