@@ -16,6 +16,7 @@ namespace BRARENEX.Web
             AreaRegistration.RegisterAllAreas();
             RouteConfig.RegisterRoutes(RouteTable.Routes);
             GlobalFilters.Filters.Add(new DirectRequestLayoutFilter());
+            GlobalFilters.Filters.Add(new ControllerNameFilter());
             var engine = new PrecompiledViewEngine(typeof(MvcApplication).Assembly);
             ViewEngines.Engines.Insert(0, engine);
             VirtualPathFactoryManager.RegisterVirtualPathFactory(engine);

@@ -27,6 +27,9 @@ namespace BRARENEX.Web.Tests
             start.Environment["PANEL_FCGI_PORT"] = FreePort().ToString();
             start.Environment["PANEL_SCRATCH"] = Path.Combine(Path.GetTempPath(), "panel-test-" + port);
             _panel = Process.Start(start);
+            // CI stops what the run left by these process ids, and nothing else.
+            var pids = Environment.GetEnvironmentVariable("PANEL_PIDS");
+            if (!string.IsNullOrEmpty(pids)) File.AppendAllText(pids, _panel.Id + "\n");
             var handler = new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true };
             Client = new HttpClient(handler) { BaseAddress = new Uri($"http://127.0.0.1:{port}/"), Timeout = TimeSpan.FromMinutes(5) };
             var deadline = DateTime.UtcNow.AddMinutes(5);

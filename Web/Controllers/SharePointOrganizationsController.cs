@@ -1,0 +1,8 @@
+using System.Web.Mvc;
+
+namespace BRARENEX.Web.Controllers
+{
+    public class SharePointOrganizationsController : Controller
+    {
+    }
+}
