@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BRARENEX.Web.Tests
@@ -39,6 +40,50 @@ namespace BRARENEX.Web.Tests
             Post("ActiveDirectoryGroups/UpdateGroupMembers", Form("ActiveDirectoryObjectId", "3", "RecipientsAddresses", "dora"));
             Post("ActiveDirectoryGroups/UpdateGroupAdmin", Form("ActiveDirectoryObjectId", "3", "ListAdmins", "dora"));
             Assert.Contains("Accounting", Get("ActiveDirectoryUsers/EditUserTelephonySettings?id=2"));
+        }
+
+        [Fact]
+        public void GroupDashboardFormsSaveThroughTheirFormTarget()
+        {
+            // The view names the controller ActiveDirectoryGroup; MVC renders the forms' action under the page's own controller.
+            Assert.Contains("action=\"/ActiveDirectoryGroups/UpdateGroupMembers?Length=20\"", Get("ActiveDirectoryGroups/Dashboard?id=3"));
+            Assert.Contains("\"ErrorCode\":0", Post("ActiveDirectoryGroup/UpdateGroupAdmin", Form("ActiveDirectoryObjectId", "3", "SubOuName", "", "ListAdmins", "carl")));
+            Post("ActiveDirectoryGroup/UpdateGroupMembers", Form("ActiveDirectoryObjectId", "3", "SubOuName", "", "RecipientsAddresses", "carl"));
+            Assert.Contains("Accounting", Get("ActiveDirectoryUsers/EditUserTelephonySettings?id=1"));
+        }
+
+        [Fact]
+        public void GroupListOfASubOuKeepsTheSubOu()
+        {
+            var list = Get("ActiveDirectoryGroups/Index?orgId=11&subOu=True&subOuName=Sales");
+            Assert.Contains("Sales Team", list);
+            Assert.DoesNotContain("Accounting", list);
+        }
+
+        [Fact]
+        public void ContactDashboardChangesItsContact()
+        {
+            Assert.Contains("desk@vendor.test", Get("ActiveDirectoryContacts/Dashboard?id=4"));
+            Assert.Contains("ContactSaved", Post("ActiveDirectoryContacts/Add", Form("ActiveDirectoryObjectId", "4", "OrganizationId", "11", "SubOuName", "", "SystemName", "Vendor Desk", "DisplayName", "Vendor Desk", "EmailAddress", "desk2@vendor.test")));
+            Assert.Contains("desk2@vendor.test", Get("ActiveDirectoryContacts/Dashboard?id=4"));
+            Assert.Single(Regex.Matches(Get("ActiveDirectoryContacts/ListActiveDirectoryContacts?organizationId=11"), ">Vendor Desk</td>"));
+        }
+
+        [Fact]
+        public void OrganizationsShowStatsAndProviders()
+        {
+            Assert.Contains("id=\"StatsDiv\"", Get("ActiveDirectory/Organizations"));
+            Assert.Contains("Directory users", Get("ActiveDirectory/GetStats?serverRole=ACTIVEDIRECTORY"));
+            Assert.Contains("<span class='label'>Exchange</span>", Get("ActiveDirectory/ListOrganizations"));
+        }
+
+        [Fact]
+        public void ProfileManagersArePickedFromTheOrganization()
+        {
+            Assert.Contains("ExgMailboxManager.GetMailboxManager(this, '1401', 'mailboxUserProfileEditor', '/ExchangeDistributionList/GetMbxUsers')", Get("Shared/GeneralProfile/1401"));
+            Assert.Contains("desk@contoso-shared.com", Get("ExchangeDistributionList/GetMbxUsers?organizationId=1401"));
+            Assert.Contains("ActiveDirectoryOrganization.GetManager(this, '1401'", Get("Shared/ActiveDirectoryGeneralProfile/1401"));
+            Assert.Contains("erin", Get("ActiveDirectory/GetMembers?organizationId=1401&objectType=user"));
         }
 
         private const string CarlDn = "CN%3Dcarl%2COU%3DFabrikam%2CDC%3Dcorp%2CDC%3Dtest";

@@ -54,5 +54,23 @@ namespace BRARENEX.Web.Tests
             Assert.True(answer.IsSuccessStatusCode);
             Assert.Contains("index.html", Get("WebsiteIO/FoldersRight?websiteId=1"));
         }
+
+        [Fact]
+        public void MailDomainIsAddedToTheSpamFilter()
+        {
+            Assert.Contains("northwind.test", Get("Applications/AddSpamExpertsDomain"));
+            Assert.Contains("\"ErrorDescription\":\"\"", Post("Applications/AddSpamExpertsDomain", new Dictionary<string, string> { { "MailDomainName", "northwind.test" } }));
+            Assert.Contains("northwind.test", Get("Applications/ListSpamExpertDomains"));
+            Assert.Contains("SelectMailDomain", Post("Applications/AddSpamExpertsDomain", new Dictionary<string, string> { { "MailDomainName", "" } }));
+        }
+
+        [Fact]
+        public void InstallerIsUpdatedToTheVersionItAnnounces()
+        {
+            Assert.Contains("ThirdPartyApps.CheckForUpdate(this)", Get("ThirdPartyAppsConf/Index"));
+            Assert.Contains("AppUpdated", Post("ThirdPartyAppsConf/UpdateApp", new Dictionary<string, string>()));
+            Assert.DoesNotContain("ThirdPartyApps.CheckForUpdate(this)", Get("ThirdPartyAppsConf/Index"));
+            Assert.Contains("NoUpdateAvailable", Post("ThirdPartyAppsConf/UpdateApp", new Dictionary<string, string>()));
+        }
     }
 }

@@ -63,6 +63,22 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void TemplateListIsReopenedAfterASave()
+        {
+            Assert.Contains("Standard mailbox", Get("Configuration/ListUserProfileTemplates"));
+        }
+
+        [Fact]
+        public void SecondFactorMethodsAndTheirFieldsAreKeptUntilAValidPost()
+        {
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "15", "EMAIL", "true", "SMS", "true", "SMS-SenderId", "NEWSND"));
+            Assert.Contains("SelectAuthMethod", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "", "SMS-SenderId", "OTHER"));
+            var page = Get("Configuration/TwoFactorAuthSetting");
+            Assert.Contains("value=\"NEWSND\"", page);
+            Assert.Matches("checked=[^>]*id=\"SMSradio\"", page);
+        }
+
+        [Fact]
         public void UsageIsListedAndGraphed()
         {
             Assert.Contains("12.5 GB", Get("Configuration/DiskUsageUsersList"));

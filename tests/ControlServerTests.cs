@@ -25,6 +25,12 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ControlServerUserAutocompleteListsUsers()
+        {
+            Assert.Contains("\"label\":\"client2\"", Get("ControlServer/GetAllUsers?term=client"));
+        }
+
+        [Fact]
         public void ControlServerWithoutUrlIsRefused()
         {
             Assert.Contains("RequiredFieldsMissing", Post("ControlServer/SetControlServer", new Dictionary<string, string> { { "ControlServerId", "1" }, { "FriendlyName", "x" }, { "Url", "" } }));

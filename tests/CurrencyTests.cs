@@ -33,6 +33,7 @@ namespace BRARENEX.Web.Tests
         public void InactiveBillingCurrencyIsRefused()
         {
             Assert.Contains("SelectActiveCurrencyAndRate", Post("BillingConfig/UpdateCurrencyConfig", new Dictionary<string, string> { { "DefaultCurrency", "99" }, { "ExchangeRate", "1" } }));
+            Assert.Contains("SelectActiveCurrencyAndRate", PostForm("BillingConfig/UpdateCurrencyConfig", "DefaultCurrency", "", "ExchangeRate", "1"));
         }
     }
 }

@@ -45,8 +45,42 @@ namespace BRARENEX.Web.Tests
         public void DatabasesOfAnInstanceAreImported()
         {
             Assert.Contains("importdatabases", Get("Database/ImportDatabases"));
-            Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "UserName", "hostadmin" }, { "InstanceName", "SQL01" }, { "DatabaseNames", "crmdb" } });
-            Assert.Contains("crmdb", Get("Database/ListDatabases"));
+            var choice = Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "OwnerId", "1" }, { "CreateForMe", "true" } });
+            Assert.Contains("SQL01 (MSSQL, seed-web-01)", choice);
+            Assert.Contains("value=\"crmdb\"", choice);
+            Assert.Contains("value=\"client2\"", Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "CreateForMe", "false" }, { "UserName", "client2" } }));
+            Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "UserName", "hostadmin" }, { "ServerRoleId", "901" }, { "DatabaseNames", "crmdb" } });
+            Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "UserName", "client2" }, { "ServerRoleId", "901" }, { "DatabaseNames", "archivedb" } });
+            var databases = Get("Database/ListDatabases");
+            Assert.Contains("crmdb", databases);
+            Assert.Contains("archivedb", databases);
+            Assert.Contains("SelectUserAndDatabases", Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "CreateForMe", "false" }, { "UserName", "" } }));
+        }
+
+        [Fact]
+        public void DatabaseIsAddedOnAnInstance()
+        {
+            Assert.Contains("SQL01 (MSSQL, seed-web-01)", Get("Database/AddDatabase"));
+            Assert.Contains("DatabaseAdded", Post("Database/AddDatabase", new Dictionary<string, string> { { "DatabaseName", "ordersdb" }, { "ServerRoleId", "901" } }));
+            Assert.Contains("ordersdb", Get("Database/ListDatabases"));
+            Assert.Contains("DatabaseNameAndServerRequired", Post("Database/AddDatabase", new Dictionary<string, string> { { "DatabaseName", "" }, { "ServerRoleId", "901" } }));
+        }
+
+        [Fact]
+        public void DatabaseUsersKeepTheirTypeAndServer()
+        {
+            foreach (var login in new[] { "app_user", "report_user" })
+            {
+                Post("Database/SetDatabaseUser", new Dictionary<string, string> { { "DatabaseUserName", login }, { "Password", "Pa55word" }, { "ConfirmPassword", "Pa55word" }, { "Provider", "MSSQL" }, { "ServerRoleId", "901" }, { "InstanceName", "SQL01" } });
+                Assert.Matches(login + "</a></td><td[^>]*>hostadmin</td><td[^>]*><a[^>]*>MSSQL</a></td><td[^>]*>SQL01</td><td[^>]*>seed-web-01</td>", Get("Database/ListDatabaseUsers"));
+            }
+        }
+
+        [Fact]
+        public void DatabaseUserSyncIsQueued()
+        {
+            Post("Database/SyncDatabaseUser", new Dictionary<string, string> { { "id", "1" } });
+            Assert.Contains("Sync Database User", Get("QueuedOperations/ListQueuedOperations"));
         }
 
         [Fact]

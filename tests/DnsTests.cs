@@ -48,5 +48,18 @@ namespace BRARENEX.Web.Tests
             Post("Dns/SetResellerDns", new Dictionary<string, string> { { "IsResellerEnable", "true" }, { "PNameServer", "ns1.reseller.test" }, { "SNameServer", "ns2.reseller.test" }, { "EmailAddress", "dns@reseller.test" } });
             Assert.Contains("ns1.reseller.test", Get("Dns/AddResellerDns"));
         }
+
+        [Fact]
+        public void ZoneTextAndRecordEditorShowOneSetOfRecords()
+        {
+            Post("Dns/UpdateDnsZone", new Dictionary<string, string> { { "DnsZoneId", "1" }, { "ZoneSettings", "@ A 10.0.0.99\nftp A 10.0.0.98" } });
+            var editor = Get("Dns/UpdateDnsZoneStructure?dnsZoneId=1");
+            Assert.Contains("10.0.0.99", editor);
+            Assert.Contains("10.0.0.98", editor);
+            Post("Dns/UpdateDnsZoneStructure", new Dictionary<string, string> { { "DnsZoneId", "1" }, { "SoaAdminEmail", "dns@seed-host.test" }, { "NameServer1", "ns1.seed-host.test" }, { "NameServer2", "ns2.seed-host.test" }, { "SoaRefresh", "900" }, { "SoaRetry", "3" }, { "SoaExpire", "604800" }, { "SoaTtl", "3600" }, { "DnsRecords[0].Name", "@" }, { "DnsRecords[0].Type", "A" }, { "DnsRecords[0].Value", "10.0.0.99" }, { "DnsRecords[1].Name", "ftp" }, { "DnsRecords[1].Type", "A" }, { "DnsRecords[1].Value", "10.0.0.97" } });
+            var text = Get("Dns/UpdateDnsZone?dnsZoneId=1");
+            Assert.Contains("@ IN A 10.0.0.99", text);
+            Assert.Contains("ftp IN A 10.0.0.97", text);
+        }
     }
 }

@@ -59,5 +59,17 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("copycontact", Get("DomainRegistration/CopyContact?contactId=1&registrantName=Gandi"));
             Assert.Contains("SelectTld", Post("DomainRegistration/CopyContact", new Dictionary<string, string> { { "ContactId", "1" }, { "RegistrantName", "Gandi" }, { "NewTldId", "0" } }));
         }
+
+        [Fact]
+        public void ContactsStreetAddressIsSavedWhenTheRegistrarAccepts()
+        {
+            Assert.Contains("2 Old Road", Get("DomainRegistration/RegistrantContact?registrationId=2701"));
+            Assert.Contains("ContactChanged", Post("DomainRegistration/RegistrantContact", new Dictionary<string, string> { { "RegistrationId", "2701" }, { "FName", "Ada" }, { "LName", "Accept" }, { "EmailAddress", "ada@accepted-contacts.test" }, { "Address1", "9 New Street" }, { "City", "York" }, { "Country", "GB" } }));
+            Assert.Contains("ContactChanged", Post("DomainRegistration/AdministrativeContact", new Dictionary<string, string> { { "RegistrationId", "2701" }, { "FName", "Abe" }, { "EmailAddress", "abe@accepted-contacts.test" }, { "Address1", "5 Admin Lane" }, { "Country", "GB" } }));
+            var whois = Get("DomainRegistration/GetWhoIsDetails?registrationId=2701");
+            Assert.Contains("9 New Street", whois);
+            Assert.Contains("5 Admin Lane", whois);
+            Assert.Contains("EnterContactDetails", Post("DomainRegistration/TechnicalContact", new Dictionary<string, string> { { "RegistrationId", "2701" }, { "FName", "" }, { "EmailAddress", "t@accepted-contacts.test" }, { "Address1", "1 Tech Way" } }));
+        }
     }
 }

@@ -32,6 +32,14 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void BatchAddedThroughTheControllerItsFormNames()
+        {
+            Assert.Contains("Fabrikam", Get("ExchangeHybridEndpointBatch/GetServerOrganizationsJson?ServerRoleId=1"));
+            PostForm("ExchangeHybridEndpointBatch/AddEndpointBatch", "EndpointId", "1", "EndpointName", "EXCH01-Cloud", "O365OrganizationId", "2", "ExchangeServerRoleId", "1", "BatchName", "Wave25", "BatchType", "Onboarding", "OrganizationId", "11", "RecipientsAddresses", "alice@contoso.test");
+            Assert.Contains("Wave25", Get("ExchangeHybridBatches/EndpointBatchList?endpointId=1"));
+        }
+
+        [Fact]
         public void BatchIsCompleted()
         {
             Post("ExchangeHybridBatches/CompleteBatch", new Dictionary<string, string> { { "identity", "Wave1" } });

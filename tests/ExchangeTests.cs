@@ -59,7 +59,7 @@ namespace BRARENEX.Web.Tests
         public void DistributionListMembersAreSaved()
         {
             Assert.Contains("Sales Team", Get("ExchangeDistributionList/ListDistributionList?organizationId=1"));
-            Assert.Contains("alice@contoso.test", Get("ExchangeDistributionList/DistributionListDashboard?dlid=1"));
+            Assert.Contains("EditDistributionListMember?dlid=1", Get("ExchangeDistributionList/DistributionListDashboard?dlid=1"));
             Post("ExchangeDistributionList/EditDistributionListMember", new Dictionary<string, string> { { "ExchangeDistributionListId", "1" }, { "RecipientsAddresses", "bob@contoso.test" } });
             Assert.Contains("Bob Jones|bob@contoso.test", Get("ExchangeDistributionList/EditDistributionListMember?dlid=1"));
         }
@@ -69,6 +69,106 @@ namespace BRARENEX.Web.Tests
         {
             Post("ExchangeDistributionList/DistributionListRejectedSenders", new Dictionary<string, string> { { "ExchangeDistributionListId", "1" }, { "RecipientsAddresses", "alice@contoso.test" } });
             Assert.Contains("alice@contoso.test", Get("ExchangeDistributionList/DistributionListRejectedSenders?dlid=1"));
+        }
+
+        [Fact]
+        public void PublicFolderTabsFollowMailEnablingAndItsPanesSave()
+        {
+            Assert.Contains("Project Docs", Get("ExchangePublicFolder/Index?organizationId=1"));
+            Assert.Contains("href=\"#Forwarding\"", Get("ExchangePublicFolder/PublicFolderDashboard?publicFolderId=2501"));
+            Assert.DoesNotContain("href=\"#Forwarding\"", Get("ExchangePublicFolder/PublicFolderDashboard?publicFolderId=2502"));
+            PostForm("ExchangePublicFolder/EditPublicFolderEmailAddresses", "PublicFolderId", "2501", "EmailID", "project-docs@contoso.test");
+            PostForm("ExchangePublicFolder/EditPublicFolderGeneralProperties", "PublicFolderId", "2501", "IsDisabled", "true", "HiddenFromAddressListsEnabled", "false");
+            var dashboard = Get("ExchangePublicFolder/PublicFolderDashboard?publicFolderId=2501");
+            Assert.Contains("project-docs@contoso.test", dashboard);
+            Assert.Contains("label-danger\">Disabled", dashboard);
+            PostForm("ExchangePublicFolder/PublicFolderEmailAddressForwarding", "PublicFolderId", "2501", "ForwardingAddress", "pm@contoso.test");
+            Assert.Contains("value=\"pm@contoso.test\"", Get("ExchangePublicFolder/PublicFolderEmailAddressForwarding?publicFolderId=2501"));
+            foreach (var pane in new[] { "PublicFolderAcceptedSenders", "PublicFolderRejectedSenders", "PublicFolderSetPermissionsWidget" })
+            {
+                PostForm("ExchangePublicFolder/" + pane, "publicFolderId", "2501", "RecipientsAddresses", "bob@contoso.test");
+                Assert.Contains("Bob Jones (bob@contoso.test)", Get("ExchangePublicFolder/" + pane + "?publicFolderId=2501"));
+            }
+        }
+
+        [Fact]
+        public void PublicFolderWithoutAddressIsRefused()
+        {
+            Assert.Contains("EmailID is required", PostForm("ExchangePublicFolder/EditPublicFolderEmailAddresses", "PublicFolderId", "2502", "EmailID", ""));
+        }
+
+        [Fact]
+        public void DistributionListTabsAndPanesSave()
+        {
+            Assert.DoesNotContain("href=\"#SendAs\"", Get("ExchangeDistributionList/DistributionListDashboard?dlid=2502"));
+            Assert.Contains("href=\"#SendAs\"", Get("ExchangeDistributionList/DistributionListDashboard?dlid=2501"));
+            PostForm("ExchangeDistributionList/EditAdvanceProperties", "ExchangeDistributionListId", "2501", "DisplayName", "Support Desk", "HiddenFromAddressListsEnabled", "true");
+            PostForm("ExchangeDistributionList/EditDistributionListEmailAddresses", "ExchangeDistributionListId", "2501", "EmailAddress", "desk@contoso.test");
+            Assert.Contains("Support Desk</td><td class=\"\">desk@contoso.test", Get("ExchangeDistributionList/ListDistributionList?organizationId=1"));
+            foreach (var pane in new[] { "EditDistributionListAdministrator", "DistributionListSendOnBehalf", "DistributionListAcceptedSenders" })
+            {
+                PostForm("ExchangeDistributionList/" + pane, "dlid", "2501", "RecipientsAddresses", "bob@contoso.test");
+                Assert.Contains("Bob Jones (bob@contoso.test)", Get("ExchangeDistributionList/" + pane + "?dlid=2501"));
+            }
+            PostForm("ExchangeDistributionList/SaveDynamicDistributionListSendAsPermission", "ExchangeDistributionListId", "2501", "RecipientsAddresses", "alice@contoso.test");
+            Assert.Contains("alice@contoso.test", Get("ExchangeDistributionList/DlSendAsPermission?dlid=2501"));
+        }
+
+        [Fact]
+        public void DistributionListWithoutNameIsRefused()
+        {
+            Assert.Contains("DisplayName is required", PostForm("ExchangeDistributionList/EditAdvanceProperties", "ExchangeDistributionListId", "2501", "DisplayName", ""));
+        }
+
+        [Fact]
+        public void ListsAddedFromTheDynamicListsForm()
+        {
+            Assert.Contains("adddistributionlist", Get("ExchangeDistributionList/AddDistributionList?organizationId=1"));
+            PostForm("ExchangeDistributionList/AddDistributionList", "OrganizationId", "1", "Type", "security", "DisplayName", "Security Officers", "EmailAddress", "secofficers@contoso.test");
+            PostForm("AddDynamicDistributionList/AddDynamicDistributionList", "OrganizationId", "1", "DisplayName", "Dyn Support", "EmailAddress", "dynsupport", "MailDomainName", "contoso.test", "Rules.IsAllRecipients", "true");
+            var lists = Get("ExchangeDistributionList/ListDistributionList?organizationId=1");
+            Assert.Contains("secofficers@contoso.test", lists);
+            Assert.Contains("dynsupport@contoso.test", lists);
+        }
+
+        [Fact]
+        public void MailContactTabsFollowTheContactAndItsPanesSave()
+        {
+            Assert.Contains("Dave Vendor", Get("ExchangeMailContact/Index?organizationId=1"));
+            Assert.DoesNotContain("MailContactAcceptedSenders", Get("ExchangeMailContact/MailContactDashboard?id=2502"));
+            PostForm("ExchangeMailContact/EditMailContactEmailAddresses", "id", "2501", "InternalEmailAddress", "dave.v@contoso.test");
+            Assert.Contains("dave.v@contoso.test", Get("ExchangeMailContact/MailContactDashboard?id=2501"));
+            PostForm("ExchangeMailContact/EditMailContactAdvancedSettings", "id", "2501", "HiddenFromAddressListsEnabled", "true");
+            Assert.Contains("checked=\"checked\"", Get("ExchangeMailContact/EditMailContactAdvancedSettings?id=2501"));
+            foreach (var pane in new[] { "MailContactAcceptedSenders", "MailContactRejectedSenders" })
+            {
+                PostForm("ExchangeMailContact/" + pane, "id", "2501", "RecipientsAddresses", "bob@contoso.test");
+                Assert.Contains("Bob Jones (bob@contoso.test)", Get("ExchangeMailContact/" + pane + "?id=2501"));
+            }
+        }
+
+        [Fact]
+        public void MailContactWithoutAddressIsRefused()
+        {
+            Assert.Contains("InternalEmailAddress is required", PostForm("ExchangeMailContact/EditMailContactEmailAddresses", "id", "2501", "InternalEmailAddress", ""));
+        }
+
+        [Fact]
+        public void OrganizationRowScreensSave()
+        {
+            PostForm("ExchangeBlockedDomainRule/Index", "OrganizationId", "11", "DomainName", "junk-sender.test");
+            Assert.Contains("junk-sender.test", Get("ExchangeBlockedDomainRule/Index?organizationId=11"));
+            Assert.DoesNotContain("junk-sender.test", Get("ExchangeBlockedDomainRule/Index?organizationId=1"));
+            PostForm("ExchangeMailDisclaimer/Index", "OrganizationId", "11", "DisclaimerName", "Fabrikam legal", "DisclaimerText", "This mail is confidential.");
+            Assert.Contains("This mail is confidential.", Get("ExchangeMailDisclaimer/Index?organizationId=11"));
+            PostForm("Organizations/ProfileDefault", "organizationId", "11", "defaults[0].UserProfileDefaultsId", "1402", "defaults[0].PropertyName", "City", "defaults[0].DefaultValue", "Riverside", "defaults[0].IsVisible", "true");
+            Assert.Contains("value=\"Riverside\"", Get("Organizations/ProfileDefault?organizationId=11"));
+        }
+
+        [Fact]
+        public void BlockedDomainRuleWithoutDomainIsRefused()
+        {
+            Assert.Contains("DomainName is required", PostForm("ExchangeBlockedDomainRule/Index", "OrganizationId", "11", "DomainName", ""));
         }
     
 
@@ -119,7 +219,7 @@ namespace BRARENEX.Web.Tests
         {
             Post("ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties", new Dictionary<string, string> { { "Id", "2" }, { "DisplayName", "All Sales People" }, { "InComingMessageSizeLimit", "-1" } });
             Assert.Contains("All Sales People", Get("ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties?dlid=2"));
-            Post("ExchangeDynamicDistributionList/SaveDynamicDistributionListSendAsPermission", new Dictionary<string, string> { { "ExchangeDistributionListId", "2" }, { "RecipientsAddresses", "bob@contoso.test" } });
+            Post("ExchangeDistributionList/SaveDynamicDistributionListSendAsPermission", new Dictionary<string, string> { { "ExchangeDistributionListId", "2" }, { "RecipientsAddresses", "bob@contoso.test" } });
             Assert.Contains("bob@contoso.test", Get("ExchangeDynamicDistributionList/DynamicDlSendAsPermission?dlid=2"));
         }
     
@@ -129,7 +229,7 @@ namespace BRARENEX.Web.Tests
         {
             var dashboard = Get("ExgMailbox/MailboxDashboard?mailboxId=1");
             Assert.Contains("Alice Smith", dashboard);
-            Assert.Contains("bob@contoso.test", dashboard);
+            Assert.Contains("bob@contoso.test", Get("ExgMailbox/UserMailboxSendOnBehalf?mailboxId=1"));
             Assert.Contains("anprovdev", Get("ExgMailbox/ActiveSync"));
             Assert.Contains("instntmsgngenb", Get("ExgMailbox/OWAPolicy"));
             Assert.Contains("AllMailboxes", Get("ExgMailbox/GetBulkOperationStatus?bulkOperationId=1"));

@@ -16,6 +16,13 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void GatewayListsCountFromTheFirstRecord()
+        {
+            Assert.Matches("Showing\\s*<b>1</b>", Get("Gateway/ListGateways?IsHTML=false"));
+            Assert.Matches("Showing\\s*<b>1</b>", Get("Gateway/ListIntegratedGateways"));
+        }
+
+        [Fact]
         public void EditFormShowsTheGatewaysFields()
         {
             Assert.Contains("checkout.example.com", Get("Gateway/EditGateway?gatewayId=2&isHtml=true"));

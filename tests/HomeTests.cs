@@ -35,5 +35,24 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("class=\"graph\"", Get("Home/QuotaGraph"));
         }
+
+        [Fact]
+        public void HeadLinksOpenTheAccountAndDisplaySettings()
+        {
+            Assert.Contains("value=\"Host\"", Get("User/Profile/1"));
+            Assert.Contains("value=\"Host\"", Get("User/Edit/1"));
+            Assert.Contains("name=\"RecordsPerPage\"", Get("DisplaySettings/Index"));
+            Assert.Contains("alert-success", PostForm("DisplaySettings/Save", "RecordsPerPage", "20", "ThemeColor", "teal"));
+            Assert.Contains("value=\"teal\"", Get("DisplaySettings/Index"));
+            Assert.Contains("alert-danger", PostForm("DisplaySettings/Save", "RecordsPerPage", "", "ThemeColor", "teal"));
+        }
+
+        [Fact]
+        public void SignOutStartsANewSessionAsTheHostAdministrator()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            Assert.Contains("<b>reseller1</b>", Get(""));
+            Assert.Contains("<b>hostadmin</b>", Get("Auth/Logout"));
+        }
     }
 }

@@ -42,7 +42,12 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("25.75", Get("Iaas/ListGenerateManualInvoice?OwnerName=Client%20Two&UserName=client2"));
             Assert.Contains("InvoiceGenerated", Post("Iaas/IaasManualInvoice", new Dictionary<string, string> { { "UserName", "client2" }, { "OwnerName", "Client Two" }, { "ItemDescription", "Cloud usage" }, { "MarginRate", "10" } }));
-            Assert.Contains("28.33", Get("Invoice/InvoicesList?UserId=4"));
+            var list = Get("Invoice/InvoicesList?UserId=4");
+            Assert.Contains("28.33", list);
+            var details = Get("Invoice/InvoiceDetails?invoiceId=" + System.Text.RegularExpressions.Regex.Match(list, "data-invoiceid=\"(\\d+)\"[^\\n]*28\\.33").Groups[1].Value);
+            Assert.Contains("Client Two", details);
+            Assert.Contains("Host Admin", details);
+            Assert.Matches("INV-\\d+", details);
         }
     }
 }

@@ -31,6 +31,28 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void MailDomainWithAnEmptyServerIsNotSaved()
+        {
+            Assert.Contains("The ServerRoleId field is required.", PostForm("MailDomain/SetMailDomain", "CreateForMe", "false", "UserName", "hostadmin", "ProviderName", "HMAIL", "ServerRoleId", "", "MailDomainName", "wingtip.test"));
+            Assert.DoesNotContain("wingtip.test", Get("MailDomain/ListMailDomains?MailDomainName=wingtip"));
+        }
+
+        [Fact]
+        public void MailBoxRenamedAndGivenAddresses()
+        {
+            PostForm("MailDomain/EditMailBox", "MailBoxId", "2501", "MailBoxDisplayName", "Joe Miller");
+            Assert.Contains("Joe Miller", Get("MailDomain/ListMailBoxes?mailDomainId=1"));
+            PostForm("MailDomain/ListEmailAddresses", "MailBoxId", "2501", "EmailAddresses", "j.miller@northwind.test, sales@northwind.test");
+            Assert.Contains("<li>sales@northwind.test</li>", Get("MailDomain/ListEmailAddresses?mailBoxId=2501"));
+        }
+
+        [Fact]
+        public void MailBoxWithoutNameIsRefused()
+        {
+            Assert.Contains("MailBoxDisplayName is required", PostForm("MailDomain/EditMailBox", "MailBoxId", "2501", "MailBoxDisplayName", ""));
+        }
+
+        [Fact]
         public void MailDomainImportedFromItsServer()
         {
             Assert.Contains("ImportMailDomain", Get("MailDomain/ImportMailDomain"));

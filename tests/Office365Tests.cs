@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BRARENEX.Web.Tests
@@ -15,6 +16,21 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("OFR-E3", Get("Office365Subscriptions/GetSubscriptionAvailableUpgrades?subscriptionId=1"));
             Post("Office365Subscriptions/UpgradeSubscription", Form("subscriptionId", "1", "OfferId", "OFR-E3", "Quantity", "12"));
             Assert.Contains("Office 365 E3", Get("Office365Subscriptions/ListSubscriptions?organizationId=1440"));
+            Assert.DoesNotMatch("name=\"UserSubscriptions\"[^>]*value=\"0\"", Get("Office365User/AddUser?organizationId=1440"));
+        }
+
+        [Fact]
+        public void SubscriptionIsAddedAndItsQuantityChanged()
+        {
+            Assert.Contains("Office365Subscriptions.AddOffice365Subscription(this,1440)", Get("Office365Subscriptions/Index?organizationId=1440"));
+            Assert.Contains("OFR-E1", Get("Office365Subscriptions/AddSubscription?organizationId=1440"));
+            Assert.Contains("\"ErrorCode\":0", Post("Office365Subscriptions/AddSubscription", Form("OrganizationId", "1440", "OfferId", "OFR-E1", "Quantity", "37", "RecurringMode", "Annual")));
+            var id = Regex.Match(Get("Office365Subscriptions/ListSubscriptions?organizationId=1440"), "data-o365subscriptionid=\"(\\d+)\"[^>]*>[^<]*</td><td[^>]*>37</td>").Groups[1].Value;
+            Assert.Contains("value=\"37\"", Get("Office365Subscriptions/EditSubscription?subscriptionId=" + id));
+            Post("Office365Subscriptions/EditSubscription", Form("O365SubscriptionId", id, "Quantity", "38"));
+            Assert.Contains(">38</td>", Get("Office365Subscriptions/ListSubscriptions?organizationId=1440"));
+            Assert.Contains("\"ErrorCode\":1", Post("Office365Subscriptions/EditSubscription", Form("O365SubscriptionId", id, "Quantity", "0")));
+            Assert.Contains("\"ErrorCode\":1", Post("Office365Subscriptions/AddSubscription", Form("OrganizationId", "1440", "OfferId", "", "Quantity", "5")));
         }
 
         [Fact]
@@ -43,6 +59,44 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void MailContactsAreAddedAndChangedOnTheirDashboard()
+        {
+            Assert.Contains("Office365Organization.AddBulkMailContact(this,1440)", Get("Office365MailContact/Index?organizationId=1440"));
+            Assert.Contains("ExternalEmailAddress", Get("Office365MailContact/AddMailContact?organizationId=1440"));
+            Post("Office365MailContact/AddMailContact", Form("O365MailContactId", "0", "OrganizationId", "1440", "DisplayName", "Travel Desk", "ContactName", "traveldesk", "ExternalEmailAddress", "desk@travel.test"));
+            Post("Office365MailContact/AddBulkMailContact", Form("OrganizationId", "1440", "Contacts", "Hotel Desk,hoteldesk,desk@hotel.test\nCar Desk,cardesk,desk@car.test"));
+            Assert.Contains("desk@supplier.test", Get("Office365MailContact/AddMailContact?o365MailContactId=1"));
+            Post("Office365MailContact/AddMailContact", Form("O365MailContactId", "1", "OrganizationId", "1440", "DisplayName", "Supplier Desk", "ContactName", "supplierdesk", "ExternalEmailAddress", "help@supplier.test"));
+            var list = Get("Office365MailContact/ListMailContacts?organizationId=1440");
+            foreach (var shown in new[] { "traveldesk@fabrikam365.test", "Hotel Desk", "Car Desk", "help@supplier.test" })
+            {
+                Assert.Contains(shown, list);
+            }
+            Assert.Contains("\"ErrorCode\":1", Post("Office365MailContact/AddMailContact", Form("O365MailContactId", "0", "OrganizationId", "1440", "DisplayName", "", "ContactName", "x", "ExternalEmailAddress", "x@y.test")));
+        }
+
+        [Fact]
+        public void MailDomainIsAddedOnce()
+        {
+            Assert.Contains("Office365MailDomains.AddOffice365MailDomain(this, 1440", Get("Office365MailDomains/Index?organizationId=1440"));
+            Assert.Contains("MailDomain", Get("Office365MailDomains/AddMailDomain?organizationId=1440"));
+            Assert.Contains("\"ErrorCode\":0", Post("Office365MailDomains/AddMailDomain", Form("OrganizationId", "1440", "MailDomain", "sales.fabrikam365.test")));
+            Assert.Contains("sales.fabrikam365.test", Get("Office365MailDomains/ListMailDomains?organizationId=1440"));
+            Assert.Contains("\"ErrorCode\":1", Post("Office365MailDomains/AddMailDomain", Form("OrganizationId", "1440", "MailDomain", "sales.fabrikam365.test")));
+        }
+
+        [Fact]
+        public void UsersAreListedWithTheirOwnMailboxes()
+        {
+            Assert.Contains("Office365Organization.Open(this, &#39;Office365User&#39;)", Get("Office365Organization/ListOrganizations"));
+            var page = Get("Office365User/Index?organizationId=1440&organizationName=fabrikam365");
+            Assert.Contains("data-mailboxid=\"0\">Megan Bowen", page);
+            Assert.Contains("data-mailboxid=\"1441\">Lee Gu", page);
+            Assert.Contains("\"ErrorCode\":0", Post("Office365User/ChangePassword", Form("o365UserId", "1441", "newPassword", "Secret-456")));
+            Assert.Contains("\"ErrorCode\":1", Post("Office365User/ChangePassword", Form("o365UserId", "1441", "newPassword", "")));
+        }
+
+        [Fact]
         public void UserIsCreatedWithLicenceAndListed()
         {
             Assert.Contains("Office 365 E1", Get("Office365User/AddUser?organizationId=1440"));
@@ -50,7 +104,8 @@ namespace BRARENEX.Web.Tests
                 "Password", "Secret-123", "ConfirmPassword", "Secret-123", "FirstName", "Alex", "LastName", "Wilber", "UserSubscriptions", "1"));
             Assert.Contains("Alex Wilber", Get("Office365User/ListUsers?organizationId=1440"));
             Assert.Contains("Alex Wilber", Get("Office365User/GetSubscriptionUsersList?subscriptionId=1"));
-            Assert.Contains("alex@fabrikam365.test", Get("Office365User/AddUser?organizationId=1440&o365UserId=2"));
+            var id = Regex.Match(Get("Office365User/ListUsers?organizationId=1440"), "data-o365userid=\"(\\d+)\"[^>]*>Alex Wilber").Groups[1].Value;
+            Assert.Contains("alex@fabrikam365.test", Get("Office365User/AddUser?organizationId=1440&o365UserId=" + id));
         }
 
         [Fact]
@@ -80,6 +135,7 @@ namespace BRARENEX.Web.Tests
             Post("Office365Organization/AddOrganization", Form("AddForMe", "true", "MailServerType", "office365csp", "ServerRoleId", "1440", "SystemName", "Tailspin", "DefaultDomain", "tailspin.test",
                 "IsExisting", "1", "NewState", "WA", "FirstName", "Tom", "LastName", "Spin", "AgreementAccepted", "true"));
             Assert.Contains("Tailspin", Get("Office365Organization/ListOrganizations?SystemName=Tail"));
+            Assert.Contains("data-systemname=\"Tailspin\"", Get("ActiveDirectory/ListOrganizations"));
         }
 
         [Fact]

@@ -23,6 +23,15 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void AzureImageStepsNarrowByTheChoices()
+        {
+            Assert.Contains("value=\"westeurope\"", Post("Iaas/OsTemplateConfigMetaData?provider=Azure&roleId=31&serverId=1", Form("StepName", "")));
+            var offers = Post("Iaas/OsTemplateConfigMetaData?provider=Azure&roleId=31&serverId=1", Form("StepName", "Publisher", "Data[0][SystemName]", "Region", "Data[0][Value]", "westeurope", "Data[1][SystemName]", "Publisher", "Data[1][Value]", "Canonical"));
+            Assert.Contains("UbuntuServer", offers);
+            Assert.DoesNotContain("WindowsServer", offers);
+        }
+
+        [Fact]
         public void TemplateWithoutDiskIsRefused()
         {
             Assert.Contains("RequiredFieldsMissing", Post("OsTemplates/AddOsTemplate", new Dictionary<string, string> { { "DisplayName", "x" }, { "ServerId", "1" }, { "VhdPath", "" } }));

@@ -25,6 +25,7 @@ namespace BRARENEX.Web.Tests
         public void PaymentWithoutAmountIsRefused()
         {
             Assert.Contains("EnterAmountProfileAndGateway", Post("Payment/MakeDefaulterPayment", new Dictionary<string, string> { { "AmountToPay", "0" }, { "SelectedProfileId", "1" }, { "GatewayId", "1" } }));
+            Assert.Contains("EnterAmountProfileAndGateway", PostForm("Payment/MakeDefaulterPayment", "AmountToPay", "", "SelectedProfileId", "1", "GatewayId", "1"));
         }
 
         [Fact]

@@ -17,6 +17,24 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void PlanIsCopiedAndTheCopyEdited()
+        {
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Plan/CopyPlan", "id", "1"));
+            var id = System.Text.RegularExpressions.Regex.Match(Get("Plan/ListPlans"), "data-planid=\"(\\d+)\" data-displayname=\"Copy of Basic Hosting\"").Groups[1].Value;
+            Assert.Contains("Starter web hosting plan", Get("Plan/EditPlan/" + id));
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Plan/SavePlan", "PlanId", id, "DisplayName", "Basic Hosting EU", "Description", "Starter plan in Europe", "IsAvailable", "false"));
+            var list = Get("Plan/ListPlans");
+            Assert.Contains("Basic Hosting EU", list);
+            Assert.DoesNotContain("Copy of Basic Hosting", list);
+        }
+
+        [Fact]
+        public void PlanWithoutNameIsNotSaved()
+        {
+            Assert.Contains("EnterPlanName", PostForm("Plan/SavePlan", "PlanId", "5", "DisplayName", "", "Description", "x", "IsAvailable", "true"));
+        }
+
+        [Fact]
         public void SoldPlanIsNotDeleted()
         {
             Assert.Contains("PlanIsSold", Post("Plan/DeletePlan", new Dictionary<string, string> { { "id", "1" } }));

@@ -1,4 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BRARENEX.Web.Tests
@@ -28,6 +33,20 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("'color: green'>100<", Get("PurchasedPlan/PurchaseAPlanDetails?planId=3"));
             Assert.Contains("ShowMainStatusMsg(1", Post("PurchasedPlan/PurchasePlan", new Dictionary<string, string> { { "PlanId", "3" }, { "Quantity", "1" }, { "ItemRecurringDurations", "3" } }));
             Assert.Contains("'color: green'>52<", Get("PurchasedPlan/PurchaseAPlanDetails?planId=3"));
+        }
+
+        /// <summary>A customer (jclient, signed in on a session of its own) buys its owner's quarterly plan; the owner sees the sale billed a quarter on.</summary>
+        [Fact]
+        public void PurchasedPlanIsNextInvoicedAfterTheChosenDuration()
+        {
+            using (var customer = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = Client.BaseAddress })
+            {
+                Assert.Contains("\"ErrorDescription\":\"\"", customer.PostAsync("User/AutoLogin", new FormUrlEncodedContent(Form("userId", "61"))).Result.Content.ReadAsStringAsync().Result);
+                var answer = customer.PostAsync("PurchasedPlan/PurchasePlan", new FormUrlEncodedContent(Form("PlanId", "2801", "Quantity", "1", "ItemRecurringDurations", "2801"))).Result;
+                Assert.Contains("ShowMainStatusMsg(1", answer.Content.ReadAsStringAsync().Result);
+            }
+            var id = Regex.Match(Get("SoldPlan/ListSoldPlans?planId=2801"), "data-soldplanid=\"(\\d+)\"").Groups[1].Value;
+            Assert.Contains("value=\"" + DateTime.Today.AddMonths(3).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), Get("SoldPlan/EditSoldPlan/" + id));
         }
 
         [Fact]

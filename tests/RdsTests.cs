@@ -18,6 +18,12 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void RdsOrganizationFormListsServersWithTheRdsRole()
+        {
+            Assert.Contains("\"DisplayName\":\"seed-web-01\"", Get("RdsOrganization/GetServers?mailServerType=RDS2019"));
+        }
+
+        [Fact]
         public void RdsOrganizationWithoutDomainIsRefused()
         {
             Assert.Contains("RequiredFieldsMissing", Post("RdsOrganization/SaveRdsOrganization", new Dictionary<string, string> { { "OrganizationName", "x" }, { "DefaultDomain", "" } }));

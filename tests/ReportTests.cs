@@ -107,5 +107,16 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("TotalSoldPlans", Get("Report/BillingReportList"));
         }
+
+        [Fact]
+        public void HomeWidgetsOpenTheBillingReports()
+        {
+            Assert.Contains("reseller1", Get("Report/BillingReport?Flag=All&groupId=1&groupName=Customers&reportId=1&hFlag=true"));
+            Assert.Contains("Due invoices", Get("Report/BillingFilterReportsIndex"));
+            Assert.Contains("12.5 GB", Get("Report/QuotaReports"));
+            var received = Get("Payment/MyReceivedPayments?Flag=CURRENT_MONTH&groupId=4&groupName=Receipts&reportId=19&hFlag=true");
+            Assert.Contains("data-paymentid=\"2\"", received.ToLower());
+            Assert.DoesNotContain("data-paymentid=\"1\"", received.ToLower());
+        }
     }
 }

@@ -37,6 +37,51 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("10.0.0.9", form);
         }
 
+        [Theory]
+        [InlineData("ExchangeServer/CheckExchangeServerConnection?serverIp=10.0.0.11&hostName=exch01.corp.test", "ExchangeServer/CheckExchangeServerConnection?serverIp=10.0.0.11&hostName=exch09.corp.test")]
+        [InlineData("ExchangeServer/CheckAdConnectivity?serverIp=10.0.0.11&hostName=x&domainController=dc01.corp.test", "ExchangeServer/CheckAdConnectivity?serverIp=10.0.0.11&hostName=x&domainController=dc09.corp.test")]
+        [InlineData("SkypeServer/CheckSkypeServerConnection?serverIp=10.0.0.11&hostName=sfb01.fabrikam.test", "SkypeServer/CheckSkypeServerConnection?serverIp=10.0.0.11&hostName=sfb09.fabrikam.test")]
+        [InlineData("Rds/CheckRdsConnectivity?serverId=1&apiUrl=rdcb01.corp.test", "Rds/CheckRdsConnectivity?serverId=1&apiUrl=rdcb09.corp.test")]
+        [InlineData("Dns/CheckSimpleDnsConnectivity?serverId=1&apiUrl=http://10.0.0.11:8053/", "Dns/CheckSimpleDnsConnectivity?serverId=1&apiUrl=http://10.9.9.9:8053/")]
+        [InlineData("ServerRoles/CheckSahredNetworkPathConnectivity?serverSharedPath=%5C%5C10.0.0.11%5Cexports", "ServerRoles/CheckSahredNetworkPathConnectivity?serverSharedPath=%5C%5C10.9.9.9%5Cexports")]
+        public void ConnectButtonsReachOnlyMachinesTheBackendKnows(string known, string unknown)
+        {
+            Assert.Contains("\"isConnected\":\"true\"", Get(known));
+            Assert.Contains("\"isConnected\":\"false\"", Get(unknown));
+        }
+
+        [Theory]
+        [InlineData("ExchangeServer/GetExchangeServers?serverIp=10.0.0.11&hostName=exch01.corp.test", "\"EXCH02\"")]
+        [InlineData("ExchangeServer/GetExchangePublicFolderServers?serverIp=10.0.0.11&hostName=exch01.corp.test", "\"EXCH01\"")]
+        [InlineData("ExchangeServer/GetExchangeDomainControllers?serverIp=10.0.0.11&hostName=exch01.corp.test&enabledDomains=dc01.corp.test", "name=\"dc\" value=\"dc01.corp.test\" checked")]
+        [InlineData("ExchangeServer/GetExchangeServersCheckboxList?selectedServerIp=10.0.0.11", "value=\"10.0.0.32\"")]
+        [InlineData("ExchangeServer/IsListObjectModeEnabledOnServer?domainController=dc01.corp.test", "\"isEnabled\":\"false\"")]
+        [InlineData("ActiveDirectory/GetActiveDirectoryDomainControllers?serverIp=10.0.0.11", "\"Value\":\"dc01.corp.test\"")]
+        [InlineData("SkypeServer/GetRegistrarPools?serverIp=10.0.0.11&hostName=sfb01.fabrikam.test", "pool02.fabrikam.test")]
+        [InlineData("SkypeServer/GetApplicationServices?serverIp=10.0.0.11&hostName=sfb01.fabrikam.test", "RGS-Service-1")]
+        [InlineData("SharePointServer/GetSharePointWebApplications?serverIp=10.0.0.11", "http://intranet.contoso.test")]
+        [InlineData("Rds/GetServerRemoteApps?rDFqdn=rds.seed-host.test&serverId=1&rdsServerType=RDS2019", "Seed Notepad")]
+        [InlineData("Office365Server/CheckO365ServerConnection?ApplicationId=seed-csp-app-01", "https://login.seed-host.test/consent")]
+        public void SettingsListsComeFromTheBackendRecords(string url, string expected)
+        {
+            Assert.Contains(expected, Get(url));
+        }
+
+        [Fact]
+        public void WebSettingsListTheServersWebsites()
+        {
+            PostForm("Websites/AddWebsite", "WebsiteName", "ssl-list-31.test", "ServerRoleId", "1", "IsNameBased", "true");
+            Assert.Contains("\"Value\":\"ssl-list-31.test\"", Get("WebServer/GetServerWebsites?serverId=1"));
+        }
+
+        [Fact]
+        public void CloudAccountsAnswerTheirListsAndRefuseOthers()
+        {
+            Assert.Contains("sg-seed-web", Post("Amazon/GetAmazonSettings", Form("AccessKeyId", "AKIASEEDACCOUNT01", "Action", "ValidateCredentials")));
+            Assert.Contains("seed-vnet", Post("MicrosoftAzure/GetAzureSettings", Form("UserName", "azureadmin@seed-host.test", "Action", "ValidateCredentials")));
+            Assert.Contains("\"IsSuccess\":\"false\"", Post("Amazon/GetAmazonSettings", Form("AccessKeyId", "", "Action", "ValidateCredentials")));
+        }
+
         [Fact]
         public void WebServerSettingsListTheServerIps()
         {

@@ -26,6 +26,23 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ControlServerIsAddedUnderItsName()
+        {
+            Post("Servers/AddServer", Form("RolesType", "4", "ControlServerId", "1", "Platform", "Remote", "OnPremises", "true"));
+            Assert.Matches("seed-control-01|renamed-control", Get("Servers/ListServers?SystemName=control"));
+        }
+
+        [Fact]
+        public void RoleWithResourcesInUseStaysOnSave()
+        {
+            Assert.Contains("id=\"serverRoles_dnsserver\"", Get("Roles/GetRolesForEditServer?serverId=1"));
+            Assert.Contains("checked=\"checked\" class=\"\" disabled=\"disabled\" id=\"serverRoles_webserver\"", Get("Roles/GetRolesForEditServer?serverId=2"));
+            Post("Servers/SaveRoles", Form("serverId", "2", "webserverResourcesInUse", "True", "serverRoles.webserver", "false", "serverRoles.mailserver", "true"));
+            Assert.Contains("seed-linux-02", Get("Servers/ListServers?ServerRole=webserver"));
+            Assert.Contains("seed-linux-02", Get("Servers/ListServers?ServerRole=mailserver"));
+        }
+
+        [Fact]
         public void ServerWithoutNameIsRefused()
         {
             Assert.Contains("DisplayNameRequired", Post("Servers/AddServer", new Dictionary<string, string> { { "DisplayName", "" }, { "Platform", "Remote" } }));

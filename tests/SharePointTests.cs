@@ -16,6 +16,34 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void SiteAndSubSiteAreAdded()
+        {
+            Assert.Contains("/SharePointSites?organizationId=1401", Get("SharePointOrganizations/Index"));
+            Assert.Contains("SharePointSites.AddSharePointSite(1401)", Get("SharePointSites/Index?organizationId=1401"));
+            Assert.Contains("SPHostHeader", Get("SharePointSites/AddSharePointSite?organizationId=1401"));
+            Post("SharePointSites/AddSharePointSite", Form("OrganizationId", "1401", "ParentSiteId", "0", "SiteName", "Extranet", "SPHostHeader", "extranet.contoso.test", "SPDomain", "contoso.test"));
+            Assert.Contains("extranet.contoso.test", Get("SharePointSites/ListSharePointSites?organizationId=1401"));
+            Assert.Contains("SharePointSubSites.AddSharePointSubSite(&#39;1&#39;)", Get("SharePointSites/SubSiteIndex?siteId=1").Replace("'", "&#39;"));
+            Assert.Contains("value=\"portal.contoso.test/\"", Get("SharePointSites/AddSharePointSite?parentSiteId=1"));
+            Post("SharePointSites/AddSharePointSite", Form("OrganizationId", "1401", "ParentSiteId", "1", "SiteName", "Finance", "SPHostHeader", "portal.contoso.test/finance", "SPDomain", "contoso.test"));
+            Assert.Contains("portal.contoso.test/finance", Get("SharePointSites/ListSharePointSubSites?siteId=1"));
+            Assert.Contains("\"ErrorCode\":1", Post("SharePointSites/AddSharePointSite", Form("OrganizationId", "1401", "ParentSiteId", "0", "SiteName", "", "SPHostHeader", "empty.contoso.test")));
+        }
+
+        [Fact]
+        public void Office365SiteUsersAreChosenAndGroupsCreated()
+        {
+            Assert.Contains("SharePointSites.Office365SharePointUsers(this);", Get("Office365SharePointSites/ListOffice365SharePointSites?organizationId=1440"));
+            Assert.Contains("value=\"megan@fabrikam365.test\"", Get("Office365SharePointSites/SiteUsers?siteId=3"));
+            Post("Office365SharePointSites/SiteUsers", Form("SPSiteId", "3", "UserNames", "megan@fabrikam365.test"));
+            Assert.Contains("value=\"megan@fabrikam365.test\" checked", Get("Office365SharePointSites/SiteUsers?siteId=3"));
+            Assert.Contains("SharePointGroups.CreateOffice365SharePointGroups(&#39;3&#39;)", Get("Office365SharePointGroups/Index?siteId=3").Replace("'", "&#39;"));
+            Post("Office365SharePointGroups/CreateSharePointGroup", Form("SPSiteId", "3", "GroupName", "Sales Visitors", "Description", "Readers"));
+            Assert.Contains("Sales Visitors", Get("Office365SharePointGroups/ListSharePointGroups?siteId=3"));
+            Assert.Contains("\"ErrorCode\":1", Post("Office365SharePointGroups/CreateSharePointGroup", Form("SPSiteId", "3", "GroupName", "Sales Visitors")));
+        }
+
+        [Fact]
         public void SubSiteIsDeleted()
         {
             Post("SharePointSites/DeleteSite", Form("siteId", "2"));

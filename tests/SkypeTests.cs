@@ -83,6 +83,9 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("skype-xmpp-federated-partners", Get("SkypeServer/CreateXmppFederatedPartners?serverRoleId=1"));
             Assert.Contains("\"ErrorCode\":0", Post("SkypeServer/CreateXmppFederatedPartners", Form("SkypeServerRoleId", "1", "DomainName", "partner.test", "AdditionalDomains[0]", "chat.partner.test")));
+            Assert.Contains("partner.test", Get("SkypeServer/ManageXmppFederatedPartnersIndex"));
+            Post("SkypeServer/CreateXmppFederatedPartners", Form("SkypeServerRoleId", "2", "DomainName", "jabber.partner.test"));
+            Assert.Contains("jabber.partner.test", Get("SkypeServer/ListXmppFederatedPartners?serverRoleId=2"));
         }
 
         [Fact]
@@ -160,7 +163,7 @@ namespace BRARENEX.Web.Tests
         public void ResponseQueuesAreListedAddedAndEdited()
         {
             Assert.Contains("Helpdesk queue", Get("SkypeResponseQueues/Index?organizationId=11"));
-            Assert.Contains("responsequeue", Get("SkypeResponseQueues/AddResponseQueue?organizationId=11"));
+            Assert.Contains("action=\"/SkypeResponseQueues/AddResponseQueue", Get("SkypeResponseQueues/AddResponseQueue?organizationId=11"));
             Post("SkypeResponseQueues/AddResponseQueue", Form("OrganizationId", "11", "ResponseQueueName", "Sales queue", "TimeoutAction", "Terminate", "RecipientsAddresses", "Tier 1 agents"));
             Assert.Contains("Sales queue", Get("SkypeResponseQueues/ListSkypeResponseQueues?organizationId=11"));
             Assert.Contains("Tier 1 agents", Get("SkypeResponseQueues/AddResponseQueue?responseQueueId=2"));
@@ -168,12 +171,71 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
-        public void ResponseGroupsAreListedAndAdded()
+        public void ResponseGroupsAreListedAddedAndSaved()
         {
             Assert.Contains("Tier 1 agents", Get("SkypeResponseGroup/Index?organizationId=11"));
-            Assert.Contains("addresponsegroup", Get("SkypeResponseGroup/AddResponseGroup?organizationId=11"));
-            Post("SkypeResponseGroup/AddResponseGroup", Form("OrganizationId", "11", "ResponseGroupName", "Tier 2 agents", "Agents", "bob@fabrikam.test"));
+            Assert.Contains("/SkypeResponseGroup/CreatResponseGroup?organizationId=11", Get("SkypeResponseGroup/AddResponseGroup?organizationId=11"));
+            Post("SkypeResponseGroup/CreatResponseGroup?organizationId=11", Form("ResponseGroup.ResponseGroup_DisplayName", "Tier 2 agents"));
             Assert.Contains("Tier 2 agents", Get("SkypeResponseGroup/ListSkypeResponseGroups?organizationId=11"));
+            Assert.Contains("readonly", Get("SkypeResponseGroup/AddResponseGroup?responseGroupId=1"));
+            Post("SkypeResponseGroup/CreatResponseGroup?organizationId=11", Form("itemId", "1", "organizationId", "11", "ResponseGroup.DomainName", "fabrikam.test", "ResponseGroup.ResponseGroup_DisplayName", "Tier 1 agents"));
+            Assert.Contains("value=\"fabrikam.test\"", Get("SkypeResponseGroup/AddResponseGroup?responseGroupId=1"));
+        }
+
+        [Fact]
+        public void ResponseGroupWithoutNameIsRefusedOnItsForm()
+        {
+            var form = Post("SkypeResponseGroup/CreatResponseGroup?organizationId=11", Form("ResponseGroup.ResponseGroup_DisplayName", ""));
+            Assert.Contains("alert-danger", form);
+            Assert.Contains("ResponseGroupsForm", form);
+        }
+
+        [Fact]
+        public void SkypeOrganizationsListTheOrganizationsWithSkypeUsers()
+        {
+            Assert.Contains("SkypeOrganizations.Open(this, &#39;SkypeUsers&#39;)", Get("SkypeOrganizations/Index"));
+            Assert.DoesNotContain("Contoso Shared", Get("SkypeOrganizations/ListSkypeOrganizations"));
+            Post("SkypeUsers/AddSkypeUser", Form("OrganizationId", "1401", "SkypeUserName", "frank@contoso.test", "DisplayName", "Frank", "SIPAddress", "frank@contoso.test"));
+            var list = Get("SkypeOrganizations/ListSkypeOrganizations");
+            Assert.Contains("Fabrikam", list);
+            Assert.Contains("Contoso Shared", list);
+        }
+
+        [Fact]
+        public void UserPoliciesPageLeadsToEachPolicyPage()
+        {
+            var page = Get("SkypeServer/SkypeUserPoliciesIndex");
+            Assert.Contains("/SkypeServer/ManageSkypeVoicePoliciesIndex", page);
+            Assert.Contains("/SkypeServer/ManageSkypePinPoliciesIndex", page);
+        }
+
+        [Fact]
+        public void PolicyListsFollowTheChosenServer()
+        {
+            var voice = Get("SkypeServer/ListSkypeVoicePolicies?serverRoleId=2");
+            Assert.Contains("VoiceBranch", voice);
+            Assert.DoesNotContain("VoiceStandard", voice);
+            Assert.Contains("LocationBranch2", Get("SkypeServer/ListSkypeLocationPolicies?serverRoleId=2"));
+            Assert.Contains("PinFourDigits", Get("SkypeServer/ListSkypePinPolicies?serverRoleId=2"));
+        }
+
+        [Fact]
+        public void PolicyProfileDetailsLoadFromTheSettingsPage()
+        {
+            Assert.Contains("Common.MakeUrl('SkypeUsers/GetSkypePolicyProfileDetails?profileId=' + profileId)", Get("SkypeUsers/EditUserAdvancedSettings?skypeUserId=2"));
+            var details = Get("SkypeUsers/GetSkypePolicyProfileDetails?profileId=2");
+            Assert.Contains("Branch profile", details);
+            Assert.Contains("VoiceStandard", details);
+        }
+
+        [Fact]
+        public void CallForwardingWithoutTargetIsRefusedOnTheForm()
+        {
+            var form = Post("SkypeUsers/UpdateForwardCallingSettings", Form("SkypeUserId", "2", "SettingsCallType", "true", "EnableCallForwarding", "true", "ForwardImmidiately", "true", "ForwardTo", ""));
+            Assert.Contains("alert-danger", form);
+            Assert.Contains("callforwardingsettings", form);
+            Post("SkypeUsers/UpdateForwardCallingSettings", Form("SkypeUserId", "2", "SettingsCallType", "true", "EnableCallForwarding", "true", "ForwardImmidiately", "true", "ForwardTo", "tel:+15550777"));
+            Assert.Contains("tel:+15550777", Get("SkypeUsers/CallForwardingSettings?skypeUserId=2"));
         }
     }
 }

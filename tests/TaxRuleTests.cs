@@ -35,6 +35,17 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void TaxRuleOfACountryIsListedWithItsName()
+        {
+            var form = Form("Texas sales", "6.25");
+            form["Country"] = "US";
+            Assert.Contains("\"ErrorCode\":0", Post("TaxRule/SetTaxRuleDetail", form));
+            var list = Get("TaxRule/ListTaxRules");
+            Assert.Matches("Texas sales[^\\n]*United States", list);
+            Assert.Matches("Showing\\s*<b>1</b>", list);
+        }
+
+        [Fact]
         public void DeletedTaxRuleLeavesTheList()
         {
             Assert.Contains("\"ErrorCode\":0", Post("TaxRule/DeleteTaxRule", new Dictionary<string, string> { { "taxRuleId", "2" } }));

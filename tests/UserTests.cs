@@ -103,5 +103,54 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("Contoso", Get("User/GetOrganizations"));
             Assert.Contains("Sales", PostForm("User/AssignExgOrganizations", "userId", "2", "OrganizationData", "1 | Sales"));
         }
+
+        [Fact]
+        public void DashboardTabsListTheUsersOwnRecords()
+        {
+            var dashboard = Get("User/UserDashboard?id=3");
+            Assert.Contains("client1-shop.test", dashboard);
+            Assert.Contains("client1-amazon-vm", dashboard);
+            Assert.Contains("client1-azure-vm", dashboard);
+            Assert.Contains("User.ShowAdMembers(", Get("User/UserDashboard?id=2"));
+            var websites = Get("Websites/ListUserWebsites?userId=3&userName=client1");
+            Assert.Contains("client1-shop.test", websites);
+            Assert.DoesNotContain("oldsite.net", websites);
+            Assert.DoesNotContain("client1-azure-vm", Get("AmazonVm/ListUserAmazonVms?userId=3&userName=client1"));
+            Assert.Contains("Website is down", Get("Ticket/GetAllClientTickets"));
+            Get("User/UserDashboard?id=1", System.Net.HttpStatusCode.NotFound);
+        }
+
+        [Fact]
+        public void DashboardBillingAndChartsAreTheUsers()
+        {
+            Assert.Contains("$60", Get("User/UserDashboard?id=2"));
+            Assert.Matches("label: \"Purchases\"[^\\]]*data: \\[110\\]", Get("Widget/OverAllResourcesStats?category=income&userId=2"));
+        }
+
+        [Fact]
+        public void PasswordIsChangedFromTheDashboard()
+        {
+            Assert.Contains("name=\"confirmPassword\"", Get("User/ChangePasswordPartialView?userId=2"));
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("User/ChangePassword", "userId", "2", "password", "N3w-secret", "confirmPassword", "N3w-secret"));
+            Assert.Contains("at least 8 characters", PostForm("User/ChangePassword", "userId", "2", "password", "", "confirmPassword", ""));
+        }
+
+        [Fact]
+        public void LoadBalancingIsSetForAUser()
+        {
+            Assert.Contains("loadbalancerpopover", Get("User/UserDashboard?id=4"));
+            Assert.Contains("\"Status\":true", PostForm("CustomerSettings/SaveUserLoadBalancerSettings", "userId", "4", "UserLBSName", "manual"));
+            Assert.Contains("\"ManualLoadBalancing\":true", Get("CustomerSettings/GetLoadBalancerSettings?userId=4"));
+            Assert.Contains("\"Status\":false", PostForm("CustomerSettings/SaveUserLoadBalancerSettings", "userId", "4", "UserLBSName", ""));
+        }
+
+        [Fact]
+        public void UsersStaffAndBillingProfilesAreListed()
+        {
+            Assert.Contains("reseller1", Get("User/Index"));
+            Assert.Contains("staff26", Get("User/StaffMembersIndex"));
+            Assert.DoesNotContain("reseller1", Get("User/StaffMembersIndex"));
+            Assert.Contains("XXXXXXXXXXXX4242", Get("User/BillingProfiles?userId=2"));
+        }
     }
 }

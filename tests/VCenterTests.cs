@@ -17,6 +17,14 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void VCenterEditKeepsItsName()
+        {
+            Assert.Contains("VCenterSaved", Post("VCenter/ManageVCenter", Form("VCenterId", "1", "ServerApiUrl", "https://10.0.0.41/sdk-edited", "ServerRolesIds", "4")));
+            var list = Get("VCenter/ListVCenters?DisplayName=seed-vcenter");
+            Assert.Contains("sdk-edited", list);
+        }
+
+        [Fact]
         public void VCenterWithoutUrlIsRefused()
         {
             Assert.Contains("RequiredFieldsMissing", Post("VCenter/ManageVCenter", new Dictionary<string, string> { { "DisplayName", "x" }, { "ServerApiUrl", "" } }));

@@ -66,6 +66,50 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void DashboardShowsAssignedAddressesAndWidgets()
+        {
+            var dashboard = Get("Vm/VirtualMachineDashboard/1");
+            Assert.Contains("203.0.113.10 <br />", dashboard);
+            Assert.Contains("id=\"PrivateIPAddressesId\"", dashboard);
+            Assert.Contains("data-url=\"/vm/GetStorageQoS/1\"", dashboard);
+        }
+
+        [Theory]
+        [InlineData("vm/GetResourceControlSettings/1", "id=\"ResourceControlSettings\"")]
+        [InlineData("vm/GetStorageQoS/1", "11.2 GB")]
+        [InlineData("vm/GetBandwidthManagement/1", "312.25")]
+        [InlineData("vm/GetThumbnail?virtualMachineId=1", "NoThumbnail")]
+        [InlineData("Vm/DownloadBandwidthReport?usageDate=&graphType=-1&reportType=CPU_USAGE&virtualMachineId=1", "2026-12-01,17.5")]
+        [InlineData("Vlan/GetUserAssignedVlansCombo?userid=1&vlanType=private", "\"Value\":\"12\"")]
+        public void DashboardWidgetsShowTheRecords(string url, string expected)
+        {
+            Assert.Contains(expected, Get(url));
+        }
+
+        [Fact]
+        public void SnapshotShowsInItsWidget()
+        {
+            Post("Vm/TakeSnapShotQuickLink", Form("virtualMachineId", "1", "SnapShotName", "snap-widget-31"));
+            Assert.Contains("snap-widget-31", Get("vm/SnapShotWidget/1"));
+        }
+
+        [Fact]
+        public void VmMovesOnlyToANodeOfItsCluster()
+        {
+            Assert.Contains("\"IsSuccess\":true", Post("vm/ChangeVmNodeInFOC", Form("VirtualMachineId", "1", "ServerRoleId", "2", "OldServerRoleId", "1")));
+            Assert.Contains("seed-linux-02", Get("Vm/ListVms?VmName=seed-vm-01"));
+            Assert.Contains("\"IsSuccess\":false", Post("vm/ChangeVmNodeInFOC", Form("VirtualMachineId", "1", "ServerRoleId", "99", "OldServerRoleId", "2")));
+            Post("vm/ChangeVmNodeInFOC", Form("VirtualMachineId", "1", "ServerRoleId", "1", "OldServerRoleId", "2"));
+        }
+
+        [Fact]
+        public void KeyValuePairIsAdded()
+        {
+            Post("Vm/CreateKeyValuePair", Form("virtualMachineId", "1", "key", "owner-team-31", "value", "infra"));
+            Assert.Contains("owner-team-31", Get("Vm/AddKeyValuePair?virtualMachineId=1"));
+        }
+
+        [Fact]
         public void KeyValuePairNeedsKey()
         {
             Assert.Contains("id=\"CreateKeyValuePair\"", Get("Vm/AddKeyValuePair"));

@@ -57,7 +57,7 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("CJCommand", Get("Websites/AddCronJob?websiteId=1"));
             PostForm("Websites/CreateCronJob", "WebsiteId", "1", "CJMinute", "5", "CJHour", "*", "CJDay", "*", "CJMonth", "*", "CJWeekDay", "*", "CJCommand", "/usr/bin/site-backup");
-            Assert.Contains("/usr/bin/site-backup", Get("Websites/AddCronJob?websiteId=1&cronJobId=1"));
+            Assert.Contains("/usr/bin/site-backup", Get("Websites/CronJobs?websiteId=1"));
         }
 
         [Fact]
@@ -129,6 +129,110 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("BackupSummary", Get("Websites/WebsiteBackupSummary?websiteId=1"));
             Assert.Contains("WebsiteRebuilt", PostForm("Websites/RebuildWebsite", "WebsiteId", "1", "WebDirectoryFound", "true"));
+        }
+
+        [Fact]
+        public void DashboardSettingTabsListWhatIsAdded()
+        {
+            foreach (var tab in new[] { "URLRedirection", "CustomErrors", "SharedSsls", "DedicatedSsls", "PHPConfigurations" })
+            {
+                Assert.Contains("Websites.SaveSetting(this)", Get("Websites/" + tab + "?websiteId=1"));
+            }
+            PostForm("Websites/SaveWebsiteSetting", "websiteId", "1", "type", "HostHeader", "name", "shop.example.com", "value", "8080");
+            PostForm("Websites/SaveWebsiteSetting", "websiteId", "1", "type", "ParkedDomain", "name", "example.net", "value", "");
+            Assert.Contains("shop.example.com", Get("Websites/HostHeaders?websiteId=1"));
+            Assert.Contains("example.net", Get("Websites/ParkedDomains?websiteId=1"));
+            Assert.Contains("NameRequired", PostForm("Websites/SaveWebsiteSetting", "websiteId", "1", "type", "HostHeader", "name", "", "value", "80"));
+        }
+
+        [Fact]
+        public void DashboardTabsShowPermissionsAndPool()
+        {
+            Assert.Contains("ListWebsites", Get("Websites/Index"));
+            Assert.Contains("SetAclPermissions", Get("Websites/AccessPermissions?websiteId=1"));
+            Assert.Contains("ApplicationPoolName", Get("Websites/ApplicationPools?websiteId=1"));
+        }
+
+        [Fact]
+        public void DashboardServiceTabsListTheWebsitesDatabasesZonesAndMailDomains()
+        {
+            PostForm("MailDomain/SetMailDomain", "MailDomainName", "site-mail.test", "ProviderName", "HMAIL", "createForMe", "true", "WebsiteName", "example.com");
+            Assert.Contains("shopdb", Get("Database/ListWebsiteDatabases?websiteName=example.com&websiteId=1"));
+            Assert.Contains("seed-zone.test", Get("Dns/ListWebsiteDnsZones?dnsZoneName=seed-zone.test&websiteId=1"));
+            Assert.Contains("site-mail.test", Get("MailDomain/ListWebsiteMailDomains?websiteName=example.com&websiteId=1"));
+        }
+
+        [Fact]
+        public void AppPoolIsRecycledAndDefaultsRestored()
+        {
+            PostForm("Websites/AddWebsite", "WebsiteName", "poolsite.test", "ServerRoleId", "1", "IsNameBased", "true");
+            var id = IdOf(Get("Websites/GetAllWebsites?term=poolsite.test"));
+            Assert.Contains("AppPoolNotFound", PostForm("Websites/RecycleWebsiteAppPool", "websiteId", id));
+            PostForm("Websites/UpdateApplicationPoolDetails", "WebsiteId", id, "ApplicationPoolName", "poolsite.test", "MaxCpuUsage", "50");
+            Assert.Contains("AppPoolRecycled", PostForm("Websites/RecycleWebsiteAppPool", "websiteId", id));
+            PostForm("Websites/SaveWebsiteSetting", "websiteId", id, "type", "CustomError", "name", "404", "value", "/missing.html");
+            Assert.Contains("/missing.html", Get("Websites/CustomErrors?websiteId=" + id));
+            Assert.Contains("DefaultsRestored", PostForm("Websites/RestoreDefault", "websiteId", id));
+            Assert.DoesNotContain("/missing.html", Get("Websites/CustomErrors?websiteId=" + id));
+        }
+
+        [Fact]
+        public void ApplicationsShowTheSiteBuilderOnceConfigured()
+        {
+            PostForm("Applications/SaveSiteproConfs", "IsEnable", "true", "Url", "http://builder.example.com", "UserName", "reseller", "Password", "Pa55word", "ConfirmPassword", "Pa55word");
+            Assert.Contains("Websites.Sitepro(this, 1)", Get("Websites/Applications?WebsiteId=1&OwnerId=1"));
+        }
+
+        [Fact]
+        public void SubDomainOfAWebsiteWithAZoneIsAddedToThatZone()
+        {
+            PostForm("Websites/AddWebsite", "WebsiteName", "zoneparent.test", "ServerRoleId", "1", "IpAddress", "10.0.0.10", "IsNameBased", "true");
+            var id = IdOf(Get("Websites/GetAllWebsites?term=zoneparent.test"));
+            Assert.DoesNotContain("id=\"CreateDnsRec\"", Get("Websites/AddWebsite?subDomain=true&websiteId=" + id));
+            PostForm("Dns/SetDnsZone", "WebsiteId", id, "ServerRoleId", "1", "CreateForMe", "true");
+            Assert.Contains("id=\"CreateDnsRec\"", Get("Websites/AddWebsite?subDomain=true&websiteId=" + id));
+            PostForm("Websites/AddWebsite", "SubDomain", "true", "SubDomainName", "shop", "WebsiteName", "zoneparent.test", "ServerRoleId", "1", "IpAddress", "10.0.0.11", "CreateDnsRec", "true");
+            var zoneId = System.Text.RegularExpressions.Regex.Match(Get("Dns/ListWebsiteDnsZones?dnsZoneName=zoneparent.test"), "data-dnszoneid=\"(\\d+)\"").Groups[1].Value;
+            Assert.Contains("shop IN A 10.0.0.11", Get("Dns/UpdateDnsZone?dnsZoneId=" + zoneId));
+        }
+
+        [Fact]
+        public void TickedWebsitesAreAllImported()
+        {
+            var form = new System.Net.Http.FormUrlEncodedContent(new[]
+            {
+                new KeyValuePair<string, string>("CreateForMe", "false"), new KeyValuePair<string, string>("UserName", "jclient"), new KeyValuePair<string, string>("ServerRoleId", "1"),
+                new KeyValuePair<string, string>("WebsiteNames", "alpha1.test"), new KeyValuePair<string, string>("WebsiteNames", "alpha2.test")
+            });
+            Assert.Contains("WebsitesImported", Client.PostAsync("Websites/ImportWebsite", form).Result.Content.ReadAsStringAsync().Result);
+            var sites = Get("Websites/GetAllWebsites?term=alpha");
+            Assert.Contains("alpha1.test", sites);
+            Assert.Contains("alpha2.test", sites);
+            Assert.Contains("SelectUserAndWebsites", PostForm("Websites/ImportWebsite", "CreateForMe", "false", "UserName", "", "ServerRoleId", "1", "WebsiteNames", "alpha3.test"));
+        }
+
+        [Fact]
+        public void ProviderListsNameTheWebServersProvider()
+        {
+            Assert.Contains("IIS", Get("Providers/GetProviderTypes?ProviderName=webserver&ConfiguredOnly=true"));
+            Assert.Contains("IIS", Get("Providers/GetProvidersCombo?serverRole=webserver&ConfiguredOnly=true"));
+        }
+
+        [Fact]
+        public void WebsiteChosenInTheMoveAutocompleteIsMoved()
+        {
+            PostForm("Websites/AddWebsite", "WebsiteName", "moveme.test", "ServerRoleId", "1", "IsNameBased", "true");
+            var found = Get("TransferResource/GetAllSelectedResources?term=moveme&isActive=false&type=websites");
+            Assert.Contains("moveme.test", found);
+            var id = IdOf(found);
+            Assert.Contains("\"IsSuccess\":true", PostForm("Websites/MoveWebsite", "WebsiteId", "1", "WebsiteName", "moveme.test", "ServerRoleId", "2"));
+            Assert.Contains("WEB02", Get("Websites/WebsiteDashboard?websiteId=" + id));
+        }
+
+        /// <summary>The id of the first website of an autocomplete answer.</summary>
+        private static string IdOf(string websites)
+        {
+            return System.Text.RegularExpressions.Regex.Match(websites, "\"id\":(\\d+)").Groups[1].Value;
         }
     }
 }

@@ -107,7 +107,7 @@ Write(Html.Partial(partialViewName, new GridModel
     PostbackUrl = Url.Action("ListGateways", "Gateway", new { IsHTML, Flag }),
     NoRecordMessage = Localizer.T(Html, "list-gateway", "NoRecordFound"),
     Pages = new GridPages() {
-        TotalRecords = Model.TotalRecords
+        TotalRecords = Model.TotalRecords, CurPage = Model.CurrentPage, PageSize = Model.PageSize
     },
     Buttons = buttons
 }));

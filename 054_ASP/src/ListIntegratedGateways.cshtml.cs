@@ -47,7 +47,7 @@ Write(Html.Partial("Grid", new GridModel {
         Data = new List<object>(Model.Gateways),
         PostbackUrl=Url.Action("ListIntegratedGateways", "Gateway"),
         Pages= new GridPages(){
-            TotalRecords = Model.TotalRecords
+            TotalRecords = Model.TotalRecords, CurPage = Model.CurrentPage, PageSize = Model.PageSize
         },
         Buttons = new List<ButtonModel>{
              new ButtonModel{Name="btnConfigGateway",DisplayText=@Localizer.T(Html,"integrated-gateways","Edit"),Onclick="Gateway.EditGateway(this);",Image="edit.png"},

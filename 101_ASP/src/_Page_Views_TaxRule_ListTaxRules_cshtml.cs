@@ -110,7 +110,7 @@ Write(Html.Partial(partialName, new GridModel
     PostbackUrl = Url.Action("ListTaxRules", "TaxRule"),
     ContextMenuClick = "User.ShowContextMenu(this,event);",
     NoRecordMessage =  Localizer.T(Html, "tax-rule", "NoRecordFound") ,
-    Pages = new GridPages { TotalRecords = Model.TotalRecords },
+    Pages = new GridPages { TotalRecords = Model.TotalRecords, CurPage = Model.CurrentPage, PageSize = Model.PageSize },
     
     Buttons = new List<ButtonModel>
     {

@@ -1,4 +1,5 @@
 using System.Web.Mvc;
+using Newtonsoft.Json.Linq;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.ActiveDirectory;
@@ -40,11 +41,15 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("active-directory-contact", "NameAndEmailRequired") });
             }
-            contact.ActiveDirectoryObjectId = 0;
-            contact.ObjectType = "contact";
-            contact.DisplayName = string.IsNullOrWhiteSpace(contact.DisplayName) ? contact.SystemName : contact.DisplayName;
-            BackendStore.Save(ActiveDirectoryRecords.Type, contact);
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("active-directory-contact", "ContactCreated") });
+            // The dashboard posts its contact's id and changes that record; the add form posts none and makes one.
+            var record = BackendStore.Get<JObject>(ActiveDirectoryRecords.Type, contact.ActiveDirectoryObjectId);
+            var created = record == null;
+            record = record ?? new JObject { ["OrganizationId"] = contact.OrganizationId, ["SubOuName"] = contact.SubOuName, ["ObjectType"] = "contact" };
+            record["SystemName"] = contact.SystemName;
+            record["DisplayName"] = string.IsNullOrWhiteSpace(contact.DisplayName) ? contact.SystemName : contact.DisplayName;
+            record["EmailAddress"] = contact.EmailAddress;
+            BackendStore.Save(ActiveDirectoryRecords.Type, record);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("active-directory-contact", created ? "ContactCreated" : "ContactSaved") });
         }
 
         /// <summary>The contact's page: its name and address, which can be changed.</summary>

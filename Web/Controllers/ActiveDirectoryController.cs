@@ -19,7 +19,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult Organizations()
         {
             ViewBag.UserName = "";
-            ViewBag.ShowStatsSection = false;
+            ViewBag.ShowStatsSection = BackendStore.List<JObject>("ResourceStats").Any(r => (int?)r["UserId"] == SessionObjects.ConditionLoginedUserId && (string)r["ServerRole"] == "ACTIVEDIRECTORY");
             return View(new TemplateModel());
         }
 
@@ -32,6 +32,7 @@ namespace BRARENEX.Web.Controllers
                 OrganizationId = (int)o["OrganizationId"],
                 SystemName = (string)o["OrganizationName"],
                 OwnerName = users.Where(u => (int?)u["UserId"] == (int?)o["OwnerId"]).Select(u => (string)u["UserName"]).FirstOrDefault(),
+                DisplayProviders = (string)o["DisplayProviders"],
                 ServerName = (string)o["ServerName"],
                 TotalAdUsers = objects.Count(a => a.OrganizationId == (int)o["OrganizationId"] && a.ObjectType == "user"),
                 TotalAdGroups = objects.Count(a => a.OrganizationId == (int)o["OrganizationId"] && a.ObjectType == "group"),
@@ -345,6 +346,12 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetStats(string serverRole, string resources)
         {
             return ResourcesController.Stats(this, serverRole, resources);
+        }
+
+        /// <summary>The domain controllers the role settings list: those of the web role's list (the directories the backend holds a trust of).</summary>
+        public ActionResult GetActiveDirectoryDomainControllers()
+        {
+            return RedirectToAction("GetDomainControllers", "WebServer");
         }
 
         /// <summary>The OU picker of the OUBrowse editor template: the organizations' OUs and their sub OUs in the directory.</summary>

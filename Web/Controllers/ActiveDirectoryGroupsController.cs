@@ -11,9 +11,9 @@ namespace BRARENEX.Web.Controllers
     public class ActiveDirectoryGroupsController : Controller
     {
         /// <summary>The breadcrumbs and the organization list open the group list as ActiveDirectoryGroups?orgId= (or organizationId=).</summary>
-        public ActionResult Index(int organizationId = 0, int orgId = 0)
+        public ActionResult Index(int organizationId = 0, int orgId = 0, string subOuName = null)
         {
-            return RedirectToAction("ListActiveDirectoryGroups", new { organizationId = organizationId > 0 ? organizationId : orgId });
+            return RedirectToAction("ListActiveDirectoryGroups", new { organizationId = organizationId > 0 ? organizationId : orgId, subOuName });
         }
 
         public ActionResult ListActiveDirectoryGroups(int organizationId = 0, int orgId = 0, string ouName = null, string subOuName = null, int currentPage = 1, string sortBy = null, string sortOrder = null)

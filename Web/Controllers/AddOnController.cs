@@ -3,6 +3,7 @@ using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.AddOns;
+using BRARENEX.Web.Models.Resource;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -27,6 +28,64 @@ namespace BRARENEX.Web.Controllers
             }
             BackendStore.Delete("SoldAddOn", id);
             return Json(new { ErrorDescription = "" });
+        }
+
+        /// <summary>The add/edit resource dialog of the resources screen (id 0: a new custom resource).</summary>
+        public ActionResult AddResource(int id = 0)
+        {
+            var resource = id > 0 ? BackendStore.Get<ResourceModel>("Resource", id) : new ResourceModel();
+            return resource == null ? (ActionResult)HttpNotFound() : PartialView(resource);
+        }
+
+        /// <summary>Saves the resource's name and default quantity; a new one is a custom resource, named by its name.</summary>
+        [HttpPost]
+        public ActionResult SaveResource(int resourceId, string displayName, int defaultValue = 0)
+        {
+            var resource = resourceId > 0 ? BackendStore.Get<ResourceModel>("Resource", resourceId)
+                : new ResourceModel { ResourceType = "custom", ServerRoleTypes = "", ResourceBehaviourType = "quota", SupportedRoleProviders = "", DependentOn = "", ProvisioningTypes = "" };
+            if (resource == null)
+            {
+                return HttpNotFound();
+            }
+            if (string.IsNullOrWhiteSpace(displayName))
+            {
+                return Json(new { ErrorDescription = Localizer.T("resource-manager", "EnterResourceName") });
+            }
+            resource.DisplayName = displayName.Trim();
+            resource.SystemName = resource.SystemName ?? resource.DisplayName;
+            resource.DefaultValue = defaultValue;
+            BackendStore.Save("Resource", resource);
+            return Json(new { ErrorDescription = "" });
+        }
+
+        /// <summary>The edit dialog of a sold add-on: its quantity.</summary>
+        public ActionResult EditSoldAddOn(int id)
+        {
+            var addon = Sold(id);
+            return addon == null ? (ActionResult)HttpNotFound() : PartialView(addon);
+        }
+
+        [HttpPost]
+        public ActionResult UpdateSoldAddOn(int soldAddOnId, int quantity = 0)
+        {
+            var addon = Sold(soldAddOnId);
+            if (addon == null)
+            {
+                return HttpNotFound();
+            }
+            if (quantity < 1)
+            {
+                return Json(new { ErrorDescription = Localizer.T("sold-plans", "InvalidQuantity") });
+            }
+            addon.Quantity = quantity;
+            BackendStore.Save("SoldAddOn", addon);
+            return Json(new { ErrorDescription = "" });
+        }
+
+        private static SoldAddOnModel Sold(int id)
+        {
+            var addon = BackendStore.Get<SoldAddOnModel>("SoldAddOn", id);
+            return addon != null && addon.OwnerId == SessionObjects.ConditionLoginedUserId ? addon : null;
         }
     }
 }

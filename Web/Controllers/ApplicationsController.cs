@@ -40,6 +40,31 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorDescription = "" });
         }
 
+        /// <summary>The owner's mail domains that the spam filter does not filter yet.</summary>
+        public ActionResult AddSpamExpertsDomain()
+        {
+            var filtered = BackendStore.List<SpamExpertsDomainModel>("SpamExpertsDomain").Where(d => d.OwnerId == SessionObjects.ConditionLoginedUserId && !d.IsDisabled).Select(d => d.MailDomainName).ToList();
+            ViewBag.MailDomains = BackendStore.List<Models.MailDomain.MailDomainModel>("MailDomain")
+                .Where(d => d.OwnerId == SessionObjects.ConditionLoginedUserId && !filtered.Contains(d.MailDomainName)).Select(d => d.MailDomainName).ToList();
+            return PartialView(new SpamExpertsDomainModel());
+        }
+
+        /// <summary>Puts the owner's mail domain into the spam filter (again, if it was taken out).</summary>
+        [HttpPost]
+        public ActionResult AddSpamExpertsDomain(string mailDomainName)
+        {
+            var mailDomain = BackendStore.List<Models.MailDomain.MailDomainModel>("MailDomain").FirstOrDefault(d => d.OwnerId == SessionObjects.ConditionLoginedUserId && d.MailDomainName == mailDomainName);
+            if (mailDomain == null)
+            {
+                return Json(new { ErrorDescription = Localizer.T("enable-spamexperts", "SelectMailDomain") });
+            }
+            var domain = BackendStore.List<SpamExpertsDomainModel>("SpamExpertsDomain").FirstOrDefault(d => d.OwnerId == mailDomain.OwnerId && d.MailDomainName == mailDomainName)
+                         ?? new SpamExpertsDomainModel { OwnerId = mailDomain.OwnerId, MailDomainName = mailDomainName, ProviderName = mailDomain.ProviderName, WebMailAccess = "Enabled" };
+            domain.IsDisabled = false;
+            BackendStore.Save("SpamExpertsDomain", domain);
+            return Json(new { ErrorDescription = "" });
+        }
+
         public ActionResult Sitepro(int websiteId = 0)
         {
             return PartialView(new LaunchSiteproModel { WebsiteId = websiteId });

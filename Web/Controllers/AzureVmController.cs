@@ -37,6 +37,20 @@ namespace BRARENEX.Web.Controllers
             return PartialView("ListAzureVms", model);
         }
 
+        /// <summary>A user's Azure virtual machines, for the tab of its dashboard.</summary>
+        public ActionResult ListUserAzureVms(int userId, int CurrentPage = 1, string SortBy = "DisplayName", string SortOrder = "asc")
+        {
+            return CloudVms(Provider, userId, CurrentPage, SortBy, SortOrder);
+        }
+
+        /// <summary>A user's virtual machines on the cloud of the provider.</summary>
+        public static PartialViewResult CloudVms(string provider, int userId, int currentPage, string sortBy, string sortOrder)
+        {
+            var model = new CloudVirtualMachinesModel();
+            model.VirtualMachines = ListPage.Of(model, BackendStore.List<CloudVirtualMachineModel>(Vm).Where(v => v.ProviderName == provider && v.OwnerId == userId && OwnerScope.Below(userId)), currentPage, sortBy, sortOrder);
+            return new PartialViewResult { ViewName = "~/Views/AzureVm/ListAzureVms.cshtml", ViewData = new ViewDataDictionary(model) };
+        }
+
         public ActionResult AddAzureVm(int organizationId = 0)
         {
             var regions = BackendStore.List<CloudServerModel>("CloudServer").Where(s => s.ProviderName == Provider).SelectMany(s => s.Regions ?? new System.Collections.Generic.List<string>()).Distinct();

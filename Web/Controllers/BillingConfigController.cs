@@ -64,7 +64,7 @@ namespace BRARENEX.Web.Controllers
 
         /// <summary>Saves the billing currency; the answer is the status text the form's target shows.</summary>
         [HttpPost]
-        public ActionResult UpdateCurrencyConfig(int DefaultCurrency, decimal ExchangeRate = 1)
+        public ActionResult UpdateCurrencyConfig(int DefaultCurrency = 0, decimal ExchangeRate = 1)
         {
             var userId = SessionObjects.ConditionLoginedUserId;
             var currency = BackendStore.Get<CurrencyModel>("Currency", DefaultCurrency);

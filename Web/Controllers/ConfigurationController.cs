@@ -173,7 +173,6 @@ namespace BRARENEX.Web.Controllers
             foreach (var setting in settings)
             {
                 setting.IsActive = (form[setting.SystemName] ?? "").Split(',').Contains("true") || form[setting.SystemName] == setting.SystemName;
-                BackendStore.Save("AuthSetting", setting);
             }
             if (isEnabled && !settings.Any(s => s.IsActive))
             {
@@ -182,6 +181,16 @@ namespace BRARENEX.Web.Controllers
             if (!int.TryParse(expiryTime, out minutes) || minutes < 1)
             {
                 return Json(new { ErrorDescription = Localizer.T("2fa-settings", "InvalidExpiryTime") });
+            }
+            foreach (var setting in settings)
+            {
+                // A method's fields are posted as "SystemName-FieldName"; the view reads them back as SystemName/Value pairs.
+                var names = JArray.Parse(string.IsNullOrEmpty(setting.AuthSettings) ? "[]" : setting.AuthSettings).Select(f => (string)f["Name"]).Where(n => n != null && form[setting.SystemName + "-" + n] != null).ToList();
+                if (names.Any())
+                {
+                    setting.SettingValues = new JArray(names.Select(n => new JObject { { "SystemName", n }, { "Value", form[setting.SystemName + "-" + n] } })).ToString(Formatting.None);
+                }
+                BackendStore.Save("AuthSetting", setting);
             }
             SetItem("2FA", isEnabled.ToString());
             SetItem("IsEnforced", isEnforced.ToString());
@@ -270,17 +279,13 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The view's own class names this path.</summary>
         private const string TemplateToOrganizationsView = "~/_Views/Configuration/TemplateToOrganizations.cshtml";
 
-        public ActionResult TemplateToOrganizations(int templateId)
+        /// <summary>A profile template with the organizations it is assigned to.</summary>
+        private static TemplateOrganizationListModel Template(JObject template)
         {
-            var template = BackendStore.Get<JObject>("ProfileTemplate", templateId);
-            if (template == null)
-            {
-                return HttpNotFound();
-            }
             var assigned = (template["OrganizationIds"] ?? new JArray()).Select(t => (int)t).ToList();
-            var model = new TemplateOrganizationListModel
+            return new TemplateOrganizationListModel
             {
-                TemplateId = templateId,
+                TemplateId = (int)template["ProfileTemplateId"],
                 TemplateName = (string)template["TemplateName"],
                 IsAssignedToAll = (bool?)template["IsAssignedToAll"] ?? false,
                 OrganizationList = BackendStore.List<JObject>("Organization").Where(o => assigned.Contains((int)o["OrganizationId"])).Select(o => new TemplateOrganizationModel
@@ -290,7 +295,22 @@ namespace BRARENEX.Web.Controllers
                     ServerName = (string)o["ServerName"]
                 }).ToList()
             };
-            return Page(TemplateToOrganizationsView, model);
+        }
+
+        public ActionResult TemplateToOrganizations(int templateId)
+        {
+            var template = BackendStore.Get<JObject>("ProfileTemplate", templateId);
+            if (template == null)
+            {
+                return HttpNotFound();
+            }
+            return Page(TemplateToOrganizationsView, Template(template));
+        }
+
+        /// <summary>The owner's profile templates and their organizations, which the assignment dialog reopens after a save.</summary>
+        public ActionResult ListUserProfileTemplates()
+        {
+            return PartialView(BackendStore.List<JObject>("ProfileTemplate").Where(t => (int?)t["OwnerId"] == Me).Select(Template).ToList());
         }
 
         [HttpPost]

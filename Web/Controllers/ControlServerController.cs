@@ -31,6 +31,12 @@ namespace BRARENEX.Web.Controllers
                 .Select(c => new AyncComboboxDataOptionModel { Value = c.ControlServerId.ToString(), DisplayName = c.FriendlyName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The add form's user autocomplete: the user list's own.</summary>
+        public ActionResult GetAllUsers(string term)
+        {
+            return RedirectToAction("GetAllUsers", "User", new { term });
+        }
+
         public ActionResult ControlServerDetails(int controlServerId = 0)
         {
             var model = BackendStore.Get<ControlServerModel>("ControlServer", controlServerId);

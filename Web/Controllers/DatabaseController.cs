@@ -6,6 +6,7 @@ using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.Databases;
 using BRARENEX.Web.Models.Shared;
+using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -24,6 +25,15 @@ namespace BRARENEX.Web.Controllers
             var model = new DatabasesModel();
             model.Databases = ListPage.Of(model, databases, currentPage, sortBy, sortOrder);
             return PartialView(model);
+        }
+
+        /// <summary>A user's databases, for the tab of its dashboard.</summary>
+        public ActionResult ListUserDatabases(int userId, int currentPage = 1, string sortBy = "DatabaseName", string sortOrder = "asc")
+        {
+            var databases = BackendStore.List<DatabaseModel>("Database").Where(d => d.OwnerId == userId && OwnerScope.Below(userId));
+            var model = new DatabasesModel();
+            model.Databases = ListPage.Of(model, databases, currentPage, sortBy, sortOrder);
+            return PartialView("ListDatabases", model);
         }
 
         public ActionResult DatabaseUserIndex()
@@ -54,9 +64,9 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new DatabaseUserModel { DatabaseList = Databases().Select(d => d.DatabaseName).ToList() });
         }
 
-        /// <summary>Adds or updates a database login (DatabaseList: the databases it may use).</summary>
+        /// <summary>Adds or updates a database login (DatabaseList: the databases it may use) on the database server role (Provider: its type).</summary>
         [HttpPost]
-        public ActionResult SetDatabaseUser(DatabaseUserModel model, string[] databaseList)
+        public ActionResult SetDatabaseUser(DatabaseUserModel model, string[] databaseList, string provider = null, int serverRoleId = 0)
         {
             if (string.IsNullOrWhiteSpace(model.DatabaseUserName) || (model.DatabaseUserId == 0 && (string.IsNullOrEmpty(model.Password) || model.Password != model.ConfirmPassword)))
             {
@@ -69,6 +79,8 @@ namespace BRARENEX.Web.Controllers
             }
             saved.DatabaseUserName = model.DatabaseUserName;
             saved.InstanceName = model.InstanceName ?? saved.InstanceName;
+            saved.DatabaseType = provider ?? saved.DatabaseType;
+            saved.ServerName = serverRoleId > 0 ? ServerName(serverRoleId) : saved.ServerName;
             saved.Databases = (databaseList ?? new string[0]).Intersect(Databases().Select(d => d.DatabaseName)).ToList();
             saved.Password = saved.ConfirmPassword = null;
             BackendStore.Save("DatabaseUser", saved);
@@ -146,6 +158,23 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorDescription = "" });
         }
 
+        /// <summary>Asks the backend to copy the login to the replicas of its instance's availability group (a queued operation).</summary>
+        [HttpPost]
+        public ActionResult SyncDatabaseUser(int id)
+        {
+            var user = FindUser(id);
+            if (user == null)
+            {
+                return Json(new { ErrorDescription = Localizer.T("database-users", "UserNotFound") });
+            }
+            BackendStore.Save("QueuedOperation", new Models.QueuedOperation.QueuedOperationDetailModel
+            {
+                OwnerId = SessionObjects.ConditionLoginedUserId, TaskName = "Sync Database User", SourceName = user.DatabaseUserName,
+                DateRequested = DateTime.Now.ToHCDateString(true), Status = "Queued", OperationStatus = "queued", ErrorDetail = ""
+            });
+            return Json(new { ErrorDescription = "" });
+        }
+
         /// <summary>The database instances (of the database type) the databases are on; with types, the database types.</summary>
         public ActionResult GetInstances(string databaseType = "", bool types = false)
         {
@@ -159,21 +188,67 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new ImportDatabaseModel());
         }
 
-        /// <summary>Takes the databases of the instance that the panel does not hold yet into the panel for the user.</summary>
+        /// <summary>The import's second step for the signed-in user (CreateForMe) or the named one: the instances and their databases
+        /// that the panel does not hold yet; posted with the instance (ServerRoleId) and DatabaseNames, takes those into the panel.</summary>
         [HttpPost]
-        public ActionResult ImportDatabaseDetails(string userName, string instanceName = "", string[] databaseNames = null)
+        public ActionResult ImportDatabaseDetails(string userName, bool createForMe = false, int serverRoleId = 0, string[] databaseNames = null)
         {
-            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => u.UserName == userName);
-            var names = (databaseNames ?? new string[0]).Where(n => !string.IsNullOrWhiteSpace(n)).ToList();
+            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => createForMe ? u.UserId == SessionObjects.ConditionLoginedUserId : u.UserName == userName);
+            var role = BackendStore.Get<JObject>("DatabaseServerRole", serverRoleId);
+            var known = BackendStore.List<DatabaseModel>("Database").Select(d => d.DatabaseName).ToList();
+            if (user != null && serverRoleId == 0)
+            {
+                return PartialView(new ImportDatabaseModel
+                {
+                    UserName = user.UserName, Instances = Instances(),
+                    Databases = BackendStore.List<JObject>("DatabaseServerRole").ToDictionary(r => (int)r["DatabaseServerRoleId"], r => RoleDatabases(r).Except(known).ToList())
+                });
+            }
+            var names = (databaseNames ?? new string[0]).Intersect(role == null ? new List<string>() : RoleDatabases(role)).Except(known).ToList();
             if (user == null || !names.Any())
             {
                 return Content("<div class=\"alert alert-danger\">" + Localizer.T("import-database", "SelectUserAndDatabases") + "</div>");
             }
-            foreach (var name in names.Where(n => !BackendStore.List<DatabaseModel>("Database").Any(d => d.DatabaseName == n)))
+            foreach (var name in names)
             {
-                BackendStore.Save("Database", new DatabaseModel { DatabaseName = name, OwnerId = user.UserId, OwnerName = user.UserName, InstanceName = instanceName, DatabaseType = "MSSQL" });
+                BackendStore.Save("Database", new DatabaseModel { DatabaseName = name, OwnerId = user.UserId, OwnerName = user.UserName, InstanceName = (string)role["InstanceName"], DatabaseType = (string)role["SelectedDatabaseServerType"], ServerName = ServerName(serverRoleId) });
             }
             return Content("<div class=\"alert alert-success\">" + Localizer.T("import-database", "DatabasesImported") + "</div>");
+        }
+
+        /// <summary>The website dashboard's database tab: the databases of the website.</summary>
+        public ActionResult ListWebsiteDatabases(int websiteId, int currentPage = 1, string sortBy = "DatabaseName", string sortOrder = "asc")
+        {
+            var model = new DatabasesModel();
+            model.Databases = ListPage.Of(model, Databases().Where(d => d.WebsiteId == websiteId), currentPage, sortBy, sortOrder);
+            return PartialView("ListDatabases", model);
+        }
+
+        public ActionResult AddDatabase()
+        {
+            ViewBag.Instances = Instances();
+            return PartialView(new DatabaseModel { DatabaseUserList = new List<string>() });
+        }
+
+        /// <summary>Creates the database on the instance of the database server role (ServerRoleId) for the signed-in owner.</summary>
+        [HttpPost]
+        public ActionResult AddDatabase(string databaseName, int serverRoleId = 0)
+        {
+            var role = BackendStore.Get<JObject>("DatabaseServerRole", serverRoleId);
+            if (string.IsNullOrWhiteSpace(databaseName) || role == null)
+            {
+                return Answer(false, Localizer.T("database", "DatabaseNameAndServerRequired"));
+            }
+            if (BackendStore.List<DatabaseModel>("Database").Any(d => d.DatabaseName == databaseName.Trim()))
+            {
+                return Answer(false, Localizer.T("database", "DatabaseExists"));
+            }
+            BackendStore.Save("Database", new DatabaseModel
+            {
+                DatabaseName = databaseName.Trim(), OwnerId = SessionObjects.ConditionLoginedUserId, OwnerName = SessionObjects.UserName,
+                InstanceName = (string)role["InstanceName"], DatabaseType = (string)role["SelectedDatabaseServerType"], ServerName = ServerName(serverRoleId)
+            });
+            return Answer(true, Localizer.T("database", "DatabaseAdded"));
         }
 
         public ActionResult ListDatabaseTasks(int databaseId, int? id, int currentPage = 1, string sortBy = "ScheduledDate", string sortOrder = "desc")
@@ -240,6 +315,26 @@ namespace BRARENEX.Web.Controllers
         private JavaScriptResult Answer(bool ok, string message)
         {
             return JavaScript("Layout.ShowMainStatusMsg(" + (ok ? 1 : 0) + ", " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + ");" + (ok ? " Layout.CloseModelDialog(); Grid.Reload();" : ""));
+        }
+
+        /// <summary>The database server roles by id, as "instance (type, server)".</summary>
+        private static Dictionary<int, string> Instances()
+        {
+            return BackendStore.List<JObject>("DatabaseServerRole").ToDictionary(r => (int)r["DatabaseServerRoleId"],
+                r => string.Format("{0} ({1}, {2})", (string)r["InstanceName"], (string)r["SelectedDatabaseServerType"], ServerName((int)r["DatabaseServerRoleId"])));
+        }
+
+        /// <summary>The databases the role's instance holds.</summary>
+        private static List<string> RoleDatabases(JObject role)
+        {
+            return role["Databases"] == null ? new List<string>() : role["Databases"].ToObject<List<string>>();
+        }
+
+        private static string ServerName(int serverRoleId)
+        {
+            var role = BackendStore.Get<JObject>("DatabaseServerRole", serverRoleId);
+            var server = role == null ? null : BackendStore.Get<JObject>("Server", (int)role["ServerId"]);
+            return server == null ? null : (string)server["DisplayName"];
         }
 
         private static List<DatabaseModel> Databases()

@@ -23,6 +23,22 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
+        /// <summary>A user's DNS zones, for the tab of its dashboard.</summary>
+        public ActionResult ListUserDnsZones(int userId, int CurrentPage = 1, string SortBy = "DnsZoneName", string SortOrder = "asc")
+        {
+            var model = new DnsZonesModel();
+            model.DnsZones = ListPage.Of(model, BackendStore.List<DnsZoneModel>(Zone).Where(z => z.OwnerId == userId && OwnerScope.Below(userId)), CurrentPage, SortBy, SortOrder);
+            return PartialView("ListDnsZones", model);
+        }
+
+        /// <summary>The website dashboard's DNS tab: the zone named after the website.</summary>
+        public ActionResult ListWebsiteDnsZones(string dnsZoneName)
+        {
+            var result = (PartialViewResult)ListDnsZones(DnsZoneName: dnsZoneName ?? "");
+            result.ViewName = "ListDnsZones";
+            return result;
+        }
+
         public ActionResult AddDnsZone(int websiteId = 0, bool webSiteDashBoard = false)
         {
             var model = new DnsZoneModel { OwnerId = SessionObjects.LoginedUserId, WebsiteId = websiteId, WebSiteDashBoard = webSiteDashBoard };
@@ -42,6 +58,13 @@ namespace BRARENEX.Web.Controllers
                 .Where(r => (string)r["SelectedDnsServerType"] == providerName)
                 .Select(r => new { Value = (int)r["DnsServerRoleId"], DisplayName = ServerName((int)r["DnsServerRoleId"]) });
             return Json(servers.ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The Simple DNS role's connection test: the backend reaches the DNS server at the API URL's host if it knows the machine ("ServerInfo").</summary>
+        public ActionResult CheckSimpleDnsConnectivity(int serverId = 0, string apiUrl = "")
+        {
+            System.Uri uri;
+            return Json(ManagedHosts.Connection(ManagedHosts.Find(System.Uri.TryCreate(apiUrl ?? "", System.UriKind.Absolute, out uri) ? uri.Host : apiUrl) != null), JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult GetWebsiteDetails(int websiteId)
@@ -140,8 +163,9 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("reseller-dns", "DnsZoneNotFound") });
             }
-            zone.ZoneSettings = ZoneSettings;
+            zone.Records = ZoneRecords(ZoneSettings);
             zone.SoaSerial++;
+            zone.ZoneSettings = ZoneText(zone);
             BackendStore.Save(Zone, zone);
             return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("reseller-dns", "DnsZoneUpdated") });
         }
@@ -240,8 +264,25 @@ namespace BRARENEX.Web.Controllers
             return server == null ? "" : (string)server["DisplayName"];
         }
 
+        /// <summary>The records of zone-file text ("name [ttl] [IN] type [preference] value"); the SOA and the zone's own NS lines are the zone's fields.</summary>
+        private static List<DnsRecordModel> ZoneRecords(string text)
+        {
+            var records = new List<DnsRecordModel>();
+            foreach (var line in (text ?? "").Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("$") && !l.StartsWith(";")))
+            {
+                var parts = line.Split(new[] { ' ', '\t' }, System.StringSplitOptions.RemoveEmptyEntries).Where((p, i) => !(i == 1 && p.All(char.IsDigit)) && p != "IN").ToList();
+                if (parts.Count < 3 || parts[1] == "SOA" || (parts[0] == "@" && parts[1] == "NS"))
+                {
+                    continue;
+                }
+                var preference = (parts[1] == "MX" || parts[1] == "SRV") && parts.Count > 3;
+                records.Add(new DnsRecordModel { Name = parts[0], Type = parts[1], Preference = preference ? parts[2] : null, Value = string.Join(" ", parts.Skip(preference ? 3 : 2)) });
+            }
+            return records;
+        }
+
         /// <summary>The zone as zone-file text: SOA, name servers and records.</summary>
-        private static string ZoneText(DnsZoneModel zone)
+        internal static string ZoneText(DnsZoneModel zone)
         {
             var lines = new List<string>
             {

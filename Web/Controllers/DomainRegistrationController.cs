@@ -208,7 +208,6 @@ namespace BRARENEX.Web.Controllers
             {
                 return Answer(false, "RefusedByRegistrar");
             }
-            model.Address1 = model.Address;
             model.CountryAbbrevation = model.Country;
             model.StateProvince = string.IsNullOrEmpty(model.NewState) ? model.ExistingState : model.NewState;
             set(domain, model);

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Models.Exchange;
+using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -34,7 +35,7 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorDescription = "" });
         }
 
-        /// <summary>The list's dashboard with its members and rejected senders tabs (the other tabs have no views in the first commit).</summary>
+        /// <summary>The list's dashboard; a list the user may not open (IsAccessDenied) shows no tabs.</summary>
         public ActionResult DistributionListDashboard(int dlid)
         {
             var list = BackendStore.Get<ExchangeDistributionListModel>(Type, dlid);
@@ -43,13 +44,132 @@ namespace BRARENEX.Web.Controllers
                 return HttpNotFound();
             }
             list.OrganizationName = ExchangeRecords.OrganizationName(list.OrganizationId);
-            ViewBag.ShowMembersTab = true;
-            ViewBag.ShowRejectedSendersTab = true;
-            foreach (var tab in new[] { "Properties", "Email", "Administrator", "SendOnBehalfUsers", "AcceptedSenders", "SendAsPermission" })
+            foreach (var tab in new[] { "Properties", "Members", "Email", "Administrator", "SendOnBehalfUsers", "AcceptedSenders", "RejectedSenders", "SendAsPermission" })
             {
-                ViewData["Show" + tab + "Tab"] = false;
+                ViewData["Show" + tab + "Tab"] = !list.IsAccessDenied;
             }
             return View(list);
+        }
+
+        /// <summary>Changes fields of the list's record and keeps the others (a dynamic list's rules and properties).</summary>
+        private void Update(int dlid, object fields)
+        {
+            var record = BackendStore.Get<JObject>(Type, dlid);
+            if (record != null)
+            {
+                record.Merge(JObject.FromObject(fields));
+                BackendStore.Save(Type, record);
+            }
+        }
+
+        public ActionResult EditAdvanceProperties(int dlid)
+        {
+            return PartialView(List(dlid));
+        }
+
+        [HttpPost]
+        public ActionResult EditAdvanceProperties(int exchangeDistributionListId, string displayName, bool hiddenFromAddressListsEnabled = false)
+        {
+            if (string.IsNullOrWhiteSpace(displayName))
+            {
+                ModelState.AddModelError("DisplayName", "DisplayName is required");
+                return PartialView(List(exchangeDistributionListId));
+            }
+            Update(exchangeDistributionListId, new { DisplayName = displayName.Trim(), HiddenFromAddressListsEnabled = hiddenFromAddressListsEnabled });
+            return PartialView(List(exchangeDistributionListId));
+        }
+
+        public ActionResult EditDistributionListEmailAddresses(int dlid)
+        {
+            return PartialView(List(dlid));
+        }
+
+        [HttpPost]
+        public ActionResult EditDistributionListEmailAddresses(int exchangeDistributionListId, string emailAddress)
+        {
+            if (string.IsNullOrWhiteSpace(emailAddress))
+            {
+                ModelState.AddModelError("EmailAddress", "EmailAddress is required");
+                return PartialView(List(exchangeDistributionListId));
+            }
+            Update(exchangeDistributionListId, new { EmailAddress = emailAddress.Trim() });
+            return PartialView(List(exchangeDistributionListId));
+        }
+
+        /// <summary>One of the list's recipient lists (administrators, send-on-behalf users, accepted senders) as the shared widget shows it.</summary>
+        private ActionResult Recipients(string action, string listName, int dlid, string[] recipientsAddresses = null, bool save = false)
+        {
+            if (save)
+            {
+                ExchangeRecords.SaveRecipients(listName, dlid, recipientsAddresses);
+            }
+            return PartialView("RecipientList", ExchangeRecords.RecipientList("ExchangeDistributionList", action, "dlid", dlid, List(dlid).OrganizationId, listName));
+        }
+
+        public ActionResult EditDistributionListAdministrator(int dlid)
+        {
+            return Recipients("EditDistributionListAdministrator", "DistributionList.Administrators", dlid);
+        }
+
+        [HttpPost]
+        public ActionResult EditDistributionListAdministrator(int dlid, string[] recipientsAddresses)
+        {
+            return Recipients("EditDistributionListAdministrator", "DistributionList.Administrators", dlid, recipientsAddresses, true);
+        }
+
+        public ActionResult DistributionListSendOnBehalf(int dlid)
+        {
+            return Recipients("DistributionListSendOnBehalf", "DistributionList.SendOnBehalf", dlid);
+        }
+
+        [HttpPost]
+        public ActionResult DistributionListSendOnBehalf(int dlid, string[] recipientsAddresses)
+        {
+            return Recipients("DistributionListSendOnBehalf", "DistributionList.SendOnBehalf", dlid, recipientsAddresses, true);
+        }
+
+        /// <summary>The dashboard renders it with dlid, its data-url reloads it with distributionListId.</summary>
+        public ActionResult DistributionListAcceptedSenders(int dlid = 0, int distributionListId = 0)
+        {
+            return Recipients("DistributionListAcceptedSenders", "DistributionList.AcceptedSenders", dlid > 0 ? dlid : distributionListId);
+        }
+
+        [HttpPost]
+        public ActionResult DistributionListAcceptedSenders(int dlid, string[] recipientsAddresses)
+        {
+            return Recipients("DistributionListAcceptedSenders", "DistributionList.AcceptedSenders", dlid, recipientsAddresses, true);
+        }
+
+        /// <summary>The send-as form (the DynamicDlSendAsPermission view) of both plain and dynamic lists.</summary>
+        public ActionResult DlSendAsPermission(int dlid)
+        {
+            return PartialView("~/Views/ExchangeDynamicDistributionList/DynamicDlSendAsPermission.cshtml", new ExchangeDistributionListSendOnBehalfModel { ExchangeDistributionListId = dlid, OrganizationMSOLId = List(dlid).OrganizationMSOLId, ExchangeRecipients = ExchangeRecords.Recipients("DistributionList.SendAs", dlid) });
+        }
+
+        [HttpPost]
+        public ActionResult SaveDynamicDistributionListSendAsPermission(int exchangeDistributionListId, string[] recipientsAddresses)
+        {
+            ExchangeRecords.SaveRecipients("DistributionList.SendAs", exchangeDistributionListId, recipientsAddresses);
+            return DlSendAsPermission(exchangeDistributionListId);
+        }
+
+        /// <summary>The add form of a distribution or security list, which the dynamic list's form opens when that group type is chosen.</summary>
+        public ActionResult AddDistributionList(int organizationId = 0)
+        {
+            return PartialView(new ExchangeDistributionListModel { OrganizationId = organizationId, Type = "distribution" });
+        }
+
+        [HttpPost]
+        public ActionResult AddDistributionList(ExchangeDistributionListModel list)
+        {
+            if (string.IsNullOrWhiteSpace(list.DisplayName) || string.IsNullOrWhiteSpace(list.EmailAddress))
+            {
+                ModelState.AddModelError("DisplayName", "DisplayName and EmailAddress are required");
+                return PartialView(list);
+            }
+            list.ExchangeDistributionListId = 0;
+            ViewBag.Message = "Saved";
+            return PartialView(BackendStore.Save(Type, list));
         }
 
         public ActionResult EditDistributionListMember(int dlid)
@@ -73,8 +193,9 @@ namespace BRARENEX.Web.Controllers
             return members;
         }
 
-        public ActionResult DistributionListRejectedSenders(int dlid)
+        public ActionResult DistributionListRejectedSenders(int dlid = 0, int distributionListId = 0)
         {
+            dlid = dlid > 0 ? dlid : distributionListId;
             return PartialView(new ExchangeDistributionListRejectedSenderModel { ExchangeDistributionListId = dlid, OrganizationMSOLId = List(dlid).OrganizationMSOLId, ExchangeRecipients = ExchangeRecords.Recipients("DistributionList.RejectedSenders", dlid) });
         }
 

@@ -117,13 +117,6 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new ExchangeDistributionListSendOnBehalfModel { ExchangeDistributionListId = dlid, ExchangeRecipients = ExchangeRecords.Recipients("DistributionList.SendAs", dlid) });
         }
 
-        [HttpPost]
-        public ActionResult SaveDynamicDistributionListSendAsPermission(int exchangeDistributionListId, string[] recipientsAddresses)
-        {
-            ExchangeRecords.SaveRecipients("DistributionList.SendAs", exchangeDistributionListId, recipientsAddresses);
-            return PartialView("DynamicDlSendAsPermission", new ExchangeDistributionListSendOnBehalfModel { ExchangeDistributionListId = exchangeDistributionListId, ExchangeRecipients = ExchangeRecords.Recipients("DistributionList.SendAs", exchangeDistributionListId) });
-        }
-
         /// <summary>The organization's organizational units ("OrganizationOu" records), for the OU picker.</summary>
         public ActionResult GetChildOus(int organizationId)
         {

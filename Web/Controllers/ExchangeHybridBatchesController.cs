@@ -77,6 +77,13 @@ namespace BRARENEX.Web.Controllers
             return JavaScript("Layout.CloseModelDialog(); location.reload();");
         }
 
+        /// <summary>The organizations on an Exchange server role, for the add form's organization list.</summary>
+        public ActionResult GetServerOrganizationsJson(int serverRoleId = 0)
+        {
+            var organizations = BackendStore.List<Newtonsoft.Json.Linq.JObject>("Organization").Where(o => (int?)o["ServerRoleId"] == serverRoleId);
+            return Json(organizations.Select(o => new AyncComboboxDataOptionModel { Value = (string)o["OrganizationId"], DisplayName = (string)o["OrganizationName"] }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
         private MigrationBatchModel Batch(string identity)
         {
             return BackendStore.List<MigrationBatchModel>(Type).FirstOrDefault(b => b.Identity == identity);

@@ -23,6 +23,12 @@ namespace BRARENEX.Web.Controllers
             return BackendStore.List<RecipientModel>(RecipientType).Where(r => r.ParentId == parentId && r.ListName == listName).ToList();
         }
 
+        /// <summary>A recipient list widget whose form posts the list back to controller/action with the owner's id as idName.</summary>
+        public static RecipientListModel RecipientList(string controller, string action, string idName, int id, int organizationId, string listName)
+        {
+            return new RecipientListModel { Controller = controller, Action = action, IdName = idName, Id = id, OrganizationId = organizationId, ExchangeRecipients = Recipients(listName, id) };
+        }
+
         /// <summary>Replaces the list with the posted addresses; a known mailbox (by address or name) gives its display name.</summary>
         public static void SaveRecipients(string listName, int parentId, IEnumerable<string> addresses)
         {

@@ -54,7 +54,7 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorDescription = "" });
         }
 
-        /// <summary>The dashboard with its send-on-behalf, forwarding and out-policy tabs (the other tabs have no views in the first commit).</summary>
+        /// <summary>The dashboard; the archive tab needs the Exchange server's own mailbox (not Office 365, not remote).</summary>
         public ActionResult MailboxDashboard(int mailboxId)
         {
             var mailbox = BackendStore.Get<ExgMailboxModel>(Type, mailboxId);
@@ -62,13 +62,11 @@ namespace BRARENEX.Web.Controllers
             {
                 return HttpNotFound();
             }
-            ViewBag.ShowSendOnBehalfUsersTab = true;
-            ViewBag.ShowForwardingAddressTab = true;
-            ViewBag.ShowOutPolicyTab = true;
-            foreach (var tab in new[] { "GeneralProperties", "AdvancedProperties", "Membership", "EmailAddress", "FullAccessPermission", "SendAsPermission", "AcceptedSenders", "RejectedSenders", "ArchiveMailboxSettings", "MailboxPolicySettings", "Delegates", "BookInPolicy", "RequestInPolicy" })
+            foreach (var tab in new[] { "GeneralProperties", "AdvancedProperties", "Membership", "EmailAddress", "SendOnBehalfUsers", "FullAccessPermission", "SendAsPermission", "AcceptedSenders", "RejectedSenders", "ForwardingAddress", "MailboxPolicySettings", "Delegates", "OutPolicy", "BookInPolicy", "RequestInPolicy" })
             {
-                ViewData["Show" + tab + "Tab"] = false;
+                ViewData["Show" + tab + "Tab"] = IsResource(mailbox);
             }
+            ViewBag.ShowArchiveMailboxSettingsTab = IsResource(mailbox) && string.IsNullOrEmpty(mailbox.OrganizationMSOLId) && !mailbox.IsRemoteMailbox;
             return View(new ExchangeResourceMailboxDashboardModel { MailboxId = mailboxId, MailboxDetails = mailbox, MailboxStats = BackendStore.Get<ExchangeMailboxStatsModel>(Type, mailboxId) });
         }
 
@@ -118,19 +116,122 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult SaveResourceMailboxEmailForwarding(int mailboxId, bool enableForwardAddress = false, bool deliverAndForwardEnable = false, string recipientName = null)
         {
-            if (enableForwardAddress && string.IsNullOrWhiteSpace(recipientName))
-            {
-                ModelState.AddModelError("RecipientName", "The forwarding address is required");
-            }
-            else
-            {
-                var mailbox = Mailbox(mailboxId);
-                mailbox.EnableForwardAddress = enableForwardAddress;
-                mailbox.DeliverAndForwardEnable = enableForwardAddress && deliverAndForwardEnable;
-                mailbox.ForwardingAddress = enableForwardAddress ? recipientName : null;
-                BackendStore.Save(Type, mailbox);
-            }
+            MailboxWidgets.SaveForwarding(ModelState, mailboxId, enableForwardAddress, deliverAndForwardEnable, recipientName);
             return PartialView("ResourceMailboxEmailForwarding", Recipients(mailboxId, null));
+        }
+
+        /// <summary>The general, advanced and e-mail address widgets are the mailbox dashboard's (their posts save the same record).</summary>
+        private ActionResult Properties(int mailboxId, string action, params string[] fields)
+        {
+            MailboxWidgets.Fields(ViewData, "ExgMailbox", action, fields);
+            return PartialView("MailboxProperties", Mailbox(mailboxId));
+        }
+
+        public ActionResult EditResourceMailboxGeneralProperties(int mailboxId)
+        {
+            return Properties(mailboxId, "EditUserMailboxGeneralProperties", MailboxWidgets.GeneralFields);
+        }
+
+        public ActionResult EditResourceMailboxAdvancedProperties(int mailboxId)
+        {
+            return Properties(mailboxId, "EditUserMailboxAdvancedProperties", MailboxWidgets.AdvancedFields);
+        }
+
+        public ActionResult EditResourceMailboxEmailAddresses(int mailboxId)
+        {
+            return Properties(mailboxId, "EditUserMailboxEmailAddresses", MailboxWidgets.EmailAddressFields);
+        }
+
+        /// <summary>The booking settings of the room or equipment.</summary>
+        public ActionResult ResourceMailboxPolicySettings(int mailboxId)
+        {
+            return Properties(mailboxId, "ResourceMailboxPolicySettings", MailboxWidgets.PolicyFields);
+        }
+
+        public ActionResult EditResourceMailboxMembership(int mailboxId)
+        {
+            return PartialView("~/Views/ExgMailbox/EditUserMailboxMembership.cshtml", MailboxWidgets.Membership(ViewData, mailboxId));
+        }
+
+        public ActionResult ResourceMailboxFullAccessPermissions(int mailboxId)
+        {
+            return PartialView("RecipientList", MailboxWidgets.Recipients("ExgMailbox", "SaveUserMailboxFullAccessPermissions", "Mailbox.FullAccess", mailboxId));
+        }
+
+        public ActionResult ResourceMailboxSendAsPermission(int mailboxId)
+        {
+            return PartialView("RecipientList", MailboxWidgets.Recipients("ExgMailbox", "SaveUserMailboxSendAsPermission", "Mailbox.SendAs", mailboxId));
+        }
+
+        /// <summary>The mailbox dashboard's sender lists serve the resource mailbox (their posts save the same lists).</summary>
+        public ActionResult ResourceMailboxAcceptedSenders(int mailboxId)
+        {
+            return PartialView("~/Views/ExgMailbox/UserMailboxAcceptedSenders.cshtml", Recipients(mailboxId, "Mailbox.AcceptedSenders"));
+        }
+
+        public ActionResult ResourceMailboxRejectedSenders(int mailboxId)
+        {
+            return PartialView("~/Views/ExgMailbox/UserMailboxRejectedSenders.cshtml", Recipients(mailboxId, "Mailbox.RejectedSenders"));
+        }
+
+        /// <summary>Those views post their save to the controller that rendered them.</summary>
+        [HttpPost]
+        public ActionResult SaveUserMailboxAcceptedSenders(int mailboxId, string[] recipientsAddresses, bool isAllSender = false)
+        {
+            ExchangeRecords.SaveRecipients("Mailbox.AcceptedSenders", mailboxId, isAllSender ? null : recipientsAddresses);
+            return ResourceMailboxAcceptedSenders(mailboxId);
+        }
+
+        [HttpPost]
+        public ActionResult SaveUserMailboxRejectedSenders(int mailboxId, string[] recipientsAddresses, bool isAllSender = false)
+        {
+            ExchangeRecords.SaveRecipients("Mailbox.RejectedSenders", mailboxId, isAllSender ? null : recipientsAddresses);
+            return ResourceMailboxRejectedSenders(mailboxId);
+        }
+
+        public ActionResult ArchvieMbxSettingsWidget(int mailboxId)
+        {
+            MailboxWidgets.Archive(ViewData, mailboxId);
+            return PartialView("~/Views/ExgMailbox/ArchvieMbxSettings.cshtml", new Models.Shared.TemplateModel());
+        }
+
+        /// <summary>The users who may accept or decline booking requests.</summary>
+        public ActionResult ResourceBookingDelagates(int mailboxId)
+        {
+            return PartialView("RecipientList", MailboxWidgets.Recipients("ExchangeResourceMailbox", "SaveResourceBookingDelagates", "ResourceMailbox.Delegates", mailboxId));
+        }
+
+        [HttpPost]
+        public ActionResult SaveResourceBookingDelagates(int mailboxId, string[] recipientsAddresses)
+        {
+            ExchangeRecords.SaveRecipients("ResourceMailbox.Delegates", mailboxId, recipientsAddresses);
+            return ResourceBookingDelagates(mailboxId);
+        }
+
+        /// <summary>The users whose requests are booked without a delegate's approval.</summary>
+        public ActionResult ResourceBookInPolicy(int mailboxId)
+        {
+            return PartialView("RecipientList", MailboxWidgets.Recipients("ExchangeResourceMailbox", "SaveResourceBookInPolicy", "ResourceMailbox.BookInPolicy", mailboxId));
+        }
+
+        [HttpPost]
+        public ActionResult SaveResourceBookInPolicy(int mailboxId, string[] recipientsAddresses)
+        {
+            ExchangeRecords.SaveRecipients("ResourceMailbox.BookInPolicy", mailboxId, recipientsAddresses);
+            return ResourceBookInPolicy(mailboxId);
+        }
+
+        /// <summary>The users whose in-policy requests go to a delegate for approval.</summary>
+        public ActionResult ResourceInPolicy(int mailboxId)
+        {
+            return PartialView("RecipientList", MailboxWidgets.Recipients("ExchangeResourceMailbox", "SaveResourceInPolicy", "ResourceMailbox.InPolicy", mailboxId));
+        }
+
+        [HttpPost]
+        public ActionResult SaveResourceInPolicy(int mailboxId, string[] recipientsAddresses)
+        {
+            ExchangeRecords.SaveRecipients("ResourceMailbox.InPolicy", mailboxId, recipientsAddresses);
+            return ResourceInPolicy(mailboxId);
         }
     }
 }

@@ -32,9 +32,10 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorDescription = "Name is required" });
             }
-            var saved = BackendStore.Get<ActiveSyncPolicyModel>("ActiveSyncPolicy", policy.ActiveSyncPolicyId);
-            policy.IsDefault = saved != null && saved.IsDefault;
-            BackendStore.Save("ActiveSyncPolicy", policy);
+            var saved = BackendStore.Get<JObject>("ActiveSyncPolicy", policy.ActiveSyncPolicyId) ?? new JObject { ["ActiveSyncPolicyId"] = 0, ["IsDefault"] = false };
+            saved["ServerRoleId"] = policy.ServerRoleId;
+            saved["Name"] = policy.Name;
+            BackendStore.Save("ActiveSyncPolicy", saved);
             return Json(new { ErrorDescription = "" });
         }
 
@@ -46,9 +47,9 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorDescription = "Policy not found" });
             }
-            foreach (var other in BackendStore.List<ActiveSyncPolicyModel>("ActiveSyncPolicy").Where(p => p.ServerRoleId == policy.ServerRoleId))
+            foreach (var other in BackendStore.List<JObject>("ActiveSyncPolicy").Where(p => (int?)p["ServerRoleId"] == policy.ServerRoleId))
             {
-                other.IsDefault = other.ActiveSyncPolicyId == policyId;
+                other["IsDefault"] = (int?)other["ActiveSyncPolicyId"] == policyId;
                 BackendStore.Save("ActiveSyncPolicy", other);
             }
             return Json(new { ErrorDescription = "" });

@@ -78,17 +78,21 @@ namespace BRARENEX.Web.Controllers
         {
             var mailbox = Mailbox(mailboxId);
             mailbox.MailboxLitigationHoldEnabled = Hold(mailboxId).LitigationHoldEnabled;
-            ViewBag.ShowSendOnBehalfUsersTab = true;
-            ViewBag.ShowAcceptedSendersTab = true;
-            ViewBag.ShowRejectedSendersTab = true;
-            foreach (var tab in new[] { "GeneralProperties", "AdvancedProperties", "EmailSignature", "ExgMailboxDetails", "FullAccessPermission", "SendAsPermission", "ForwardingAddress", "AutoReplyConfiguration", "ArchiveMailboxSettings", "PstQueuedOp", "AccountExpiryDate" })
+            // Every mailbox of the record has these tabs; those of its directory account, archive, retention and PST files need the Exchange server's own mailbox.
+            var onPremises = string.IsNullOrEmpty(mailbox.OrganizationMSOLId) && !mailbox.IsRemoteMailbox;
+            foreach (var tab in new[] { "GeneralProperties", "AdvancedProperties", "EmailSignature", "ExgMailboxDetails", "SendOnBehalfUsers", "FullAccessPermission", "SendAsPermission", "AcceptedSenders", "RejectedSenders", "ForwardingAddress", "AutoReplyConfiguration" })
             {
-                ViewData["Show" + tab + "Tab"] = false;
+                ViewData["Show" + tab + "Tab"] = mailbox.OrganizationId > 0;
             }
-            ViewBag.UpdateRetentionPolicySettings = false;
-            ViewBag.ResetPasswordOnNextLogon = false;
+            foreach (var tab in new[] { "ArchiveMailboxSettings", "PstQueuedOp", "AccountExpiryDate" })
+            {
+                ViewData["Show" + tab + "Tab"] = mailbox.OrganizationId > 0 && onPremises;
+            }
+            ViewBag.UpdateRetentionPolicySettings = mailbox.OrganizationId > 0 && onPremises;
+            ViewBag.ResetPasswordOnNextLogon = mailbox.ResetPasswordOnNextLogon;
             ViewBag.MailServerType = "exchange";
-            ViewData["IsOrgAdSyncEnabled"] = false;
+            var organization = BackendStore.Get<Newtonsoft.Json.Linq.JObject>("Organization", mailbox.OrganizationId);
+            ViewData["IsOrgAdSyncEnabled"] = organization != null && ((bool?)organization["IsAdSyncEnabled"] ?? false);
             return View(new ExchangeMailboxDashboardModel { MailboxId = mailboxId, MailboxDetails = mailbox, PhotoModel = BackendStore.Get<UserPhotoModel>("UserPhoto", mailboxId) ?? new UserPhotoModel { PictuureBytes = new byte[0] } });
         }
 
@@ -135,7 +139,7 @@ namespace BRARENEX.Web.Controllers
             {
                 mailbox.Password = posted.Password;
                 BackendStore.Save(MailboxType, mailbox);
-                ViewBag.Message = "Password changed";
+                return AlertAnswer.Of(true, "edit-mailbox", "PasswordChanged");
             }
             return PartialView(mailbox);
         }
@@ -224,9 +228,7 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult ArchvieMbxSettings(int mailboxId)
         {
-            ViewBag.MailboxId = mailboxId;
-            ViewBag.OrganizationId = Mailbox(mailboxId).OrganizationId;
-            ViewBag.HideAdd = BackendStore.Get<ArchiveMailboxModel>("ArchiveMailbox", mailboxId) != null;
+            MailboxWidgets.Archive(ViewData, mailboxId);
             return View(new TemplateModel());
         }
 
@@ -364,6 +366,262 @@ namespace BRARENEX.Web.Controllers
             var policies = BackendStore.List<Newtonsoft.Json.Linq.JObject>(type).Where(p => (int?)p["ServerRoleId"] == serverRoleId).ToList();
             policies.ForEach(p => { p["Value"] = p["Name"]; p["DisplayName"] = p["Name"]; });
             return Content(new Newtonsoft.Json.Linq.JArray(policies).ToString(), "application/json");
+        }
+
+        /// <summary>A dashboard widget of the mailbox's fields (Shared/MailboxProperties); its post saves them on the mailbox record.</summary>
+        private ActionResult Properties(int mailboxId, string action, params string[] fields)
+        {
+            MailboxWidgets.Fields(ViewData, "ExgMailbox", action, fields);
+            return PartialView("MailboxProperties", Mailbox(mailboxId));
+        }
+
+        private ActionResult SaveProperties(int mailboxId, string action, params string[] fields)
+        {
+            var mailbox = Mailbox(mailboxId);
+            if (TryUpdateModel(mailbox, fields))
+            {
+                BackendStore.Save(MailboxType, mailbox);
+                ViewBag.Message = Common.Localizer.T("edit-mailbox", "Saved");
+            }
+            MailboxWidgets.Fields(ViewData, "ExgMailbox", action, fields);
+            return PartialView("MailboxProperties", mailbox);
+        }
+
+        public ActionResult EditUserMailboxGeneralProperties(int mailboxId)
+        {
+            return Properties(mailboxId, "EditUserMailboxGeneralProperties", MailboxWidgets.GeneralFields);
+        }
+
+        [HttpPost]
+        public ActionResult EditUserMailboxGeneralProperties(int mailboxId, string displayName)
+        {
+            if (string.IsNullOrWhiteSpace(displayName))
+            {
+                ModelState.AddModelError("DisplayName", "DisplayName is required");
+            }
+            return SaveProperties(mailboxId, "EditUserMailboxGeneralProperties", MailboxWidgets.GeneralFields);
+        }
+
+        public ActionResult EditUserMailboxAdvancedProperties(int mailboxId)
+        {
+            return Properties(mailboxId, "EditUserMailboxAdvancedProperties", MailboxWidgets.AdvancedFields);
+        }
+
+        [HttpPost, ActionName("EditUserMailboxAdvancedProperties")]
+        public ActionResult SaveUserMailboxAdvancedProperties(int mailboxId)
+        {
+            return SaveProperties(mailboxId, "EditUserMailboxAdvancedProperties", MailboxWidgets.AdvancedFields);
+        }
+
+        public ActionResult EditUserMailboxEmailAddresses(int mailboxId)
+        {
+            return Properties(mailboxId, "EditUserMailboxEmailAddresses", MailboxWidgets.EmailAddressFields);
+        }
+
+        [HttpPost, ActionName("EditUserMailboxEmailAddresses")]
+        public ActionResult SaveUserMailboxEmailAddresses(int mailboxId)
+        {
+            return SaveProperties(mailboxId, "EditUserMailboxEmailAddresses", MailboxWidgets.EmailAddressFields);
+        }
+
+        /// <summary>The retention policies of the mailbox's Exchange server ("RetentionPolicy" records) to choose from.</summary>
+        private void RetentionPolicies(int mailboxId)
+        {
+            var serverRoleId = Mailbox(mailboxId).ServerRoleId;
+            ViewData["RetentionPolicyList"] = BackendStore.List<Newtonsoft.Json.Linq.JObject>("RetentionPolicy").Where(p => (int?)p["ServerRoleId"] == serverRoleId)
+                .Select(p => new SelectListItem { Value = (string)p["Name"], Text = (string)p["Name"] }).ToList();
+        }
+
+        public ActionResult EditUserMailboxRetentionSettings(int mailboxId)
+        {
+            RetentionPolicies(mailboxId);
+            return Properties(mailboxId, "EditUserMailboxRetentionSettings", "RetentionPolicy");
+        }
+
+        [HttpPost, ActionName("EditUserMailboxRetentionSettings")]
+        public ActionResult SaveUserMailboxRetentionSettings(int mailboxId)
+        {
+            RetentionPolicies(mailboxId);
+            return SaveProperties(mailboxId, "EditUserMailboxRetentionSettings", "RetentionPolicy");
+        }
+
+        public ActionResult EmailSignature(int mailboxId)
+        {
+            return Properties(mailboxId, "EmailSignature", "Signature");
+        }
+
+        [HttpPost, ActionName("EmailSignature")]
+        public ActionResult SaveEmailSignature(int mailboxId)
+        {
+            return SaveProperties(mailboxId, "EmailSignature", "Signature");
+        }
+
+        public ActionResult GetMailboxAutoReplySettings(int mailboxId)
+        {
+            return Properties(mailboxId, "GetMailboxAutoReplySettings", "AutoReplyEnabled", "InternalMessage", "ExternalMessage");
+        }
+
+        [HttpPost, ActionName("GetMailboxAutoReplySettings")]
+        public ActionResult SaveMailboxAutoReplySettings(int mailboxId)
+        {
+            return SaveProperties(mailboxId, "GetMailboxAutoReplySettings", "AutoReplyEnabled", "InternalMessage", "ExternalMessage");
+        }
+
+        public ActionResult UpdatedMailboxAccountSettings(int mailboxId)
+        {
+            return Properties(mailboxId, "UpdatedMailboxAccountSettings", "AccountExpiryDate", "ResetPasswordOnNextLogon");
+        }
+
+        [HttpPost, ActionName("UpdatedMailboxAccountSettings")]
+        public ActionResult SaveMailboxAccountSettings(int mailboxId)
+        {
+            return SaveProperties(mailboxId, "UpdatedMailboxAccountSettings", "AccountExpiryDate", "ResetPasswordOnNextLogon");
+        }
+
+        /// <summary>The resource mailbox dashboard's booking settings.</summary>
+        [HttpPost]
+        public ActionResult ResourceMailboxPolicySettings(int mailboxId)
+        {
+            return SaveProperties(mailboxId, "ResourceMailboxPolicySettings", MailboxWidgets.PolicyFields);
+        }
+
+        /// <summary>The forwarding form of resource mailboxes serves every mailbox record.</summary>
+        public ActionResult UserMailboxEmailForwarding(int mailboxId)
+        {
+            var mailbox = Mailbox(mailboxId);
+            return PartialView("~/Views/ExchangeResourceMailbox/ResourceMailboxEmailForwarding.cshtml", new UserMailboxRecipientsModel { MailboxId = mailboxId, OrganizationMSOLId = mailbox.OrganizationMSOLId, EnableForwardAddress = mailbox.EnableForwardAddress, DeliverAndForwardEnable = mailbox.DeliverAndForwardEnable, RecipientName = mailbox.ForwardingAddress });
+        }
+
+        /// <summary>That form posts its save to the controller that rendered it.</summary>
+        [HttpPost]
+        public ActionResult SaveResourceMailboxEmailForwarding(int mailboxId, bool enableForwardAddress = false, bool deliverAndForwardEnable = false, string recipientName = null)
+        {
+            MailboxWidgets.SaveForwarding(ModelState, mailboxId, enableForwardAddress, deliverAndForwardEnable, recipientName);
+            return UserMailboxEmailForwarding(mailboxId);
+        }
+
+        public ActionResult UserMailboxFullAccessPermissions(int mailboxId)
+        {
+            return PartialView("RecipientList", MailboxWidgets.Recipients("ExgMailbox", "SaveUserMailboxFullAccessPermissions", "Mailbox.FullAccess", mailboxId));
+        }
+
+        [HttpPost]
+        public ActionResult SaveUserMailboxFullAccessPermissions(int mailboxId, string[] recipientsAddresses)
+        {
+            ExchangeRecords.SaveRecipients("Mailbox.FullAccess", mailboxId, recipientsAddresses);
+            return UserMailboxFullAccessPermissions(mailboxId);
+        }
+
+        public ActionResult UserMailboxSendAsPermission(int mailboxId)
+        {
+            return PartialView("RecipientList", MailboxWidgets.Recipients("ExgMailbox", "SaveUserMailboxSendAsPermission", "Mailbox.SendAs", mailboxId));
+        }
+
+        [HttpPost]
+        public ActionResult SaveUserMailboxSendAsPermission(int mailboxId, string[] recipientsAddresses)
+        {
+            ExchangeRecords.SaveRecipients("Mailbox.SendAs", mailboxId, recipientsAddresses);
+            return UserMailboxSendAsPermission(mailboxId);
+        }
+
+        /// <summary>The distribution lists of the organization the mailbox is a member of.</summary>
+        public ActionResult EditUserMailboxMembership(int mailboxId)
+        {
+            return PartialView("~/Views/ExgMailbox/EditUserMailboxMembership.cshtml", MailboxWidgets.Membership(ViewData, mailboxId));
+        }
+
+        [HttpPost]
+        public ActionResult SaveUserMailboxMembership(int mailboxId, string[] recipientsAddresses)
+        {
+            ExchangeRecords.SaveRecipients("Mailbox.Membership", mailboxId, recipientsAddresses);
+            return EditUserMailboxMembership(mailboxId);
+        }
+
+        public ActionResult ArchvieMbxSettingsWidget(int mailboxId)
+        {
+            MailboxWidgets.Archive(ViewData, mailboxId);
+            return PartialView("ArchvieMbxSettings", new TemplateModel());
+        }
+
+        /// <summary>The PST export or import requests of a mailbox ("PstRequest" records), with the form that queues one.</summary>
+        private ActionResult PstRequests(int mailboxId, string requestType)
+        {
+            ViewBag.MailboxId = mailboxId;
+            ViewBag.RequestType = requestType;
+            return PartialView("PstRequests", BackendStore.List<PstRequestModel>("PstRequest").Where(r => r.MailboxId == mailboxId && r.RequestType == requestType).ToList());
+        }
+
+        private ActionResult SavePstRequest(int mailboxId, string requestType, string filePath)
+        {
+            if (string.IsNullOrWhiteSpace(filePath))
+            {
+                ModelState.AddModelError("FilePath", "FilePath is required");
+            }
+            else
+            {
+                BackendStore.Save("PstRequest", new PstRequestModel { MailboxId = mailboxId, RequestType = requestType, FilePath = filePath, Status = "Queued", CreatedOn = DateTime.Now });
+            }
+            return PstRequests(mailboxId, requestType);
+        }
+
+        public ActionResult CreateExchangePstExportRequest(int mailboxId)
+        {
+            return PstRequests(mailboxId, "Export");
+        }
+
+        [HttpPost, ActionName("CreateExchangePstExportRequest")]
+        public ActionResult SaveExchangePstExportRequest(int mailboxId, string filePath)
+        {
+            return SavePstRequest(mailboxId, "Export", filePath);
+        }
+
+        public ActionResult CreateExchangePstImportRequest(int mailboxId)
+        {
+            return PstRequests(mailboxId, "Import");
+        }
+
+        [HttpPost, ActionName("CreateExchangePstImportRequest")]
+        public ActionResult SaveExchangePstImportRequest(int mailboxId, string filePath)
+        {
+            return SavePstRequest(mailboxId, "Import", filePath);
+        }
+
+        /// <summary>The photo upload window; the dashboard opens it with the mailbox in _qv1 (Base64 of "mailboxId=N").</summary>
+        public ActionResult BrowseUserPhoto(int mailboxId = 0, string _qv1 = null)
+        {
+            if (mailboxId == 0 && !string.IsNullOrEmpty(_qv1))
+            {
+                int.TryParse(System.Web.HttpUtility.ParseQueryString(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(_qv1)))["mailboxId"], out mailboxId);
+            }
+            ViewBag.MailboxId = mailboxId;
+            return PartialView();
+        }
+
+        [HttpPost]
+        public ActionResult BrowseUserPhoto(int mailboxId, System.Web.HttpPostedFileBase photo)
+        {
+            ViewBag.MailboxId = mailboxId;
+            if (photo == null || photo.ContentLength == 0)
+            {
+                ModelState.AddModelError("photo", "Choose a photo");
+                return PartialView();
+            }
+            var bytes = new byte[photo.ContentLength];
+            photo.InputStream.Read(bytes, 0, bytes.Length);
+            BackendStore.Save("UserPhoto", new UserPhotoModel { UserPhotoId = mailboxId, PictuureBytes = bytes });
+            ViewBag.Saved = true;
+            return PartialView();
+        }
+
+        /// <summary>The CSV file of a bulk operation (its record's FileContent).</summary>
+        public ActionResult Download(string value)
+        {
+            var operation = BackendStore.List<BulkOperationModel>("BulkOperation").FirstOrDefault(o => o.FileName == value && o.FileContent != null);
+            if (operation == null)
+            {
+                return HttpNotFound();
+            }
+            return File(System.Text.Encoding.UTF8.GetBytes(operation.FileContent), "text/csv", operation.FileName);
         }
     }
 }

@@ -23,6 +23,24 @@ namespace BRARENEX.Web.Controllers
             return AlertAnswer.Of(ok, section, key, "<script>Grid.Reload(Iaas.Container);</script>");
         }
 
+        /// <summary>The Azure template form's image steps (region, publisher, offer, SKU, version): the next step's list after StepName,
+        /// from the images the backend knows ("AzureImage") that match the values chosen so far; nothing for another provider.</summary>
+        public ActionResult OsTemplateConfigMetaData(string provider = "", string StepName = "", int serverId = 0, int osTemplateId = 0)
+        {
+            var steps = new[] { "Region", "Publisher", "Offer", "Skus", "Version" };
+            var next = Array.IndexOf(steps, StepName ?? "") + 1;
+            if (!string.Equals(provider, "Azure", StringComparison.OrdinalIgnoreCase) || next >= steps.Length)
+            {
+                return Content("");
+            }
+            var chosen = steps.Take(next).ToDictionary(s => s, s => Request.Form.AllKeys.Where(k => k != null && k.StartsWith("Data[") && k.EndsWith("[SystemName]") && Request.Form[k] == s)
+                .Select(k => Request.Form[k.Replace("[SystemName]", "[Value]")]).FirstOrDefault());
+            var values = BackendStore.List<Newtonsoft.Json.Linq.JObject>("AzureImage").Where(i => chosen.All(c => (string)i[c.Key] == c.Value)).Select(i => (string)i[steps[next]]).Distinct();
+            return Content(string.Format("<div class=\"form-group\"><label class=\"col-sm-4 control-label\">{0}</label><div class=\"col-sm-8\"><select id=\"{1}\" class=\"form-control\" data-action=\"{1}\" data-fields=\"{2}\" onchange=\"MetaDataActionHanlder(this);\"><option></option>{3}</select></div></div>",
+                HttpUtility.HtmlEncode(Localizer.T("add-ostemplate", steps[next])), steps[next], string.Join(",", steps.Take(next + 1)),
+                string.Concat(values.Select(v => string.Format("<option value=\"{0}\">{1}</option>", HttpUtility.HtmlAttributeEncode(v), HttpUtility.HtmlEncode(v))))));
+        }
+
         public ActionResult IaasBucketConfigIndex()
         {
             return View(new TemplateModel());
@@ -160,18 +178,29 @@ namespace BRARENEX.Web.Controllers
             }
             model.SubAmount = lines.Sum(b => b.ItemPrice);
             var factor = 1 + model.MarginRate / 100;
+            var itemId = BackendStore.List<InvoiceModel>("Invoice").SelectMany(i => i.InvoiceDetails).Concat(BackendStore.List<UnbilledItemModel>("UnbilledItem"))
+                .Select(d => d.InvoiceItemId).DefaultIfEmpty(0).Max();
             var invoice = new InvoiceModel
             {
                 UserId = lines[0].UserId, OwnerId = SessionObjects.LoginedUserId, UserName = model.UserName, DateAdded = DateTime.Now, InvoiceStatus = "due",
                 CurrencySymbol = SessionObjects.BillingCurrencySymbol, NetTotalAmount = model.TotalAmount,
+                Payer = Profile(lines[0].UserId, lines[0].OwnerName), Payee = Profile(SessionObjects.LoginedUserId, SessionObjects.UserName),
                 InvoiceDetails = lines.Select(b => new InvoiceDetailModel
                 {
-                    InvoiceItemType = "iaas", SourceItemName = b.ItemName, Description = model.ItemDescription, Quantity = 1,
+                    InvoiceItemId = ++itemId, SourceItemId = itemId, InvoiceItemStatus = "due", InvoiceItemType = "iaas", SourceItemName = b.ItemName, Description = model.ItemDescription, Quantity = 1,
                     UnitPrice = b.ItemPrice * factor, SubAmount = b.ItemPrice * factor, Amount = b.ItemPrice * factor, FromDate = b.BillingStartDate, ToDate = b.BillingEndDate
                 }).ToList()
             };
+            invoice = BackendStore.Save("Invoice", invoice);
+            invoice.InvoiceNumber = "INV-" + (1000 + invoice.InvoiceId);
             BackendStore.Save("Invoice", invoice);
             return Answer(true, "iaas-billing", "InvoiceGenerated");
+        }
+
+        /// <summary>The user's billing profile as an invoice's payer or payee; one of its name where it has none.</summary>
+        private static Models.Invoice.BillingProfileModel Profile(int userId, string name)
+        {
+            return BackendStore.List<Models.Invoice.BillingProfileModel>("BillingProfile").FirstOrDefault(p => p.UserId == userId) ?? new Models.Invoice.BillingProfileModel { UserId = userId, FullName = name };
         }
     }
 }

@@ -43,6 +43,25 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
+        /// <summary>A user's mail domains, for the tab of its dashboard.</summary>
+        public ActionResult ListUserMailDomains(int userId, int currentPage = 1, string sortBy = null, string sortOrder = null)
+        {
+            var mailboxes = BackendStore.List<MailBoxModel>("DomainMailBox");
+            var domains = BackendStore.List<MailDomainModel>(Type).Where(d => d.OwnerId == userId && OwnerScope.Below(userId)).ToList();
+            domains.ForEach(d => d.TotalMailboxes = mailboxes.Count(m => m.MailDomainId == d.MailDomainId));
+            var model = new MailDomainsModel();
+            model.MailDomains = ListPage.Of(model, domains, currentPage, sortBy, sortOrder);
+            return PartialView("ListMailDomains", model);
+        }
+
+        /// <summary>The website dashboard's mail domain tab: the mail domains of the website.</summary>
+        public ActionResult ListWebsiteMailDomains(string websiteName)
+        {
+            var result = (PartialViewResult)ListMailDomains(new MailDomainSearchModel { WebsiteName = websiteName ?? "" });
+            result.ViewName = "ListMailDomains";
+            return result;
+        }
+
         public ActionResult AddMailDomain()
         {
             return PartialView(new MailDomainModel { OwnerId = SessionObjects.ConditionLoginedUserId });
@@ -71,7 +90,7 @@ namespace BRARENEX.Web.Controllers
             {
                 ModelState.AddModelError("MailDomainName", "The mail domain already exists");
             }
-            else
+            else if (ModelState.IsValid)
             {
                 domain.OwnerId = (int)owner["UserId"];
                 domain.OwnerName = (string)owner["UserName"];
@@ -107,6 +126,43 @@ namespace BRARENEX.Web.Controllers
         {
             BackendStore.Delete("DomainMailBox", mailBoxId);
             return Json(new { ErrorDescription = "" });
+        }
+
+        private static MailBoxModel MailBox(int mailBoxId)
+        {
+            return BackendStore.Get<MailBoxModel>("DomainMailBox", mailBoxId) ?? new MailBoxModel { MailBoxId = mailBoxId };
+        }
+
+        public ActionResult EditMailBox(int mailBoxId)
+        {
+            return PartialView(MailBox(mailBoxId));
+        }
+
+        [HttpPost]
+        public ActionResult EditMailBox(int mailBoxId, string mailBoxDisplayName)
+        {
+            var mailBox = MailBox(mailBoxId);
+            if (string.IsNullOrWhiteSpace(mailBoxDisplayName))
+            {
+                ModelState.AddModelError("MailBoxDisplayName", "MailBoxDisplayName is required");
+                return PartialView(mailBox);
+            }
+            mailBox.MailBoxDisplayName = mailBoxDisplayName.Trim();
+            return PartialView(BackendStore.Save("DomainMailBox", mailBox));
+        }
+
+        /// <summary>The mailbox's other addresses, comma separated.</summary>
+        public ActionResult ListEmailAddresses(int mailBoxId)
+        {
+            return PartialView(MailBox(mailBoxId));
+        }
+
+        [HttpPost]
+        public ActionResult ListEmailAddresses(int mailBoxId, string emailAddresses)
+        {
+            var mailBox = MailBox(mailBoxId);
+            mailBox.EmailAddresses = string.Join(",", (emailAddresses ?? "").Split(',').Select(a => a.Trim()).Where(a => a.Length > 0));
+            return PartialView(BackendStore.Save("DomainMailBox", mailBox));
         }
 
         public ActionResult EditDistributionList(int mailDomainId)

@@ -18,6 +18,15 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
+        /// <summary>The messages a user received, for the tab of its dashboard.</summary>
+        public ActionResult ListUserReceivedMessages(int userId, int CurrentPage = 1, string SortBy = "DateSent", string SortOrder = "desc")
+        {
+            var model = new MessagesModel();
+            var all = BackendStore.List<MessageModel>("Message").Where(m => m.ToUserId == userId && OwnerScope.Below(userId));
+            model.Messages = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
+            return PartialView("ListReceivedMessages", model);
+        }
+
         public ActionResult SentMessages()
         {
             return View(new TemplateModel());

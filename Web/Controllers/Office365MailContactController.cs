@@ -38,6 +38,63 @@ namespace BRARENEX.Web.Controllers
             return string.IsNullOrEmpty(search) || (value ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
+        /// <summary>The add form, and with a contact's id its dashboard, where it is changed.</summary>
+        public ActionResult AddMailContact(int organizationId = 0, int o365MailContactId = 0)
+        {
+            return PartialView(BackendStore.Get<Office365MailContactModel>(Type, o365MailContactId) ?? new Office365MailContactModel { OrganizationId = organizationId });
+        }
+
+        [HttpPost]
+        public ActionResult AddMailContact(Office365MailContactModel posted)
+        {
+            if (!Save(posted))
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-mailcontact", "NameAndAddressRequired") });
+            }
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-mailcontact", posted.O365MailContactId > 0 ? "ContactSaved" : "ContactCreated") });
+        }
+
+        /// <summary>Saves the contact (a new one without id); its internal address is its name at the organization's default mail domain.</summary>
+        private static bool Save(Office365MailContactModel posted)
+        {
+            if (string.IsNullOrWhiteSpace(posted.DisplayName) || string.IsNullOrWhiteSpace(posted.ContactName) || (posted.ExternalEmailAddress ?? "").IndexOf('@') < 1)
+            {
+                return false;
+            }
+            var contact = BackendStore.Get<Office365MailContactModel>(Type, posted.O365MailContactId) ?? new Office365MailContactModel { OrganizationId = posted.OrganizationId };
+            var organization = Office365Records.Organization(contact.OrganizationId);
+            contact.OrganizationMSOLId = organization.OrganizationMSOLId;
+            contact.DisplayName = posted.DisplayName.Trim();
+            contact.ContactName = posted.ContactName.Trim();
+            contact.ExternalEmailAddress = posted.ExternalEmailAddress.Trim();
+            contact.InternalEmailAddress = contact.ContactName + "@" + (BackendStore.List<Office365MailDomainModel>("ExgMailDomain").Where(d => d.OrganizationId == contact.OrganizationId && d.IsDefault)
+                .Select(d => d.MailDomain).FirstOrDefault() ?? organization.DefaultDomain);
+            BackendStore.Save(Type, contact);
+            return true;
+        }
+
+        public ActionResult AddBulkMailContact(int organizationId = 0)
+        {
+            return PartialView(new Office365MailContactModel { OrganizationId = organizationId });
+        }
+
+        /// <summary>Adds a contact for each line of Contacts: "display name, contact name, external address".</summary>
+        [HttpPost]
+        public ActionResult AddBulkMailContact(int organizationId, string contacts)
+        {
+            var lines = (contacts ?? "").Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Where(l => l.Trim().Length > 0).ToList();
+            var refused = lines.Where(l =>
+            {
+                var fields = l.Split(',');
+                return fields.Length != 3 || !Save(new Office365MailContactModel { OrganizationId = organizationId, DisplayName = fields[0], ContactName = fields[1], ExternalEmailAddress = fields[2] });
+            }).ToList();
+            if (lines.Count == 0 || refused.Count > 0)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-mailcontact", "LinesRefused") + " " + string.Join("; ", refused) });
+            }
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-mailcontact", "ContactsCreated") });
+        }
+
         [HttpPost]
         public ActionResult EnDisableMailContact(int o365MailContactId)
         {

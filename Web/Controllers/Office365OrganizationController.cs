@@ -32,6 +32,12 @@ namespace BRARENEX.Web.Controllers
             return PartialView("~/Views/Office365Organization/ListOrganizations.cshtml", model);
         }
 
+        /// <summary>A user's Office 365 organizations, for the tab of its dashboard.</summary>
+        public ActionResult ListUserOffice365Organizations(int userId)
+        {
+            return OwnerScope.Below(userId) ? ListOrganizations(new Office365OrganizationSearchModel { OwnerId = userId, CurrentPage = 1 }) : HttpNotFound();
+        }
+
         private static bool Has(string value, string search)
         {
             return string.IsNullOrEmpty(search) || (value ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0;
@@ -72,7 +78,7 @@ namespace BRARENEX.Web.Controllers
             BackendStore.Save(Office365Records.OrganizationType, new Office365OrganizationModel
             {
                 IsOffice365 = true, OwnerId = owner, OwnerName = user == null ? posted.OwnerName : user.UserName, MailServerType = posted.MailServerType, ServerRoleId = posted.ServerRoleId,
-                ServerName = ServerName(role), SystemName = csp ? posted.SystemName : posted.PrimaryDomainPrefix, DefaultDomain = csp ? posted.DefaultDomain : posted.PrimaryDomainPrefix + ".onmicrosoft.com",
+                ServerName = ServerName(role), SystemName = csp ? posted.SystemName : posted.PrimaryDomainPrefix, OrganizationName = csp ? posted.SystemName : posted.PrimaryDomainPrefix, DefaultDomain = csp ? posted.DefaultDomain : posted.PrimaryDomainPrefix + ".onmicrosoft.com",
                 Country = posted.Country, AddressLine1 = posted.AddressLine1, AddressLine2 = posted.AddressLine2, City = posted.City, State = isExisting == "1" ? posted.NewState : posted.ExistingState,
                 ZipCode = posted.ZipCode, FirstName = posted.FirstName, LastName = posted.LastName, EmailAddress = posted.EmailAddress, PhoneNumber = posted.PhoneNumber,
                 AgreementAccepted = posted.AgreementAccepted, UserName = posted.UserName

@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.SharePoint;
 using BRARENEX.Web.Models.Shared;
 
@@ -23,6 +25,24 @@ namespace BRARENEX.Web.Controllers
             var model = new Office365SharePointGroupListModel();
             model.Groups = ListPage.Of(model, SharePointGroupsController.Groups(siteId), currentPage, sortBy, sortOrder);
             return PartialView(model);
+        }
+
+        public ActionResult CreateSharePointGroup(int siteId = 0)
+        {
+            return PartialView(new SharePointGroupModel { SPSiteId = siteId });
+        }
+
+        /// <summary>Adds the group to the site; a name the site holds already is refused.</summary>
+        [HttpPost]
+        public ActionResult CreateSharePointGroup(SharePointGroupModel posted)
+        {
+            var name = (posted.GroupName ?? "").Trim();
+            if (name.Length == 0 || SharePointGroupsController.Group(posted.SPSiteId, name) != null)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-office365sharepointgroups", "GroupNameInvalid") });
+            }
+            BackendStore.Save(SharePointGroupsController.Type, new SharePointGroupModel { SPSiteId = posted.SPSiteId, GroupName = name, Description = posted.Description, ExchangeRecipients = new List<SharePointGroupMemberModel>() });
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-office365sharepointgroups", "GroupCreated") });
         }
     }
 }

@@ -63,6 +63,36 @@ namespace BRARENEX.Web.Controllers
             return Content("<div class=\"alert alert-success\">" + Server.HtmlEncode(Localizer.T("add-sharepointsite", "SiteCreated")) + "</div><script>Grid.Reload();</script>");
         }
 
+        /// <summary>The organization's Office 365 users, those checked being the site's users.</summary>
+        public ActionResult SiteUsers(int siteId = 0)
+        {
+            var site = BackendStore.Get<SharePointSiteModel>(SharePointSitesController.Type, siteId) ?? new SharePointSiteModel();
+            ViewBag.Users = BackendStore.List<Models.Office365.Office365UserModel>("O365User").Where(u => u.OrganizationId == site.OrganizationId && site.OrganizationId > 0).ToList();
+            ViewBag.Members = BackendStore.List<SharePointUserModel>(UserType).Where(u => u.SiteId == siteId).Select(u => u.UserName).ToList();
+            return PartialView(site);
+        }
+
+        /// <summary>Makes the checked users (UserNames) the site's users: adds the new ones, removes the unchecked.</summary>
+        [HttpPost]
+        public ActionResult SiteUsers(int spSiteId, string[] userNames)
+        {
+            var site = BackendStore.Get<SharePointSiteModel>(SharePointSitesController.Type, spSiteId);
+            if (site == null)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-sharepointsite", "NoRecordFound") });
+            }
+            var chosen = userNames ?? new string[0];
+            var members = BackendStore.List<SharePointUserModel>(UserType).Where(u => u.SiteId == spSiteId).ToList();
+            members.Where(u => !chosen.Contains(u.UserName)).ToList().ForEach(u => BackendStore.Delete(UserType, u.SharePointUserId));
+            foreach (var user in BackendStore.List<Models.Office365.Office365UserModel>("O365User").Where(u => u.OrganizationId == site.OrganizationId && chosen.Contains(u.UserName) && !members.Any(m => m.UserName == u.UserName)))
+            {
+                BackendStore.Save(UserType, new SharePointUserModel { SiteId = spSiteId, OrganizationId = site.OrganizationId, UserName = user.UserName, DisplayName = user.DisplayName, SelectedRoles = new System.Collections.Generic.List<string>() });
+            }
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-sharepointsite", "SiteUsersSaved") });
+        }
+
+        private const string UserType = "SharePointUser";
+
         [HttpPost]
         public ActionResult DeleteOffice365SharePointSite(int siteId)
         {

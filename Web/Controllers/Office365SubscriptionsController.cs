@@ -94,13 +94,59 @@ namespace BRARENEX.Web.Controllers
             }
             subscription.IsUpgraded = true;
             BackendStore.Save(Type, subscription);
-            var today = DateTime.Today.ToString("yyyy-MM-dd");
-            BackendStore.Save(Type, new O365SubscriptionModel
-            {
-                OrganizationId = subscription.OrganizationId, ResourceName = offer.Name, SubscriptionName = offer.Name, FriendlyName = offer.Name, Quantity = quantity,
-                IsActive = true, ServicePlans = new List<O365ServicePlanModel>(), RecurringMode = subscription.RecurringMode, OwnerName = subscription.OwnerName, DateAdded = today, PurchaseDate = today, ExpireDate = subscription.ExpireDate
-            });
+            var upgraded = New(subscription.OrganizationId, offer, quantity, subscription.RecurringMode, subscription.OwnerName);
+            upgraded.ResourceId = subscription.ResourceId;
+            upgraded.ExpireDate = subscription.ExpireDate;
+            BackendStore.Save(Type, upgraded);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-office365subscription", "SubscriptionUpgraded") });
+        }
+
+        private static O365SubscriptionModel New(int organizationId, Office365OfferModel offer, int quantity, string recurringMode, string ownerName)
+        {
+            var today = DateTime.Today.ToString("yyyy-MM-dd");
+            return new O365SubscriptionModel
+            {
+                OrganizationId = organizationId, ResourceId = offer.O365OfferId, ResourceName = offer.Name, SubscriptionName = offer.Name, FriendlyName = offer.Name, Quantity = quantity,
+                IsActive = true, ServicePlans = new List<O365ServicePlanModel>(), RecurringMode = recurringMode, OwnerName = ownerName, DateAdded = today, PurchaseDate = today
+            };
+        }
+
+        public ActionResult AddSubscription(int organizationId = 0)
+        {
+            ViewBag.Offers = BackendStore.List<Office365OfferModel>(OfferType).Where(o => string.IsNullOrEmpty(o.AddOnOf)).ToList();
+            return PartialView(new O365SubscriptionModel { OrganizationId = organizationId, Quantity = 1, RecurringMode = "Monthly" });
+        }
+
+        /// <summary>Subscribes the organization to the chosen offer, in at least the offer's least quantity.</summary>
+        [HttpPost]
+        public ActionResult AddSubscription(int organizationId, string offerId, string recurringMode, int quantity = 0)
+        {
+            var offer = BackendStore.List<Office365OfferModel>(OfferType).FirstOrDefault(o => o.OfferId == offerId && string.IsNullOrEmpty(o.AddOnOf));
+            if (offer == null || quantity < Math.Max(1, offer.MinQuantity))
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-Subscriptions", "SelectOfferAndQuantity") });
+            }
+            BackendStore.Save(Type, New(organizationId, offer, quantity, recurringMode, Office365Records.Organization(organizationId).OwnerName));
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-Subscriptions", "SubscriptionAdded") });
+        }
+
+        /// <summary>The quantity of a subscription or add-on, which can be changed (not below the licences in use).</summary>
+        public ActionResult EditSubscription(int subscriptionId = 0)
+        {
+            return PartialView(BackendStore.Get<O365SubscriptionModel>(Type, subscriptionId) ?? new O365SubscriptionModel());
+        }
+
+        [HttpPost]
+        public ActionResult EditSubscription(int o365SubscriptionId, int quantity = 0)
+        {
+            var subscription = BackendStore.Get<O365SubscriptionModel>(Type, o365SubscriptionId);
+            if (subscription == null || quantity < Math.Max(1, subscription.ConsumedQuantity))
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-Subscriptions", "QuantityBelowUsed") });
+            }
+            subscription.Quantity = quantity;
+            BackendStore.Save(Type, subscription);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-Subscriptions", "SubscriptionSaved") });
         }
 
         public ActionResult PurchaseAddOns(int organizationId = 0, int subscriptionId = 0)

@@ -15,13 +15,25 @@ namespace BRARENEX.Web.Controllers
         private const string SubscriptionType = "O365Subscription";
         private const string PolicyType = "SkypeOnlinePolicy";
 
+        /// <summary>The organization's users (the mailbox dashboard's "Users" link).</summary>
+        public ActionResult Index(int organizationId = 0)
+        {
+            ViewBag.OrganizationId = organizationId;
+            ViewBag.OrganizationName = Office365Records.Organization(organizationId).SystemName;
+            return View(new TemplateModel());
+        }
+
         /// <summary>The grid's postback names the organization startPageIndex.</summary>
         public ActionResult ListUsers(int organizationId = 0, int startPageIndex = 0, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             organizationId = organizationId > 0 ? organizationId : startPageIndex;
             ViewBag.OrganizationId = organizationId;
             var model = new O365UsersModel();
-            model.Users = ListPage.Of(model, BackendStore.List<Office365UserModel>(Type).Where(u => u.OrganizationId == organizationId), currentPage, sortBy, sortOrder);
+            var users = BackendStore.List<Office365UserModel>(Type).Where(u => u.OrganizationId == organizationId).ToList();
+            // A user's mailbox is the organization's mailbox at its user name, where the records hold one.
+            var mailboxes = BackendStore.List<Models.Exchange.ExgMailboxModel>("Mailbox").Where(m => m.OrganizationId == organizationId).ToList();
+            users.ForEach(u => u.MailboxId = mailboxes.Where(m => m.EmailAddress == u.UserName).Select(m => m.MailboxId).FirstOrDefault());
+            model.Users = ListPage.Of(model, users, currentPage, sortBy, sortOrder);
             return PartialView(model);
         }
 
@@ -141,6 +153,19 @@ namespace BRARENEX.Web.Controllers
             user.SkypePolicies[policyName] = policyValue ?? "";
             BackendStore.Save(Type, user);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-skypeuser", "PolicyUpdated") });
+        }
+
+        [HttpPost]
+        public ActionResult ChangePassword(int o365UserId, string newPassword)
+        {
+            var user = BackendStore.Get<Newtonsoft.Json.Linq.JObject>(Type, o365UserId);
+            if (user == null || string.IsNullOrEmpty(newPassword) || newPassword.Length < 8)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-o365users", "PasswordTooShort") });
+            }
+            user["PasswordChanged"] = System.DateTime.UtcNow;
+            BackendStore.Save(Type, user);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-o365users", "PasswordChanged") });
         }
 
         [HttpPost]

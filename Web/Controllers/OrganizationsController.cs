@@ -17,7 +17,7 @@ namespace BRARENEX.Web.Controllers
             return RedirectToAction("ListOrganizations");
         }
 
-        public ActionResult ListOrganizations(int currentPage = 1, string sortBy = null, string sortOrder = null, int organizationId = 0)
+        public ActionResult ListOrganizations(int currentPage = 1, string sortBy = null, string sortOrder = null, int organizationId = 0, int userId = 0)
         {
             foreach (var button in new[] { "Mailboxes", "DistList", "MailContacts", "MailDomains", "ResourceMailboxes", "PublicFolders", "JournalRules", "BlockedDomainsRules", "MailDisclaimers", "TriggerOrganizationSync", "DeleteOrganization", "TransportRule", "ListObject" })
             {
@@ -25,7 +25,7 @@ namespace BRARENEX.Web.Controllers
             }
             var modes = BackendStore.List<ListObjectDetailModel>("ListObjectMode");
             var users = BackendStore.List<JObject>("User");
-            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && (organizationId == 0 || o.OrganizationId == organizationId)).ToList();
+            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && (organizationId == 0 || o.OrganizationId == organizationId) && (userId == 0 || o.OwnerId == userId)).ToList();
             foreach (var organization in organizations)
             {
                 organization.SystemName = organization.SystemName ?? organization.OrganizationName;
@@ -35,6 +35,18 @@ namespace BRARENEX.Web.Controllers
             var model = new OrganizationsModel();
             model.Organizations = ListPage.Of(model, organizations, currentPage, sortBy, sortOrder);
             return PartialView(model);
+        }
+
+        /// <summary>A user's Exchange organizations, for the tab of its dashboard.</summary>
+        public ActionResult ListUserOrganizations(int userId)
+        {
+            if (!OwnerScope.Below(userId))
+            {
+                return HttpNotFound();
+            }
+            var list = (PartialViewResult)ListOrganizations(userId: userId);
+            list.ViewName = "ListOrganizations";
+            return list;
         }
 
         public ActionResult ListObjectMode(int organizationId)
@@ -49,6 +61,25 @@ namespace BRARENEX.Web.Controllers
             var model = new ListObjectDetailsListModel();
             model.ListObjectDetails = ListPage.Of(model, BackendStore.List<ListObjectDetailModel>("ListObjectMode").Where(m => m.OrganizationId == (id > 0 ? id : organizationId)), currentPage, sortBy, sortOrder);
             return PartialView(model);
+        }
+
+        /// <summary>The profile defaults (each field's default value, and whether it shows, is required or locked) that the user profile forms read.</summary>
+        public ActionResult ProfileDefault(int organizationId = 0)
+        {
+            ViewBag.OrganizationId = organizationId;
+            ViewBag.OrganizationName = ExchangeRecords.OrganizationName(organizationId);
+            ViewBag.ProfileDefaults = BackendStore.List<UserProfileDefaultsModel>("UserProfileDefaults");
+            return View(new TemplateModel());
+        }
+
+        [HttpPost]
+        public ActionResult ProfileDefault(int organizationId, UserProfileDefaultsModel[] defaults)
+        {
+            foreach (var posted in (defaults ?? new UserProfileDefaultsModel[0]).Where(d => BackendStore.Get<UserProfileDefaultsModel>("UserProfileDefaults", d.UserProfileDefaultsId) != null))
+            {
+                BackendStore.Save("UserProfileDefaults", posted);
+            }
+            return RedirectToAction("ProfileDefault", new { organizationId });
         }
 
         [HttpPost]

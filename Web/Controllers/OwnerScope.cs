@@ -16,5 +16,21 @@ namespace BRARENEX.Web.Controllers
             var owner = BackendStore.Get<SessionObjects.SessionUser>("User", ownerId);
             return owner != null && owner.OwnerId == me;
         }
+
+        /// <summary>Whether the user is below the signed-in owner in the tree: its user, a user of its user...</summary>
+        public static bool Below(int userId)
+        {
+            var me = SessionObjects.ConditionLoginedUserId;
+            var user = BackendStore.Get<SessionObjects.SessionUser>("User", userId);
+            for (var hops = 0; user != null && hops < 20; hops++)
+            {
+                if (user.OwnerId == me)
+                {
+                    return true;
+                }
+                user = BackendStore.Get<SessionObjects.SessionUser>("User", user.OwnerId);
+            }
+            return false;
+        }
     }
 }

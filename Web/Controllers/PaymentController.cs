@@ -49,7 +49,7 @@ namespace BRARENEX.Web.Controllers
 
         /// <summary>Charges the amount through the gateway; on the gateway's "Paid" the payment is recorded against the oldest unpaid invoices.</summary>
         [HttpPost]
-        public ActionResult MakeDefaulterPayment(decimal AmountToPay, int SelectedProfileId = 0, int GatewayId = 0)
+        public ActionResult MakeDefaulterPayment(decimal AmountToPay = 0, int SelectedProfileId = 0, int GatewayId = 0)
         {
             var model = PaymentForm();
             var profile = model.BillingProfiles.BillingProfiles.FirstOrDefault(b => b.BillingProfileId == SelectedProfileId);
@@ -115,6 +115,16 @@ namespace BRARENEX.Web.Controllers
                 .Where(p => (FromDate == null || p.PaymentDate >= FromDate) && (ToDate == null || p.PaymentDate < ToDate.Value.AddDays(1)));
             model.Payments = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(model);
+        }
+
+        /// <summary>The payments the signed-in owner received from its customers; of this month for Flag CURRENT_MONTH.</summary>
+        public ActionResult MyReceivedPayments(string flag = "", int CurrentPage = 1, string SortBy = "PaymentDate", string SortOrder = "desc")
+        {
+            var monthStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            var model = new PaymentsListModel();
+            var all = BackendStore.List<PaymentTransactionModel>("Payment").Where(p => p.OwnerId == Me && (flag != "CURRENT_MONTH" || p.PaymentDate >= monthStart));
+            model.Payments = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
+            return PartialView("ListMyPayments", model);
         }
 
         /// <summary>The add-funds popup of the billing report: a payment the owner registers for its customer.</summary>

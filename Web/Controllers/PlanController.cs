@@ -97,6 +97,55 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorDescription = "" });
         }
 
+        /// <summary>The edit plan dialog of the plans list.</summary>
+        public ActionResult EditPlan(int id)
+        {
+            var plan = Owned(id);
+            return plan == null ? (ActionResult)HttpNotFound() : PartialView(plan);
+        }
+
+        /// <summary>Saves the name, description and availability that the edit plan dialog posts.</summary>
+        [HttpPost]
+        public ActionResult SavePlan(int planId, string displayName, string description, bool isAvailable = false)
+        {
+            var plan = Owned(planId);
+            if (plan == null)
+            {
+                return HttpNotFound();
+            }
+            if (string.IsNullOrWhiteSpace(displayName))
+            {
+                return Json(new { ErrorDescription = Localizer.T("add-plan", "EnterPlanName") });
+            }
+            plan.DisplayName = displayName.Trim();
+            plan.Description = description;
+            plan.IsAvailable = isAvailable;
+            BackendStore.Save("Plan", plan);
+            return Json(new { ErrorDescription = "" });
+        }
+
+        /// <summary>Adds a copy of the plan (its resources and prices), not yet sold, named as a copy.</summary>
+        [HttpPost]
+        public ActionResult CopyPlan(int id)
+        {
+            var plan = Owned(id);
+            if (plan == null)
+            {
+                return HttpNotFound();
+            }
+            plan.PlanId = 0;
+            plan.SoldInstances = 0;
+            plan.DisplayName = Localizer.T("plan-mgr", "CopyOf") + " " + plan.DisplayName;
+            BackendStore.Save("Plan", plan);
+            return Json(new { ErrorDescription = "" });
+        }
+
+        private static PlanModel Owned(int id)
+        {
+            var plan = BackendStore.Get<PlanModel>("Plan", id);
+            return plan != null && plan.OwnerId == SessionObjects.ConditionLoginedUserId ? plan : null;
+        }
+
         private static PlansModel List(int ownerId, int? id, int currentPage, string sortBy, string sortOrder)
         {
             var plans = BackendStore.List<PlanModel>("Plan").Where(p => p.OwnerId == ownerId && (id == null || p.PlanId == id));

@@ -11,7 +11,7 @@ namespace BRARENEX.Web.Controllers
     public class ProvidersController : Controller
     {
         /// <summary>The provider types of a server role ("dnsserver" -> the RoleOption list "DnsServerTypes");
-        /// with ConfiguredOnly, those a server of that role (record "DnsServerRole") is set to.</summary>
+        /// with ConfiguredOnly, those a server of that role (record "DnsServerRole", or "WebServer" with its ProviderName) is set to.</summary>
         public ActionResult GetProviderTypes(string ProviderName, string Platform, bool ConfiguredOnly = false)
         {
             return Json(Types(ProviderName, ConfiguredOnly).ToList(), JsonRequestBehavior.AllowGet);
@@ -33,7 +33,8 @@ namespace BRARENEX.Web.Controllers
             {
                 var configured = BackendStore.List<JObject>(role + "Role")
                     .SelectMany(r => r.Properties().Where(p => string.Equals(p.Name, "Selected" + role + "Type", StringComparison.OrdinalIgnoreCase)))
-                    .Select(p => (string)p.Value).ToList();
+                    .Select(p => (string)p.Value)
+                    .Concat(BackendStore.List<JObject>(role).Select(r => (string)r["ProviderName"])).ToList();
                 types = types.Where(o => configured.Contains((string)o["Value"]));
             }
             return types.Select(o => new AyncComboboxDataOptionModel { Value = (string)o["Value"], DisplayName = (string)o["Text"] });

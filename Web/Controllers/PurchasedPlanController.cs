@@ -92,15 +92,17 @@ namespace BRARENEX.Web.Controllers
                 balance.CurrentBalance -= total;
                 BackendStore.Save("AccountBalance", balance);
             }
+            var soldBilling = new SoldPlanBillingModel
+            {
+                SetupDiscount = billing == null ? 0 : billing.DefaultSetupDiscount,
+                RecurringDiscount = billing == null ? 0 : billing.DefaultRecurringDiscount,
+                PlanRecurringDurationId = itemRecurringDurations
+            };
+            SoldPlanController.SetDuration(plan, soldBilling);
             BackendStore.Save("SoldPlan", new SoldPlanModel
             {
                 PlanId = plan.PlanId, PlanName = plan.DisplayName, UserId = SessionObjects.LoginedUserId, UserName = SessionObjects.UserName,
-                OwnerId = plan.OwnerId, Quantity = quantity, SoldDate = DateTime.Now, BillingDetails = new SoldPlanBillingModel
-                {
-                    SetupDiscount = billing == null ? 0 : billing.DefaultSetupDiscount,
-                    RecurringDiscount = billing == null ? 0 : billing.DefaultRecurringDiscount,
-                    PlanRecurringDurationId = itemRecurringDurations, NextInvoiceDate = DateTime.Today.AddMonths(1)
-                }
+                OwnerId = plan.OwnerId, Quantity = quantity, SoldDate = DateTime.Now, BillingDetails = soldBilling
             });
             plan.SoldInstances += quantity;
             BackendStore.Save("Plan", plan);

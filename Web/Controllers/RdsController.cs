@@ -73,6 +73,20 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("rds-dashboard", "RemoteAppsSaved") });
         }
 
+        /// <summary>The RDS role's connection test: the backend reaches the connection broker if it knows the machine ("ServerInfo").</summary>
+        public ActionResult CheckRdsConnectivity(int serverId = 0, string apiUrl = "")
+        {
+            return Json(ManagedHosts.Connection(ManagedHosts.Find(apiUrl) != null), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The remote apps the server publishes: those of the RDS organizations it hosts.</summary>
+        public ActionResult GetServerRemoteApps(string rDFqdn = "", int serverId = 0, string rdsServerType = "")
+        {
+            var organizations = BackendStore.List<RdsOrganizationModel>("RdsOrganization").Where(o => o.ServerRoleId == serverId).Select(o => o.RdsOrganizationId).ToList();
+            var apps = BackendStore.List<RemoteAppModel>("RemoteApp").Where(a => organizations.Contains(a.OrganizationId)).ToList();
+            return PartialView("GetServerRemoteAppsList", new RemoteAppCollectionModel { RemoteApps = apps });
+        }
+
         [HttpPost]
         public ActionResult DeleteUser(int rdsUserId = 0)
         {

@@ -82,13 +82,15 @@ namespace BRARENEX.Web.Controllers
             return PartialView(StatsToward(search.UserId, Me));
         }
 
-        /// <summary>The signed-in user's billing toward its own vendor.</summary>
-        public ActionResult VendorBillingSummary()
+        /// <summary>The signed-in user's billing toward its own vendor; on a user's dashboard (UserId), that user's toward its owner.</summary>
+        public ActionResult VendorBillingSummary(BillingStatsSearchModel search)
         {
-            var user = BackendStore.Get<UserRecord>("User", Me);
-            var model = StatsToward(Me, user == null ? 0 : user.OwnerId);
-            ViewBag.UserId = Me;
-            ViewBag.IsUser = SessionObjects.IsClient;
+            var userId = search.UserId > 0 && OwnerScope.Below(search.UserId) ? search.UserId : Me;
+            var user = BackendStore.Get<UserRecord>("User", userId);
+            var model = StatsToward(userId, user == null ? 0 : user.OwnerId);
+            ViewBag.UserId = userId;
+            // The dashboard's figures are in the currency of the user's owner, which the view takes as the signed-in user's.
+            ViewBag.IsUser = SessionObjects.IsClient || userId != Me;
             ViewBag.WalletAmount = model.WalletAmount;
             ViewBag.BillingDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).ToString("yyyy-MM-dd");
             ViewBag.FromDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).ToString("yyyy-MM-dd");
@@ -175,7 +177,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult BillingFilterReports(int GroupId = 0, string GroupName = "")
         {
             ViewBag.GroupName = GroupName;
-            return PartialView(BackendStore.List<BillingFilterReportModel>("BillingFilterReport").Where(r => r.GroupId == GroupId).ToList());
+            return PartialView(BackendStore.List<BillingFilterReportModel>("BillingFilterReport").Where(r => GroupId == 0 || r.GroupId == GroupId).ToList());
         }
 
         /// <summary>Each customer's plans, wallet, dues, unbilled charges and credit limit.</summary>
@@ -199,6 +201,20 @@ namespace BRARENEX.Web.Controllers
             var model = new BillingReportsModel();
             model.BillingReports = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(model);
+        }
+
+        /// <summary>The home widget's link to the customers' billing report.</summary>
+        public ActionResult BillingReport(int groupId = 0, string groupName = "", int reportId = 0)
+        {
+            var report = (PartialViewResult)BillingReportList(groupId: groupId, groupName: groupName, reportId: reportId);
+            report.ViewName = "BillingReportList";
+            return report;
+        }
+
+        /// <summary>The usage pages' link to the quota reports: the users' disk and bandwidth usage.</summary>
+        public ActionResult QuotaReports()
+        {
+            return RedirectToAction("DiskUsageUsersList", "Configuration");
         }
 
         private class Office365Server

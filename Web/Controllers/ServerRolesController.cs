@@ -68,6 +68,13 @@ namespace BRARENEX.Web.Controllers
                 .Select(s => new BRARENEX.Web.Models.Shared.AyncComboboxDataOptionModel { Value = (string)s["Name"], DisplayName = (string)s["Name"] }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The Exchange role's shared path test: the backend reaches \\host\share if it knows the host ("ServerInfo").</summary>
+        public ActionResult CheckSahredNetworkPathConnectivity(string serverSharedPath = "")
+        {
+            var host = (serverSharedPath ?? "").TrimStart('\\', '/').Split('\\', '/')[0];
+            return Json(ManagedHosts.Connection(ManagedHosts.Find(host) != null), JsonRequestBehavior.AllowGet);
+        }
+
         public ActionResult RenderResultMessage(bool success = false, string errorCode = "", bool closeDialog = false, bool hideMsg = false)
         {
             return Content(Localizer.T("error-codes", string.IsNullOrEmpty(errorCode) ? (success ? "Success" : "Failure") : errorCode));

@@ -55,7 +55,7 @@ namespace BRARENEX.Web.Controllers
             if (ControlServerId > 0 && string.IsNullOrWhiteSpace(model.DisplayName))
             {
                 var control = BackendStore.Get<JObject>("ControlServer", ControlServerId);
-                model.DisplayName = control == null ? "" : (string)control["DisplayName"];
+                model.DisplayName = control == null ? "" : (string)control["FriendlyName"];
             }
             model.Roles = SelectedRoles();
             model.Status = "Online";
@@ -82,7 +82,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("server-manager", "ServerNotFound") });
             }
-            server.Roles = SelectedRoles();
+            server.Roles = SelectedRoles(server.Roles);
             if (!string.IsNullOrEmpty(Request.Form["BuildNumber"])) server.BuildNumber = Request.Form["BuildNumber"];
             BackendStore.Save("Server", server);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-server", "RolesSaved") });
@@ -185,10 +185,13 @@ namespace BRARENEX.Web.Controllers
             return Content(usage == null ? "[]" : usage.ToString(), "application/json");
         }
 
-        private string SelectedRoles()
+        /// <summary>The roles ticked on the form; a held role whose resources are in use (its box disabled, so not sent) stays.</summary>
+        private string SelectedRoles(string held = "")
         {
             var roles = BackendStore.List<RoleModel>("Role");
-            return string.Join(",", roles.Where(r => (Request.Form["serverRoles." + r.SystemName] ?? "").StartsWith("true")).Select(r => r.SystemName));
+            held = ("," + held + ",").Replace(" ", "");
+            return string.Join(",", roles.Where(r => (Request.Form["serverRoles." + r.SystemName] ?? "").StartsWith("true")
+                || (r.ResourcesInUse && held.Contains("," + r.SystemName + ","))).Select(r => r.SystemName));
         }
 
         private static string ServerTypeOf(ServerModel s)

@@ -60,6 +60,31 @@ namespace BRARENEX.Web.Controllers
             });
         }
 
+        /// <summary>The form of a new site of the organization, or with parentSiteId of a new subsite below that site.</summary>
+        public ActionResult AddSharePointSite(int organizationId = 0, int parentSiteId = 0)
+        {
+            var parent = BackendStore.Get<SharePointSiteModel>(Type, parentSiteId);
+            return PartialView(parent == null ? new SharePointSiteModel { OrganizationId = organizationId }
+                : new SharePointSiteModel { OrganizationId = parent.OrganizationId, ParentSiteId = parentSiteId, SPDomain = parent.SPDomain, SPHostHeader = parent.SPHostHeader + "/" });
+        }
+
+        /// <summary>Saves the new site (or subsite) at its host header, which no other site holds.</summary>
+        [HttpPost]
+        public ActionResult AddSharePointSite(SharePointSiteModel posted)
+        {
+            var header = (posted.SPHostHeader ?? "").Trim().TrimEnd('/');
+            if (string.IsNullOrWhiteSpace(posted.SiteName) || header.Length == 0 || BackendStore.List<SharePointSiteModel>(Type).Any(s => s.SPHostHeader == header))
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-sharepointsite", "NameAndHeaderRequired") });
+            }
+            BackendStore.Save(Type, new SharePointSiteModel
+            {
+                OrganizationId = posted.OrganizationId, OrganizationName = ExchangeRecords.OrganizationName(posted.OrganizationId), ParentSiteId = posted.ParentSiteId,
+                SiteName = posted.SiteName.Trim(), SPDomain = posted.SPDomain, SPHostHeader = header, ClickUrl = "http://" + header
+            });
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-sharepointsite", posted.ParentSiteId > 0 ? "SubSiteCreated" : "SiteCreated") });
+        }
+
         /// <summary>Deletes the site with its subsites.</summary>
         [HttpPost]
         public ActionResult DeleteSite(int siteId)

@@ -54,14 +54,21 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
+        /// <summary>The profile's manager is chosen among its organization's mailboxes, where it has an organization.</summary>
         public ActionResult GeneralProfile(int id)
         {
-            return PartialView("EditorTemplates/GeneralProfile", Profile<ExgUserGeneralProfileModel>(id));
+            var profile = Profile<ExgUserGeneralProfileModel>(id);
+            ViewBag.showAddManager = BackendStore.Get<OrganizationModel>("Organization", profile.OrganizationId) != null;
+            ViewBag.Url = Url.Action("GetMbxUsers", "ExchangeDistributionList");
+            return PartialView("EditorTemplates/GeneralProfile", profile);
         }
 
+        /// <summary>The profile's manager is chosen among its organization's directory users, where it has an organization.</summary>
         public ActionResult ActiveDirectoryGeneralProfile(int id)
         {
-            return PartialView("EditorTemplates/ActiveDirectoryGeneralProfile", Profile<ActiveDirectoryGeneralProfileModel>(id));
+            var profile = Profile<ActiveDirectoryGeneralProfileModel>(id);
+            ViewBag.showManagedBy = BackendStore.Get<OrganizationModel>("Organization", profile.OrganizationId) != null;
+            return PartialView("EditorTemplates/ActiveDirectoryGeneralProfile", profile);
         }
 
         /// <summary>The AutoComplete editor template on a user name, suggesting from UserNames.</summary>

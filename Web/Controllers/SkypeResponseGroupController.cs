@@ -32,19 +32,25 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult AddResponseGroup(int organizationId = 0, int responseGroupId = 0)
         {
-            return PartialView(responseGroupId == 0 ? new SkypeGroupModel { OrganizationId = organizationId } : BackendStore.Get<SkypeGroupModel>(Type, responseGroupId));
+            var group = responseGroupId == 0 ? new SkypeGroupModel { OrganizationId = organizationId } : BackendStore.Get<SkypeGroupModel>(Type, responseGroupId);
+            ViewData["orgnizationId"] = group.OrganizationId;
+            return PartialView("AddResponseGroup", new TemplateModel { IsUpdate = responseGroupId > 0, ResponseGroup = group });
         }
 
+        /// <summary>Adds the group of the form (itemId 0) or saves the one it shows; refused, the form comes back with the message.</summary>
         [HttpPost]
-        public ActionResult AddResponseGroup(SkypeGroupModel group)
+        public ActionResult CreatResponseGroup(int organizationId, [Bind(Prefix = "ResponseGroup")] SkypeGroupModel posted, int itemId = 0)
         {
-            if (string.IsNullOrWhiteSpace(group.ResponseGroupName))
+            if (string.IsNullOrWhiteSpace(posted.ResponseGroupName))
             {
-                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-responsegroups", "NameRequired") });
+                ModelState.AddModelError("ResponseGroup.ResponseGroup_DisplayName", Localizer.T("list-responsegroups", "NameRequired"));
+                return AddResponseGroup(organizationId, itemId);
             }
-            group.Agents = (group.Agents ?? new System.Collections.Generic.List<string>()).SelectMany(a => a.Split(',', '\n')).Select(a => a.Trim()).Where(a => a.Length > 0).ToList();
+            var group = itemId == 0 ? new SkypeGroupModel { OrganizationId = organizationId } : BackendStore.Get<SkypeGroupModel>(Type, itemId);
+            group.ResponseGroupName = posted.ResponseGroupName.Trim();
+            group.DomainName = posted.DomainName ?? group.DomainName;
             BackendStore.Save(Type, group);
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-responsegroups", "ResponseGroupSaved") });
+            return Content("<script>Layout.CloseModelDialog(); SkypeResponseGroups.Refresh();</script>");
         }
 
         [HttpPost]

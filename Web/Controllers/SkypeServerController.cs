@@ -32,6 +32,23 @@ namespace BRARENEX.Web.Controllers
             return View(new TemplateModel());
         }
 
+        /// <summary>The user policy pages (the side menu's items under User Policies), the policy pages' way back.</summary>
+        public ActionResult SkypeUserPoliciesIndex() { return PolicyIndex(new SkypePolicyModel(), null); }
+
+        public ActionResult ManageXmppFederatedPartnersIndex()
+        {
+            ViewBag.SkypeServers = ServerOptions();
+            return View(new TemplateModel());
+        }
+
+        public ActionResult ListXmppFederatedPartners(int serverRoleId = 0, int currentPage = 1, string sortBy = null, string sortOrder = null)
+        {
+            var model = new SkypeXmppFederatedPartnersListModel { SkypeServerRoleId = serverRoleId };
+            var partners = BackendStore.List<SkypeXmppFederatedPartnersModel>("SkypeXmppFederatedPartner").Where(p => p.SkypeServerRoleId == serverRoleId);
+            model.Partners = ListPage.Of(model, partners, currentPage, sortBy, sortOrder);
+            return PartialView(model);
+        }
+
         public ActionResult ListSkypeVoicePolicies(int id = 0, int serverRoleId = 0, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             return PolicyList("Voice", "SkypeVoicePolicy", "ListSkypeVoicePolicies", serverRoleId > 0 ? serverRoleId : id, currentPage, sortBy, sortOrder);
@@ -378,6 +395,29 @@ namespace BRARENEX.Web.Controllers
             record["SkypePolicyId"] = isNew ? 0 : existing.SkypePolicyId;
             BackendStore.Save(PolicyRecord, record);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("skype-policy", isNew ? "PolicyCreated" : "PolicyUpdated") });
+        }
+
+        /// <summary>The role settings' connection test: the backend reaches a Skype server it holds ("SkypeServerRole" with the host name).</summary>
+        public ActionResult CheckSkypeServerConnection(string serverIp, string hostName)
+        {
+            return Json(ManagedHosts.Connection(HostServer(hostName) != null), JsonRequestBehavior.AllowGet);
+        }
+
+        public ActionResult GetRegistrarPools(string serverIp, string hostName)
+        {
+            var server = HostServer(hostName);
+            return Json(ManagedHosts.Options(server == null ? null : server.Pools), JsonRequestBehavior.AllowGet);
+        }
+
+        public ActionResult GetApplicationServices(string serverIp, string hostName)
+        {
+            var server = HostServer(hostName);
+            return Json(ManagedHosts.Options(server == null ? null : server.ApplicationServices), JsonRequestBehavior.AllowGet);
+        }
+
+        private static SkypeServerModel HostServer(string hostName)
+        {
+            return BackendStore.List<SkypeServerModel>(ServerRecord).FirstOrDefault(s => !string.IsNullOrEmpty(hostName) && string.Equals(s.ServerName, hostName.Trim(), StringComparison.OrdinalIgnoreCase));
         }
 
         private static List<T> Policies<T>(string policyType, int serverRoleId) where T : SkypePolicyModel

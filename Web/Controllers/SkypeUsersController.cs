@@ -238,7 +238,8 @@ namespace BRARENEX.Web.Controllers
             var user = BackendStore.Get<JObject>(Type, settings.SkypeUserId);
             if (settingsCallType && settings.EnableCallForwarding && !settings.ForwardToDelegates && string.IsNullOrWhiteSpace(settings.ForwardTo))
             {
-                ModelState.AddModelError("ForwardTo", Localizer.T("edit-skypeuser", "ForwardToRequired"));
+                // The form (its update target) shows no field messages: the refusal stands as an alert above it.
+                Response.Write(AlertAnswer.Of(false, "edit-skypeuser", "ForwardToRequired").Content);
                 return PartialView("CallForwardingSettings", settings);
             }
             if (!settingsCallType)

@@ -63,10 +63,7 @@ namespace BRARENEX.Web.Controllers
                 return PartialView("AddSoldPlan", model);
             }
             var billing = model.BillingDetails ?? new SoldPlanBillingModel();
-            var duration = plan.BillingDetails == null || plan.BillingDetails.RecurringDurations == null ? null
-                : plan.BillingDetails.RecurringDurations.FirstOrDefault(d => d.ItemRecurringDurationId == billing.PlanRecurringDurationId);
-            billing.RecurringDuration = duration == null ? null : duration.RecurringDuration;
-            billing.NextInvoiceDate = DateTime.Today.AddMonths(duration == null ? 1 : Math.Max(duration.RecurringMonths, 1));
+            SetDuration(plan, billing);
             BackendStore.Save("SoldPlan", new SoldPlanModel
             {
                 PlanId = plan.PlanId, PlanName = plan.DisplayName, UserId = user.UserId, UserName = user.UserName,
@@ -173,6 +170,15 @@ namespace BRARENEX.Web.Controllers
             sold.PlanName = plan.DisplayName;
             BackendStore.Save("SoldPlan", sold);
             return Json(new { ErrorDescription = "" });
+        }
+
+        /// <summary>The sale's recurring duration (the plan's of id PlanRecurringDurationId) and its next invoice date, one duration from today.</summary>
+        internal static void SetDuration(PlanModel plan, SoldPlanBillingModel billing)
+        {
+            var duration = plan.BillingDetails == null || plan.BillingDetails.RecurringDurations == null ? null
+                : plan.BillingDetails.RecurringDurations.FirstOrDefault(d => d.ItemRecurringDurationId == billing.PlanRecurringDurationId);
+            billing.RecurringDuration = duration == null ? null : duration.RecurringDuration;
+            billing.NextInvoiceDate = DateTime.Today.AddMonths(duration == null ? 1 : Math.Max(duration.RecurringMonths, 1));
         }
 
         private static PlanModel Plan(int planId)

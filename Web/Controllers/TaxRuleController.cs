@@ -24,7 +24,7 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult AddTaxRule(int taxRuleId = 0)
         {
-            var rule = taxRuleId > 0 ? BackendStore.Get<TaxRuleModel>("TaxRule", taxRuleId) : new TaxRuleModel();
+            var rule = taxRuleId > 0 ? BackendStore.Get<TaxRuleModel>("TaxRule", taxRuleId) : new TaxRuleModel { Country = "0" };
             if (rule == null || (taxRuleId > 0 && rule.OwnerId != SessionObjects.ConditionLoginedUserId))
             {
                 return HttpNotFound();
@@ -43,6 +43,7 @@ namespace BRARENEX.Web.Controllers
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("tax-rule", "EnterTaxRuleNameAndRate") });
             }
             model.OwnerId = SessionObjects.ConditionLoginedUserId;
+            model.Country = model.Country ?? "0";
             model.State = string.IsNullOrWhiteSpace(model.NewState) ? ExistingState : model.NewState.Trim();
             model.NewState = null;
             BackendStore.Save("TaxRule", model);

@@ -13,8 +13,22 @@ namespace BRARENEX.Web.Controllers
         {
             var model = Settings();
             model.ApplicationTypes = new SelectList(new[] { "Softaculous", "ClickAndInstall" }, model.SelectedAppType);
-            ViewBag.IsUpdateAvailable = false;
+            ViewBag.IsUpdateAvailable = !string.IsNullOrEmpty(model.AvailableVersion) && model.AvailableVersion != model.InstalledVersion;
             return PartialView(model);
+        }
+
+        /// <summary>Updates the owner's installer to the version it announces (AvailableVersion).</summary>
+        [HttpPost]
+        public ActionResult UpdateApp()
+        {
+            var model = Settings();
+            if (string.IsNullOrEmpty(model.AvailableVersion) || model.AvailableVersion == model.InstalledVersion)
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("thirdparty-apps-config", "NoUpdateAvailable") });
+            }
+            model.InstalledVersion = model.AvailableVersion;
+            BackendStore.Save("ClickAndInstallApps", model);
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("thirdparty-apps-config", "AppUpdated") });
         }
 
         [HttpPost]
@@ -24,8 +38,11 @@ namespace BRARENEX.Web.Controllers
             {
                 return JavaScript("Layout.ShowMainStatusMsg(0, " + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T("thirdparty-apps-config", "AppUrlRequired")) + ");");
             }
+            var saved = Settings();
             model.ClickAndInstallAppsId = SessionObjects.ConditionLoginedUserId;
             model.ApplicationTypes = null;
+            model.InstalledVersion = saved.InstalledVersion;
+            model.AvailableVersion = saved.AvailableVersion;
             BackendStore.Save("ClickAndInstallApps", model);
             return JavaScript("Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T("thirdparty-apps-config", "SettingsSaved")) + "); Layout.CloseModelDialog();");
         }

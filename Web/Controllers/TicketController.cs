@@ -30,6 +30,18 @@ namespace BRARENEX.Web.Controllers
             return TicketList(t => t.AssignedToId == SessionObjects.LoginedUserId, CurrentPage, SortBy, SortOrder, TicketNumber, Subject, Category, TicketStatus);
         }
 
+        /// <summary>The tickets a user raised, for the tab of its dashboard.</summary>
+        public ActionResult ListUserTickets(int userId, int CurrentPage = 1, string SortBy = "DateModified", string SortOrder = "desc")
+        {
+            return TicketList(t => t.UserId == userId && OwnerScope.Below(userId), CurrentPage, SortBy, SortOrder, null, null, null, null);
+        }
+
+        /// <summary>The home widget's link to the clients' tickets.</summary>
+        public ActionResult GetAllClientTickets()
+        {
+            return ListClientTickets();
+        }
+
         private ActionResult TicketList(Func<TicketModel, bool> whose, int currentPage, string sortBy, string sortOrder, string ticketNumber, string subject, string category, string ticketStatus)
         {
             var model = new TicketsModel();

@@ -94,16 +94,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>Whether the user is below the signed-in owner in the tree.</summary>
         private static bool IsBelow(int userId)
         {
-            var user = BackendStore.Get<UserModel>("User", userId);
-            for (var hops = 0; user != null && hops < 20; hops++)
-            {
-                if (user.OwnerId == Me)
-                {
-                    return true;
-                }
-                user = BackendStore.Get<UserModel>("User", user.OwnerId);
-            }
-            return false;
+            return OwnerScope.Below(userId);
         }
 
         /// <summary>The resources a user still holds (the backend's "ConsumedResource" records).</summary>
@@ -128,37 +119,94 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult UserDashboard(int id)
         {
-            var user = Child(id);
-            if (user == null)
+            var user = BackendStore.Get<UserModel>("User", id);
+            if (user == null || !IsBelow(id))
             {
                 return HttpNotFound();
             }
+            var owner = BackendStore.Get<UserModel>("User", user.OwnerId);
+            user.OwnerName = owner == null ? "" : owner.UserName;
             var model = new UserDetailsModel { UserInfo = user, GeneralProfile = Profile(user) };
+            var organizations = BackendStore.List<JObject>("Organization");
+            var clouds = BackendStore.List<JObject>("CloudVm").Select(v => (string)v["ProviderName"]).ToList();
             ViewBag.ShowAllMenus = !SessionObjects.IsSubadmin;
-            ViewBag.ShowAuthMember = false;
-            ViewBag.ManualLoadBalancing = false;
-            ViewBag.IsDedicatedServerShow = false;
-            // A service's tab shows where the panel has the action that lists a user's records of it.
-            ViewBag.TicketsAllowed = Has("Ticket", "ListUserTickets");
-            ViewBag.MessageAllowed = Has("MessageCenter", "ListUserReceivedMessages");
-            ViewBag.IsExchangeShow = Has("Organizations", "ListUserOrganizations");
-            ViewBag.IsOffice365Show = Has("Office365Organization", "ListUserOffice365Organizations");
-            ViewBag.IsSharePointShow = Has("SharePointOrganizations", "ListUserSharePointOrganizations");
-            ViewBag.IsSkypeShow = Has("SkypeOrganizations", "ListUserSkypeOrganizations");
-            ViewBag.IsWebsiteShow = Has("Websites", "ListUserWebsites");
-            ViewBag.IsVMShow = Has("Vm", "ListUserVms");
-            ViewBag.IsDnsShow = Has("Dns", "ListUserDnsZones");
-            ViewBag.IsMailDomainShow = Has("MailDomain", "ListUserMailDomains");
-            ViewBag.IsDatabaseShow = Has("Database", "ListUserDatabases");
-            ViewBag.isAmazonVMShow = Has("AmazonVm", "ListUserAmazonVms");
-            ViewBag.isAzureVMShow = Has("AzureVm", "ListUserAzureVms");
+            ViewBag.ShowAuthMember = BackendStore.List<OrganizationObjectModel>("OrganizationObject").Any(o => o.UserId == id);
+            ViewBag.ManualLoadBalancing = CustomerSettingsController.ManualLoadBalancing(Me);
+            ViewBag.IsDedicatedServerShow = BackendStore.List<JObject>("Server").Any(s => (int?)s["OwnerId"] == Me);
+            ViewBag.TicketsAllowed = true;
+            ViewBag.MessageAllowed = true;
+            // A service's tab shows where the backend holds that service: its servers or its records.
+            ViewBag.IsExchangeShow = organizations.Any(o => (bool?)o["IsOffice365"] != true);
+            ViewBag.IsOffice365Show = organizations.Any(o => (bool?)o["IsOffice365"] == true);
+            ViewBag.IsSharePointShow = BackendStore.List<JObject>("SPSite").Any();
+            ViewBag.IsSkypeShow = BackendStore.List<JObject>("SkypeUser").Any();
+            ViewBag.IsWebsiteShow = BackendStore.List<JObject>("WebServer").Any();
+            ViewBag.IsVMShow = BackendStore.List<JObject>("VirtualMachine").Any();
+            ViewBag.IsDnsShow = BackendStore.List<JObject>("DnsServerRole").Any();
+            ViewBag.IsMailDomainShow = BackendStore.List<JObject>("MailServerRole").Any();
+            ViewBag.IsDatabaseShow = BackendStore.List<JObject>("DatabaseServerRole").Any();
+            ViewBag.isAmazonVMShow = clouds.Contains(AmazonVmController.Provider);
+            ViewBag.isAzureVMShow = clouds.Contains("Azure");
             return View(model);
         }
 
-        private static bool Has(string controller, string action)
+        /// <summary>The users list, as the dashboard's breadcrumb and the home widgets open it.</summary>
+        public ActionResult Index()
         {
-            var type = typeof(UserController).Assembly.GetType("BRARENEX.Web.Controllers." + controller + "Controller");
-            return type != null && type.GetMethods().Any(m => m.Name == action);
+            return Named(ListUsers(null, null), "ListUsers");
+        }
+
+        /// <summary>The result of another action, with that action's view (a view it answers with).</summary>
+        private static ActionResult Named(ActionResult result, string view)
+        {
+            var page = result as ViewResultBase;
+            if (page != null)
+            {
+                page.ViewName = view;
+            }
+            return result;
+        }
+
+        /// <summary>The owner's staff: its sub-admin users.</summary>
+        public ActionResult StaffMembersIndex(int currentPage = 1, string sortBy = "UserName", string sortOrder = "asc")
+        {
+            var model = new UsersModel();
+            model.Users = ListPage.Of(model, Children(Me).Where(u => (u.RoleName ?? "").ToUpperInvariant().EndsWith("SUB-ADMIN")), currentPage, sortBy, sortOrder);
+            ViewBag.ShowAllMenus = !SessionObjects.IsSubadmin;
+            return PartialView("ListUsers", model);
+        }
+
+        /// <summary>The head's account links (User/Profile/UID, User/Edit/UID) open the user's profile.</summary>
+        public ActionResult Profile(int id)
+        {
+            return Named(UserProfile(id), "UserProfile");
+        }
+
+        public ActionResult Edit(int id)
+        {
+            return Named(UserProfile(id), "UserProfile");
+        }
+
+        /// <summary>The popover of the user dashboard that sets a user's new password.</summary>
+        public ActionResult ChangePasswordPartialView(int userId)
+        {
+            return IsBelow(userId) ? (ActionResult)PartialView(BackendStore.Get<UserModel>("User", userId)) : HttpNotFound();
+        }
+
+        /// <summary>Hands the new password to the backend, which keeps the time of the change on the user.</summary>
+        [HttpPost]
+        public ActionResult ChangePassword(int userId, string password, string confirmPassword)
+        {
+            if (!IsBelow(userId))
+            {
+                return Json(new { ErrorDescription = Localizer.T("user-manager", "NoSuchUser") });
+            }
+            if (string.IsNullOrEmpty(password) || password.Length < 8 || password != confirmPassword)
+            {
+                return Json(new { ErrorDescription = Localizer.T("change-password", "PasswordsDoNotMatch") });
+            }
+            Update("User", userId, new { PasswordChanged = DateTime.UtcNow.ToString("s") });
+            return Json(new { ErrorDescription = "" });
         }
 
         private static UserProfileModel Profile(UserModel user)
@@ -232,6 +280,18 @@ namespace BRARENEX.Web.Controllers
                 return HttpNotFound();
             }
             return BillingProfileView(model, user);
+        }
+
+        /// <summary>A user's billing profiles, which the billing profile form reloads after a save.</summary>
+        public ActionResult BillingProfiles(int userId, int currentPage = 1, string sortBy = "BillingProfileId", string sortOrder = "asc")
+        {
+            if (userId != SessionObjects.LoginedUserId && !IsBelow(userId))
+            {
+                return HttpNotFound();
+            }
+            var model = new BillingProfilesModel();
+            model.BillingProfiles = ListPage.Of(model, BackendStore.List<BillingProfileModel>("BillingProfile").Where(p => p.UserId == userId), currentPage, sortBy, sortOrder);
+            return PartialView("ListUsersCreditCard", model);
         }
 
         private ActionResult BillingProfileView(BillingProfileModel model, UserModel user)

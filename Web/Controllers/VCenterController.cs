@@ -37,13 +37,18 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult ManageVCenter(VCenterModel model, string[] ServerRolesIds)
         {
+            // The edit form shows the name as a label and does not post it: an edit keeps the stored name.
+            var saved = model.VCenterId == 0 ? null : BackendStore.Get<VCenterModel>("VCenter", model.VCenterId);
+            if (saved != null && string.IsNullOrWhiteSpace(model.DisplayName))
+            {
+                model.DisplayName = saved.DisplayName;
+            }
             if (string.IsNullOrWhiteSpace(model.DisplayName) || string.IsNullOrWhiteSpace(model.ServerApiUrl))
             {
                 return Saved(1, Localizer.T("vcenter-management", "RequiredFieldsMissing"));
             }
             int roleId;
             model.ServerRolesList = (ServerRolesIds ?? new string[0]).Where(s => int.TryParse(s, out roleId)).Select(int.Parse).Distinct().ToList();
-            var saved = model.VCenterId == 0 ? null : BackendStore.Get<VCenterModel>("VCenter", model.VCenterId);
             if (saved != null && string.IsNullOrEmpty(model.VCenterPassword))
             {
                 model.VCenterPassword = saved.VCenterPassword;

@@ -22,15 +22,39 @@ namespace BRARENEX.Web.Controllers
             var model = new VmsModel();
             var all = BackendStore.List<VmModel>("VirtualMachine").Where(v =>
                 (string.IsNullOrEmpty(search.VmName) || (v.DisplayVmName ?? "").IndexOf(search.VmName, System.StringComparison.OrdinalIgnoreCase) >= 0)
-                && (string.IsNullOrEmpty(search.ProviderName) || v.ProviderName == search.ProviderName));
+                && (string.IsNullOrEmpty(search.ProviderName) || string.Equals(v.ProviderName, search.ProviderName, System.StringComparison.OrdinalIgnoreCase)));
             model.VirtualMachines = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(model);
+        }
+
+        /// <summary>A user's virtual machines, for the tab of its dashboard.</summary>
+        public ActionResult ListUserVms(int userId, int CurrentPage = 1, string SortBy = "DisplayVmName", string SortOrder = "asc")
+        {
+            var model = new VmsModel();
+            model.VirtualMachines = ListPage.Of(model, BackendStore.List<VmModel>("VirtualMachine").Where(v => v.OwnerId == userId && OwnerScope.Below(userId)), CurrentPage, SortBy, SortOrder);
+            return PartialView("ListVms", model);
         }
 
         public ActionResult VirtualMachineDashboard(int id = 0)
         {
             var vm = Vm(id);
-            return vm == null ? (ActionResult)HttpNotFound() : View(vm);
+            if (vm == null) return HttpNotFound();
+            var ips = IpAddresses(id);
+            var privateIp = ips.PrivateIpAddresses.Select(i => i.IpAddress).FirstOrDefault() ?? "";
+            var nat = BackendStore.List<Newtonsoft.Json.Linq.JObject>("Nat").FirstOrDefault(n => privateIp != "" && (string)n["InternalIpAddress"] == privateIp);
+            var role = BackendStore.List<BRARENEX.Web.Models.ServerRoles.VirtualizationServerRole>("VirtualizationServerRole").FirstOrDefault(r => r.ServerId == vm.ServerId);
+            var cluster = Cluster(vm.ServerId);
+            ViewBag.ProviderName = vm.ProviderName;
+            ViewBag.PublicIPAddress = ips.PublicIpAddresses.Select(i => i.IpAddress).FirstOrDefault() ?? "";
+            ViewBag.PrivateIPAddress = privateIp;
+            ViewBag.NATAddress = nat == null ? "" : (string)nat["ExternalIpAddress"];
+            ViewData["internalNetworkEnabled"] = role != null && role.internalNetworkEnabled;
+            ViewBag.IsFailOverVM = cluster != null;
+            ViewBag.FOCId = cluster == null ? 0 : (int)cluster["FailoverClusterId"];
+            ViewBag.VMNode = vm.ServerId;
+            ViewBag.ServerRoleId = vm.ServerId;
+            ViewBag.BandwidthShow = role != null && role.BandwidthManagement;
+            return View(vm);
         }
 
         public ActionResult VmGeneralProperties(int id = 0)
@@ -148,8 +172,11 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-vm", "VmDeleted") });
         }
 
-        public ActionResult AddKeyValuePair()
+        /// <summary>The key/value pairs of a machine ("VmKeyValuePair" records) and the form that adds one.</summary>
+        public ActionResult AddKeyValuePair(int virtualMachineId = 0)
         {
+            ViewBag.VirtualMachineId = virtualMachineId;
+            ViewBag.Pairs = BackendStore.List<Newtonsoft.Json.Linq.JObject>("VmKeyValuePair").Where(p => (int?)p["VirtualMachineId"] == virtualMachineId).ToList();
             return PartialView();
         }
 
@@ -205,6 +232,81 @@ namespace BRARENEX.Web.Controllers
             ViewBag.ConsumedResources = BackendStore.List<VmResourceStatModel>("VmResourceStat")
                 .Where(s => s.VirtualMachineId == id && s.Resource == resource && (string.IsNullOrEmpty(searchDate) || (s.DateText ?? "").StartsWith(searchDate))).ToList();
             return PartialView(view);
+        }
+
+        /// <summary>The snapshots taken of the machine ("VmSnapShot" records).</summary>
+        public ActionResult SnapShotWidget(int id = 0)
+        {
+            ViewBag.SnapShots = BackendStore.List<Newtonsoft.Json.Linq.JObject>("VmSnapShot").Where(p => (int?)p["VirtualMachineId"] == id).Select(p => (string)p["SnapShotName"]).ToList();
+            return Widget("SnapShotWidget", id);
+        }
+
+        public ActionResult GetResourceControlSettings(int id = 0) { return Widget("GetResourceControlSettings", id); }
+
+        /// <summary>The machine's disk and the virtual disk details the backend holds of its template ("VhdDetail" by path).</summary>
+        public ActionResult GetStorageQoS(int id = 0)
+        {
+            var vm = Vm(id);
+            var template = vm == null ? null : BackendStore.Get<Newtonsoft.Json.Linq.JObject>("OsTemplate", vm.OsTemplateId);
+            ViewBag.Vhd = template == null ? null : BackendStore.List<Newtonsoft.Json.Linq.JObject>("VhdDetail").FirstOrDefault(d => (string)d["VHDPath"] == (string)template["VhdPath"]);
+            return Widget("GetStorageQoS", id);
+        }
+
+        /// <summary>The bandwidth management of the machine's server (its virtualization role's setting) and the machine's bandwidth usage.</summary>
+        public ActionResult GetBandwidthManagement(int id = 0)
+        {
+            var vm = Vm(id);
+            var role = vm == null ? null : BackendStore.List<BRARENEX.Web.Models.ServerRoles.VirtualizationServerRole>("VirtualizationServerRole").FirstOrDefault(r => r.ServerId == vm.ServerId);
+            ViewBag.BandwidthManagement = role != null && role.BandwidthManagement;
+            ViewBag.ConsumedResources = BackendStore.List<VmResourceStatModel>("VmResourceStat").Where(s => s.VirtualMachineId == id && s.Resource == "Bandwidth").ToList();
+            return Widget("GetBandwidthManagement", id);
+        }
+
+        /// <summary>The screen thumbnail the hypervisor last sent of the machine (its record's Thumbnail, base64 PNG).</summary>
+        public ActionResult GetThumbnail(int virtualMachineId = 0)
+        {
+            var vm = Vm(virtualMachineId);
+            return Content(vm == null || string.IsNullOrEmpty(vm.Thumbnail) ? System.Web.HttpUtility.HtmlEncode(Localizer.T("vm-dashboard", "NoThumbnail"))
+                : "<img class=\"img-responsive\" alt=\"\" src=\"data:image/png;base64," + System.Web.HttpUtility.HtmlAttributeEncode(vm.Thumbnail) + "\" />");
+        }
+
+        /// <summary>Moves the machine to another node (ServerRoleId: a server id) of the failover cluster its server is in.</summary>
+        [HttpPost]
+        public ActionResult ChangeVmNodeInFOC(int VirtualMachineId = 0, int ServerRoleId = 0, int OldServerRoleId = 0)
+        {
+            var vm = Vm(VirtualMachineId);
+            var cluster = vm == null ? null : Cluster(vm.ServerId);
+            var node = BackendStore.Get<BRARENEX.Web.Models.Servers.ServerModel>("Server", ServerRoleId);
+            if (cluster == null || node == null || !cluster["NodeServerIds"].Values<int>().Contains(ServerRoleId))
+            {
+                return Json(new { IsSuccess = false, ErrorDesc = Localizer.T("vm-dashboard", "NodeNotInCluster") });
+            }
+            vm.ServerId = node.ServerId;
+            vm.ServerName = node.DisplayName;
+            vm.ModifiedServerName = node.DisplayName;
+            BackendStore.Save("VirtualMachine", vm);
+            return Json(new { IsSuccess = true, ErrorDesc = Localizer.T("vm-dashboard", "VmMigrated") });
+        }
+
+        /// <summary>The usage report as a CSV file: the machine's usage records of the report's resource on the date.</summary>
+        public ActionResult DownloadBandwidthReport(int virtualMachineId = 0, string usageDate = "", string reportType = "")
+        {
+            var resources = new Dictionary<string, string> { { "CPU_USAGE", "Cpu" }, { "RAM_USAGE", "Ram" }, { "DISK_IO_USAGE", "DiskIo" } };
+            var resource = resources.ContainsKey(reportType ?? "") ? resources[reportType] : "Bandwidth";
+            var rows = BackendStore.List<VmResourceStatModel>("VmResourceStat").Where(s => s.VirtualMachineId == virtualMachineId && s.Resource == resource && (string.IsNullOrEmpty(usageDate) || (s.DateText ?? "").StartsWith(usageDate)));
+            var csv = "Date,AvgUsage\r\n" + string.Concat(rows.Select(r => r.DateText + "," + r.AvgUsage.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n"));
+            return File(System.Text.Encoding.UTF8.GetBytes(csv), "text/csv", resource + "Usage-" + virtualMachineId + ".csv");
+        }
+
+        private ActionResult Widget(string view, int id)
+        {
+            var vm = Vm(id);
+            return vm == null ? (ActionResult)HttpNotFound() : PartialView(view, vm);
+        }
+
+        private static Newtonsoft.Json.Linq.JObject Cluster(int serverId)
+        {
+            return BackendStore.List<Newtonsoft.Json.Linq.JObject>("FailoverCluster").FirstOrDefault(c => c["NodeServerIds"] != null && c["NodeServerIds"].Values<int>().Contains(serverId));
         }
 
         private JsonResult Assign(int virtualMachineId, int count, bool isPublic)

@@ -17,6 +17,13 @@ namespace BRARENEX.Web.Controllers
             return Json(controllers.Select(c => new AyncComboboxDataOptionModel { Value = c, DisplayName = c }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The websites hosted on the server ("Website" records of its role), for the shared SSL website list.</summary>
+        public ActionResult GetServerWebsites(int serverId = 0)
+        {
+            var names = BackendStore.List<JObject>("Website").Where(w => (int?)w["ServerRoleId"] == serverId).Select(w => (string)w["WebsiteName"]);
+            return Json(names.Select(n => new AyncComboboxDataOptionModel { Value = n, DisplayName = n }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
         /// <summary>The IP checkboxes of the settings form: the server's address and the pool addresses ("IpAddress") bound to it; the saved ones are checked.</summary>
         public ActionResult GetServerIpsCheckboxList(string ipLessDomainIps = "", int serverId = 0)
         {

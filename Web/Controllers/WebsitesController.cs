@@ -20,6 +20,15 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
+        /// <summary>A user's websites, for the tab of its dashboard.</summary>
+        public ActionResult ListUserWebsites(int userId, int currentPage = 1, string sortBy = "WebsiteName", string sortOrder = "asc")
+        {
+            var sites = BackendStore.List<WebsiteModel>("Website").Where(w => w.OwnerId == userId && OwnerScope.Below(userId));
+            var model = new WebsitesModel();
+            model.Websites = ListPage.Of(model, sites, currentPage, sortBy, sortOrder);
+            return PartialView("ListWebsites", model);
+        }
+
         /// <summary>The owner's websites whose name contains term, for the autocomplete boxes (label, value, id).</summary>
         public ActionResult GetAllWebsites(string term = "")
         {
@@ -57,12 +66,12 @@ namespace BRARENEX.Web.Controllers
         {
             var parent = subDomain ? Find(websiteId) : null;
             var model = new WebsiteModel { SubDomain = parent != null, WebsiteName = parent == null ? null : parent.WebsiteName, ServerRoleId = parent == null ? serverRoleId : parent.ServerRoleId, IsNameBased = true };
-            ServerData(Server(model.ServerRoleId));
+            ServerData(Server(model.ServerRoleId), model);
             return PartialView(model);
         }
 
         [HttpPost]
-        public ActionResult AddWebsite(WebsiteModel model, bool addForMe = true)
+        public ActionResult AddWebsite(WebsiteModel model, bool addForMe = true, bool createDnsRec = false)
         {
             var owner = addForMe ? null : BackendStore.List<SessionObjects.SessionUser>("User")
                 .FirstOrDefault(u => u.UserName == model.OwnerName && u.OwnerId == SessionObjects.ConditionLoginedUserId);
@@ -82,7 +91,7 @@ namespace BRARENEX.Web.Controllers
             var server = Server(model.ServerRoleId);
             if (!ModelState.IsValid)
             {
-                ServerData(server);
+                ServerData(server, model);
                 return PartialView(model);
             }
             model.WebsiteId = 0;
@@ -98,6 +107,13 @@ namespace BRARENEX.Web.Controllers
             if (!string.IsNullOrEmpty(model.FtpUserName))
             {
                 BackendStore.Save("FtpUser", new FtpUserModel { WebsiteId = model.WebsiteId, FtpUserName = model.FtpUserName, HomeFolder = "/" });
+            }
+            var zone = model.SubDomain && createDnsRec ? BackendStore.List<Models.Dns.DnsZoneModel>("DnsZone").FirstOrDefault(z => string.Equals(z.DnsZoneName, model.WebsiteName, StringComparison.OrdinalIgnoreCase)) : null;
+            if (zone != null)
+            {
+                zone.Records = (zone.Records ?? new List<Models.Dns.DnsRecordModel>()).Concat(new[] { new Models.Dns.DnsRecordModel { Name = model.SubDomainName, Type = "A", Value = model.IpAddress } }).ToList();
+                zone.ZoneSettings = DnsController.ZoneText(zone);
+                BackendStore.Save("DnsZone", zone);
             }
             return Content("<div class=\"alert alert-success\">" + Localizer.T("add-website", "WebsiteAdded") + "</div>");
         }
@@ -455,7 +471,8 @@ namespace BRARENEX.Web.Controllers
             ViewBag.Apps = apps;
             ViewBag.IsSoftaculousConfigure = !string.IsNullOrEmpty(model.SoftaculousPath) && apps.Any();
             ViewBag.IsHCCandIAppsConfigure = !string.IsNullOrEmpty(model.HCCandIPath) && apps.Any();
-            ViewBag.IsSiteproConfigure = false;
+            var sitepro = BackendStore.Get<Models.Applications.SiteproModel>("Sitepro", SessionObjects.ConditionLoginedUserId);
+            ViewBag.IsSiteproConfigure = sitepro != null && sitepro.IsEnable && !string.IsNullOrEmpty(sitepro.Url);
             ViewBag.APIBasePath = ViewBag.PanelBasePath = Url.Content("~/");
             return PartialView(model);
         }
@@ -515,12 +532,12 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new ImportWebsiteModel());
         }
 
-        /// <summary>Takes the websites found on a web server (WebsiteNames) into the panel for the user.</summary>
+        /// <summary>Takes the websites found on a web server (the ticked WebsiteNames) into the panel for the signed-in user (CreateForMe) or the named one.</summary>
         [HttpPost]
-        public ActionResult ImportWebsite(string userName, int serverRoleId = 0, string websiteNames = "")
+        public ActionResult ImportWebsite(string userName, int serverRoleId = 0, string[] websiteNames = null, bool createForMe = false)
         {
-            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => u.UserName == userName);
-            var names = (websiteNames ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(n => n.Trim()).ToList();
+            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => createForMe ? u.UserId == SessionObjects.ConditionLoginedUserId : u.UserName == userName);
+            var names = (websiteNames ?? new string[0]).Select(n => n.Trim()).Where(n => n.Length > 0).ToList();
             if (user == null || !names.Any())
             {
                 return Answer(false, Localizer.T("import-website", "SelectUserAndWebsites"), 0);
@@ -582,11 +599,11 @@ namespace BRARENEX.Web.Controllers
             return site == null ? (ActionResult)HttpNotFound() : PartialView(new MoveWebsiteModel { WebsiteId = site.WebsiteId, WebsiteName = site.WebsiteName });
         }
 
-        /// <summary>Moves the website to another web server role.</summary>
+        /// <summary>Moves the website (the one named in the form's autocomplete, else websiteId) to another web server role.</summary>
         [HttpPost]
-        public ActionResult MoveWebsite(int websiteId, int serverRoleId = 0)
+        public ActionResult MoveWebsite(int websiteId, int serverRoleId = 0, string websiteName = "")
         {
-            var site = Find(websiteId);
+            var site = BackendStore.List<WebsiteModel>("Website").FirstOrDefault(w => Mine(w) && w.WebsiteName == websiteName) ?? Find(websiteId);
             var server = BackendStore.Get<WebServerModel>("WebServer", serverRoleId);
             if (site == null || server == null || serverRoleId == site.ServerRoleId)
             {
@@ -659,6 +676,146 @@ namespace BRARENEX.Web.Controllers
             return PartialView(BackendStore.List<FtpUserModel>("FtpUser").Where(f => f.WebsiteId == websiteId && Find(websiteId) != null).ToList());
         }
 
+        public ActionResult Index()
+        {
+            return RedirectToAction("ListWebsites");
+        }
+
+        /// <summary>The dashboard's access permissions tab: the permissions on the website's root folder.</summary>
+        public ActionResult AccessPermissions(int websiteId)
+        {
+            return Named(ACLPermissions(websiteId), "ACLPermissions");
+        }
+
+        /// <summary>The dashboard's application pool tab: the pool's CPU and memory settings.</summary>
+        public ActionResult ApplicationPools(int websiteId)
+        {
+            return Named(AppPoolsCpuMemorySettings(websiteId), "AppPoolsCpuMemorySettings");
+        }
+
+        public ActionResult CronJobs(int websiteId)
+        {
+            return Find(websiteId) == null ? (ActionResult)HttpNotFound() : PartialView(BackendStore.List<CronJobModel>("CronJob").Where(c => c.WebsiteId == websiteId).ToList());
+        }
+
+        /// <summary>The dashboard tabs that list a website's own settings: the backend's record type of each tab and its two columns.</summary>
+        private static readonly Dictionary<string, string[]> SettingTypes = new Dictionary<string, string[]>
+        {
+            { "HostHeader", new[] { "HostName", "Port" } }, { "UrlRedirection", new[] { "SourcePath", "RedirectUrl" } },
+            { "ParkedDomain", new[] { "DomainName", "RedirectUrl" } }, { "CustomError", new[] { "StatusCode", "ErrorPage" } },
+            { "SharedSsl", new[] { "HostName", "SslFolder" } }, { "DedicatedSsl", new[] { "HostName", "CertificateName" } },
+            { "PhpConfiguration", new[] { "Directive", "Value" } }
+        };
+
+        public ActionResult HostHeaders(int websiteId)
+        {
+            return Settings("HostHeader", websiteId);
+        }
+
+        public ActionResult URLRedirection(int websiteId)
+        {
+            return Settings("UrlRedirection", websiteId);
+        }
+
+        public ActionResult ParkedDomains(int websiteId)
+        {
+            return Settings("ParkedDomain", websiteId);
+        }
+
+        public ActionResult CustomErrors(int websiteId)
+        {
+            return Settings("CustomError", websiteId);
+        }
+
+        public ActionResult SharedSsls(int websiteId)
+        {
+            return Settings("SharedSsl", websiteId);
+        }
+
+        public ActionResult DedicatedSsls(int websiteId)
+        {
+            return Settings("DedicatedSsl", websiteId);
+        }
+
+        public ActionResult PHPConfigurations(int websiteId)
+        {
+            return Settings("PhpConfiguration", websiteId);
+        }
+
+        /// <summary>Adds a setting (name: its first column, value: its second) of the tab's type to the website.</summary>
+        [HttpPost]
+        public ActionResult SaveWebsiteSetting(int websiteId, string type, string name, string value = "")
+        {
+            if (Find(websiteId) == null || !SettingTypes.ContainsKey(type ?? "") || string.IsNullOrWhiteSpace(name))
+            {
+                return Answer(false, Localizer.T("website-dashboard", "NameRequired"), websiteId);
+            }
+            var record = new Newtonsoft.Json.Linq.JObject { ["WebsiteId"] = websiteId, [SettingTypes[type][0]] = name.Trim(), [SettingTypes[type][1]] = value ?? "" };
+            BackendStore.Save(type, record);
+            return Answer(true, Localizer.T("website-dashboard", "SettingSaved"), websiteId);
+        }
+
+        [HttpPost]
+        public ActionResult DeleteWebsiteSetting(int websiteId, string type, int id)
+        {
+            if (Find(websiteId) == null || !SettingTypes.ContainsKey(type ?? "") || !SettingsOf(type, websiteId).Any(s => s.Id == id))
+            {
+                return Answer(false, Localizer.T("website-dashboard", "SettingNotFound"), websiteId);
+            }
+            BackendStore.Delete(type, id);
+            return Answer(true, "", websiteId);
+        }
+
+        /// <summary>Recycles the website's own application pool; a website without one (no "ApplicationPool" record) is refused.</summary>
+        [HttpPost]
+        public ActionResult RecycleWebsiteAppPool(int websiteId)
+        {
+            var ok = Find(websiteId) != null && BackendStore.Get<ApplicationPoolModel>("ApplicationPool", websiteId) != null;
+            return Answer(ok, Localizer.T("website-dashboard", ok ? "AppPoolRecycled" : "AppPoolNotFound"), websiteId);
+        }
+
+        /// <summary>Gives the website its web server's default documents again and drops its own redirections, custom errors and PHP settings.</summary>
+        [HttpPost]
+        public ActionResult RestoreDefault(int websiteId)
+        {
+            var site = Find(websiteId);
+            if (site == null)
+            {
+                return Answer(false, Localizer.T("delete-website", "WebsiteNotFound"), websiteId);
+            }
+            site.DefaultDocuments = Server(site.ServerRoleId).DefaultDocuments;
+            BackendStore.Save("Website", site);
+            foreach (var type in new[] { "UrlRedirection", "CustomError", "PhpConfiguration" })
+            {
+                SettingsOf(type, websiteId).ForEach(s => BackendStore.Delete(type, s.Id));
+            }
+            return Answer(true, Localizer.T("website-dashboard", "DefaultsRestored"), websiteId);
+        }
+
+        private ActionResult Settings(string type, int websiteId)
+        {
+            return Find(websiteId) == null ? (ActionResult)HttpNotFound()
+                : PartialView("WebsiteSettings", new WebsiteSettingsModel { WebsiteId = websiteId, Type = type, Columns = SettingTypes[type], Settings = SettingsOf(type, websiteId) });
+        }
+
+        private static List<WebsiteSettingModel> SettingsOf(string type, int websiteId)
+        {
+            var columns = SettingTypes[type];
+            return BackendStore.List<Newtonsoft.Json.Linq.JObject>(type).Where(r => (int?)r["WebsiteId"] == websiteId)
+                .Select(r => new WebsiteSettingModel { Id = (int)r[BackendStore.KeyOf(type)], Name = (string)r[columns[0]], Value = (string)r[columns[1]] }).ToList();
+        }
+
+        /// <summary>The answer of another action of this controller, with that action's view.</summary>
+        private static ActionResult Named(ActionResult result, string viewName)
+        {
+            var partial = result as PartialViewResult;
+            if (partial != null)
+            {
+                partial.ViewName = viewName;
+            }
+            return result;
+        }
+
         private JsonResult Answer(bool ok, string message, int websiteId)
         {
             return Json(new { IsSuccess = ok, ErrorDescription = message, WebsiteId = websiteId });
@@ -672,7 +829,8 @@ namespace BRARENEX.Web.Controllers
             ViewData["serverType"] = Server(site.ServerRoleId).ServerType;
         }
 
-        private void ServerData(WebServerModel server)
+        /// <summary>The add form's settings of the web server; ParentDNSZoneExists: a sub domain whose parent website has a DNS zone.</summary>
+        private void ServerData(WebServerModel server, WebsiteModel site)
         {
             var linux = server.ServerType != "Windows";
             ViewData["FtpUserPrefix"] = server.FtpUserPrefix;
@@ -686,7 +844,7 @@ namespace BRARENEX.Web.Controllers
             ViewData["dotNetProvider"] = server.DotNetEnabled ? server.ProviderName : "";
             ViewData["coldFusionProvider"] = server.ColdFusionEnabled ? server.ProviderName : "";
             ViewData["dnsEnabledInCluster"] = ViewData["mailEnabledInCluster"] = true;
-            ViewData["ParentDNSZoneExists"] = false;
+            ViewData["ParentDNSZoneExists"] = site.SubDomain && BackendStore.List<Models.Dns.DnsZoneModel>("DnsZone").Any(z => string.Equals(z.DnsZoneName, site.WebsiteName, StringComparison.OrdinalIgnoreCase));
         }
 
         private static List<VirtualDirectoryModel> Directories(int websiteId)

@@ -124,23 +124,25 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult ExchangeCResourceStats(int graphtype = 0)
         {
-            ViewBag.ConsumedResources = ConsumedResources(graphtype);
+            ViewBag.ConsumedResources = ConsumedResources(graphtype, Me);
             return PartialView();
         }
 
         public ActionResult AllExchangeCResourceStats(int graphtype = 0)
         {
-            ViewBag.ConsumedResources = ConsumedResources(graphtype);
+            ViewBag.ConsumedResources = ConsumedResources(graphtype, Me);
             return PartialView();
         }
 
-        public ActionResult OverAllResourcesStats(string category = "consumption", int graphtype = 0, bool isUserDashBoard = false)
+        /// <summary>The charts of the signed-in user; on a user's dashboard (userId), of that user.</summary>
+        public ActionResult OverAllResourcesStats(string category = "consumption", int graphtype = 0, bool isUserDashBoard = false, int userId = 0)
         {
+            var who = userId > 0 && OwnerScope.Below(userId) ? userId : Me;
             ViewBag.IsUserDashBoard = isUserDashBoard;
             ViewBag.Category = category;
             ViewBag.graphtype = graphtype.ToString();
-            ViewBag.ConsumedResources = ConsumedResources(graphtype);
-            ViewBag.BillingStats = BillingStats(category, graphtype);
+            ViewBag.ConsumedResources = ConsumedResources(graphtype, who);
+            ViewBag.BillingStats = BillingStats(category, graphtype, who);
             return PartialView();
         }
 
@@ -150,9 +152,9 @@ namespace BRARENEX.Web.Controllers
             return graphtype == 2 ? day.ToString("yyyy-MM") : (graphtype == 1 ? day.AddDays(-(((int)day.DayOfWeek + 6) % 7)) : day).ToString("yyyy-MM-dd");
         }
 
-        private static List<DailyResUsageModel> ConsumedResources(int graphtype)
+        private static List<DailyResUsageModel> ConsumedResources(int graphtype, int userId)
         {
-            var usages = BackendStore.List<DailyResUsageModel>("DailyResUsage").Where(u => u.UserId == Me).ToList();
+            var usages = BackendStore.List<DailyResUsageModel>("DailyResUsage").Where(u => u.UserId == userId).ToList();
             foreach (var usage in usages)
             {
                 usage.Usage = (usage.Usage ?? new List<DailyUsageModel>())
@@ -163,20 +165,20 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>"income": invoiced sales and purchases per period; else ("cashflow") payments received and made.</summary>
-        private static List<StatsReportModel> BillingStats(string category, int graphtype)
+        private static List<StatsReportModel> BillingStats(string category, int graphtype, int userId)
         {
             var lines = new List<KeyValuePair<string, List<KeyValuePair<DateTime, decimal>>>>();
             if ((category ?? "").ToLowerInvariant() == "income")
             {
                 var invoices = BackendStore.List<InvoiceModel>("Invoice").Where(i => i.InvoiceStatus != "cancelled").ToList();
-                lines.Add(Line("Sales", invoices.Where(i => i.OwnerId == Me).Select(i => new KeyValuePair<DateTime, decimal>(i.DateAdded, i.NetTotalAmount))));
-                lines.Add(Line("Purchases", invoices.Where(i => i.UserId == Me).Select(i => new KeyValuePair<DateTime, decimal>(i.DateAdded, i.NetTotalAmount))));
+                lines.Add(Line("Sales", invoices.Where(i => i.OwnerId == userId).Select(i => new KeyValuePair<DateTime, decimal>(i.DateAdded, i.NetTotalAmount))));
+                lines.Add(Line("Purchases", invoices.Where(i => i.UserId == userId).Select(i => new KeyValuePair<DateTime, decimal>(i.DateAdded, i.NetTotalAmount))));
             }
             else
             {
                 var payments = BackendStore.List<PaymentTransactionModel>("Payment");
-                lines.Add(Line("Receipts", payments.Where(p => p.OwnerId == Me).Select(p => new KeyValuePair<DateTime, decimal>(p.PaymentDate, p.Amount))));
-                lines.Add(Line("Payments", payments.Where(p => p.UserId == Me).Select(p => new KeyValuePair<DateTime, decimal>(p.PaymentDate, p.Amount))));
+                lines.Add(Line("Receipts", payments.Where(p => p.OwnerId == userId).Select(p => new KeyValuePair<DateTime, decimal>(p.PaymentDate, p.Amount))));
+                lines.Add(Line("Payments", payments.Where(p => p.UserId == userId).Select(p => new KeyValuePair<DateTime, decimal>(p.PaymentDate, p.Amount))));
             }
             var periods = lines.SelectMany(l => l.Value).Select(v => Period(v.Key, graphtype)).Distinct().OrderBy(p => p).ToList();
             return lines.Select(l => new StatsReportModel

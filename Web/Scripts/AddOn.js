@@ -13,6 +13,23 @@ var AddOn = {
         var ids = $('input[name=addons]:checked').map(function () { return this.value; }).get().join(',');
         Layout.ModelDialog(Common.MakeUrl('Resources/SellResources', { addons: ids }), 'Sell add-ons');
     },
+    AddResource: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('AddOn/AddResource'), 'Add resource');
+    },
+    // A composite resource's row opens the composite resource's own form.
+    EditResource: function (sender) {
+        var id = Grid.RowValue(sender, 'ResourceId');
+        Layout.ModelDialog(String(Grid.RowValue(sender, 'IsComposite')).toLowerCase() == 'true'
+            ? Common.MakeUrl('CResource/AddCResource', { id: id }) : Common.MakeUrl('AddOn/AddResource', { id: id }), 'Edit resource');
+    },
+    EditSoldAddOn: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('AddOn/EditSoldAddOn', { id: Grid.RowValue(sender, 'SoldAddOnId') }), 'Edit add-on');
+    },
+    // The resource and sold add-on dialogs' save: on success the dialog closes and the grid reloads.
+    Save: function (form) {
+        SoldPlan.Post(form.action, $(form).serialize(), function () { Layout.CloseModelDialog(); Grid.Reload(AddOn.Container); });
+        return false;
+    },
     DeleteResource: function (sender) {
         var id = Grid.RowValue(sender, 'ResourceId');
         Alert.Confirm('Delete this resource?', function () { SoldPlan.Post(Common.MakeUrl('Resources/DeleteResource'), { id: id }, Grid.DeleteRow); }, 'del');

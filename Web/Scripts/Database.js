@@ -55,6 +55,27 @@ var Database = {
     Restore: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('Database/RestoreDatabase', { databaseId: Grid.RowValue(sender, 'DatabaseId') }), Grid.RowValue(sender, 'DatabaseName'));
     },
+    AddDatabase: function () {
+        Layout.ModelDialog(Common.MakeUrl('Database/AddDatabase'), 'Database');
+    },
+    // Puts the chosen backup file into the root of the database's website, then names it as the file to restore.
+    UploadFileBackup: function (databaseId, allowUpload) {
+        var $form = $('form#restoredatabase'), $file = $('<input type="file" accept=".bak" />');
+        $file.on('change', function () {
+            var data = new FormData(), file = this.files[0];
+            data.append('WebsiteId', $form.find('#WebsiteId').val());
+            data.append('BasePath', '/');
+            data.append('files[0]', file);
+            Layout.Loading(true);
+            $.ajax({ url: Common.MakeUrl('WebsiteIO/UploadFiles'), type: 'POST', data: data, processData: false, contentType: false })
+                .always(function () { Layout.Loading(false); })
+                .done(function () { $form.find('input.UploadRadio').val('/' + file.name); });
+        }).click();
+    },
+    // The login is copied to the replicas of its instance's availability group by a queued operation.
+    AVGSyncDatabaseUser: function (sender) {
+        SoldPlan.Post(Common.MakeUrl('Database/SyncDatabaseUser'), { id: Grid.RowValue(sender, 'DatabaseUserId') });
+    },
     Tasks: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('Database/ListDatabaseTasks', { databaseId: Grid.RowValue(sender, 'DatabaseId') }), Grid.RowValue(sender, 'DatabaseName'));
     }

@@ -7,6 +7,10 @@ var DistributionList = {
             Exchange.Post('/ExchangeDistributionList/DeleteDistributionList', { exchangeDistributionListId: Exchange.RowValue(btn, 'ExchangeDistributionListId') }, function () { location.reload(); });
         }
     },
+    // The dynamic list's add form switches to the distribution or security list's form.
+    AddDistributionList: function (organizationId) {
+        Exchange.Dialog('/ExchangeDistributionList/AddDistributionList', { organizationId: organizationId });
+    },
     GetMbxUsers: function (btn, dlid, formId) {
         Exchange.PickRecipients(btn, '/ExchangeDistributionList/GetMbxUsers', { dlid: dlid }, $('#' + formId + ' #divSelectedItems ul'));
     },

@@ -1,7 +1,8 @@
 // The report screens: downloads, the saved filters of a dynamic report, the Office 365 server list.
-jQuery.download = jQuery.download || function (url, name, value) {
+jQuery.download = jQuery.download || function (url) {
     var form = $('<form method="get"/>').attr('action', Common.MakeUrl(url));
-    form.append($('<input type="hidden"/>').attr('name', name).val(value)).appendTo('body').submit().remove();
+    for (var i = 1; i + 1 < arguments.length; i += 2) form.append($('<input type="hidden"/>').attr('name', arguments[i]).val(arguments[i + 1]));
+    form.appendTo('body').submit().remove();
 };
 var DynamicReport = {
     Container: null,

@@ -6,6 +6,9 @@ var ExgMailDomains = {
     Reload: function () {
         location.reload();
     },
+    ShowError: function (field, message) {
+        $('[data-valmsg-for="' + field + '"]').text(message || '');
+    },
     AddMailDomain: function (organizationId) {
         Exchange.Dialog('/ExchangeMailDomains/AddOnlyMailDomain', { organizationId: organizationId });
     },

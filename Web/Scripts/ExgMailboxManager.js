@@ -8,6 +8,24 @@ var ExgMailboxManager = {
             $(btn).closest('form').find('#RecipientName').val(list.find('input').last().val());
         });
     },
+    // The general profile's manager: one mailbox of the organization (url answers them), kept in the form's Manager* fields.
+    GetMailboxManager: function (btn, organizationId, formId, url) {
+        var $form = $('#' + formId);
+        Exchange.PickRecipients(btn, url, { organizationId: organizationId }, $('<ul/>'), function (list) {
+            var email = list.find('input').last().val();
+            if (!email) return;
+            ExgMailboxManager.RemoveManagerBinding();
+            $form.find('#ManagerId, #ManagerEmail').val(email);
+            $form.find('#ManagerType').val('Mailbox');
+            var li = $('<li class="control-item"><p id="manager"></p><span class="item-cross" onclick="ExgMailboxManager.RemoveManagerBinding()">&times;</span></li>').attr({ id: email, 'data-id': email, 'data-name': email });
+            li.find('p').text(email);
+            $form.find('#managerList').append(li);
+        });
+    },
+    RemoveManagerBinding: function () {
+        $('#managerList').empty();
+        $('#ManagerId, #ManagerEmail, #ManagerType').val('');
+    },
     // Shows the chosen policy's settings (the data of its option) in the policy panel.
     ShowPolicy: function (panelUrl, details, select) {
         $(details).load(panelUrl, function () {

@@ -146,6 +146,10 @@ Layout.LoadAsyncContent = function (root) {
     });
 };
 $(function () { Layout.LoadAsyncContent(document); });
+// A tab of the dashboards' tabs-async boxes loads its pane's widget from its data-url the first time the tab is shown.
+$(document).on('shown.bs.tab', '.tabs-async a[data-toggle="tab"]', function () {
+    $($(this).attr('href')).find('.dashboard-widget[data-url]').filter(function () { return !$.trim($(this).html()); }).each(function () { Layout.RefreshWidget(this); });
+});
 
 // Enable/Disable on jQuery sets: the views call $(...).Enable() and $(...).Disable().
 $.fn.Enable = function () { return this.prop('disabled', false).removeClass('disabled'); };

@@ -20,6 +20,12 @@ var MailServer = {
     MailBoxes: function (btn) {
         Exchange.Dialog('/MailDomain/ListMailBoxes', { mailDomainId: Exchange.RowValue(btn, 'MailDomainId') });
     },
+    EditMailBox: function (btn) {
+        Exchange.Dialog('/MailDomain/EditMailBox', { mailBoxId: Exchange.RowValue(btn, 'MailBoxId') });
+    },
+    ListEmailAddresses: function (btn) {
+        Exchange.Dialog('/MailDomain/ListEmailAddresses', { mailBoxId: Exchange.RowValue(btn, 'MailBoxId') });
+    },
     DeleteMailBox: function (btn) {
         if (confirm('Delete?')) {
             Exchange.Post('/MailDomain/DeleteMailBox', { mailBoxId: Exchange.RowValue(btn, 'MailBoxId') }, MailServer.Reload);

@@ -36,6 +36,16 @@ var Office365Organization = {
     ServerChange: function () {
         $('#addorganization #savebuttonorg').prop('disabled', !$('#addorganization #ServerRoleId').val());
     },
+    AddMailContact: function (el, organizationId) {
+        Layout.ModelDialog('/Office365MailContact/AddMailContact?organizationId=' + organizationId, $(el).text());
+    },
+    AddBulkMailContact: function (el, organizationId) {
+        Layout.ModelDialog('/Office365MailContact/AddBulkMailContact?organizationId=' + organizationId, $(el).text());
+    },
+    // The mail contact's dashboard: its form, where it is changed.
+    ShowDashboard: function (el) {
+        Layout.ModelDialog('/Office365MailContact/AddMailContact?o365MailContactId=' + $(el).GetGridSelectedRec().o365mailcontactid, $(el).text());
+    },
     DeleteMailContact: function (el) {
         Alert.Confirm($(el).text() + '?', function () {
             $.post('/Office365MailContact/DeleteMailContact', { o365MailContactId: $(el).GetGridSelectedRec().o365mailcontactid }, function (answer) {

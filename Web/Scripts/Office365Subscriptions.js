@@ -23,6 +23,13 @@ var Office365Subscriptions = {
     GetSubscriptionUsersList: function (el) {
         window.open('/Office365User/GetSubscriptionUsersList?subscriptionId=' + Office365Subscriptions.Row(el).o365subscriptionid, '_blank', 'width=700,height=500');
     },
+    AddOffice365Subscription: function (el, organizationId) {
+        Layout.ModelDialog('/Office365Subscriptions/AddSubscription?organizationId=' + organizationId, $(el).text());
+    },
+    // A subscription's or an add-on's quantity.
+    EditOffice365Subscription: function (el, isAddOn) {
+        Layout.ModelDialog('/Office365Subscriptions/EditSubscription?subscriptionId=' + Office365Subscriptions.Row(el).o365subscriptionid, $(el).text());
+    },
     PurchaseAddOns: function (el, organizationId, subscriptionId) {
         Layout.ModelDialog('/Office365Subscriptions/PurchaseAddOns?organizationId=' + organizationId + '&subscriptionId=' + subscriptionId, $(el).text());
     }

@@ -5,8 +5,18 @@ var Office365Users = {
         var row = Office365Users.Row(el);
         Layout.ModelDialog('/Office365User/AddUser?organizationId=' + row.organizationid + '&o365UserId=' + row.o365userid, $(el).text());
     },
+    // The user's mailbox where the records link one, else the user's own form.
     ShowDashboard: function (el) {
-        Layout.LoadContent('/ExgMailbox/MailboxDashboard?mailboxId=' + Office365Users.Row(el).mailboxid);
+        var row = Office365Users.Row(el);
+        if (row.mailboxid > 0) Layout.LoadContent('/ExgMailbox/MailboxDashboard?mailboxId=' + row.mailboxid);
+        else Office365Users.EditOffice365User(el);
+    },
+    ChangePassword: function (el) {
+        var password = prompt($(el).text().trim());
+        if (!password) return;
+        $.post('/Office365User/ChangePassword', { o365UserId: Office365Users.Row(el).o365userid, newPassword: password }, function (answer) {
+            Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
+        });
     },
     SkypeSettings: function (el) {
         Layout.ModelDialog('/Office365User/EditOffice365SkypeUserAdvancedSettings?o365UserId=' + Office365Users.Row(el).o365userid, $(el).text());

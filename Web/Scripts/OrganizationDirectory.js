@@ -174,6 +174,10 @@ var ActiveDirectoryOrganization = {
     GetMembers: function (btn, organizationId, formId, divId, name, objectType, multi) {
         Directory.Pick(btn, '/ActiveDirectory/GetMembers?organizationId=' + organizationId + '&objectType=' + (objectType || 'user'), formId, divId || 'divRecipientsList', name, multi === false || multi === 'false');
     },
+    // The directory profile's manager: one object of the organization, posted as GeneralProfile.UserManager.Email.
+    GetManager: function (btn, organizationId, formId, divId, name, objectType) {
+        Directory.Pick(btn, '/ActiveDirectory/GetMembers?organizationId=' + organizationId + '&objectType=' + (objectType || 'user'), formId, divId, name || 'GeneralProfile.UserManager.Email', true);
+    },
     // The directory forms write their current values joined by '*'.
     SetValuesFromString: function (values, divId, formId, name) {
         Directory.AddItems((values || '').split('*'), divId, formId, name, false);

@@ -13,6 +13,17 @@ var Plan = {
         var id = Grid.RowValue(sender, 'PlanId');
         Alert.Confirm('Delete this plan?', function () { SoldPlan.Post(Common.MakeUrl('Plan/DeletePlan'), { id: id }, Grid.DeleteRow); }, 'del');
     },
+    EditPlan: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('Plan/EditPlan', { id: Grid.RowValue(sender, 'PlanId') }), Grid.RowValue(sender, 'DisplayName'));
+    },
+    // The edit plan dialog's save: on success the dialog closes and the plans grid reloads.
+    SavePlan: function (form) {
+        SoldPlan.Post(form.action, $(form).serialize(), function () { Layout.CloseModelDialog(); Grid.Reload(); });
+        return false;
+    },
+    CopyPlan: function (sender) {
+        SoldPlan.Post(Common.MakeUrl('Plan/CopyPlan'), { id: Grid.RowValue(sender, 'PlanId') }, function () { Grid.Reload(sender); });
+    },
     // Shows the resource rows of the section that the chosen provider supports (rows name theirs in data-toggle).
     TogglePlanResources: function (select) {
         var val = $(select).val();
@@ -36,6 +47,10 @@ var Plan = {
     },
     EnableDisablePurchaseButton: function (disable) {
         $('#divPurchaseButton button[type=submit]').prop('disabled', !!disable);
+    },
+    // The vendor billing summary's add-funds button: a payment to the vendor through a gateway.
+    AccountRecharge: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('Payment/DefaulterPaymentForm'), 'Add Funds');
     }
 };
 // The plan form's composite resource: its details under the selector.

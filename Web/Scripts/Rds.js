@@ -15,6 +15,6 @@ var Rds = {
         if (answer.ErrorCode == 0) { Layout.CloseModelDialog(); location.reload(); }
     },
     PopulateCheckboxList: function (url, target) {
-        $(target).load(url);
+        $(target + ' #ServerRemoteAppsCheckBoxList').load(url);
     }
 };

@@ -11,3 +11,12 @@ var ResourceMailbox = {
         }
     }
 };
+// The resource mailbox dashboard's password popover: posts its form and shows the answer (the message, or the form with its errors) in its place.
+function changepassword(btn) {
+    var $form = $(btn).closest('form');
+    Layout.Loading(true);
+    $.post('/ExgMailbox/ChangeUserMailboxPassword', $form.serialize()).always(function (answer) {
+        Layout.Loading(false);
+        $form.replaceWith(typeof answer === 'string' ? answer : answer.responseText);
+    });
+}

@@ -92,6 +92,7 @@ var Servers = {
         Servers.ToggleValuesUponMailServerType();
     },
     ShowHideVirtualizationServerElements: function () { Servers.ToggleValuesUponVirtualizationServerType(); },
+    ShowHideExchangeServerElements: function () { Servers.ToggleValuesUponExchangeServerType(); },
     // Fields hidden for the selected type are left out of the post.
     RemoveHidden: function (form) {
         $(form).find('input, select, textarea').not('[type=hidden], :visible').prop('disabled', true);

@@ -26,6 +26,9 @@ var SharePointGroups = {
         $('#' + formId + ' #divSelectedItems ul').append($li);
     }
 };
+SharePointGroups.CreateOffice365SharePointGroups = function (siteId) {
+    Layout.ModelDialog('/Office365SharePointGroups/CreateSharePointGroup?siteId=' + siteId, '');
+};
 SharePointGroups.EditOffice365SharePointGroup = SharePointGroups.EditSharePointGroup;
 SharePointGroups.DeleteOffice365SharePointGroup = SharePointGroups.DeleteSharePointGroup;
 

@@ -9,6 +9,9 @@ var SharePointSites = {
         });
     },
     BindSharePointSitesGrid: function (container) { SharePointSites.Container = $(container); },
+    AddSharePointSite: function (organizationId) {
+        Layout.ModelDialog('/SharePointSites/AddSharePointSite?organizationId=' + organizationId, '');
+    },
     UsageInfo: function (el) {
         Layout.ModelDialog('/SharePointSites/UsageInfo?siteId=' + SharePointSites.Row(el).spsiteid, $(el).text());
     },
@@ -24,6 +27,10 @@ var SharePointSites = {
     // Adds a user to the site (the user form of the site).
     SharePointUsers: function (el) {
         Layout.ModelDialog('/SharePointUsers/AddSharePointUser?siteId=' + SharePointSites.Row(el).spsiteid, $(el).text());
+    },
+    // An Office 365 site's users, chosen among the organization's Office 365 users.
+    Office365SharePointUsers: function (el) {
+        Layout.ModelDialog('/Office365SharePointSites/SiteUsers?siteId=' + SharePointSites.Row(el).spsiteid, $(el).text());
     },
     Office365SharePointGroups: function (el) {
         Layout.LoadContent('/Office365SharePointGroups/Index?siteId=' + SharePointSites.Row(el).spsiteid);
@@ -54,5 +61,8 @@ var SharePointSites = {
 
 var SharePointSubSites = {
     Container: null,
-    BindSharePointSubSitesGrid: function (container) { SharePointSubSites.Container = $(container); }
+    BindSharePointSubSitesGrid: function (container) { SharePointSubSites.Container = $(container); },
+    AddSharePointSubSite: function (siteId) {
+        Layout.ModelDialog('/SharePointSites/AddSharePointSite?parentSiteId=' + siteId, '');
+    }
 };

@@ -18,7 +18,6 @@ var Skype = {
             Server: function () { return $('select#ServerRoleId').val() || 0; },
             Bind: function (container) { self.container = $(container); Skype.Current = self; },
             Refresh: function () { Skype.Reload(self.container, '/SkypeServer/' + list + '?serverRoleId=' + self.Server()); },
-            ListServerChange: Skype.ListServerChange,
             Add: function () {
                 Layout.ModelDialog('/SkypeServer/' + create + '?policyType=' + kind + '&serverRoleId=' + self.Server(), kind);
             },
@@ -38,6 +37,7 @@ var Skype = {
 var SkypeVoicePolicy = Skype.Policy('Voice', 'ListSkypeVoicePolicies', 'CreateSkypeVoicePolicy', 'EditSkypeVoicePolicy');
 SkypeVoicePolicy.AddSkypeVoicePolicy = SkypeVoicePolicy.Add;
 SkypeVoicePolicy.BindSkypeVoicePolciyGrid = SkypeVoicePolicy.Bind;
+SkypeVoicePolicy.ListServerChange = Skype.ListServerChange;
 
 var SkypeConferencingPolicy = Skype.Policy('Conferencing', 'ListSkypeConferencingPolicies', 'CreateSkypeConferencingPolicy', 'EditSkypeConferencingPolicy');
 SkypeConferencingPolicy.AddSkypeConferencingPolicy = SkypeConferencingPolicy.Add;
@@ -54,6 +54,7 @@ SkypePCPolicy.DeleteSkypePersistantChatPolicy = SkypePCPolicy.Delete;
 var SkypeLocationPolicy = Skype.Policy('Location', 'ListSkypeLocationPolicies', 'CreateSkypeLocationPolicy', 'EditSkypePolicy');
 SkypeLocationPolicy.AddSkypeLocationPolicy = SkypeLocationPolicy.Add;
 SkypeLocationPolicy.BindSkypeLocationGrid = SkypeLocationPolicy.Bind;
+SkypeLocationPolicy.ListServerChange = Skype.ListServerChange;
 
 var SkypeExternalAccessPolicy = Skype.Policy('ExternalAccess', 'ListSkypeExternalAccessPolicies', 'CreateSkypePolicy', 'EditSkypePolicy');
 SkypeExternalAccessPolicy.AddSkypeExternalAccessPolicy = SkypeExternalAccessPolicy.Add;
@@ -70,6 +71,7 @@ SkypeMobilityPolicy.BindSkypeMobilityGrid = SkypeMobilityPolicy.Bind;
 var SkypePinPolicy = Skype.Policy('Pin', 'ListSkypePinPolicies', 'CreateSkypePolicy', 'EditSkypePolicy');
 SkypePinPolicy.AddSkypePinPolicy = SkypePinPolicy.Add;
 SkypePinPolicy.BindSkypePinGrid = SkypePinPolicy.Bind;
+SkypePinPolicy.ListServerChange = Skype.ListServerChange;
 
 var SkypeDialPlanPolicy = { ListServerChange: Skype.ListServerChange };
 var ExchangeConf = window.ExchangeConf || {};
@@ -118,6 +120,9 @@ var SkypePolicyProfile = {
 
 // The additional domains of the federated partner form: rows of hidden AdditionalDomains[j] inputs.
 var SkypeXmppFederatedPartners = {
+    Add: function () {
+        Layout.ModelDialog('/SkypeServer/CreateXmppFederatedPartners?serverRoleId=' + ($('select#ServerRoleId').val() || 0), 'XMPP');
+    },
     ShowHideCustomFields: function () {
         $('#operation').val('-1');
         $('#varname').val('');
@@ -305,10 +310,20 @@ var SkypeResponseGroups = {
             Skype.Post('/SkypeResponseGroup/DeleteResponseGroup', { responseGroupId: Skype.RowValue(btn, 'ResponseGroupId') }, SkypeResponseGroups.Refresh);
         }
     },
-    SubmitForm: function (form) {
-        return Skype.SaveForm(form, SkypeResponseGroups.Refresh);
+    // The save button's click: the form's answer (the form again with its messages, or a script) takes its place.
+    SubmitForm: function (e) {
+        e.preventDefault();
+        var form = $(this).closest('form');
+        $.post(form.attr('action'), form.serialize(), function (html) { form.replaceWith(html); });
     },
     GetVoiceEnabledUsers: function (btn, organizationId, formId) {
         Skype.PickAddresses(btn, '/SkypeResponseGroup/GetVoiceEnabledUsers?organizationId=' + organizationId, formId);
+    }
+};
+
+// The Skype organizations list: each row opens one of the organization's Skype screens (controller's Index).
+var SkypeOrganizations = {
+    Open: function (btn, controller) {
+        location.href = '/' + controller + '/Index?organizationId=' + Skype.RowValue(btn, 'OrganizationId');
     }
 };

@@ -24,6 +24,15 @@ var User = {
     BillingProfiles: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('User/BillingProfile', { userId: User.Id(sender) }), 'Billing Profile');
     },
+    // The billing report's button: the row user's billing profile.
+    UserBillingSettings: function (sender) {
+        User.BillingProfiles(sender);
+    },
+    // A right-click on a grid row does what the row's first button does.
+    ShowContextMenu: function (sender, e) {
+        if (e) e.preventDefault();
+        $(sender).closest('tr').find('[onclick]').first().trigger('click');
+    },
     EnableDisableUser: function (sender) {
         var userId = User.Id(sender);
         if (Grid.RowValue(sender, 'IsDisabled') != 0) {

@@ -56,5 +56,9 @@ var VirtualMachine = {
     CheckVCenterChangeServer: function () { VirtualMachine.GetFailOverNodes(); },
     ChangeVLanIp: function () {
         $('#PublicVLanId, #PrivateVLanId').closest('form').find('[type=submit]').prop('disabled', false);
+    },
+    KeyValuePairSaved: function (answer) {
+        Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
+        if (answer.ErrorCode == 0) Layout.LoadContent(Common.MakeUrl("Vm/AddKeyValuePair?virtualMachineId=" + $('form#CreateKeyValuePair #virtualMachineId').val()), $('form#CreateKeyValuePair').parent());
     }
 };

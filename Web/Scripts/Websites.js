@@ -183,6 +183,29 @@ var Websites = {
     ShowError: function (field, message) {
         $('[data-valmsg-for="' + field + '"]').text(message || '');
     },
+    // Import form: a chosen user clears the user's error.
+    GetListDetails: function () {
+        Websites.ShowError('UserName', '');
+    },
+    RecycleWebsiteAppPool: function (sender, websiteId) {
+        Websites.Post('Websites/RecycleWebsiteAppPool', { websiteId: websiteId });
+    },
+    RestoreDefault: function (sender, websiteId) {
+        Alert.Confirm('Restore the default settings of this website?', function () {
+            Websites.Post('Websites/RestoreDefault', { websiteId: websiteId }, function () { location.reload(); });
+        });
+    },
+    // The dashboard tabs of the website's own settings (host headers, redirections, parked domains...): add and delete.
+    SaveSetting: function (form) {
+        Websites.Post('Websites/SaveWebsiteSetting', $(form).serialize(), function () { Layout.RefreshWidget(form); });
+        return false;
+    },
+    DeleteSetting: function (sender, websiteId, type, id) {
+        Websites.Post('Websites/DeleteWebsiteSetting', { websiteId: websiteId, type: type, id: id }, function () { Layout.RefreshWidget(sender); });
+    },
+    AddCronJob: function (sender, websiteId, cronJobId) {
+        Websites.Dialog('Websites/AddCronJob', { websiteId: websiteId, cronJobId: cronJobId || 0 });
+    },
     // Posts and shows the answer (IsSuccess, ErrorDescription); on success runs done.
     Post: function (path, data, done) {
         Layout.Loading(true);

@@ -1234,8 +1234,8 @@ WriteLiteral("), \"GetSkypePolicyProfileDetails\").removeClass(\'spinnerbg\');\r
 "ngs select#SkypePolicyProfileId\').change(function () {\r\n            $(\'#btn-save" +
 "-skype-user-pol\').Disable();\r\n            var profileId = $(\'form#changesharep" +
 "ointadvancesettings select#SkypePolicyProfileId option:selected\').val();\r\n      " +
-"      $(\'#user-policies\').html(\"<div class=\\\"spinnerbg\\\"></div>\").load(\'SkypeUsers" +
-"/GetSkypePolicyProfileDetails?profileId=\' + profileId, \"GetSkypePolicyProfileDetai" +
+"      $(\'#user-policies\').html(\"<div class=\\\"spinnerbg\\\"></div>\").load(Common.MakeUrl(\'SkypeUsers" +
+"/GetSkypePolicyProfileDetails?profileId=\' + profileId), \"GetSkypePolicyProfileDetai" +
 "ls\").removeClass(\'spinnerbg\');\r\n            $(\'#btn-save-skype-user-pol\').Enabl" +
 "e();\r\n        });\r\n    });\r\n</script>");
 

@@ -19,5 +19,6 @@ namespace BRARENEX.Web.Models.Exchange
         public int TotalCount { get; set; }
         public int SuccessCount { get; set; }
         public int FailerCount { get; set; }
+        public string FileContent { get; set; }
     }
 }

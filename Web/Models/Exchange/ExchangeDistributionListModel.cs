@@ -14,5 +14,6 @@ namespace BRARENEX.Web.Models.Exchange
         public string SubOU { get; set; }
         public string Type { get; set; }
         public bool IsAccessDenied { get; set; }
+        public bool HiddenFromAddressListsEnabled { get; set; }
     }
 }

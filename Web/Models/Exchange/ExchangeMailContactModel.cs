@@ -15,5 +15,6 @@ namespace BRARENEX.Web.Models.Exchange
         public string InternalEmailAddress { get; set; }
         public string SubOU { get; set; }
         public bool IsDisabled { get; set; }
+        public bool HiddenFromAddressListsEnabled { get; set; }
     }
 }

@@ -14,6 +14,8 @@ namespace BRARENEX.Web.Models.Exchange
         public string PublicFolderType { get; set; }
         public bool IsMailEnabled { get; set; }
         public bool IsDisabled { get; set; }
+        public bool HiddenFromAddressListsEnabled { get; set; }
+        public string ForwardingAddress { get; set; }
 
         public string PublicFolderTypeDisplay
         {

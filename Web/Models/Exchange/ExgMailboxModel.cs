@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel.DataAnnotations;
 using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Models.Exchange
@@ -27,8 +29,33 @@ namespace BRARENEX.Web.Models.Exchange
         public bool EnableForwardAddress { get; set; }
         public bool DeliverAndForwardEnable { get; set; }
         public string ForwardingAddress { get; set; }
+        [DataType(DataType.Password)]
         public string Password { get; set; }
+        [DataType(DataType.Password)]
         public string ConfirmPassword { get; set; }
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public int MaxIncomingMsgSize { get; set; }
+        public int MaxOutgoingMsgSize { get; set; }
+        public int MaximumRecipients { get; set; }
+        public int WarnAt { get; set; }
+        public int ProhibitSend { get; set; }
+        [DataType(DataType.MultilineText)]
+        public string EmailAddresses { get; set; }
+        public string RetentionPolicy { get; set; }
+        [DataType(DataType.MultilineText)]
+        public string Signature { get; set; }
+        public bool AutoReplyEnabled { get; set; }
+        [DataType(DataType.MultilineText)]
+        public string InternalMessage { get; set; }
+        [DataType(DataType.MultilineText)]
+        public string ExternalMessage { get; set; }
+        public DateTime? AccountExpiryDate { get; set; }
+        public bool ResetPasswordOnNextLogon { get; set; }
+        public bool AutomateProcessing { get; set; }
+        public bool AllowConflicts { get; set; }
+        public int BookingWindowInDays { get; set; }
+        public int MaximumDurationInMinutes { get; set; }
 
         public string MailboxSizeStr
         {

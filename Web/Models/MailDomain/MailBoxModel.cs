@@ -15,6 +15,7 @@ namespace BRARENEX.Web.Models.MailDomain
         public string MailDomainName { get; set; }
         public string MailBoxName { get; set; }
         public string MailBoxDisplayName { get; set; }
+        public string EmailAddresses { get; set; }
         public int WebsiteId { get; set; }
         public bool IsAccessDenied { get; set; }
     }

@@ -15,6 +15,8 @@ namespace BRARENEX.Web.Models.Office365
         public int ServerRoleId { get; set; }
         public string ServerName { get; set; }
         public string SystemName { get; set; }
+        /// <summary>The name the other screens (directory, Exchange) read; the company name, or the domain prefix without CSP.</summary>
+        public string OrganizationName { get; set; }
         public string DefaultDomain { get; set; }
         public string Country { get; set; }
         public string AddressLine1 { get; set; }

@@ -9,5 +9,8 @@ namespace BRARENEX.Web.Models.Shared
         public List<string> BredCrums { get; set; }
         public List<object> Buttons { get; set; }
         public bool IsFloatingTitle { get; set; }
+        /// <summary>A form's record is an existing one (the response group form).</summary>
+        public bool IsUpdate { get; set; }
+        public Skype.SkypeGroupModel ResponseGroup { get; set; }
     }
 }

@@ -12,5 +12,7 @@ namespace BRARENEX.Web.Models.ThirdPartyApps
         public IEnumerable<SelectListItem> ApplicationTypes { get; set; }
         public string HcAppUrl { get; set; }
         public bool IsSoftaculus { get; set; }
+        public string InstalledVersion { get; set; }
+        public string AvailableVersion { get; set; }
     }
 }

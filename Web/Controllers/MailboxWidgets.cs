@@ -1,0 +1,65 @@
+using System.Linq;
+using System.Web.Mvc;
+using BRARENEX.Web.Backend;
+using BRARENEX.Web.Models.Exchange;
+
+namespace BRARENEX.Web.Controllers
+{
+    /// <summary>What the mailbox and resource mailbox dashboards' widget views (Shared/MailboxProperties, ExgMailbox/EditUserMailboxMembership) read besides their model.</summary>
+    internal static class MailboxWidgets
+    {
+        public static readonly string[] GeneralFields = { "DisplayName", "FirstName", "LastName" };
+        public static readonly string[] AdvancedFields = { "MailboxSize", "MaxIncomingMsgSize", "MaxOutgoingMsgSize", "MaximumRecipients", "WarnAt", "ProhibitSend" };
+        public static readonly string[] EmailAddressFields = { "EmailAddresses" };
+        public static readonly string[] PolicyFields = { "AutomateProcessing", "AllowConflicts", "BookingWindowInDays", "MaximumDurationInMinutes" };
+
+        /// <summary>The mailbox fields the form edits and the action that saves them.</summary>
+        public static void Fields(ViewDataDictionary viewData, string controller, string saveAction, params string[] fields)
+        {
+            viewData["SaveController"] = controller;
+            viewData["SaveAction"] = saveAction;
+            viewData["Fields"] = fields;
+        }
+
+        /// <summary>What the archive settings view reads: the mailbox, its organization, and whether it has its archive already.</summary>
+        public static void Archive(ViewDataDictionary viewData, int mailboxId)
+        {
+            var mailbox = BackendStore.Get<ExgMailboxModel>("Mailbox", mailboxId);
+            viewData["MailboxId"] = mailboxId;
+            viewData["OrganizationId"] = mailbox == null ? 0 : mailbox.OrganizationId;
+            viewData["HideAdd"] = BackendStore.Get<ArchiveMailboxModel>("ArchiveMailbox", mailboxId) != null;
+        }
+
+        /// <summary>Saves where the mailbox forwards its mail (the forwarding form posts to the controller that rendered it).</summary>
+        public static void SaveForwarding(ModelStateDictionary modelState, int mailboxId, bool enableForwardAddress, bool deliverAndForwardEnable, string recipientName)
+        {
+            if (enableForwardAddress && string.IsNullOrWhiteSpace(recipientName))
+            {
+                modelState.AddModelError("RecipientName", "The forwarding address is required");
+            }
+            else
+            {
+                var mailbox = BackendStore.Get<ExgMailboxModel>("Mailbox", mailboxId) ?? new ExgMailboxModel { MailboxId = mailboxId };
+                mailbox.EnableForwardAddress = enableForwardAddress;
+                mailbox.DeliverAndForwardEnable = enableForwardAddress && deliverAndForwardEnable;
+                mailbox.ForwardingAddress = enableForwardAddress ? recipientName : null;
+                BackendStore.Save("Mailbox", mailbox);
+            }
+        }
+
+        /// <summary>The distribution lists the mailbox is a member of, and the organization's lists to choose from.</summary>
+        public static UserMailboxRecipientsModel Membership(ViewDataDictionary viewData, int mailboxId)
+        {
+            var mailbox = BackendStore.Get<ExgMailboxModel>("Mailbox", mailboxId) ?? new ExgMailboxModel { MailboxId = mailboxId };
+            viewData["DistributionLists"] = BackendStore.List<ExchangeDistributionListModel>("ExchangeDistributionList").Where(l => l.OrganizationId == mailbox.OrganizationId).ToList();
+            return new UserMailboxRecipientsModel { MailboxId = mailboxId, OrganizationMSOLId = mailbox.OrganizationMSOLId, ExchangeRecipients = ExchangeRecords.Recipients("Mailbox.Membership", mailboxId) };
+        }
+
+        /// <summary>A list of the organization's mailboxes that the mailbox grants something (Shared/RecipientList); controller/action save it.</summary>
+        public static RecipientListModel Recipients(string controller, string action, string listName, int mailboxId)
+        {
+            var mailbox = BackendStore.Get<ExgMailboxModel>("Mailbox", mailboxId);
+            return ExchangeRecords.RecipientList(controller, action, "mailboxId", mailboxId, mailbox == null ? 0 : mailbox.OrganizationId, listName);
+        }
+    }
+}
