@@ -168,6 +168,9 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("Sales queue", Get("SkypeResponseQueues/ListSkypeResponseQueues?organizationId=11"));
             Assert.Contains("Tier 1 agents", Get("SkypeResponseQueues/AddResponseQueue?responseQueueId=2"));
             Assert.Contains("field-validation-error", Post("SkypeResponseQueues/AddResponseQueue", Form("OrganizationId", "11", "ResponseQueueName", "Helpdesk queue")));
+            Post("SkypeResponseGroup/AddResponseQueue", Form("OrganizationId", "11", "ResponseQueueName", "Night queue", "TimeoutAction", "Terminate"));
+            Assert.Contains("Night queue", Get("SkypeResponseQueues/ListSkypeResponseQueues?organizationId=11"));
+            Assert.Contains("field-validation-error", Post("SkypeResponseGroup/AddResponseQueue", Form("OrganizationId", "11", "ResponseQueueName", "Night queue")));
         }
 
         [Fact]

@@ -66,5 +66,14 @@ namespace BRARENEX.Web.Controllers
             var users = BackendStore.List<SkypeUserModel>("SkypeUser").Where(u => u.OrganizationId == organizationId && u.TelephonyOption == "enterprisevoice");
             return Json(users.Select(u => new AyncComboboxDataOptionModel { Value = u.SIPAddress, DisplayName = u.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
         }
+
+        /// <summary>The queue form names this controller (the browser posts it to SkypeResponseQueues, as Ajax.BeginForm takes the name as route values): the queue is saved there.</summary>
+        [HttpPost]
+        public ActionResult AddResponseQueue(SkypeQueueModel queue)
+        {
+            var queues = new SkypeResponseQueuesController { ControllerContext = ControllerContext };
+            queues.ViewData.ModelState.Merge(ModelState);
+            return queues.AddResponseQueue(queue);
+        }
     }
 }
