@@ -46,10 +46,11 @@ namespace BRARENEX.Web.Tests
         public void GroupDashboardFormsSaveThroughTheirFormTarget()
         {
             // The view names the controller ActiveDirectoryGroup; MVC renders the forms' action under the page's own controller.
-            Assert.Contains("action=\"/ActiveDirectoryGroups/UpdateGroupMembers?Length=20\"", Get("ActiveDirectoryGroups/Dashboard?id=3"));
-            Assert.Contains("\"ErrorCode\":0", Post("ActiveDirectoryGroup/UpdateGroupAdmin", Form("ActiveDirectoryObjectId", "3", "SubOuName", "", "ListAdmins", "carl")));
-            Post("ActiveDirectoryGroup/UpdateGroupMembers", Form("ActiveDirectoryObjectId", "3", "SubOuName", "", "RecipientsAddresses", "carl"));
-            Assert.Contains("Accounting", Get("ActiveDirectoryUsers/EditUserTelephonySettings?id=1"));
+            Assert.Contains("action=\"/ActiveDirectoryGroups/UpdateGroupMembers?Length=20\"", Get("ActiveDirectoryGroups/Dashboard?id=6"));
+            Assert.Contains("\"ErrorCode\":0", Post("ActiveDirectoryGroup/UpdateGroupAdmin", Form("ActiveDirectoryObjectId", "6", "SubOuName", "Sales", "ListAdmins", "carl")));
+            Assert.Contains("selectedAdmin.push(\"carl\")", Get("ActiveDirectoryGroups/Dashboard?id=6"));
+            Post("ActiveDirectoryGroups/UpdateGroupMembers?Length=20", Form("ActiveDirectoryObjectId", "6", "SubOuName", "Sales", "RecipientsAddresses", "carl", "ExistingRecipients", ""));
+            Assert.Contains("Sales Team", Get("ActiveDirectoryUsers/EditUserTelephonySettings?id=1"));
         }
 
         [Fact]

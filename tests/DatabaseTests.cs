@@ -69,6 +69,8 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void DatabaseUsersKeepTheirTypeAndServer()
         {
+            Assert.Contains("\"Value\":\"901\",\"DisplayName\":\"seed-web-01\"", Get("Database/GetDatabaseServers?databaseType=MSSQL"));
+            Assert.Contains("SQL01", Get("Database/GetInstances?serverRoleId=901"));
             foreach (var login in new[] { "app_user", "report_user" })
             {
                 Post("Database/SetDatabaseUser", new Dictionary<string, string> { { "DatabaseUserName", login }, { "Password", "Pa55word" }, { "ConfirmPassword", "Pa55word" }, { "Provider", "MSSQL" }, { "ServerRoleId", "901" }, { "InstanceName", "SQL01" } });

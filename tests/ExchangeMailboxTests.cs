@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BRARENEX.Web.Tests
@@ -25,6 +27,7 @@ namespace BRARENEX.Web.Tests
             }
             Assert.Contains("action=\"/ExgMailbox/EditUserMailboxGeneralProperties\"", dashboard);
             var resource = Get("ExchangeResourceMailbox/MailboxDashboard?mailboxId=3");
+            Assert.Contains("<td>Room</td>", resource);
             foreach (var tab in new[] { "GeneralProperties", "SAdvancedProperties123456", "Membership", "FullAccessPermission", "AcceptedSenders", "PolicySettings", "BookingDelagates", "ResourceBookInPolicy", "ResourceInPolicy", "ArchiveMailbox" })
             {
                 Assert.Contains("href=\"#" + tab + "\"", resource);
@@ -87,8 +90,15 @@ namespace BRARENEX.Web.Tests
         public void MembershipIsChosenAmongTheOrganizationsLists()
         {
             Assert.Contains("action=\"/ExgMailbox/SaveUserMailboxMembership\"", Get("ExchangeResourceMailbox/EditResourceMailboxMembership?mailboxId=3"));
-            PostForm("ExgMailbox/SaveUserMailboxMembership", "MailboxId", "1", "recipientsAddresses", "sales@contoso.test");
-            Assert.Contains("value=\"sales@contoso.test\" selected", Get("ExgMailbox/EditUserMailboxMembership?mailboxId=1"));
+            var address = Unique("team") + "@contoso.test";
+            PostForm("ExchangeDistributionList/AddDistributionList", "OrganizationId", "1", "Type", "distribution", "DisplayName", address, "EmailAddress", address);
+            var dlid = Regex.Match(Get("ExchangeDistributionList/ListDistributionList?organizationId=1&sortBy=ExchangeDistributionListId&sortOrder=desc"), "data-exchangedistributionlistid=\"(\\d+)\"[^>]*>" + Regex.Escape(address)).Groups[1].Value;
+            // The page's list keeps the lists chosen already and adds the new one.
+            var chosen = Regex.Matches(Get("ExgMailbox/EditUserMailboxMembership?mailboxId=1"), "value=\"([^\"]+)\" selected").Cast<Match>().Select(m => m.Groups[1].Value).Concat(new[] { address })
+                .Select(a => new KeyValuePair<string, string>("recipientsAddresses", a)).Concat(new[] { new KeyValuePair<string, string>("MailboxId", "1") });
+            Assert.True(Client.PostAsync("ExgMailbox/SaveUserMailboxMembership", new FormUrlEncodedContent(chosen)).Result.IsSuccessStatusCode);
+            Assert.Contains("value=\"" + address + "\" selected", Get("ExgMailbox/EditUserMailboxMembership?mailboxId=1"));
+            Assert.Contains("alice@contoso.test", Get("ExchangeDistributionList/EditDistributionListMember?dlid=" + dlid));
         }
 
         [Fact]
@@ -106,6 +116,11 @@ namespace BRARENEX.Web.Tests
             PostForm("ExgMailbox/SaveResourceMailboxEmailForwarding", "MailboxId", "1", "EnableForwardAddress", "true", "RecipientName", "forward-alice@contoso.test");
             Assert.Contains("forward-alice@contoso.test", Get("ExgMailbox/UserMailboxEmailForwarding?mailboxId=1"));
             Assert.Contains("Alice Smith Archive", Get("ExgMailbox/ArchvieMbxSettingsWidget?mailboxId=1"));
+            Assert.Contains("ExgArchiveMailbox.AddArchiveMailbox(this, 3);", Get("ExchangeResourceMailbox/ArchvieMbxSettingsWidget?mailboxId=3"));
+            PostForm("ExgMailbox/AddArchiveMailbox", "MailboxId", "3", "ArchiveName", "Board Room Archive", "ArchiveQuota", "500");
+            var archive = Get("ExchangeResourceMailbox/ArchvieMbxSettingsWidget?mailboxId=3");
+            Assert.Contains("Board Room Archive", archive);
+            Assert.DoesNotContain("AddArchiveMailbox(this, 3)", archive);
         }
 
         [Fact]
@@ -139,6 +154,7 @@ namespace BRARENEX.Web.Tests
             var answer = PostForm("ExgMailbox/ChangeUserMailboxPassword", "MailboxId", "2", "Password", "Secret#12", "ConfirmPassword", "Secret#12");
             Assert.Contains("Password changed", answer);
             Assert.DoesNotContain("Secret#12", answer);
+            Assert.Contains("Password is required", PostForm("ExgMailbox/ChangeUserMailboxPassword", "MailboxId", "3", "Password", "", "ConfirmPassword", ""));
         }
 
         [Fact]

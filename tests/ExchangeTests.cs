@@ -101,17 +101,17 @@ namespace BRARENEX.Web.Tests
         public void DistributionListTabsAndPanesSave()
         {
             Assert.DoesNotContain("href=\"#SendAs\"", Get("ExchangeDistributionList/DistributionListDashboard?dlid=2502"));
-            Assert.Contains("href=\"#SendAs\"", Get("ExchangeDistributionList/DistributionListDashboard?dlid=2501"));
-            PostForm("ExchangeDistributionList/EditAdvanceProperties", "ExchangeDistributionListId", "2501", "DisplayName", "Support Desk", "HiddenFromAddressListsEnabled", "true");
-            PostForm("ExchangeDistributionList/EditDistributionListEmailAddresses", "ExchangeDistributionListId", "2501", "EmailAddress", "desk@contoso.test");
+            Assert.Contains("href=\"#SendAs\"", Get("ExchangeDistributionList/DistributionListDashboard?dlid=2503"));
+            PostForm("ExchangeDistributionList/EditAdvanceProperties", "ExchangeDistributionListId", "2503", "DisplayName", "Support Desk", "HiddenFromAddressListsEnabled", "true");
+            PostForm("ExchangeDistributionList/EditDistributionListEmailAddresses", "ExchangeDistributionListId", "2503", "EmailAddress", "desk@contoso.test");
             Assert.Contains("Support Desk</td><td class=\"\">desk@contoso.test", Get("ExchangeDistributionList/ListDistributionList?organizationId=1"));
             foreach (var pane in new[] { "EditDistributionListAdministrator", "DistributionListSendOnBehalf", "DistributionListAcceptedSenders" })
             {
-                PostForm("ExchangeDistributionList/" + pane, "dlid", "2501", "RecipientsAddresses", "bob@contoso.test");
-                Assert.Contains("Bob Jones (bob@contoso.test)", Get("ExchangeDistributionList/" + pane + "?dlid=2501"));
+                PostForm("ExchangeDistributionList/" + pane, "dlid", "2503", "RecipientsAddresses", "bob@contoso.test");
+                Assert.Contains("Bob Jones (bob@contoso.test)", Get("ExchangeDistributionList/" + pane + "?dlid=2503"));
             }
-            PostForm("ExchangeDistributionList/SaveDynamicDistributionListSendAsPermission", "ExchangeDistributionListId", "2501", "RecipientsAddresses", "alice@contoso.test");
-            Assert.Contains("alice@contoso.test", Get("ExchangeDistributionList/DlSendAsPermission?dlid=2501"));
+            PostForm("ExchangeDistributionList/SaveDynamicDistributionListSendAsPermission", "ExchangeDistributionListId", "2503", "RecipientsAddresses", "alice@contoso.test");
+            Assert.Contains("alice@contoso.test", Get("ExchangeDistributionList/DlSendAsPermission?dlid=2503"));
         }
 
         [Fact]
@@ -134,7 +134,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void MailContactTabsFollowTheContactAndItsPanesSave()
         {
-            Assert.Contains("Dave Vendor", Get("ExchangeMailContact/Index?organizationId=1"));
+            Assert.Contains("Dave Vendor", Get("ExchangeMailContact/index/1"));
             Assert.DoesNotContain("MailContactAcceptedSenders", Get("ExchangeMailContact/MailContactDashboard?id=2502"));
             PostForm("ExchangeMailContact/EditMailContactEmailAddresses", "id", "2501", "InternalEmailAddress", "dave.v@contoso.test");
             Assert.Contains("dave.v@contoso.test", Get("ExchangeMailContact/MailContactDashboard?id=2501"));

@@ -25,10 +25,21 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void AzureImageStepsNarrowByTheChoices()
         {
+            Assert.Contains("\"DisplayName\":\"seed-azure-01\",\"RoleId\":31,\"Provider\":\"Azure\"", Get("OsTemplates/GetVmServers"));
             Assert.Contains("value=\"westeurope\"", Post("Iaas/OsTemplateConfigMetaData?provider=Azure&roleId=31&serverId=1", Form("StepName", "")));
             var offers = Post("Iaas/OsTemplateConfigMetaData?provider=Azure&roleId=31&serverId=1", Form("StepName", "Publisher", "Data[0][SystemName]", "Region", "Data[0][Value]", "westeurope", "Data[1][SystemName]", "Publisher", "Data[1][Value]", "Canonical"));
             Assert.Contains("UbuntuServer", offers);
             Assert.DoesNotContain("WindowsServer", offers);
+        }
+
+        [Fact]
+        public void AzureTemplateIsSavedWithItsImage()
+        {
+            string Save(string name, string version) => Client.PostAsync("OsTemplates/AddOsTemplate", new System.Net.Http.StringContent("{\"IaasOSTempConfig.Data\":[{\"SystemName\":\"Region\",\"Value\":\"westeurope\"},{\"SystemName\":\"Version\",\"Value\":\"" + version + "\"}],\"ServerId\":\"3101\",\"OsTemplateId\":\"0\",\"ServerRoleId\":\"31\",\"DisplayName\":\"" + name + "\",\"ResourceComponentPropId\":\"2\",\"ProviderName\":\"Azure\"}", System.Text.Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
+            Assert.Contains("RequiredFieldsMissing", Save("azure-incomplete-31", ""));
+            Assert.Contains("OsTemplateSaved", Save("azure-ubuntu-31", "latest"));
+            Assert.Contains("azure-ubuntu-31", Get("OsTemplates/ListOsTemplates?DisplayName=azure-"));
+            Assert.DoesNotContain("azure-incomplete-31", Get("OsTemplates/ListOsTemplates?DisplayName=azure-"));
         }
 
         [Fact]

@@ -35,6 +35,14 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("'color: green'>52<", Get("PurchasedPlan/PurchaseAPlanDetails?planId=3"));
         }
 
+        /// <summary>The purchase form's total reads the price kept under the id of the duration its list offers.</summary>
+        [Fact]
+        public void PurchaseFormPricesTheDurationItsListOffers()
+        {
+            Assert.Contains("\"Value\":\"3\"", Get("BillingConfig/GetItemRecurringDurations?PlanId=3&ItemType=plan&OwnerId=0"));
+            Assert.Contains("value=\"30.00\" id=\"recctotalamount3\"", Get("PurchasedPlan/PurchaseAPlanDetails?planId=3"));
+        }
+
         /// <summary>A customer (jclient, signed in on a session of its own) buys its owner's quarterly plan; the owner sees the sale billed a quarter on.</summary>
         [Fact]
         public void PurchasedPlanIsNextInvoicedAfterTheChosenDuration()

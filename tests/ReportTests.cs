@@ -17,7 +17,9 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void VendorSummaryShowsWhatTheUserOwes()
         {
-            Assert.Matches(@">\s*\$?30\s*<", Get("Report/VendorBillingSummary"));
+            var summary = Get("Report/VendorBillingSummary");
+            Assert.Matches(@">\s*\$?30\s*<", summary);
+            Assert.Contains("Plan.AccountRecharge(", summary);
         }
 
         [Fact]

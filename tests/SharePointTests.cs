@@ -18,7 +18,9 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void SiteAndSubSiteAreAdded()
         {
-            Assert.Contains("/SharePointSites?organizationId=1401", Get("SharePointOrganizations/Index"));
+            var organizations = Get("SharePointOrganizations/Index");
+            Assert.Contains("/SharePointSites?organizationId=1401", organizations);
+            Assert.Matches("Fabrikam</a></td>\\s*<td>hostadmin</td>", organizations);
             Assert.Contains("SharePointSites.AddSharePointSite(1401)", Get("SharePointSites/Index?organizationId=1401"));
             Assert.Contains("SPHostHeader", Get("SharePointSites/AddSharePointSite?organizationId=1401"));
             Post("SharePointSites/AddSharePointSite", Form("OrganizationId", "1401", "ParentSiteId", "0", "SiteName", "Extranet", "SPHostHeader", "extranet.contoso.test", "SPDomain", "contoso.test"));

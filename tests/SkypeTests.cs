@@ -86,6 +86,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("partner.test", Get("SkypeServer/ManageXmppFederatedPartnersIndex"));
             Post("SkypeServer/CreateXmppFederatedPartners", Form("SkypeServerRoleId", "2", "DomainName", "jabber.partner.test"));
             Assert.Contains("jabber.partner.test", Get("SkypeServer/ListXmppFederatedPartners?serverRoleId=2"));
+            Assert.Contains("field-validation-error", Post("SkypeServer/CreateXmppFederatedPartners", Form("SkypeServerRoleId", "1", "DomainName", "")));
         }
 
         [Fact]

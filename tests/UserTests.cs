@@ -121,10 +121,23 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ButtonsOfADashboardFromTheFamilyTreeAct()
+        {
+            Assert.Contains("\"IsSuccess\":true", PostForm("User/EditUserDetail", "UserId", "3", "Description", "Shop owner r26"));
+            Assert.Contains("Shop owner r26", Get("User/UserDashboard?id=3"));
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("User/SendPassword", "userName", "client1"));
+            Assert.Contains("client1@example.com", Get("User/UserProfile?userId=3"));
+        }
+
+        [Fact]
         public void DashboardBillingAndChartsAreTheUsers()
         {
-            Assert.Contains("$60", Get("User/UserDashboard?id=2"));
-            Assert.Matches("label: \"Purchases\"[^\\]]*data: \\[110\\]", Get("Widget/OverAllResourcesStats?category=income&userId=2"));
+            var dashboard = Get("User/UserDashboard?id=2");
+            Assert.Contains("$60", dashboard);
+            Assert.DoesNotContain("Plan.AccountRecharge(", dashboard);
+            // The chart's tabs reload it from its data-url with the category.
+            Assert.Contains("data-url=\"/Widget/OverAllResourcesStats/2\"", dashboard);
+            Assert.Matches("label: \"Purchases\"[^\\]]*data: \\[110\\]", Get("Widget/OverAllResourcesStats/2?category=income"));
         }
 
         [Fact]

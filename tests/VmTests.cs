@@ -32,7 +32,9 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void VlansAreSet()
         {
-            Assert.Contains("id=\"updatevlan\"", Get("Vm/EditVlans/1"));
+            var form = Get("Vm/EditVlans/1");
+            Assert.Contains("id=\"updatevlan\"", form);
+            Assert.Contains("GetUserAssignedVLansCombo?userid=1&vlanType=private", form);
             Post("Vm/SetVLanId", new Dictionary<string, string> { { "VirtualMachineId", "1" }, { "PrivateVLanId", "12" }, { "PublicVLanId", "0" } });
             Assert.Contains("12", Get("Vm/IncludeVlans/1"));
         }

@@ -191,9 +191,12 @@ namespace BRARENEX.Web.Tests
             Assert.DoesNotContain("id=\"CreateDnsRec\"", Get("Websites/AddWebsite?subDomain=true&websiteId=" + id));
             PostForm("Dns/SetDnsZone", "WebsiteId", id, "ServerRoleId", "1", "CreateForMe", "true");
             Assert.Contains("id=\"CreateDnsRec\"", Get("Websites/AddWebsite?subDomain=true&websiteId=" + id));
-            PostForm("Websites/AddWebsite", "SubDomain", "true", "SubDomainName", "shop", "WebsiteName", "zoneparent.test", "ServerRoleId", "1", "IpAddress", "10.0.0.11", "CreateDnsRec", "true");
+            PostForm("Websites/AddWebsite", "SubDomain", "true", "SubDomainName", "shop", "WebsiteName", "zoneparent.test", "ServerRoleId", "1", "IpAddress", "10.0.0.11", "CreateDns", "true", "CreateDnsRec", "true");
+            PostForm("Websites/AddWebsite", "SubDomain", "true", "SubDomainName", "blog", "WebsiteName", "zoneparent.test", "ServerRoleId", "1", "IpAddress", "10.0.0.12", "CreateDns", "false", "CreateDnsRec", "true");
             var zoneId = System.Text.RegularExpressions.Regex.Match(Get("Dns/ListWebsiteDnsZones?dnsZoneName=zoneparent.test"), "data-dnszoneid=\"(\\d+)\"").Groups[1].Value;
-            Assert.Contains("shop IN A 10.0.0.11", Get("Dns/UpdateDnsZone?dnsZoneId=" + zoneId));
+            var zone = Get("Dns/UpdateDnsZone?dnsZoneId=" + zoneId);
+            Assert.Contains("shop IN A 10.0.0.11", zone);
+            Assert.DoesNotContain("blog IN A", zone);
         }
 
         [Fact]
@@ -222,10 +225,12 @@ namespace BRARENEX.Web.Tests
         public void WebsiteChosenInTheMoveAutocompleteIsMoved()
         {
             PostForm("Websites/AddWebsite", "WebsiteName", "moveme.test", "ServerRoleId", "1", "IsNameBased", "true");
+            Assert.Contains("data-ac-url=\"/TransferResource/GetAllSelectedResources", Get("Websites/MoveWebsite?websiteId=1"));
             var found = Get("TransferResource/GetAllSelectedResources?term=moveme&isActive=false&type=websites");
             Assert.Contains("moveme.test", found);
             var id = IdOf(found);
-            Assert.Contains("\"IsSuccess\":true", PostForm("Websites/MoveWebsite", "WebsiteId", "1", "WebsiteName", "moveme.test", "ServerRoleId", "2"));
+            Assert.Contains("\"WebServerName\":\"WEB01\"", Get("Websites/GetWebsiteDetails?websiteId=" + id));
+            Assert.Contains("\"IsSuccess\":true", PostForm("Websites/MoveWebsite", "WebsiteId", id, "WebsiteName", "moveme.test", "ServerRoleId", "2"));
             Assert.Contains("WEB02", Get("Websites/WebsiteDashboard?websiteId=" + id));
         }
 

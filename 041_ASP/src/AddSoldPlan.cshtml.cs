@@ -93,7 +93,7 @@ public class _Page_Views_SoldPlan_AddSoldPlan_cshtml : WebViewPage<SoldPlanModel
                     // inputs, this value is written without ToHCDecimalFormat.
                     Write(recurringDurationItem.RecurringPrice);
                     WriteLiteral("\" id=\"recctotalamount");
-                    Write(recurringDurationItem.RecurringDurationId);
+                    Write(recurringDurationItem.ItemRecurringDurationId);
                     WriteLiteral("\"/>\r\n                                        <td class=\" text-right\">&nbsp;</td>\r\n                                    </tr>\r\n");
                 }
                 WriteLiteral("                                </tbody>\r\n                            </table>\r\n                        </div>\r\n                    </div>\r\n                </div>\r\n                <h3>");

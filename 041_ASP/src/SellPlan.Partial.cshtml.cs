@@ -333,7 +333,7 @@ WriteAttribute("id", Tuple.Create(" id=\"", 3191), Tuple.Create("\"", 3255)
 , Tuple.Create(Tuple.Create("", 3196), Tuple.Create("recctotalamount", 3196), true)
             
             #line 45 "..\..\Views\SoldPlan\SellPlan.Partial.cshtml"
-                                                                                                                                        , Tuple.Create(Tuple.Create("", 3211), Tuple.Create<System.Object, System.Int32>(RecurringDuration.RecurringDurationId
+                                                                                                                                        , Tuple.Create(Tuple.Create("", 3211), Tuple.Create<System.Object, System.Int32>(RecurringDuration.ItemRecurringDurationId
             
             #line default
             #line hidden

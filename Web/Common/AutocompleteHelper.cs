@@ -9,7 +9,7 @@ namespace BRARENEX.Web.Common
 {
     /// <summary>
     /// A text box for a model property that suggests values from Controller/Action?term=... ; the action answers
-    /// a JSON array of strings or of objects with "label" (and "value").
+    /// a JSON array of strings or of objects with "label" (and "value", "id"). A suggestion chosen raises the form's "autocompleteselect" (ui.item: id, value, label).
     /// </summary>
     public static class AutocompleteHelper
     {
@@ -29,7 +29,7 @@ namespace BRARENEX.Web.Common
             string id = html.ViewData.TemplateInfo.GetFullHtmlFieldId(ExpressionHelper.GetExpressionText(expression));
             string listId = id + "_list";
             string url = new UrlHelper(html.ViewContext.RequestContext).Action(action, controller, routeValues);
-            var box = html.TextBoxFor(expression, new { @class = ("form-control " + cssClass).Trim(), placeholder = placeholder, list = listId, autocomplete = "off" });
+            var box = html.TextBoxFor(expression, new { @class = ("form-control " + cssClass).Trim(), placeholder = placeholder, list = listId, autocomplete = "off", data_ac_url = url });
             string owner = "";
             if (!string.IsNullOrEmpty(ownerIdField))
             {
@@ -42,8 +42,9 @@ namespace BRARENEX.Web.Common
             string script = string.Format(
                 "<datalist id=\"{1}\"></datalist><script type=\"text/javascript\">$(function(){{$('#{0}').on('input',function(){{" +
                 "var d={{term:$(this).val()}};{3}$.getJSON('{2}',d,function(r){{var l=$('#{1}').empty();$.each(r||[],function(i,o){{" +
-                "l.append($('<option/>').attr('value',typeof o==='string'?o:(o.value||o.label)).text(typeof o==='string'?o:o.label));}});}});}})" +
-                ".on('change',function(){{{4}}});}});</script>",
+                "l.append($('<option/>').attr('value',typeof o==='string'?o:(o.value||o.label)).attr('data-id',o.id||'').text(typeof o==='string'?o:o.label));}});}});}})" +
+                ".on('change',function(){{var v=$(this).val(),o=$('#{1} option').filter(function(){{return this.value===v;}});" +
+                "if(o.length){{$(this).trigger('autocompleteselect',[{{item:{{id:o.attr('data-id'),value:v,label:o.text()}}}}]);}}{4}}});}});</script>",
                 id, listId, HttpUtility.JavaScriptStringEncode(url), owner, onSelect ?? "");
             return MvcHtmlString.Create(box.ToString() + script);
         }

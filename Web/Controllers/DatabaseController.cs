@@ -175,12 +175,21 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorDescription = "" });
         }
 
-        /// <summary>The database instances (of the database type) the databases are on; with types, the database types.</summary>
-        public ActionResult GetInstances(string databaseType = "", bool types = false)
+        /// <summary>The database instances (of the database type) the databases are on; with types, the database types; with serverRoleId, that role's instance.</summary>
+        public ActionResult GetInstances(string databaseType = "", bool types = false, int serverRoleId = 0)
         {
-            var instances = BackendStore.List<DatabaseModel>("Database").Where(d => string.IsNullOrEmpty(databaseType) || d.DatabaseType == databaseType)
+            var role = BackendStore.Get<JObject>("DatabaseServerRole", serverRoleId);
+            var instances = role != null ? new List<string> { (string)role["InstanceName"] } : BackendStore.List<DatabaseModel>("Database").Where(d => string.IsNullOrEmpty(databaseType) || d.DatabaseType == databaseType)
                 .Select(d => types ? d.DatabaseType : d.InstanceName).Where(i => !string.IsNullOrEmpty(i)).Distinct().ToList();
             return Json(instances, JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The database server roles of the database type, as combo options (id, server name).</summary>
+        public ActionResult GetDatabaseServers(string databaseType = "")
+        {
+            var roles = BackendStore.List<JObject>("DatabaseServerRole").Where(r => string.IsNullOrEmpty(databaseType) || (string)r["SelectedDatabaseServerType"] == databaseType)
+                .Select(r => new AyncComboboxDataOptionModel { Value = (string)r["DatabaseServerRoleId"], DisplayName = ServerName((int)r["DatabaseServerRoleId"]) }).ToList();
+            return Json(roles, JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult ImportDatabases()

@@ -8,13 +8,13 @@ namespace BRARENEX.Web.Controllers
 {
     public class ExchangeMailContactController : Controller
     {
-        /// <summary>The organization's mail contacts (the organization list opens it with organizationId, the dashboard's crumbs with id).</summary>
+        /// <summary>The organization's mail contacts (the organization list opens it with organizationId, the dashboard's crumbs as index/{id}, so the view is named).</summary>
         public ActionResult Index(int organizationId = 0, int id = 0)
         {
             organizationId = organizationId > 0 ? organizationId : id;
             ViewBag.OrganizationName = ExchangeRecords.OrganizationName(organizationId);
             ViewBag.MailContacts = BackendStore.List<ExchangeMailContactModel>("ExchangeMailContact").Where(c => c.OrganizationId == organizationId).ToList();
-            return View(new TemplateModel());
+            return View("Index", new TemplateModel());
         }
 
         /// <summary>The contact's dashboard; a disabled contact shows only its general tab.</summary>

@@ -192,7 +192,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ArchvieMbxSettingsWidget(int mailboxId)
         {
             MailboxWidgets.Archive(ViewData, mailboxId);
-            return PartialView("~/Views/ExgMailbox/ArchvieMbxSettings.cshtml", new Models.Shared.TemplateModel());
+            return PartialView("~/Views/ExgMailbox/ArchvieMbxSettingsWidget.cshtml");
         }
 
         /// <summary>The users who may accept or decline booking requests.</summary>

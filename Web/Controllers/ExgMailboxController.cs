@@ -100,7 +100,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult RemoveUserPhoto(int mailboxId)
         {
             BackendStore.Delete("UserPhoto", mailboxId);
-            return Json(new { ErrorDescription = "" });
+            return Json(new { ErrorDescription = "", PictuureBytes = "" });
         }
 
         public ActionResult ActiveSync()
@@ -533,14 +533,14 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult SaveUserMailboxMembership(int mailboxId, string[] recipientsAddresses)
         {
-            ExchangeRecords.SaveRecipients("Mailbox.Membership", mailboxId, recipientsAddresses);
+            MailboxWidgets.SaveMembership(mailboxId, recipientsAddresses);
             return EditUserMailboxMembership(mailboxId);
         }
 
         public ActionResult ArchvieMbxSettingsWidget(int mailboxId)
         {
             MailboxWidgets.Archive(ViewData, mailboxId);
-            return PartialView("ArchvieMbxSettings", new TemplateModel());
+            return PartialView();
         }
 
         /// <summary>The PST export or import requests of a mailbox ("PstRequest" records), with the form that queues one.</summary>

@@ -47,12 +47,38 @@ namespace BRARENEX.Web.Controllers
             }
         }
 
-        /// <summary>The distribution lists the mailbox is a member of, and the organization's lists to choose from.</summary>
+        /// <summary>The distribution lists whose members (their "DistributionList.Members" lists) hold the mailbox, and the organization's lists to choose from.</summary>
         public static UserMailboxRecipientsModel Membership(ViewDataDictionary viewData, int mailboxId)
         {
             var mailbox = BackendStore.Get<ExgMailboxModel>("Mailbox", mailboxId) ?? new ExgMailboxModel { MailboxId = mailboxId };
-            viewData["DistributionLists"] = BackendStore.List<ExchangeDistributionListModel>("ExchangeDistributionList").Where(l => l.OrganizationId == mailbox.OrganizationId).ToList();
-            return new UserMailboxRecipientsModel { MailboxId = mailboxId, OrganizationMSOLId = mailbox.OrganizationMSOLId, ExchangeRecipients = ExchangeRecords.Recipients("Mailbox.Membership", mailboxId) };
+            var lists = BackendStore.List<ExchangeDistributionListModel>("ExchangeDistributionList").Where(l => l.OrganizationId == mailbox.OrganizationId).ToList();
+            viewData["DistributionLists"] = lists;
+            var memberOf = lists.Where(l => IsMember(l, mailbox)).Select(l => new RecipientModel { DisplayName = l.DisplayName, EmailAddress = l.EmailAddress }).ToList();
+            return new UserMailboxRecipientsModel { MailboxId = mailboxId, OrganizationMSOLId = mailbox.OrganizationMSOLId, ExchangeRecipients = memberOf };
+        }
+
+        private static bool IsMember(ExchangeDistributionListModel list, ExgMailboxModel mailbox)
+        {
+            return ExchangeRecords.Recipients("DistributionList.Members", list.ExchangeDistributionListId).Any(r => string.Equals(r.EmailAddress, mailbox.EmailAddress, System.StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>Adds the mailbox to the members of the chosen lists (by address) and takes it out of the organization's other lists.</summary>
+        public static void SaveMembership(int mailboxId, string[] listAddresses)
+        {
+            var mailbox = BackendStore.Get<ExgMailboxModel>("Mailbox", mailboxId) ?? new ExgMailboxModel { MailboxId = mailboxId };
+            foreach (var list in BackendStore.List<ExchangeDistributionListModel>("ExchangeDistributionList").Where(l => l.OrganizationId == mailbox.OrganizationId))
+            {
+                var chosen = (listAddresses ?? new string[0]).Contains(list.EmailAddress);
+                if (chosen != IsMember(list, mailbox))
+                {
+                    var members = ExchangeRecords.Recipients("DistributionList.Members", list.ExchangeDistributionListId).Select(r => r.EmailAddress).Where(a => !string.Equals(a, mailbox.EmailAddress, System.StringComparison.OrdinalIgnoreCase)).ToList();
+                    if (chosen)
+                    {
+                        members.Add(mailbox.EmailAddress);
+                    }
+                    ExchangeRecords.SaveRecipients("DistributionList.Members", list.ExchangeDistributionListId, members);
+                }
+            }
         }
 
         /// <summary>A list of the organization's mailboxes that the mailbox grants something (Shared/RecipientList); controller/action save it.</summary>

@@ -23,7 +23,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>Whether an Office 365 server role works through the CSP provider.</summary>
         public static bool CspProviderEnabled()
         {
-            return BackendStore.List<Models.ServerRoles.Office365ServerRole>("Office365ServerRole").Any(r => r.SelectedOffice365ServerType == "office365csp");
+            return BackendStore.List<Models.ServerRoles.Office365ServerRole>("Office365ServerRole").Any(r => r.SelectedOffice365ServerType == "office365");
         }
     }
 }

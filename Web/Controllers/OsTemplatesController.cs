@@ -37,7 +37,10 @@ namespace BRARENEX.Web.Controllers
         public ActionResult AddOsTemplate(VmOsTemplateModel model)
         {
             var server = BackendStore.Get<ServerModel>("Server", model.ServerId);
-            if (string.IsNullOrWhiteSpace(model.DisplayName) || string.IsNullOrWhiteSpace(model.VhdPath) || server == null)
+            // A hypervisor's template names its disk; a cloud one (Azure's JSON post) its image, complete once the last step (Version) is chosen.
+            var config = model.IaasOSTempConfig == null ? null : model.IaasOSTempConfig.Data;
+            var located = config == null ? !string.IsNullOrWhiteSpace(model.VhdPath) : config.Any(d => d.SystemName == "Version" && !string.IsNullOrEmpty(d.Value));
+            if (string.IsNullOrWhiteSpace(model.DisplayName) || !located || server == null)
             {
                 return Saved(1, Localizer.T("add-ostemplate", "RequiredFieldsMissing"));
             }

@@ -77,7 +77,7 @@ namespace BRARENEX.Web.Controllers
             if (billing != null)
             {
                 var duration = (billing.RecurringDurations ?? new System.Collections.Generic.List<Models.BillingConfig.ItemRecurringDurationsModel>())
-                    .FirstOrDefault(d => d.RecurringDurationId == itemRecurringDurations || d.ItemRecurringDurationId == itemRecurringDurations);
+                    .FirstOrDefault(d => d.ItemRecurringDurationId == itemRecurringDurations);
                 if (duration == null)
                 {
                     return Answer(false, Localizer.T("purchased-plans", "SelectRecurringDuration"));

@@ -32,10 +32,10 @@ namespace BRARENEX.Web.Controllers
             return users;
         }
 
-        /// <summary>A user of the signed-in owner, with its owner's name; null for anyone else's.</summary>
+        /// <summary>A user below the signed-in owner (as its dashboard is reached from the family tree), with its owner's name; null for anyone else's.</summary>
         private static UserModel Child(int userId)
         {
-            return Children(Me).FirstOrDefault(u => u.UserId == userId);
+            return IsBelow(userId) ? Children(BackendStore.Get<UserModel>("User", userId).OwnerId).FirstOrDefault(u => u.UserId == userId) : null;
         }
 
         /// <summary>Sets some fields of a stored record, keeping the others.</summary>
@@ -119,13 +119,11 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult UserDashboard(int id)
         {
-            var user = BackendStore.Get<UserModel>("User", id);
-            if (user == null || !IsBelow(id))
+            var user = Child(id);
+            if (user == null)
             {
                 return HttpNotFound();
             }
-            var owner = BackendStore.Get<UserModel>("User", user.OwnerId);
-            user.OwnerName = owner == null ? "" : owner.UserName;
             var model = new UserDetailsModel { UserInfo = user, GeneralProfile = Profile(user) };
             var organizations = BackendStore.List<JObject>("Organization");
             var clouds = BackendStore.List<JObject>("CloudVm").Select(v => (string)v["ProviderName"]).ToList();
@@ -435,7 +433,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult SendPassword(int? userId, string userName)
         {
-            var user = Children(Me).FirstOrDefault(u => u.UserId == userId || (userId == null && u.UserName == userName));
+            var user = BackendStore.List<UserModel>("User").FirstOrDefault(u => (u.UserId == userId || (userId == null && u.UserName == userName)) && IsBelow(u.UserId));
             if (user == null || string.IsNullOrEmpty(user.EmailAddress))
             {
                 return Json(new { ErrorDescription = Localizer.T("user-manager", "NoEmailAddress") });

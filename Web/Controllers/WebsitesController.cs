@@ -46,6 +46,17 @@ namespace BRARENEX.Web.Controllers
             return Json(sites, JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The website chosen in the move and transfer forms: its owner and web server.</summary>
+        public ActionResult GetWebsiteDetails(int websiteId)
+        {
+            var site = Find(websiteId);
+            if (site == null)
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("delete-website", "WebsiteNotFound") }, JsonRequestBehavior.AllowGet);
+            }
+            return Json(new { IsSuccess = true, site.WebsiteId, site.OwnerName, WebServerIP = site.IpAddress, WebServerName = site.ServerName, site.ServerRoleId }, JsonRequestBehavior.AllowGet);
+        }
+
         /// <summary>The web servers (of the provider) as combo options.</summary>
         public ActionResult GetWebServers(string providerName = "")
         {
@@ -108,7 +119,7 @@ namespace BRARENEX.Web.Controllers
             {
                 BackendStore.Save("FtpUser", new FtpUserModel { WebsiteId = model.WebsiteId, FtpUserName = model.FtpUserName, HomeFolder = "/" });
             }
-            var zone = model.SubDomain && createDnsRec ? BackendStore.List<Models.Dns.DnsZoneModel>("DnsZone").FirstOrDefault(z => string.Equals(z.DnsZoneName, model.WebsiteName, StringComparison.OrdinalIgnoreCase)) : null;
+            var zone = model.SubDomain && model.CreateDns && createDnsRec ? BackendStore.List<Models.Dns.DnsZoneModel>("DnsZone").FirstOrDefault(z => string.Equals(z.DnsZoneName, model.WebsiteName, StringComparison.OrdinalIgnoreCase)) : null;
             if (zone != null)
             {
                 zone.Records = (zone.Records ?? new List<Models.Dns.DnsRecordModel>()).Concat(new[] { new Models.Dns.DnsRecordModel { Name = model.SubDomainName, Type = "A", Value = model.IpAddress } }).ToList();

@@ -134,10 +134,12 @@ namespace BRARENEX.Web.Controllers
             return PartialView();
         }
 
-        /// <summary>The charts of the signed-in user; on a user's dashboard (userId), of that user.</summary>
-        public ActionResult OverAllResourcesStats(string category = "consumption", int graphtype = 0, bool isUserDashBoard = false, int userId = 0)
+        /// <summary>The charts of the signed-in user; on a user's dashboard (userId, or id in the path its tabs reload), of that user.</summary>
+        public ActionResult OverAllResourcesStats(string category = "consumption", int graphtype = 0, bool isUserDashBoard = false, int userId = 0, int id = 0)
         {
+            userId = userId > 0 ? userId : id;
             var who = userId > 0 && OwnerScope.Below(userId) ? userId : Me;
+            ViewBag.UserId = who == Me ? (int?)null : who;
             ViewBag.IsUserDashBoard = isUserDashBoard;
             ViewBag.Category = category;
             ViewBag.graphtype = graphtype.ToString();

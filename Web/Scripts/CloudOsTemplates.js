@@ -9,7 +9,14 @@ var CloudOsTemplates = function (controller, formId) {
                 $('<option/>').val(value).text(textOf ? textOf(item) : item).prop('selected', String(value) == String(selected)).appendTo($select);
             });
         },
-        BindGrid: function ($container) { self.Container = $container; },
+        // The add form names no success handler: a saved template closes the dialog and reloads the grid.
+        BindGrid: function ($container) {
+            self.Container = $container;
+            $(document).ajaxSuccess(function (e, xhr, settings) {
+                var $form = $('form#' + formId);
+                if (xhr.responseJSON && xhr.responseJSON.IsSuccess === true && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(self.Container); }
+            });
+        },
         AddOsTemplate: function () { Layout.ModelDialog(self.Url('AddOsTemplate'), ''); },
         EditOsTemplate: function (sender) { Layout.ModelDialog(self.Url('AddOsTemplate', { cloudOsTemplateId: Grid.RowValue(sender, 'CloudOsTemplateId') }), ''); },
         InspectDisk: function (sender) { Layout.ModelDialog(self.Url('InspectDisk', { cloudOsTemplateId: Grid.RowValue(sender, 'CloudOsTemplateId') }), ''); },

@@ -25,13 +25,13 @@ var Database = {
     ShowError: function (field, message) {
         $('[data-valmsg-for="' + field + '"]').text(message || '');
     },
-    // The database types the owner's databases use, then their instances.
+    // The database types the owner's databases use, then their servers.
     LoadUserProviders: function () {
-        Websites.Fill('#Provider', 'Database/GetInstances', { types: true }, Database.GetDatabaseUserServers);
+        Websites.Fill('form#adddatabaseuser #Provider', 'Database/GetInstances', { types: true }, Database.GetDatabaseUserServers);
     },
-    // The instances of the chosen database type (the server list of the form names no other).
+    // The instance of the chosen database server.
     GetDatabaseUserInstance: function () {
-        Database.GetDatabaseUserServers();
+        Websites.Fill('form#adddatabaseuser #InstanceName', 'Database/GetInstances', { serverRoleId: $('form#adddatabaseuser #ServerRoleId').val() || 0 });
     },
     // Import form: without "for me" a user must be named.
     ValidateUser: function () {
@@ -39,8 +39,9 @@ var Database = {
         Database.ShowError('UserName', ok ? '' : _addDb_Js18);
         return ok;
     },
+    // The database servers of the chosen database type, then the instance of the first.
     GetDatabaseUserServers: function () {
-        Websites.Fill('#InstanceName', 'Database/GetInstances', { databaseType: $('#Provider').val() || '' });
+        Websites.Fill('form#adddatabaseuser #ServerRoleId', 'Database/GetDatabaseServers', { databaseType: $('form#adddatabaseuser #Provider').val() || '' }, Database.GetDatabaseUserInstance);
     },
     // The user's databases are the ones the login form lists; nothing else depends on the user here.
     GetListDetails: function () {

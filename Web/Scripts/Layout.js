@@ -154,12 +154,13 @@ $(document).on('shown.bs.tab', '.tabs-async a[data-toggle="tab"]', function () {
 // Enable/Disable on jQuery sets: the views call $(...).Enable() and $(...).Disable().
 $.fn.Enable = function () { return this.prop('disabled', false).removeClass('disabled'); };
 $.fn.Disable = function () { return this.prop('disabled', true).addClass('disabled'); };
-// The answer (ErrorDescription) to a form posted by ajax that has no handler or target on the page is shown as the status.
+// The answer (ErrorDescription) to a form posted by ajax that has no handler or target on the page is shown as the status;
+// an HTML answer to a form whose named target (the element the view expects around the form) is missing takes the form's place.
 $(document).ajaxSuccess(function (e, xhr, settings) {
     var r = xhr.responseJSON;
-    if (!r || !r.ErrorDescription) { return; }
     var own = $('form[data-ajax=true]').filter(function () { return this.action === settings.url && !$(this).attr('data-ajax-success') && !$($(this).attr('data-ajax-update') || []).length; });
-    if (own.length) { Layout.ShowMainStatusMsg(r.IsSuccess === false || r.ErrorCode > 0 ? 0 : 1, r.ErrorDescription); }
+    if (own.length && r && r.ErrorDescription) { Layout.ShowMainStatusMsg(r.IsSuccess === false || r.ErrorCode > 0 ? 0 : 1, r.ErrorDescription); }
+    if (own.length && !r && own.attr('data-ajax-update') && /html/.test(xhr.getResponseHeader('Content-Type'))) { own.first().replaceWith(xhr.responseText); }
 });
 // The views' popovers carry forms (inputs, selects, buttons), which Bootstrap's sanitizer would strip.
 if ($.fn.popover) { $.fn.popover.Constructor.DEFAULTS.sanitize = false; }

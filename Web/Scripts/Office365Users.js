@@ -5,11 +5,9 @@ var Office365Users = {
         var row = Office365Users.Row(el);
         Layout.ModelDialog('/Office365User/AddUser?organizationId=' + row.organizationid + '&o365UserId=' + row.o365userid, $(el).text());
     },
-    // The user's mailbox where the records link one, else the user's own form.
+    // The user's mailbox (the grid shows the button only where the records link one).
     ShowDashboard: function (el) {
-        var row = Office365Users.Row(el);
-        if (row.mailboxid > 0) Layout.LoadContent('/ExgMailbox/MailboxDashboard?mailboxId=' + row.mailboxid);
-        else Office365Users.EditOffice365User(el);
+        Layout.LoadContent('/ExgMailbox/MailboxDashboard?mailboxId=' + Office365Users.Row(el).mailboxid);
     },
     ChangePassword: function (el) {
         var password = prompt($(el).text().trim());

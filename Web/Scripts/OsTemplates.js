@@ -34,8 +34,13 @@ var OsTemplates = {
         });
     },
     FilterBaseOsTypesWithProvider: function (providerId) {
-        var $select = $('#AddOsTemplate select#ProviderId');
-        $('#AddOsTemplate #ServerRoleId').val($('#AddOsTemplate select#ServerId option:selected').attr('ServerRoleId'));
+        var $select = $('#AddOsTemplate select#ProviderId'), $server = $('#AddOsTemplate select#ServerId option:selected');
+        $('#AddOsTemplate #ServerRoleId').val($server.attr('ServerRoleId'));
+        // An Azure server's image is chosen in steps: the first step's list goes into the form's Azure block.
+        var $azure = $('#AddOsTemplate #azureConfiguration').empty();
+        if (($server.attr('Provider') || '').toUpperCase() == 'AZURE') {
+            $azure.load(Common.MakeUrl('Iaas/OsTemplateConfigMetaData', { provider: $server.attr('Provider'), roleId: $server.attr('RoleId'), serverId: $server.val(), osTemplateId: $('#AddOsTemplate #OsTemplateId').val() }), { StepName: '' });
+        }
         $.getJSON(Common.MakeUrl("OsTemplates/GetProviders"), function (items) {
             $select.empty();
             $.each(items, function (i, o) { $select.append($('<option/>').val(o.RoleOptionId).text(o.Text).attr('data-name', o.Value)); });
@@ -48,4 +53,8 @@ var OsTemplates = {
         $('#AddOsTemplate #ProviderName').val(name);
         $('#AddOsTemplate #GenerationType').closest('.form-group').toggle(name.toLowerCase() == 'hyperv');
     }
+};
+// The Azure save's answer replaces the form only where it is HTML (a script answer has already run).
+$.fn.cHtml = $.fn.cHtml || function (data, request) {
+    return /html/.test(request.getResponseHeader('Content-Type') || '') ? this.html(data) : this;
 };

@@ -1,5 +1,6 @@
 // The virtual machine screens' buttons.
 var _mailboxPasswordPrompt = 'Enter the new password.', _mailboxPasswordConfirmPrompt = 'The two passwords differ.', _snapshotquickaddPrompt = 'Enter the snapshot name.';
+var _selectServer = 'Select a node.', _migrateVm = 'Migrate the machine to the selected node?', _quickMigration = 'Move the machine to the selected node (quick migration)?';
 var VirtualMachine = {
     Id: function (sender) { return Servers.RowValue(sender, "VirtualMachineId"); },
     BindVmGrid: function ($container) { Servers.BindServersGrid($container); },
@@ -46,14 +47,16 @@ var VirtualMachine = {
         });
     },
     // The nodes a machine can be moved to: the servers of its failover cluster.
-    GetFailOverNodes: function () {
-        var $select = $('#changeserverform #VMNode');
+    // The change-node form's node list (after its "select a node" option): the cluster nodes other than the machine's own; then the view's callback.
+    GetFailOverNodes: function (userId, focId, vmNode, callback) {
+        var $select = $('#changeserverform #ServerRoleId');
         $.getJSON(Common.MakeUrl("FailoverCluster/GetClusterNodes"), function (items) {
-            $select.empty();
-            $.each(items, function (i, o) { $select.append($('<option/>').val(o.Value).text(o.DisplayName)); });
+            $select.find('option').not(':first').remove();
+            $.each(items, function (i, o) { if (o.Value != vmNode) $select.append($('<option/>').val(o.Value).text(o.DisplayName)); });
+            if (callback) callback();
         });
     },
-    CheckVCenterChangeServer: function () { VirtualMachine.GetFailOverNodes(); },
+    CheckVCenterChangeServer: function (serverRoleId, callback) { VirtualMachine.GetFailOverNodes(0, 0, serverRoleId, callback); },
     ChangeVLanIp: function () {
         $('#PublicVLanId, #PrivateVLanId').closest('form').find('[type=submit]').prop('disabled', false);
     },

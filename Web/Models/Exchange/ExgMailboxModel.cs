@@ -64,7 +64,7 @@ namespace BRARENEX.Web.Models.Exchange
 
         public string MailboxTypeDisplay
         {
-            get { return MailboxType == "sharedmailbox" ? "Shared" : MailboxType == "linkedmailbox" ? "Linked" : "User"; }
+            get { return MailboxType == "sharedmailbox" ? "Shared" : MailboxType == "linkedmailbox" ? "Linked" : MailboxType == "roommailbox" ? "Room" : MailboxType == "equipmentmailbox" ? "Equipment" : "User"; }
         }
 
         public string MailboxStatus

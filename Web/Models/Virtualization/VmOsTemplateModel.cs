@@ -18,6 +18,7 @@ namespace BRARENEX.Web.Models.Virtualization
         public int GenerationType { get; set; }
         public string TemplateSize { get; set; }
         public string IaasRefId { get; set; }
+        public IaasOsTempConfigModel IaasOSTempConfig { get; set; }
         public int ResourceComponentPropId { get; set; }
         public string VhdPath { get; set; }
         public string AdminName { get; set; }
