@@ -11,11 +11,13 @@ var CloudOsTemplates = function (controller, formId) {
         },
         // The add form names no success handler: a saved template closes the dialog and reloads the grid.
         BindGrid: function ($container) {
+            if (!self.Container) {
+                $(document).ajaxSuccess(function (e, xhr, settings) {
+                    var $form = $('form#' + formId);
+                    if (xhr.responseJSON && xhr.responseJSON.IsSuccess === true && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(self.Container); }
+                });
+            }
             self.Container = $container;
-            $(document).ajaxSuccess(function (e, xhr, settings) {
-                var $form = $('form#' + formId);
-                if (xhr.responseJSON && xhr.responseJSON.IsSuccess === true && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(self.Container); }
-            });
         },
         AddOsTemplate: function () { Layout.ModelDialog(self.Url('AddOsTemplate'), ''); },
         EditOsTemplate: function (sender) { Layout.ModelDialog(self.Url('AddOsTemplate', { cloudOsTemplateId: Grid.RowValue(sender, 'CloudOsTemplateId') }), ''); },
