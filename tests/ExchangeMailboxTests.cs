@@ -45,6 +45,24 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void MailboxSavesKeepTheStatistics()
+        {
+            PostForm("ExgMailbox/EditUserMailboxGeneralProperties", "MailboxId", "3", "DisplayName", "Board Room");
+            Assert.Contains("mbstats\"> 12<", Get("ExgMailbox/MailboxStats?mailboxId=3"));
+            PostForm("ExgMailbox/SetMailboxFeature", "mailboxId", "1441", "feature", "async");
+            Assert.Contains("mbstats\"> 40<", Get("ExgMailbox/MailboxStats?mailboxId=1441"));
+        }
+
+        [Fact]
+        public void ChangeLinkSetsTheMailboxType()
+        {
+            Assert.Contains("<option value=\"usermailbox\" selected=\"selected\">User</option>", Get("ExgMailbox/ChangeMailboxType?mailboxId=1402&mailboxType=usermailbox"));
+            PostForm("ExgMailbox/SetMailboxFeature", "mailboxId", "1402", "feature", "mailboxtype", "mailboxType", "sharedmailbox");
+            Assert.Contains("value=\"sharedmailbox\" />", Get("ExgMailbox/MailboxDashboard?mailboxId=1402"));
+            Assert.Contains("<td class=\"\">Shared</td>", Get("ExgMailbox/ListMailboxes?organizationId=1401"));
+        }
+
+        [Fact]
         public void ResourceAdvancedPropertiesSetTheMailboxSize()
         {
             Assert.Contains("action=\"/ExgMailbox/EditUserMailboxAdvancedProperties\"", Get("ExchangeResourceMailbox/EditResourceMailboxAdvancedProperties?mailboxId=3"));

@@ -163,6 +163,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("This mail is confidential.", Get("ExchangeMailDisclaimer/Index?organizationId=11"));
             PostForm("Organizations/ProfileDefault", "organizationId", "11", "defaults[0].UserProfileDefaultsId", "1402", "defaults[0].PropertyName", "City", "defaults[0].DefaultValue", "Riverside", "defaults[0].IsVisible", "true");
             Assert.Contains("value=\"Riverside\"", Get("Organizations/ProfileDefault?organizationId=11"));
+            Assert.DoesNotContain("value=\"Riverside\"", Get("Organizations/ProfileDefault?organizationId=1"));
         }
 
         [Fact]

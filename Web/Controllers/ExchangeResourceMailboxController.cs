@@ -43,7 +43,7 @@ namespace BRARENEX.Web.Controllers
                 return Json(new { ErrorDescription = "Mailbox not found" });
             }
             mailbox.IsDisabled = !mailbox.IsDisabled;
-            BackendStore.Save(Type, mailbox);
+            MailboxWidgets.Save(mailbox, "IsDisabled");
             return Json(new { ErrorDescription = "" });
         }
 

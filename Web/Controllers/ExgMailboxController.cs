@@ -47,7 +47,7 @@ namespace BRARENEX.Web.Controllers
                 return Json(new { ErrorDescription = "Mailbox not found" });
             }
             mailbox.IsDisabled = !mailbox.IsDisabled;
-            BackendStore.Save(MailboxType, mailbox);
+            MailboxWidgets.Save(mailbox, "IsDisabled");
             return Json(new { ErrorDescription = "" });
         }
 
@@ -70,8 +70,14 @@ namespace BRARENEX.Web.Controllers
             if (feature == "async") mailbox.ActiveSync = !mailbox.ActiveSync;
             else if (feature == "owastatus") mailbox.OWA = !mailbox.OWA;
             else if (feature == "mailboxtype") mailbox.MailboxType = mailboxType;
-            BackendStore.Save(MailboxType, mailbox);
+            MailboxWidgets.Save(mailbox, "ActiveSync", "OWA", "MailboxType");
             return Json(new { ErrorDescription = "" });
+        }
+
+        /// <summary>The types the dashboard's "Change" link offers (those the mailbox lists show, but linked, which needs its master account); the form posts to SetMailboxFeature.</summary>
+        public ActionResult ChangeMailboxType(int mailboxId)
+        {
+            return PartialView(Mailbox(mailboxId));
         }
 
         public ActionResult MailboxDashboard(int mailboxId)
@@ -138,7 +144,7 @@ namespace BRARENEX.Web.Controllers
             else
             {
                 mailbox.Password = posted.Password;
-                BackendStore.Save(MailboxType, mailbox);
+                MailboxWidgets.Save(mailbox, "Password");
                 return AlertAnswer.Of(true, "edit-mailbox", "PasswordChanged");
             }
             return PartialView(mailbox);
@@ -326,7 +332,7 @@ namespace BRARENEX.Web.Controllers
                 {
                     mailbox.ActiveSync = aSyncEnabled;
                 }
-                BackendStore.Save(MailboxType, mailbox);
+                MailboxWidgets.Save(mailbox, "MailboxSize", "OWA", "ActiveSync");
             }
             var operation = BackendStore.Save("BulkOperation", new BulkOperationModel
             {
@@ -380,7 +386,7 @@ namespace BRARENEX.Web.Controllers
             var mailbox = Mailbox(mailboxId);
             if (TryUpdateModel(mailbox, fields))
             {
-                BackendStore.Save(MailboxType, mailbox);
+                MailboxWidgets.Save(mailbox, fields);
                 ViewBag.Message = Common.Localizer.T("edit-mailbox", "Saved");
             }
             MailboxWidgets.Fields(ViewData, "ExgMailbox", action, fields);

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Web.Mvc;
+using Newtonsoft.Json.Linq;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Models.Exchange;
 
@@ -19,6 +20,18 @@ namespace BRARENEX.Web.Controllers
             viewData["SaveController"] = controller;
             viewData["SaveAction"] = saveAction;
             viewData["Fields"] = fields;
+        }
+
+        /// <summary>Copies the fields a form edits onto the mailbox's stored record and saves it, keeping its other fields (the statistics box reads them).</summary>
+        public static void Save(ExgMailboxModel mailbox, params string[] fields)
+        {
+            var edited = JObject.FromObject(mailbox);
+            var record = BackendStore.Get<JObject>("Mailbox", mailbox.MailboxId) ?? edited;
+            foreach (var field in fields)
+            {
+                record[field] = edited[field];
+            }
+            BackendStore.Save("Mailbox", record);
         }
 
         /// <summary>What the archive settings view reads: the mailbox, its organization, and whether it has its archive already.</summary>
@@ -43,7 +56,7 @@ namespace BRARENEX.Web.Controllers
                 mailbox.EnableForwardAddress = enableForwardAddress;
                 mailbox.DeliverAndForwardEnable = enableForwardAddress && deliverAndForwardEnable;
                 mailbox.ForwardingAddress = enableForwardAddress ? recipientName : null;
-                BackendStore.Save("Mailbox", mailbox);
+                Save(mailbox, "EnableForwardAddress", "DeliverAndForwardEnable", "ForwardingAddress");
             }
         }
 

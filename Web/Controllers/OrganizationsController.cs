@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using Newtonsoft.Json.Linq;
@@ -63,21 +64,36 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
-        /// <summary>The profile defaults (each field's default value, and whether it shows, is required or locked) that the user profile forms read.</summary>
+        /// <summary>An organization's profile defaults: its own record of each field, else the field's record of no organization.</summary>
+        public static List<UserProfileDefaultsModel> ProfileDefaults(int organizationId)
+        {
+            var all = BackendStore.List<UserProfileDefaultsModel>("UserProfileDefaults");
+            return all.Where(d => d.OrganizationId == 0).Select(d => all.FirstOrDefault(o => o.OrganizationId == organizationId && o.PropertyName == d.PropertyName) ?? d).ToList();
+        }
+
+        /// <summary>The profile defaults (each field's default value, and whether it shows, is required or locked) that the user profile forms of the organization read.</summary>
         public ActionResult ProfileDefault(int organizationId = 0)
         {
             ViewBag.OrganizationId = organizationId;
             ViewBag.OrganizationName = ExchangeRecords.OrganizationName(organizationId);
-            ViewBag.ProfileDefaults = BackendStore.List<UserProfileDefaultsModel>("UserProfileDefaults");
+            ViewBag.ProfileDefaults = ProfileDefaults(organizationId);
             return View(new TemplateModel());
         }
 
+        /// <summary>Saves the posted fields as the organization's own records.</summary>
         [HttpPost]
         public ActionResult ProfileDefault(int organizationId, UserProfileDefaultsModel[] defaults)
         {
-            foreach (var posted in (defaults ?? new UserProfileDefaultsModel[0]).Where(d => BackendStore.Get<UserProfileDefaultsModel>("UserProfileDefaults", d.UserProfileDefaultsId) != null))
+            var current = ProfileDefaults(organizationId);
+            foreach (var posted in defaults ?? new UserProfileDefaultsModel[0])
             {
-                BackendStore.Save("UserProfileDefaults", posted);
+                var saved = current.FirstOrDefault(d => d.PropertyName == posted.PropertyName);
+                if (saved != null)
+                {
+                    posted.UserProfileDefaultsId = saved.OrganizationId == organizationId ? saved.UserProfileDefaultsId : 0;
+                    posted.OrganizationId = organizationId;
+                    BackendStore.Save("UserProfileDefaults", posted);
+                }
             }
             return RedirectToAction("ProfileDefault", new { organizationId });
         }

@@ -92,7 +92,7 @@ namespace BRARENEX.Web.Controllers
             {
                 throw new HttpException(404, "No such profile");
             }
-            profile.ProfileDefaultsPropertiesList = BackendStore.List<UserProfileDefaultsModel>("UserProfileDefaults");
+            profile.ProfileDefaultsPropertiesList = OrganizationsController.ProfileDefaults(profile.OrganizationId);
             return profile;
         }
 

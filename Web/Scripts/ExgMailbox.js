@@ -21,8 +21,9 @@ var ExgMailbox = {
     OWASettings: function (feature) {
         ExgMailbox.ASyncSettings(feature);
     },
+    // Shows the types to choose from before the "Change" link; the chosen one is saved.
     ChangeMailboxType: function (mailboxId, mailboxType) {
-        Exchange.Post('/ExgMailbox/SetMailboxFeature', { mailboxId: mailboxId, feature: 'mailboxtype', mailboxType: mailboxType }, ExgMailbox.Reload);
+        Exchange.Form('/ExgMailbox/ChangeMailboxType', { mailboxId: mailboxId, mailboxType: mailboxType }, '#mailbox-type-row a', ExgMailbox.Reload);
     },
     EditLitigationHold: function (mailboxId) {
         Exchange.Dialog('/ExgMailbox/EditLitigationHold', { mailboxId: mailboxId });

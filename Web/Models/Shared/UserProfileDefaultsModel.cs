@@ -4,6 +4,7 @@ namespace BRARENEX.Web.Models.Shared
     public class UserProfileDefaultsModel
     {
         public int UserProfileDefaultsId { get; set; }
+        public int OrganizationId { get; set; }
         public string PropertyName { get; set; }
         public string DefaultValue { get; set; }
         public bool IsVisible { get; set; }
