@@ -15,7 +15,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("href=\"/User/UserProfile?userId=1\"", page);
             Assert.Contains("href=\"/Websites/ListWebsites\"", page);
             Assert.Contains("Virtual Machines", page);
-            Assert.Contains("/Scripts/lib/jquery.min.js", page);
+            Assert.Matches("/Scripts/lib/jquery.min.js\"></script>\\s*<script src=\"/Scripts/lib/jquery-migrate.min.js\"", page);
         }
 
         [Fact]

@@ -16,7 +16,9 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("OFR-E3", Get("Office365Subscriptions/GetSubscriptionAvailableUpgrades?subscriptionId=1"));
             Post("Office365Subscriptions/UpgradeSubscription", Form("subscriptionId", "1", "OfferId", "OFR-E3", "Quantity", "12"));
             Assert.Contains("Office 365 E3", Get("Office365Subscriptions/ListSubscriptions?organizationId=1440"));
-            Assert.DoesNotMatch("name=\"UserSubscriptions\"[^>]*value=\"0\"", Get("Office365User/AddUser?organizationId=1440"));
+            var form = Get("Office365User/AddUser?organizationId=1440");
+            Assert.DoesNotMatch("name=\"UserSubscriptions\"[^>]*value=\"0\"", form);
+            Assert.Matches("value=\"2\" />\\s*</td>\\s*<td[^>]*>\\s*Office 365 E3", form);
         }
 
         [Fact]

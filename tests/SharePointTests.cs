@@ -57,8 +57,10 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("Portal Members", Get("SharePointGroups/ListSharePointGroups?siteId=1"));
             Assert.Contains("ann@contoso.test", Get("SharePointGroups/SharePointGroupMember?siteId=1&groupName=Portal+Members"));
-            Post("SharePointGroups/SaveSharePointGroupMembers", Form("SPSiteId", "1", "GroupName", "Portal Members", "RecipientsAddresses", "bob@contoso.test"));
-            Assert.Contains("bob@contoso.test", Get("SharePointGroups/SharePointGroupMember?siteId=1&groupName=Portal+Members"));
+            Post("SharePointGroups/SaveSharePointGroupMembers", Form("SPSiteId", "1", "GroupName", "Portal Members", "RecipientsAddresses[0]", "ann@contoso.test", "RecipientsAddresses[1]", "bob@contoso.test"));
+            var members = Get("SharePointGroups/SharePointGroupMember?siteId=1&groupName=Portal+Members");
+            Assert.Contains("Bob Jones (bob@contoso.test)", members);
+            Assert.Contains("Ann (ann@contoso.test)", members);
         }
 
         [Fact]

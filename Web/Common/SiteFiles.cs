@@ -7,7 +7,7 @@ namespace BRARENEX.Web.Common
     /// <summary>The scripts and styles the main layout loads: the libraries (lib/) first, then the panel's own.</summary>
     public static class SiteFiles
     {
-        private static readonly string[] Libraries = { "jquery", "jquery-ui", "jquery.validate", "jquery.validate.unobtrusive", "jquery.unobtrusive-ajax", "bootstrap" };
+        private static readonly string[] Libraries = { "jquery", "jquery-migrate", "jquery-ui", "jquery.validate", "jquery.validate.unobtrusive", "jquery.unobtrusive-ajax", "bootstrap" };
 
         public static IEnumerable<string> Of(string folder, string pattern)
         {

@@ -95,7 +95,6 @@ namespace BRARENEX.Web.Controllers
             subscription.IsUpgraded = true;
             BackendStore.Save(Type, subscription);
             var upgraded = New(subscription.OrganizationId, offer, quantity, subscription.RecurringMode, subscription.OwnerName);
-            upgraded.ResourceId = subscription.ResourceId;
             upgraded.ExpireDate = subscription.ExpireDate;
             BackendStore.Save(Type, upgraded);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-office365subscription", "SubscriptionUpgraded") });

@@ -38,7 +38,7 @@ namespace BRARENEX.Web.Controllers
             return PartialView("_SharePointGroupMember", group);
         }
 
-        /// <summary>Replaces the group's members with the posted addresses; a known mailbox gives its display name.</summary>
+        /// <summary>Replaces the group's members with the posted addresses; a member keeps its display name, a known mailbox gives its own.</summary>
         [HttpPost]
         public ActionResult SaveSharePointGroupMembers(int spSiteId, string groupName, string[] recipientsAddresses)
         {
@@ -48,9 +48,10 @@ namespace BRARENEX.Web.Controllers
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("edit-sharepointgroup", "GroupNotFound") });
             }
             var mailboxes = BackendStore.List<ExgMailboxModel>("Mailbox");
+            var members = group.ExchangeRecipients ?? new List<SharePointGroupMemberModel>();
             group.ExchangeRecipients = (recipientsAddresses ?? new string[0]).Where(a => !string.IsNullOrWhiteSpace(a)).Distinct().Select(a => new SharePointGroupMemberModel
             {
-                EmailAddress = a, DisplayName = mailboxes.Where(m => m.EmailAddress == a).Select(m => m.DisplayName).FirstOrDefault() ?? a
+                EmailAddress = a, DisplayName = members.Where(m => m.EmailAddress == a).Select(m => m.DisplayName).FirstOrDefault() ?? mailboxes.Where(m => m.EmailAddress == a).Select(m => m.DisplayName).FirstOrDefault() ?? a
             }).ToList();
             BackendStore.Save(Type, group);
             return PartialView("_SharePointGroupMember", group);
