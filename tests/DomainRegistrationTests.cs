@@ -61,6 +61,15 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void RegistrarContactIsUpdated()
+        {
+            Assert.Contains("GB456-GANDI", Get("DomainRegistration/AddGandiContact?contactId=2&registrantName=Gandi"));
+            Assert.Contains("EnterContactDetails", PostForm("DomainRegistration/AddGandiContact", "ContactId", "2", "RegistrantName", "Gandi", "FName", "", "EmailAddress", "gary@changed.test"));
+            Assert.Contains("ContactChanged", PostForm("DomainRegistration/AddGandiContact", "ContactId", "2", "RegistrantName", "Gandi", "FName", "Gary", "EmailAddress", "gary@changed.test"));
+            Assert.Contains("gary@changed.test", Get("DomainRegistration/ListGandiContacts?registrantName=Gandi&tldId=2"));
+        }
+
+        [Fact]
         public void ContactsStreetAddressIsSavedWhenTheRegistrarAccepts()
         {
             Assert.Contains("2 Old Road", Get("DomainRegistration/RegistrantContact?registrationId=2701"));

@@ -15,6 +15,12 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void GridGivenOnlyItsTotalCountsFromPageOne()
+        {
+            Assert.Matches("Showing\\s*<b>1</b> to", Get("MessageCenter/ListReceivedMessages"));
+        }
+
+        [Fact]
         public void MessageDetailsShowItsBody()
         {
             Assert.Contains("Messages between users show here.", Get("MessageCenter/ShowMessageDetails?messageId=1"));

@@ -16,6 +16,12 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ResourceIsTickedForSelling()
+        {
+            Assert.Contains("<input value='2'name='addons' type='checkbox'>", Get("Resources/ListResources?resourceType=global"));
+        }
+
+        [Fact]
         public void BaseOsTypesAreListed()
         {
             Assert.Contains("Ubuntu Linux", Get("Resources/BaseOsTypes"));

@@ -234,6 +234,41 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("WEB02", Get("Websites/WebsiteDashboard?websiteId=" + id));
         }
 
+        [Fact]
+        public void RunningWebsiteIsStoppedAndStartedAgain()
+        {
+            PostForm("Websites/AddWebsite", "WebsiteName", "statesite.test", "ServerRoleId", "1", "IsNameBased", "true");
+            var id = IdOf(Get("Websites/GetAllWebsites?term=statesite.test"));
+            Assert.Contains("label label-success\" id=\"dashboardWebsiteStatusShow\">Running", Get("Websites/WebsiteDashboard?websiteId=" + id));
+            PostForm("Websites/ChangeStatus", "websiteId", id, "status", "STOPPED");
+            var dashboard = Get("Websites/WebsiteDashboard?websiteId=" + id);
+            Assert.Contains("label label-danger\" id=\"dashboardWebsiteStatusShow\">Stopped", dashboard);
+            Assert.Contains("StartWebsite", dashboard);
+        }
+
+        [Fact]
+        public void DedicatedWebsiteShowsItsPoolAndSharedSslFollowsTheServersRole()
+        {
+            PostForm("Websites/AddWebsite", "WebsiteName", "ownip.test", "ServerRoleId", "2", "IsNameBased", "false", "IpAddress", "10.0.1.10");
+            var id = IdOf(Get("Websites/GetAllWebsites?term=ownip.test"));
+            var dashboard = Get("Websites/WebsiteDashboard?websiteId=" + id);
+            Assert.Contains("href=\"#websitedbApplicationPools\"", dashboard);
+            Assert.DoesNotContain("href=\"#websitedbSharedSsl\"", dashboard);
+            Assert.Contains("AppPoolRecycled", PostForm("Websites/RecycleWebsiteAppPool", "websiteId", id));
+            PostForm("Websites/AddWebsite", "WebsiteName", "sharedip.test", "ServerRoleId", "1", "IsNameBased", "true");
+            dashboard = Get("Websites/WebsiteDashboard?websiteId=" + IdOf(Get("Websites/GetAllWebsites?term=sharedip.test")));
+            Assert.Contains("href=\"#websitedbSharedSsl\"", dashboard);
+            Assert.DoesNotContain("href=\"#websitedbApplicationPools\"", dashboard);
+        }
+
+        [Fact]
+        public void TickedDnsZoneIsMadeOnTheChosenServer()
+        {
+            Assert.Contains("SelectServer", PostForm("Websites/AddWebsite", "WebsiteName", "zoned.test", "ServerRoleId", "1", "IpAddress", "10.0.0.10", "IsNameBased", "true", "CreateDns", "true", "DnsProviderName", "MSDNS"));
+            PostForm("Websites/AddWebsite", "WebsiteName", "zoned.test", "ServerRoleId", "1", "IpAddress", "10.0.0.10", "IsNameBased", "true", "CreateDns", "true", "DnsProviderName", "MSDNS", "DnsServerRoleId", "1");
+            Assert.Contains(">zoned.test</a>", Get("Dns/ListDnsZones?DnsZoneName=zoned.test"));
+        }
+
         /// <summary>The id of the first website of an autocomplete answer.</summary>
         private static string IdOf(string websites)
         {

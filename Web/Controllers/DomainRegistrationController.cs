@@ -301,6 +301,39 @@ namespace BRARENEX.Web.Controllers
             return Answer(true, "ContactCopied");
         }
 
+        /// <summary>The registrar contacts grid's Update: the form of that contact.</summary>
+        public ActionResult AddGandiContact(int contactId = 0)
+        {
+            var contact = BackendStore.Get<DomainContactModel>(Contact, contactId);
+            return contact == null ? (ActionResult)HttpNotFound() : PartialView(contact);
+        }
+
+        /// <summary>Saves the contact's details at its registrar, then in its record.</summary>
+        [HttpPost]
+        public ActionResult AddGandiContact(DomainContactModel model)
+        {
+            var contact = BackendStore.Get<DomainContactModel>(Contact, model.ContactId);
+            if (contact == null || string.IsNullOrWhiteSpace(model.FName) || string.IsNullOrWhiteSpace(model.EmailAddress))
+            {
+                return Answer(false, "EnterContactDetails");
+            }
+            if (!RegistrarAccepts(RegistrarId(contact.RegistrantName)))
+            {
+                return Answer(false, "RefusedByRegistrar");
+            }
+            contact.FName = model.FName;
+            contact.LName = model.LName;
+            contact.Organization = model.Organization;
+            contact.Address1 = model.Address1;
+            contact.City = model.City;
+            contact.PostalCode = model.PostalCode;
+            contact.Country = model.Country;
+            contact.Phone = model.Phone;
+            contact.EmailAddress = model.EmailAddress;
+            BackendStore.Save(Contact, contact);
+            return AlertAnswer.Of(true, "domain-registration", "ContactChanged", "<script>Grid.Reload();</script>");
+        }
+
         [HttpPost]
         public ActionResult DeleteGandiContact(int contactId, string registrantName)
         {

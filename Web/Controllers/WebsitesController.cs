@@ -99,6 +99,11 @@ namespace BRARENEX.Web.Controllers
             {
                 ModelState.AddModelError("WebsiteName", Localizer.T("add-website", "WebsiteExists"));
             }
+            var zone = model.SubDomain && model.CreateDns && createDnsRec ? BackendStore.List<Models.Dns.DnsZoneModel>("DnsZone").FirstOrDefault(z => string.Equals(z.DnsZoneName, model.WebsiteName, StringComparison.OrdinalIgnoreCase)) : null;
+            if (model.CreateDns && zone == null && BackendStore.Get<Newtonsoft.Json.Linq.JObject>("DnsServerRole", model.DnsServerRoleId) == null)
+            {
+                ModelState.AddModelError("DnsServerRoleId", Localizer.T("dns-zone", "SelectServer"));
+            }
             var server = Server(model.ServerRoleId);
             if (!ModelState.IsValid)
             {
@@ -111,7 +116,7 @@ namespace BRARENEX.Web.Controllers
             model.ServerName = server.ServerName;
             model.ServerType = server.ServerType;
             model.ProviderName = server.ProviderName;
-            model.WebsiteState = "Started";
+            model.WebsiteState = "RUNNING";
             model.DateAdded = DateTime.Now.ToHCDateString();
             model.FtpUserPassword = model.ConfirmFtpPassword = null;
             model = BackendStore.Save("Website", model);
@@ -119,12 +124,15 @@ namespace BRARENEX.Web.Controllers
             {
                 BackendStore.Save("FtpUser", new FtpUserModel { WebsiteId = model.WebsiteId, FtpUserName = model.FtpUserName, HomeFolder = "/" });
             }
-            var zone = model.SubDomain && model.CreateDns && createDnsRec ? BackendStore.List<Models.Dns.DnsZoneModel>("DnsZone").FirstOrDefault(z => string.Equals(z.DnsZoneName, model.WebsiteName, StringComparison.OrdinalIgnoreCase)) : null;
             if (zone != null)
             {
                 zone.Records = (zone.Records ?? new List<Models.Dns.DnsRecordModel>()).Concat(new[] { new Models.Dns.DnsRecordModel { Name = model.SubDomainName, Type = "A", Value = model.IpAddress } }).ToList();
                 zone.ZoneSettings = DnsController.ZoneText(zone);
                 BackendStore.Save("DnsZone", zone);
+            }
+            else if (model.CreateDns)
+            {
+                new DnsController().SetDnsZone(new Models.Dns.DnsZoneModel { DnsZoneName = name, WebServerIp = model.IpAddress, WebsiteType = model.IsNameBased ? 1 : 0, ServerRoleId = model.DnsServerRoleId }, model.OwnerId, false);
             }
             return Content("<div class=\"alert alert-success\">" + Localizer.T("add-website", "WebsiteAdded") + "</div>");
         }
@@ -178,7 +186,9 @@ namespace BRARENEX.Web.Controllers
             ViewBag.ServiceOfferingName = server.ServerName;
             ViewBag.StatsServerType = server.ServerType;
             ViewBag.IsIpAddressesShow = ViewBag.IsDedicatedIPAddressEnabled = server.DedicatedIpEnabled;
-            ViewBag.IsSSLEnabled = ViewBag.IsDedicatedSslEnabled = model.IsDedicatedSslEnabled;
+            ViewBag.IsDedicatedSslEnabled = model.IsDedicatedSslEnabled;
+            ViewBag.IsSSLEnabled = BackendStore.List<Models.ServerRoles.WebServerRole>("WebServerRole").Any(r => r.ServerId == model.ServerRoleId && r.SharedSslenabled);
+            model.IsDedicated = !model.IsNameBased;
             ViewBag.SniEnabled = ViewBag.AutomatedSSLEnabled = true;
             ViewBag.IsStatsEnabled = server.StatsEnabled;
             ViewBag.ShowWarningStats = server.StatsEnabled && !model.StatsEnabled;
@@ -197,7 +207,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ChangeStatus(int websiteId, string status)
         {
             var model = Find(websiteId);
-            if (model == null || (status != "Started" && status != "Stopped"))
+            if (model == null || (status != "RUNNING" && status != "STOPPED"))
             {
                 return Answer(false, Localizer.T("website-dashboard", "InvalidStatus"), websiteId);
             }
@@ -559,7 +569,7 @@ namespace BRARENEX.Web.Controllers
                 BackendStore.Save("Website", new WebsiteModel
                 {
                     WebsiteName = name, OwnerId = user.UserId, OwnerName = user.UserName, ServerRoleId = serverRoleId, ServerName = server.ServerName,
-                    ServerType = server.ServerType, ProviderName = server.ProviderName, WebsiteState = "Started", IsNameBased = true, DateAdded = DateTime.Now.ToHCDateString()
+                    ServerType = server.ServerType, ProviderName = server.ProviderName, WebsiteState = "RUNNING", IsNameBased = true, DateAdded = DateTime.Now.ToHCDateString()
                 });
             }
             return Answer(true, Localizer.T("import-website", "WebsitesImported"), 0);
@@ -676,7 +686,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return Content("<div class=\"alert alert-danger\">" + Localizer.T("website-backup", "WebDirectoryNotFound") + "</div>");
             }
-            site.WebsiteState = "Started";
+            site.WebsiteState = "RUNNING";
             BackendStore.Save("Website", site);
             return Content("<div class=\"alert alert-success\">" + Localizer.T("website-backup", "WebsiteRebuilt") + "</div>");
         }
@@ -777,11 +787,12 @@ namespace BRARENEX.Web.Controllers
             return Answer(true, "", websiteId);
         }
 
-        /// <summary>Recycles the website's own application pool; a website without one (no "ApplicationPool" record) is refused.</summary>
+        /// <summary>Recycles the website's own application pool; a website without one (neither dedicated nor an "ApplicationPool" record) is refused.</summary>
         [HttpPost]
         public ActionResult RecycleWebsiteAppPool(int websiteId)
         {
-            var ok = Find(websiteId) != null && BackendStore.Get<ApplicationPoolModel>("ApplicationPool", websiteId) != null;
+            var site = Find(websiteId);
+            var ok = site != null && (!site.IsNameBased || BackendStore.Get<ApplicationPoolModel>("ApplicationPool", websiteId) != null);
             return Answer(ok, Localizer.T("website-dashboard", ok ? "AppPoolRecycled" : "AppPoolNotFound"), websiteId);
         }
 

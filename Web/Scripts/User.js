@@ -6,8 +6,8 @@ var User = {
     BindUserGrid: function (container) {
         User.Container = container;
     },
-    ViewDetails: function (sender) {
-        window.location.href = Common.MakeUrl('User/UserDashboard', { id: User.Id(sender) });
+    ViewDetails: function (sender, id) {
+        window.location.href = Common.MakeUrl('User/UserDashboard', { id: User.Id(sender, id) });
     },
     ShowDetails: function (sender, id) {
         User.ViewDetails(sender, id);

@@ -65,7 +65,7 @@ var Websites = {
         });
     },
     ChangeStatus: function (sender, websiteId) {
-        var status = $(sender).data('currentstatus') == 'Started' ? 'Stopped' : 'Started';
+        var status = String($(sender).data('currentstatus')).indexOf('NN') >= 0 ? 'STOPPED' : 'RUNNING';
         Websites.Post('Websites/ChangeStatus', { websiteId: websiteId, status: status }, function () { location.reload(); });
     },
     UpdateStatStatus: function (sender, websiteId) {
@@ -173,9 +173,11 @@ var Websites = {
         Websites.ShowError('UserName', ok ? '' : 'Select a user');
         return ok;
     },
-    // A DNS or mail server is asked for only once its provider is chosen.
+    // A DNS or mail server is asked for only once its provider is chosen; the DNS list holds that provider's servers.
     DnsProviderChange: function () {
-        $('form #DnsServerRoleId').closest('.form-group').toggle(!!$('form #DnsProviderName, form #DnsProvider').val());
+        var provider = $('form #DnsProviderName, form #DnsProvider').val();
+        $('form #DnsServerRoleId').closest('.form-group').toggle(!!provider);
+        if (provider) { Websites.Fill('form #DnsServerRoleId', 'Dns/GetDnsServers', { providerName: provider }); }
     },
     MailProviderChange: function () {
         $('form #MailServerRoleId').closest('.form-group').toggle(!!$('form #MailProviderName, form #MailProvider').val());

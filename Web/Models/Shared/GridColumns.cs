@@ -13,7 +13,7 @@ namespace BRARENEX.Web.Models.Shared
         public bool IsPrimary { get; set; }
         public bool Sortable { get; set; }
         public string SortOrder { get; set; }
-        /// <summary>Html of a CustomHtml column; "$Name" or a bare property name is replaced by the row's value.</summary>
+        /// <summary>Html of a CustomHtml column, or of a column given no type; "$Name" or a bare property name is replaced by the row's value.</summary>
         public string CustomHtml { get; set; }
     }
 }

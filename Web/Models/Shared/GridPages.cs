@@ -4,7 +4,7 @@ namespace BRARENEX.Web.Models.Shared
 {
     public class GridPages
     {
-        public int CurPage { get; set; }
+        public int CurPage { get; set; } = 1;
         public int PageSize { get; set; }
         public int TotalRecords { get; set; }
 

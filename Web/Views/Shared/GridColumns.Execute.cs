@@ -103,7 +103,7 @@ namespace ASP
         {
             object value = Value(row, column.ColName);
             string text = Text(value);
-            switch (column.ColumnType)
+            switch (column.ColumnType == ColumnTypes.Text && column.CustomHtml != null ? ColumnTypes.CustomHtml : column.ColumnType)
             {
                 case ColumnTypes.HTML: case ColumnTypes.Html: case ColumnTypes.HtmlText: case ColumnTypes.Raw: case ColumnTypes.TextRaw:
                 case ColumnTypes.SolnorexRenderHtml: case ColumnTypes.Tag: case ColumnTypes.Status: case ColumnTypes.TaskStatus:
