@@ -18,8 +18,11 @@ namespace BRARENEX.Web.Tests
         public void TemplateIsAdded()
         {
             Assert.Contains("id=\"AddOsTemplate\"", Get("OsTemplates/AddOsTemplate"));
-            Post("OsTemplates/AddOsTemplate", new Dictionary<string, string> { { "DisplayName", "added-debian-template" }, { "ServerId", "1" }, { "VhdPath", "D:\\Templates\\debian.vhdx" }, { "ProviderName", "HyperV" } });
-            Assert.Contains("added-debian-template", Get("OsTemplates/ListOsTemplates?DisplayName=debian"));
+            Assert.Contains("\"DisplayName\":\"seed-web-01\",\"RoleId\":3,\"Provider\":\"HyperV\",\"Ip\":\"10.0.0.11\"", Get("OsTemplates/GetVmServers"));
+            Assert.Contains("D:\\Templates\\debian12.vhdx", Get("Browse/Index?Ip=10.0.0.11&ServerType=&SelectedValue=&SkipFiles=False&RemoteServer=False"));
+            Post("OsTemplates/AddOsTemplate", Form("DisplayName", "added-debian-template", "ServerId", "1", "ServerRoleId", "3", "ProviderId", "4", "ProviderName", "HyperV", "ResourceComponentPropId", "2",
+                "GenerationType", "2", "TemplateSize", "40", "AdminName", "root", "OsAdminPassword", "Secret1!", "ConfirmPassword", "Secret1!", "VhdPath", "D:\\Templates\\debian12.vhdx"));
+            Assert.Contains("Ubuntu Linux", Get("OsTemplates/ListOsTemplates?DisplayName=added-debian"));
         }
 
         [Fact]

@@ -37,6 +37,23 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("10.0.0.9", form);
         }
 
+        [Fact]
+        public void NextGoesThroughTheSettingsOfTheServersRolesWithTheirTypeLists()
+        {
+            var answer = PostForm("Servers/AddServer", "DisplayName", "chained-33", "Platform", "Remote", "OnPremises", "true", "RolesType", "2",
+                "serverRoles.virtualizationserver", "true", "serverRoles.skypeserver", "true", "serverRoles.amazonserver", "true", "btnSave", "Next");
+            var serverId = System.Text.RegularExpressions.Regex.Match(answer, "VirtualizationServerRoleSettings\\?serverId=(\\d+)&roleId=5").Groups[1].Value;
+            Assert.Contains("<option value=\"1\">HyperVV1</option>", Get("ServerRoles/VirtualizationServerRoleSettings?serverId=" + serverId + "&roleId=5"));
+            Assert.Contains("SkypeForBusinessRoleSettings?serverId=" + serverId + "&roleId=11", PostForm("ServerRoles/SaveVirtualizationSettings", "serverId", serverId, "roleId", "5", "SelectedVirtualizationServerType", "HyperV", "HyperVVersion", "1"));
+            Assert.Contains("<option value=\"skype2019\">", Get("ServerRoles/SkypeForBusinessRoleSettings?serverId=" + serverId + "&roleId=11"));
+            Assert.Contains("AmazonServerRoleSettings?serverId=" + serverId + "&roleId=13", PostForm("ServerRoles/SaveSkypeSettings", "serverId", serverId, "roleId", "11", "SelectedSkypeServerType", "skype2019"));
+            Assert.Contains("<option value=\"Amazon\">", Get("ServerRoles/AmazonServerRoleSettings?serverId=" + serverId + "&roleId=13"));
+            Assert.Contains("\"ErrorCode\":0", PostForm("ServerRoles/SaveAmazonServerRoleSettings", "serverId", serverId, "roleId", "13", "SelectedAmazonProvider", "Amazon"));
+            Assert.Contains("selected=\"selected\" value=\"1\">HyperVV1", Get("ServerRoles/VirtualizationServerRoleSettings?serverId=" + serverId + "&roleId=5"));
+            Assert.Contains("selected=\"selected\" value=\"skype2019\"", Get("ServerRoles/SkypeForBusinessRoleSettings?serverId=" + serverId + "&roleId=11"));
+            Assert.Contains("selected=\"selected\" value=\"Amazon\"", Get("ServerRoles/AmazonServerRoleSettings?serverId=" + serverId + "&roleId=13"));
+        }
+
         [Theory]
         [InlineData("ExchangeServer/CheckExchangeServerConnection?serverIp=10.0.0.11&hostName=exch01.corp.test", "ExchangeServer/CheckExchangeServerConnection?serverIp=10.0.0.11&hostName=exch09.corp.test")]
         [InlineData("ExchangeServer/CheckAdConnectivity?serverIp=10.0.0.11&hostName=x&domainController=dc01.corp.test", "ExchangeServer/CheckAdConnectivity?serverIp=10.0.0.11&hostName=x&domainController=dc09.corp.test")]

@@ -18,10 +18,10 @@ namespace BRARENEX.Web.Tests
         public void ServerIsAddedAndEdited()
         {
             Assert.Contains("id=\"AddServer\"", Get("Servers/AddServer?serverType=2"));
-            Post("Servers/AddServer", new Dictionary<string, string> { { "DisplayName", "added-remote-07" }, { "Platform", "Remote" }, { "OnPremises", "true" }, { "RolesType", "2" }, { "serverRoles.dnsserver", "true" } });
+            Assert.Contains("ServerRoles/DnsServerRoleSettings?serverId=", Post("Servers/AddServer", new Dictionary<string, string> { { "DisplayName", "added-remote-07" }, { "Platform", "Remote" }, { "OnPremises", "true" }, { "RolesType", "2" }, { "serverRoles.dnsserver", "true" }, { "btnSave", "Next" } }));
             Assert.Contains("added-remote-07", Get("Servers/ListServers?SystemName=added-remote"));
             Assert.Contains("seed-web-01", Get("Servers/EditServer?serverId=1"));
-            Post("Servers/SaveRoles", new Dictionary<string, string> { { "serverId", "2" }, { "serverRoles.dnsserver", "true" } });
+            Assert.Contains("RoleSettings?serverId=2&roleId=", Post("Servers/SaveRoles", new Dictionary<string, string> { { "serverId", "2" }, { "serverRoles.dnsserver", "true" }, { "btnSaveEdit", "Edit" } }));
             Assert.Contains("seed-linux-02", Get("Servers/ListServers?ServerRole=dnsserver"));
         }
 
@@ -33,13 +33,13 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
-        public void RoleWithResourcesInUseStaysOnSave()
+        public void RoleIsLockedOnlyWhereTheServersResourcesAreInUse()
         {
-            Assert.Contains("id=\"serverRoles_dnsserver\"", Get("Roles/GetRolesForEditServer?serverId=1"));
-            Assert.Contains("checked=\"checked\" class=\"\" disabled=\"disabled\" id=\"serverRoles_webserver\"", Get("Roles/GetRolesForEditServer?serverId=2"));
-            Post("Servers/SaveRoles", Form("serverId", "2", "webserverResourcesInUse", "True", "serverRoles.webserver", "false", "serverRoles.mailserver", "true"));
-            Assert.Contains("seed-linux-02", Get("Servers/ListServers?ServerRole=webserver"));
-            Assert.Contains("seed-linux-02", Get("Servers/ListServers?ServerRole=mailserver"));
+            Assert.Contains("checked=\"checked\" class=\"\" disabled=\"disabled\" id=\"serverRoles_webserver\"", Get("Roles/GetRolesForEditServer?serverId=1"));
+            Assert.Contains("<input class=\"\" id=\"serverRoles_webserver\"", Get("Roles/GetRolesForEditServer?serverId=3101"));
+            Assert.DoesNotContain("disabled", Get("Roles/GetRolesForServer?roleType=0"));
+            Post("Servers/SaveRoles", Form("serverId", "1", "webserverResourcesInUse", "True", "serverRoles.webserver", "false", "serverRoles.dnsserver", "true", "serverRoles.rdsserver", "true", "serverRoles.virtualizationserver", "true"));
+            Assert.Contains("seed-web-01", Get("Servers/ListServers?ServerRole=webserver"));
         }
 
         [Fact]

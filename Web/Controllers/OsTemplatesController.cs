@@ -2,6 +2,7 @@ using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Resource;
 using BRARENEX.Web.Models.ServerRoles;
 using BRARENEX.Web.Models.Servers;
 using BRARENEX.Web.Models.Shared;
@@ -47,7 +48,8 @@ namespace BRARENEX.Web.Controllers
             var saved = model.OsTemplateId == 0 ? null : BackendStore.Get<VmOsTemplateModel>("OsTemplate", model.OsTemplateId);
             model.ServerDisplayName = server.DisplayName;
             model.UsageCount = saved == null ? 0 : saved.UsageCount;
-            model.BaseOsType = saved == null ? model.BaseOsType : saved.BaseOsType;
+            var osType = BackendStore.Get<BaseOsTypeModel>("BaseOsType", model.ResourceComponentPropId);
+            model.BaseOsType = osType != null ? osType.DisplayName : saved == null ? model.BaseOsType : saved.BaseOsType;
             model.OsAdminPassword = null;
             model.ConfirmPassword = null;
             BackendStore.Save("OsTemplate", model);
@@ -82,11 +84,12 @@ namespace BRARENEX.Web.Controllers
             return PartialView(details);
         }
 
-        /// <summary>The virtualization servers a template can be kept on.</summary>
+        /// <summary>The virtualization servers a template can be kept on; the provider is the server's virtualization type where its role names one.</summary>
         public ActionResult GetVmServers()
         {
+            var roles = BackendStore.List<VirtualizationServerRole>("VirtualizationServerRole");
             return Json(BackendStore.List<ServerModel>("Server").Where(s => s.ServerRoleId > 0)
-                .Select(s => new { Value = s.ServerId, DisplayName = s.DisplayName, RoleId = s.ServerRoleId, Provider = s.Platform }).ToList(), JsonRequestBehavior.AllowGet);
+                .Select(s => new { Value = s.ServerId, DisplayName = s.DisplayName, RoleId = s.ServerRoleId, Provider = roles.Where(r => r.ServerId == s.ServerId).Select(r => r.SelectedVirtualizationServerType).FirstOrDefault(t => !string.IsNullOrEmpty(t)) ?? s.Platform, Ip = s.ServerIp }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult GetProviders()

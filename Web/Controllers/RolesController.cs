@@ -1,7 +1,9 @@
+using System;
 using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Models.Roles;
+using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -18,7 +20,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetRolesForServer(int roleType = 0)
         {
             var roles = BackendStore.List<RoleModel>("Role").OrderBy(r => r.DisplayIndex).ToList();
-            roles.ForEach(r => r.IsChecked = false);
+            roles.ForEach(r => r.IsChecked = r.ResourcesInUse = false);
             return PartialView("Roles", new RolesModel { Roles = roles });
         }
 
@@ -28,8 +30,25 @@ namespace BRARENEX.Web.Controllers
             var server = BackendStore.Get<BRARENEX.Web.Models.Servers.ServerModel>("Server", serverId);
             var held = ("," + (server == null ? "" : server.Roles) + ",").Replace(" ", "");
             var roles = BackendStore.List<RoleModel>("Role").OrderBy(r => r.DisplayIndex).ToList();
-            roles.ForEach(r => r.IsChecked = held.Contains("," + r.SystemName + ","));
+            roles.ForEach(r => r.ResourcesInUse = (r.IsChecked = held.Contains("," + r.SystemName + ",")) && ResourcesInUse(r.SystemName, server));
             return PartialView("Roles", new RolesModel { Roles = roles });
+        }
+
+        /// <summary>Whether the server's resources of the role are in use: records of the role's resources that name the server
+        /// (websites by the id WebServer/GetServerWebsites reads, DNS zones, mail domains and RDS organizations by its name, machines by its id).</summary>
+        internal static bool ResourcesInUse(string role, BRARENEX.Web.Models.Servers.ServerModel server)
+        {
+            if (server == null) return false;
+            Func<string, string, string, bool> names = (type, key, value) => BackendStore.List<JObject>(type).Any(r => (string)r[key] == value);
+            switch (role)
+            {
+                case "webserver": return names("Website", "ServerRoleId", server.ServerId.ToString());
+                case "dnsserver": return names("DnsZone", "ServerName", server.DisplayName);
+                case "mailserver": return names("MailDomain", "ServerName", server.DisplayName);
+                case "rdsserver": return names("RdsOrganization", "ServerName", server.DisplayName);
+                case "virtualizationserver": return names("VirtualMachine", "ServerId", server.ServerId.ToString());
+                default: return false;
+            }
         }
 
         public ActionResult GetRolesCombo()

@@ -3,8 +3,10 @@ using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Roles;
 using BRARENEX.Web.Models.ServerRoles;
 using BRARENEX.Web.Models.Servers;
+using Newtonsoft.Json;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -31,7 +33,13 @@ namespace BRARENEX.Web.Controllers
         public ActionResult SharePointServerRoleSettings(int serverId = 0, int roleId = 0) { return Settings<SharePointServerRole>(serverId, roleId); }
         public ActionResult SkypeForBusinessRoleSettings(int serverId = 0, int roleId = 0) { return Settings<SkypeServerRole>(serverId, roleId); }
         public ActionResult SqlServerInstance(int serverId = 0, int roleId = 0) { return Settings<SqlInstance>(serverId, roleId); }
-        public ActionResult VirtualizationServerRoleSettings(int serverId = 0, int roleId = 0) { return Settings<VirtualizationServerRole>(serverId, roleId); }
+        public ActionResult VirtualizationServerRoleSettings(int serverId = 0, int roleId = 0)
+        {
+            var result = (PartialViewResult)Settings<VirtualizationServerRole>(serverId, roleId);
+            // The provider (type and Hyper-V version) can be chosen while none of the server's machines uses it.
+            ((VirtualizationServerRole)result.Model).ProviderEnabled = !RolesController.ResourcesInUse("virtualizationserver", BackendStore.Get<ServerModel>("Server", serverId));
+            return result;
+        }
         public ActionResult WebServerRoleSettings(int serverId = 0, int roleId = 0) { return Settings<WebServerRole>(serverId, roleId); }
 
         [HttpPost] public ActionResult SaveActiveDirectorySettings(ActiveDirectoryRole model, int serverId = 0) { return Save(model, serverId); }
@@ -50,15 +58,18 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult AddDatabaseServerInstance(int serverId = 0)
         {
+            // The instance forms post neither server nor role: they are those of the settings screen the dialog opened last.
+            var roleId = serverId == 0 ? System.Convert.ToInt32(Session["SettingsRoleId"]) : 0;
+            serverId = serverId == 0 ? System.Convert.ToInt32(Session["SettingsServerId"]) : serverId;
             if (Request.Form["MySqlAdminPassword"] != null)
             {
                 var mySql = new MySqlInstance();
                 TryUpdateModel(mySql);
-                return Save(mySql, serverId);
+                return Save(mySql, serverId, roleId);
             }
             var sql = new SqlInstance();
             TryUpdateModel(sql);
-            return Save(sql, serverId);
+            return Save(sql, serverId, roleId);
         }
 
         /// <summary>The FTP sites of a server (its "FtpSite" records), for the web role's IP-less FTP site list.</summary>
@@ -88,8 +99,8 @@ namespace BRARENEX.Web.Controllers
         private ActionResult Settings<T>(int serverId, int roleId) where T : class, new()
         {
             var server = BackendStore.Get<ServerModel>("Server", serverId) ?? new ServerModel { Platform = "Windows" };
-            ViewData["serverId"] = serverId;
-            ViewData["roleId"] = roleId;
+            ViewData["serverId"] = Session["SettingsServerId"] = serverId;
+            ViewData["roleId"] = Session["SettingsRoleId"] = roleId;
             ViewData["platform"] = server.Platform ?? "Windows";
             ViewData["serverIP"] = server.ServerIp;
             ViewData["serverIpAddress"] = server.ServerIp;
@@ -103,7 +114,7 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
-        private ActionResult Save<T>(T model, int serverId) where T : class
+        private ActionResult Save<T>(T model, int serverId, int roleId = 0) where T : class
         {
             var existing = Find<T>(serverId);
             var key = typeof(T).GetProperty(typeof(T).Name + "Id");
@@ -114,7 +125,31 @@ namespace BRARENEX.Web.Controllers
                 prop.SetValue(model, null);
             }
             BackendStore.Save(typeof(T).Name, model);
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("server-roles", "SettingsSaved") });
+            if (roleId == 0) int.TryParse(Request.Form["roleId"], out roleId);
+            return (roleId > 0 ? NextSettings(serverId, roleId, Localizer.T("server-roles", "SettingsSaved")) : null)
+                ?? Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("server-roles", "SettingsSaved") });
+        }
+
+        /// <summary>The settings screen of each server role (the "Role" records' SystemName).</summary>
+        private static readonly Dictionary<string, string> Screens = new Dictionary<string, string>
+        {
+            { "webserver", "WebServerRoleSettings" }, { "dnsserver", "DnsServerRoleSettings" }, { "mailserver", "MailServerRoleSettings" },
+            { "rdsserver", "RdsRoleSettings" }, { "virtualizationserver", "VirtualizationServerRoleSettings" }, { "exchangeserver", "ExchangeServerRoleSettings" },
+            { "activedirectoryserver", "ActiveDirectoryRoleSettings" }, { "sharepointserver", "SharePointServerRoleSettings" }, { "skypeserver", "SkypeForBusinessRoleSettings" },
+            { "office365server", "Office365RoleSettings" }, { "amazonserver", "AmazonServerRoleSettings" }, { "mssqlserver", "SqlServerInstance" }, { "mysqlserver", "MySqlInstance" }
+        };
+
+        /// <summary>The server's dialog goes on to the settings screen of its next role, after afterRoleId (0: its first), in the roles' order:
+        /// the forms name no success handler, so the answer is a script that shows the message and opens the screen; null where no role is left.</summary>
+        internal static ActionResult NextSettings(int serverId, int afterRoleId, string message)
+        {
+            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            var held = ("," + (server == null ? "" : server.Roles) + ",").Replace(" ", "");
+            var roles = BackendStore.List<RoleModel>("Role").Where(r => held.Contains("," + r.SystemName + ",") && Screens.ContainsKey(r.SystemName)).OrderBy(r => r.DisplayIndex).ToList();
+            var next = afterRoleId == 0 ? roles.FirstOrDefault() : roles.SkipWhile(r => r.RoleId != afterRoleId).Skip(1).FirstOrDefault();
+            if (next == null) return null;
+            var url = string.Format("ServerRoles/{0}?serverId={1}&roleId={2}", Screens[next.SystemName], serverId, next.RoleId);
+            return new JavaScriptResult { Script = string.Format("Layout.ShowMainStatusMsg(1, {0});Layout.ModelDialog(Common.MakeUrl({1}), '');", JsonConvert.SerializeObject(message), JsonConvert.SerializeObject(url)) };
         }
 
         private static T Find<T>(int serverId) where T : class

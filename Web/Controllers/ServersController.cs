@@ -62,8 +62,10 @@ namespace BRARENEX.Web.Controllers
             model.LicenseStatus = "Unverified";
             model.OwnerId = SessionObjects.LoginedUserId;
             model.UserPassword = null;
-            BackendStore.Save("Server", model);
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("add-server", "ServerAdded") });
+            model = BackendStore.Save("Server", model);
+            // "Next" (roles ticked): the dialog goes on to the settings of the server's roles.
+            return (Request.Form["btnSave"] == "Next" ? ServerRolesController.NextSettings(model.ServerId, 0, Localizer.T("add-server", "ServerAdded")) : null)
+                ?? Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("add-server", "ServerAdded") });
         }
 
         public ActionResult EditServer(int serverId = 0)
@@ -82,10 +84,12 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("server-manager", "ServerNotFound") });
             }
-            server.Roles = SelectedRoles(server.Roles);
+            server.Roles = SelectedRoles(server);
             if (!string.IsNullOrEmpty(Request.Form["BuildNumber"])) server.BuildNumber = Request.Form["BuildNumber"];
             BackendStore.Save("Server", server);
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-server", "RolesSaved") });
+            // "SaveEditRoles" (btnSaveEdit): the dialog goes on to the settings of the server's roles.
+            return (Request.Form["btnSaveEdit"] != null ? ServerRolesController.NextSettings(serverId, 0, Localizer.T("edit-server", "RolesSaved")) : null)
+                ?? Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-server", "RolesSaved") });
         }
 
         [HttpPost]
@@ -186,12 +190,12 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>The roles ticked on the form; a held role whose resources are in use (its box disabled, so not sent) stays.</summary>
-        private string SelectedRoles(string held = "")
+        private string SelectedRoles(ServerModel server = null)
         {
             var roles = BackendStore.List<RoleModel>("Role");
-            held = ("," + held + ",").Replace(" ", "");
+            var held = ("," + (server == null ? "" : server.Roles) + ",").Replace(" ", "");
             return string.Join(",", roles.Where(r => (Request.Form["serverRoles." + r.SystemName] ?? "").StartsWith("true")
-                || (r.ResourcesInUse && held.Contains("," + r.SystemName + ","))).Select(r => r.SystemName));
+                || (held.Contains("," + r.SystemName + ",") && RolesController.ResourcesInUse(r.SystemName, server))).Select(r => r.SystemName));
         }
 
         private static string ServerTypeOf(ServerModel s)

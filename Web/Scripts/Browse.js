@@ -1,14 +1,21 @@
 // The Browse and OUBrowse editor templates: the button opens the list its url answers (a folder of a server, an OU of the
-// directory) in the popup; the chosen entry goes into the read-only box before the button.
+// directory) in a popup of its own, above the dialog whose form holds the box; the chosen entry goes into the read-only box before the button.
 var FolderManager = {
     Target: null,
     OpenPopUp: function (sender, url, query) {
         FolderManager.Target = $(sender).prevAll('input').first();
-        Layout.ModelDialog(url + (query || ''), $(sender).text());
+        var $p = $('#BrowsePopup');
+        if (!$p.length) {
+            $p = $('<div id="BrowsePopup" class="modal fade" tabindex="-1" role="dialog"><div class="modal-dialog"><div class="modal-content">' +
+                '<div class="modal-header"><button type="button" class="close" data-dismiss="modal">&times;</button><h4 class="modal-title"></h4></div>' +
+                '<div class="modal-body"></div></div></div></div>').appendTo('body');
+        }
+        $p.find('.modal-title').text($(sender).text());
+        $p.find('.modal-body').load(url + (query || ''), function () { $p.modal('show'); });
     },
     Select: function (value) {
         FolderManager.Target.val(value).trigger('change');
-        Layout.CloseModelDialog();
+        $('#BrowsePopup').modal('hide');
     }
 };
 var OUManager = FolderManager;

@@ -27,7 +27,7 @@ var OsTemplates = {
         var $select = $('#AddOsTemplate select#ServerId');
         $.getJSON(Common.MakeUrl("OsTemplates/GetVmServers"), function (items) {
             $select.empty();
-            $.each(items, function (i, o) { $select.append($('<option/>').val(o.Value).text(o.DisplayName).attr({ Provider: o.Provider, RoleId: o.RoleId, ServerRoleId: o.RoleId })); });
+            $.each(items, function (i, o) { $select.append($('<option/>').val(o.Value).text(o.DisplayName).attr({ Provider: o.Provider, RoleId: o.RoleId, ServerRoleId: o.RoleId, Ip: o.Ip })); });
             if (serverId) $select.val(serverId);
             OsTemplates.FilterBaseOsTypesWithProvider(providerId);
             $('#AddOsTemplate #btnAddOsTemplate').removeAttr('disabled');
@@ -37,10 +37,20 @@ var OsTemplates = {
         var $select = $('#AddOsTemplate select#ProviderId'), $server = $('#AddOsTemplate select#ServerId option:selected');
         $('#AddOsTemplate #ServerRoleId').val($server.attr('ServerRoleId'));
         // An Azure server's image is chosen in steps: the first step's list goes into the form's Azure block.
-        var $azure = $('#AddOsTemplate #azureConfiguration').empty();
-        if (($server.attr('Provider') || '').toUpperCase() == 'AZURE') {
+        var $azure = $('#AddOsTemplate #azureConfiguration').empty(), azure = ($server.attr('Provider') || '').toUpperCase() == 'AZURE';
+        if (azure) {
             $azure.load(Common.MakeUrl('Iaas/OsTemplateConfigMetaData', { provider: $server.attr('Provider'), roleId: $server.attr('RoleId'), serverId: $server.val(), osTemplateId: $('#AddOsTemplate #OsTemplateId').val() }), { StepName: '' });
         }
+        // A hypervisor's template is a disk of the chosen server: the disk path row shows (rows carry the class hidden) and browses that server.
+        $('#AddOsTemplate #VhdPath').closest('.form-group').toggleClass('hidden', azure);
+        var $browse = $('#AddOsTemplate #VhdPath').nextAll('button');
+        $browse.attr('onclick', ($browse.attr('onclick') || '').replace(/([?&]Ip=)[^&']*/, '$1' + encodeURIComponent($server.attr('Ip') || '')));
+        $.getJSON(Common.MakeUrl("CResource/GetAllBaseOsTypes"), function (items) {
+            var $os = $('#AddOsTemplate select#ResourceComponentPropId').empty();
+            $.each(items, function (i, o) { $os.append($('<option/>').val(o.Value).text(o.DisplayName)); });
+            $os.val($('#AddOsTemplate #SelectedComp').val());
+            if (!$os.val()) $os.prop('selectedIndex', 0);
+        });
         $.getJSON(Common.MakeUrl("OsTemplates/GetProviders"), function (items) {
             $select.empty();
             $.each(items, function (i, o) { $select.append($('<option/>').val(o.RoleOptionId).text(o.Text).attr('data-name', o.Value)); });
@@ -51,7 +61,8 @@ var OsTemplates = {
     ShowHideGenertionType: function (providerId) {
         var name = $('#AddOsTemplate select#ProviderId option[value="' + providerId + '"]').attr('data-name') || '';
         $('#AddOsTemplate #ProviderName').val(name);
-        $('#AddOsTemplate #GenerationType').closest('.form-group').toggle(name.toLowerCase() == 'hyperv');
+        var azure = ($('#AddOsTemplate select#ServerId option:selected').attr('Provider') || '').toUpperCase() == 'AZURE';
+        $('#AddOsTemplate #GenerationType').closest('.form-group').toggleClass('hidden', azure || name.toLowerCase() != 'hyperv');
     }
 };
 // The Azure save's answer replaces the form only where it is HTML (a script answer has already run).
