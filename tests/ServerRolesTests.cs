@@ -54,6 +54,15 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("selected=\"selected\" value=\"Amazon\"", Get("ServerRoles/AmazonServerRoleSettings?serverId=" + serverId + "&roleId=13"));
         }
 
+        [Fact]
+        public void SettingsSaveKeepsTheFieldsItsFormDoesNotPost()
+        {
+            PostForm("ServerRoles/SaveVirtualizationSettings", "serverId", "1", "ExternalNetworkName", "Changed Switch");
+            var form = Get("ServerRoles/VirtualizationServerRoleSettings?serverId=1&roleId=5");
+            Assert.Contains("data-selvalue=\"Changed Switch\"", form);
+            Assert.Contains("<option selected=\"selected\" value=\"2\">HyperVV2</option>", form);
+        }
+
         [Theory]
         [InlineData("ExchangeServer/CheckExchangeServerConnection?serverIp=10.0.0.11&hostName=exch01.corp.test", "ExchangeServer/CheckExchangeServerConnection?serverIp=10.0.0.11&hostName=exch09.corp.test")]
         [InlineData("ExchangeServer/CheckAdConnectivity?serverIp=10.0.0.11&hostName=x&domainController=dc01.corp.test", "ExchangeServer/CheckAdConnectivity?serverIp=10.0.0.11&hostName=x&domainController=dc09.corp.test")]

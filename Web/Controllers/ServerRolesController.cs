@@ -117,6 +117,12 @@ namespace BRARENEX.Web.Controllers
         private ActionResult Save<T>(T model, int serverId, int roleId = 0) where T : class
         {
             var existing = Find<T>(serverId);
+            // A save changes only the fields its form posts (a disabled or shown-only field is not posted): the others keep the record's values.
+            var posted = Request.Form.AllKeys.Where(k => k != null).ToList();
+            foreach (var prop in typeof(T).GetProperties().Where(p => existing != null && p.CanWrite && !posted.Any(k => k.Equals(p.Name, System.StringComparison.OrdinalIgnoreCase) || k.StartsWith(p.Name + ".", System.StringComparison.OrdinalIgnoreCase) || k.StartsWith(p.Name + "[", System.StringComparison.OrdinalIgnoreCase))))
+            {
+                prop.SetValue(model, prop.GetValue(existing));
+            }
             var key = typeof(T).GetProperty(typeof(T).Name + "Id");
             key.SetValue(model, existing == null ? 0 : key.GetValue(existing));
             typeof(T).GetProperty("ServerId").SetValue(model, serverId);
