@@ -111,6 +111,18 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void NonCspUserGetsTheTickedTenantLicence()
+        {
+            var form = Get("Office365User/AddUser?organizationId=2");
+            Assert.Contains("id=\"appSection\"", form);
+            Assert.Contains("value=\"3601\"", form);
+            Post("Office365User/AddOffice365User", Form("OrganizationId", "2", "IsUpdate", "False", "DisplayName", "Nestor Wilke", "UserName", "nestor", "MaildomainName", "contosocloud.onmicrosoft.test",
+                "Password", "Secret-123", "ConfirmPassword", "Secret-123", "UserSubscriptions", "3601"));
+            Assert.Contains("Nestor Wilke", Get("Office365User/GetSubscriptionUsersList?subscriptionId=3601"));
+            Assert.DoesNotContain("Nestor Wilke", Get("Office365User/GetSubscriptionUsersList?subscriptionId=3602"));
+        }
+
+        [Fact]
         public void UserWithoutNameIsRefused()
         {
             Assert.Contains("DisplayNameRequired", Post("Office365User/AddOffice365User", Form("OrganizationId", "1440", "IsUpdate", "False", "DisplayName", "", "Password", "a", "ConfirmPassword", "b")));

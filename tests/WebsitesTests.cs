@@ -71,8 +71,10 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ApplicationPoolSettingsAreSaved()
         {
-            PostForm("Websites/UpdateApplicationPoolDetails", "WebsiteId", "1", "ApplicationPoolName", "example.com", "IsEnableCpuMonitoring", "true", "MaxCpuUsage", "65", "CpuUsageRefreshTime", "5");
-            Assert.Contains("value=\"65\"", Get("Websites/AppPoolsCpuMemorySettings?websiteId=1"));
+            PostForm("Websites/UpdateApplicationPoolDetails", "WebsiteId", "1", "ApplicationPoolName", "example.com", "EnableCPUMonitoring", "true", "MaxCpuUsage", "65", "CpuUsageRefreshTime", "5");
+            var settings = Get("Websites/AppPoolsCpuMemorySettings?websiteId=1");
+            Assert.Contains("value=\"65\"", settings);
+            Assert.Contains("checked=\"checked\" id=\"EnableCPUMonitoring\"", settings);
         }
 
         [Fact]
@@ -258,6 +260,7 @@ namespace BRARENEX.Web.Tests
             PostForm("Websites/AddWebsite", "WebsiteName", "sharedip.test", "ServerRoleId", "1", "IsNameBased", "true");
             dashboard = Get("Websites/WebsiteDashboard?websiteId=" + IdOf(Get("Websites/GetAllWebsites?term=sharedip.test")));
             Assert.Contains("href=\"#websitedbSharedSsl\"", dashboard);
+            Assert.Matches("SharedSsls\\?websiteId=\\d+\"></div>", dashboard);
             Assert.DoesNotContain("href=\"#websitedbApplicationPools\"", dashboard);
         }
 

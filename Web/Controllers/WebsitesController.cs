@@ -473,12 +473,15 @@ namespace BRARENEX.Web.Controllers
         }
 
         [HttpPost]
-        public ActionResult UpdateApplicationPoolDetails(ApplicationPoolModel model)
+        public ActionResult UpdateApplicationPoolDetails(ApplicationPoolModel model, bool maximumVirtualMemory = false, bool maximumUsedMemory = false, bool enableCPUMonitoring = false)
         {
             if (Find(model.WebsiteId) == null || model.MaxCpuUsage < 0 || model.MaxCpuUsage > 100)
             {
                 return Answer(false, Localizer.T("app-pool", "InvalidCpuUsage"), model.WebsiteId);
             }
+            model.IsMaxVirtualMemory = maximumVirtualMemory;
+            model.IsMaxUsedMemory = maximumUsedMemory;
+            model.IsEnableCpuMonitoring = enableCPUMonitoring;
             var record = Newtonsoft.Json.Linq.JObject.FromObject(model);
             record["ApplicationPoolId"] = model.WebsiteId;
             BackendStore.Save("ApplicationPool", record);

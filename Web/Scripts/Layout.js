@@ -164,3 +164,8 @@ $(document).ajaxSuccess(function (e, xhr, settings) {
 });
 // The views' popovers carry forms (inputs, selects, buttons), which Bootstrap's sanitizer would strip.
 if ($.fn.popover) { $.fn.popover.Constructor.DEFAULTS.sanitize = false; }
+// An empty maxlength (maxlength="") sets no limit, as in the jQuery Validate the views were written for; the current one reads it as 0.
+if ($.validator) {
+    var normalizeAttributeRule = $.validator.normalizeAttributeRule;
+    $.validator.normalizeAttributeRule = function (rules, type, method, value) { if (value !== '') { normalizeAttributeRule.apply(this, arguments); } };
+}

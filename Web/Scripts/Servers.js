@@ -155,3 +155,7 @@ $(document).on('click', 'form#DnsServer tbody.divDnsRecords .deleteLink', functi
     e.preventDefault();
     $(this).closest('tr').remove();
 });
+// The database instance screens' Save buttons (type button) post their form.
+$(document).on('click', 'form#SqlServerInstance #AddSQLServerInstance, form#MySqlServerInstance #AddMySQLServerInstance', function () {
+    $(this).closest('form').submit();
+});
