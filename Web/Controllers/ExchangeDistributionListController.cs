@@ -2,7 +2,6 @@ using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Models.Exchange;
-using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -52,16 +51,6 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>Changes fields of the list's record and keeps the others (a dynamic list's rules and properties).</summary>
-        private void Update(int dlid, object fields)
-        {
-            var record = BackendStore.Get<JObject>(Type, dlid);
-            if (record != null)
-            {
-                record.Merge(JObject.FromObject(fields));
-                BackendStore.Save(Type, record);
-            }
-        }
-
         public ActionResult EditAdvanceProperties(int dlid)
         {
             return PartialView(List(dlid));
@@ -75,7 +64,7 @@ namespace BRARENEX.Web.Controllers
                 ModelState.AddModelError("DisplayName", "DisplayName is required");
                 return PartialView(List(exchangeDistributionListId));
             }
-            Update(exchangeDistributionListId, new { DisplayName = displayName.Trim(), HiddenFromAddressListsEnabled = hiddenFromAddressListsEnabled });
+            RecordUpdate.Of(Type, exchangeDistributionListId, new { DisplayName = displayName.Trim(), HiddenFromAddressListsEnabled = hiddenFromAddressListsEnabled });
             return PartialView(List(exchangeDistributionListId));
         }
 
@@ -92,7 +81,7 @@ namespace BRARENEX.Web.Controllers
                 ModelState.AddModelError("EmailAddress", "EmailAddress is required");
                 return PartialView(List(exchangeDistributionListId));
             }
-            Update(exchangeDistributionListId, new { EmailAddress = emailAddress.Trim() });
+            RecordUpdate.Of(Type, exchangeDistributionListId, new { EmailAddress = emailAddress.Trim() });
             return PartialView(List(exchangeDistributionListId));
         }
 

@@ -26,12 +26,7 @@ namespace BRARENEX.Web.Controllers
         public static void Save(ExgMailboxModel mailbox, params string[] fields)
         {
             var edited = JObject.FromObject(mailbox);
-            var record = BackendStore.Get<JObject>("Mailbox", mailbox.MailboxId) ?? edited;
-            foreach (var field in fields)
-            {
-                record[field] = edited[field];
-            }
-            BackendStore.Save("Mailbox", record);
+            RecordUpdate.Of("Mailbox", mailbox.MailboxId, new JObject(fields.Select(f => edited.Property(f)).Where(p => p != null)));
         }
 
         /// <summary>What the archive settings view reads: the mailbox, its organization, and whether it has its archive already.</summary>

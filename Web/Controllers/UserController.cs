@@ -39,13 +39,6 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>Sets some fields of a stored record, keeping the others.</summary>
-        private static void Update(string type, object id, object fields)
-        {
-            var record = BackendStore.Get<JObject>(type, id);
-            record.Merge(JObject.FromObject(fields));
-            BackendStore.Save(type, record);
-        }
-
         public ActionResult ListUsers(int? id, string userName, int currentPage = 1, string sortBy = "UserName", string sortOrder = "asc")
         {
             var users = Children(Me).Where(u => (id == null || u.UserId == id)
@@ -203,7 +196,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorDescription = Localizer.T("change-password", "PasswordsDoNotMatch") });
             }
-            Update("User", userId, new { PasswordChanged = DateTime.UtcNow.ToString("s") });
+            RecordUpdate.Of("User", userId, new { PasswordChanged = DateTime.UtcNow.ToString("s") });
             return Json(new { ErrorDescription = "" });
         }
 
@@ -256,7 +249,7 @@ namespace BRARENEX.Web.Controllers
                 var stored = BackendStore.List<UserProfileModel>("UserProfile").FirstOrDefault(p => p.UserId == model.UserId);
                 model.UserProfileId = stored == null ? 0 : stored.UserProfileId;
                 model = BackendStore.Save("UserProfile", model);
-                Update("User", model.UserId, new { model.FirstName, model.LastName, model.EmailAddress });
+                RecordUpdate.Of("User", model.UserId, new { model.FirstName, model.LastName, model.EmailAddress });
             }
             model.UserName = user.UserName;
             model.RoleName = user.RoleName;
@@ -362,7 +355,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorDescription = Localizer.T("user-manager", "NoSuchCard") });
             }
-            Update("BillingProfile", billingProfileId, new { IsEnabled = !profile.IsEnabled });
+            RecordUpdate.Of("BillingProfile", billingProfileId, new { IsEnabled = !profile.IsEnabled });
             return Json(new { ErrorDescription = "" });
         }
 
@@ -382,7 +375,7 @@ namespace BRARENEX.Web.Controllers
                 return HttpNotFound();
             }
             var disable = user.IsDisabled == 0;
-            Update("User", userId, new { IsDisabled = disable ? 1 : 0, DisableUser = disable ? disableUser ?? "restrictpanelaccess" : null });
+            RecordUpdate.Of("User", userId, new { IsDisabled = disable ? 1 : 0, DisableUser = disable ? disableUser ?? "restrictpanelaccess" : null });
             return Content(Localizer.T("user-manager", disable ? "UserDisabled" : "UserEnabled"));
         }
 
@@ -394,7 +387,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return HttpNotFound();
             }
-            Update("User", userId, new { Description = description });
+            RecordUpdate.Of("User", userId, new { Description = description });
             return Json(new { IsSuccess = true, ErrorDetails = Localizer.T("user-dashboard", "DetailsSaved") });
         }
 
