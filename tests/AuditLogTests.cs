@@ -14,5 +14,16 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("Delete Website", deletes);
             Assert.DoesNotContain("Add Plan", deletes);
         }
+
+        [Fact]
+        public void AuditLogIsFilteredByThePickersDates()
+        {
+            var from = Get("AuditLog/AuditLogList?DateFrom=12%2F03%2F2026");
+            Assert.Contains("Delete Website", from);
+            Assert.DoesNotContain("Add Plan", from);
+            var between = Get("AuditLog/AuditLogList?DateFrom=12%2F01%2F2026&DateTo=12%2F04%2F2026");
+            Assert.Contains("Add Plan", between);
+            Assert.DoesNotContain("Delete Website", between);
+        }
     }
 }

@@ -52,6 +52,7 @@ namespace BRARENEX.Web.Tests
             var saved = PostForm("Configuration/SaveModuleNotificationSettings", "__RequestVerificationToken", token,
                 "EventNotifications[0].EventNotificationId", "2", "EventNotifications[0].EventName", "WebsiteDeleted", "EventNotifications[0].IsEnabled", "true");
             Assert.Matches("<input checked=\"checked\"[^>]*id=\"EventNotifications_1__IsEnabled\"", saved);
+            Assert.Contains("data-ajax-mode=\"replace-with\" data-ajax-update=\"#ModuleNotificationsdiv\"", saved);
         }
 
         [Fact]
@@ -85,6 +86,10 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("120 GB", Get("Configuration/BandwidthUsageUsersList"));
             Assert.Contains("12.5 GB", Get("Configuration/DiskUsageGraph/2"));
             Assert.Contains("500 GB", Get("Configuration/BandwidthUsageDaughnutGraph/2"));
+            var resources = Get("Configuration/BandwidthUsageDaughnutGraph/2?graphtype=TOTALCONSUMED");
+            Assert.Contains("\"Websites\",\"VirtualMachines\",\"Mailboxes\"", resources);
+            Assert.DoesNotContain("500 GB", resources);
+            Assert.Contains("\"Reseller\",\"Client\"", Get("Configuration/DiskUsageGraph/2?graphtype=PERMAJORROLE"));
             Assert.Contains("2026-12", Get("Configuration/BandwidthUsageGraph/2"));
             var page = Get("Configuration/BandwidthUsageGraphPage/2");
             Assert.Contains("bargraphdiv", page);

@@ -18,14 +18,16 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void SavedMailSettingsShowOnTheScreen()
         {
-            Post("EmailTemplate/SaveMailSettings", new Dictionary<string, string> { { "MailSettings[0].TemplateId", "2" }, { "MailSettings[0].TemplateSystemName", "InvoiceGenerated" }, { "MailSettings[0].TemplateName", "Invoice generated" }, { "MailSettings[0].SendMailToAllUsers", "true" }, { "MailSettings[0].SendMailToMe", "true" }, { "MailSettings[0].CCTo", "billing@example.com" } });
+            var saved = Post("EmailTemplate/SaveMailSettings", new Dictionary<string, string> { { "MailSettings[0].TemplateId", "2" }, { "MailSettings[0].TemplateSystemName", "InvoiceGenerated" }, { "MailSettings[0].TemplateName", "Invoice generated" }, { "MailSettings[0].SendMailToAllUsers", "true" }, { "MailSettings[0].SendMailToMe", "true" }, { "MailSettings[0].CCTo", "billing@example.com" } });
+            Assert.Contains("data-ajax-mode=\"replace-with\" data-ajax-update=\"#mailsettingsdiv\"", saved);
             Assert.Contains("billing@example.com", Get("EmailTemplate/ListTemplateForMailSettings"));
         }
 
         [Fact]
         public void SavedDeliverySettingsShowOnTheScreen()
         {
-            Post("EmailTemplate/SaveMailDeliverySettings", new Dictionary<string, string> { { "UserId", "1" }, { "MailDeliveryType", "SMTP_DELIVERY" }, { "SmtpServer", "smtp.example.com" }, { "SmtpPort", "587" }, { "DisplayName", "Panel" }, { "FromAddress", "panel@example.com" } });
+            var saved = Post("EmailTemplate/SaveMailDeliverySettings", new Dictionary<string, string> { { "UserId", "1" }, { "MailDeliveryType", "SMTP_DELIVERY" }, { "SmtpServer", "smtp.example.com" }, { "SmtpPort", "587" }, { "DisplayName", "Panel" }, { "FromAddress", "panel@example.com" } });
+            Assert.Contains("data-ajax-mode=\"replace-with\" data-ajax-update=\"#maildeliverysettingsdiv\"", saved);
             Assert.Contains("smtp.example.com", Get("EmailTemplate/MailDeliverySettings"));
         }
 

@@ -95,6 +95,19 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void BetweenFilterRunsAndOpensForEdit()
+        {
+            var token = Token(Get("Report/AddFilter?reportId=1"));
+            var added = Post("Report/AddUpdateFilter", new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "DynamicReportId", "1" }, { "FilterId", "0" }, { "IsEdit", "false" }, { "DisplayName", "Used 10 to 100" },
+                { "CoulmnId[0]", "1" }, { "Operator[0]", "equalto" }, { "Value1[0]", "" }, { "CoulmnId[1]", "2" }, { "Operator[1]", "between" }, { "Value1[1]", "10" }, { "Value2[1]", "100" } });
+            var filterId = Regex.Match(added, "\"FilterId\":(\\d+)").Groups[1].Value;
+            var rows = Get("Report/ListReport?DynamicReportId=1&FilterList=" + filterId);
+            Assert.Contains("intern@contoso.com", rows);
+            Assert.DoesNotContain("ceo@contoso.com", rows);
+            Assert.Contains("name=\"Value2[1]\" value=\"100\"", Get("Report/AddFilter?reportId=1&filterId=" + filterId));
+        }
+
+        [Fact]
         public void DeletedFilterIsNoLongerOffered()
         {
             var token = Token(Get("Report/AddFilter?reportId=1"));

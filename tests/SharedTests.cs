@@ -8,6 +8,14 @@ namespace BRARENEX.Web.Tests
         public SharedTests(PanelFixture panel) : base(panel) { }
 
         [Fact]
+        public void GridKeepsThePickedPageSize()
+        {
+            Assert.Contains("data-recperpage=\"30\"", Get("AuditLog/AuditLogList?PageSize=30"));
+            Assert.Contains("selected=\"selected\" value=\"30\"", Get("AuditLog/AuditLogList?CurrentPage=1"));
+            Get("AuditLog/AuditLogList?PageSize=20");
+        }
+
+        [Fact]
         public void ListOrganizationsShowsTheSeedOrganization()
         {
             Assert.Contains("data-org=\"contoso-shared\"", Get("Shared/ListOrganizations"));

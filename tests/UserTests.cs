@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BRARENEX.Web.Tests
@@ -45,8 +46,10 @@ namespace BRARENEX.Web.Tests
         public void ProfileIsShownAndSaved()
         {
             Assert.Contains("value=\"Leith\"", Get("User/UserProfile?userId=2"));
-            PostForm("User/SetUserProfile", "UserId", "2", "FirstName", "Reseller", "LastName", "One", "EmailAddress", "reseller1@example.com", "City", "Dundee", "Country", "GB");
-            Assert.Contains("value=\"Dundee\"", Get("User/UserProfile?userId=2"));
+            PostForm("User/SetUserProfile", "UserId", "2", "FirstName", "Reseller", "LastName", "One", "EmailAddress", "reseller1@example.com", "City", "Dundee", "Country", "GB", "NewState", "Fife", "IsExisting", "0");
+            var profile = Get("User/UserProfile?userId=2");
+            Assert.Contains("value=\"Dundee\"", profile);
+            Assert.Contains("id=\"hiddenState\" value=\"Fife\"", profile);
         }
 
         [Fact]
@@ -59,9 +62,13 @@ namespace BRARENEX.Web.Tests
         public void BillingProfileIsShownAndSaved()
         {
             Assert.Contains("billing@north.example.com", Get("User/BillingProfile?userId=2&billingProfileId=101"));
-            PostForm("User/SetBillingProfile", "UserId", "4", "BillingProfileId", "0", "FirstName", "Client", "LastName", "Two", "BillingEmail", "pay@law.example.com", "CreditCardNo", "5500000000000004", "Month", "1", "Year", "2030");
+            var saved = PostForm("User/SetBillingProfile", "UserId", "4", "BillingProfileId", "0", "FirstName", "Client", "LastName", "Two", "BillingEmail", "pay@law.example.com", "CreditCardNo", "5500000000000004", "CreditCardTypeId", "2", "Month", "1", "Year", "2030", "Country", "US", "ExistingState", "NY", "IsExisting", "1");
+            var id = Regex.Match(saved, "name=\"BillingProfileId\" type=\"hidden\" value=\"(\\d+)\"").Groups[1].Value;
+            Assert.NotEqual("0", id);
+            Assert.Contains("id=\"hiddenState\" value=\"NY\"", Get("User/BillingProfile?userId=4&billingProfileId=" + id));
             var cards = Get("User/ListUsersCreditCard");
             Assert.Contains("XXXXXXXXXXXX0004", cards);
+            Assert.Contains("MasterCard", cards);
         }
 
         [Fact]

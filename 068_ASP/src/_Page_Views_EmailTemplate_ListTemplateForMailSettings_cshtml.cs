@@ -24,20 +24,19 @@ namespace ASP
             };
             WriteLiteral("\r\n\r\n\r\n");
 
-            // The response replaces the element with id MailSettings, which is the form itself.
+            // The response (this whole view) replaces the div mailsettingsdiv around the form.
             // Layout.Loading shows a busy state from the start of the request until it completes.
             var ajaxOptions = new AjaxOptions
             {
                 HttpMethod = "Post",
-                InsertionMode = InsertionMode.Replace,
-                UpdateTargetId = "MailSettings",
+                InsertionMode = InsertionMode.ReplaceWith,
+                UpdateTargetId = "mailsettingsdiv",
                 OnBegin = "Layout.Loading(true);",
                 OnComplete = "Layout.Loading(false);"
             };
 
             WriteLiteral("\r\n\r\n<div id=\"mailsettingsdiv\">\r\n");
-            // The id and name "MailSettings" are the target of the replace and the root of every
-            // selector in the script.
+            // The id and name "MailSettings" are the root of every selector in the script.
             using (Ajax.BeginForm("SaveMailSettings", "EmailTemplate", ajaxOptions, new { @class = "form-horizontal", id = "MailSettings", name = "MailSettings" }))
             {
                 Html.AntiForgeryToken();

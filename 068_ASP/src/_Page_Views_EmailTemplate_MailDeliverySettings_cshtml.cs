@@ -75,14 +75,14 @@ WriteLiteral("\r\n\r\n\r\n");
 
             
             #line 12 "..\..\Views\EmailTemplate\MailDeliverySettings.cshtml"
-     // One set of options is shared by both forms. The response replaces the element whose id is
-     // MailDeliverySettings, which is the save form itself. Layout.Loading wraps every request so
+     // One set of options is shared by both forms. The response (this whole view) replaces the div
+     // maildeliverysettingsdiv around them. Layout.Loading wraps every request so
      // the page shows the request is in progress.
      var options = new AjaxOptions()
             {
                 HttpMethod = "Post",
-                UpdateTargetId = "MailDeliverySettings",
-                InsertionMode = InsertionMode.Replace,
+                UpdateTargetId = "maildeliverysettingsdiv",
+                InsertionMode = InsertionMode.ReplaceWith,
                 OnBegin = "Layout.Loading(true);",
                 OnComplete = "Layout.Loading(false);",
 
@@ -99,9 +99,8 @@ WriteLiteral(">\r\n");
 
             
             #line 22 "..\..\Views\EmailTemplate\MailDeliverySettings.cshtml"
-         // The id MailDeliverySettings is both the update target and the scope used by every
-         // script selector (form#MailDeliverySettings). Renaming it means changing the options and
-         // the script together.
+         // The id MailDeliverySettings is the scope used by every script selector
+         // (form#MailDeliverySettings). Renaming it means changing the script too.
          using (Ajax.BeginForm("SaveMailDeliverySettings", "EmailTemplate", options, new { @class = "form-horizontal", @id = "MailDeliverySettings", name = "MailDeliverySettings" }))
          {
             

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
@@ -29,11 +30,18 @@ namespace BRARENEX.Web.Controllers
                 (l.OwnerId == SessionObjects.ConditionLoginedUserId || l.UserId == SessionObjects.ConditionLoginedUserId)
                 && Matches(l.UserName, userName) && Matches(l.ActionName, actionName) && Matches(l.SourceObjectName, sourceObjectName)
                 && Matches(l.IPAddress, ipAddress) && (string.IsNullOrEmpty(httpMethod) || string.Equals(l.HttpMethod, httpMethod, StringComparison.OrdinalIgnoreCase))
-                && (string.IsNullOrEmpty(dateFrom) || string.Compare(l.DatePerformed, dateFrom, StringComparison.Ordinal) >= 0)
-                && (string.IsNullOrEmpty(dateTo) || string.Compare(l.DatePerformed, dateTo + "~", StringComparison.Ordinal) <= 0));
+                && (string.IsNullOrEmpty(dateFrom) || Day(l.DatePerformed) >= Day(dateFrom))
+                && (string.IsNullOrEmpty(dateTo) || Day(l.DatePerformed) < Day(dateTo) + TimeSpan.FromDays(1)));
             var model = new AuditLogsModel();
             model.AuditList = ListPage.Of(model, logs, currentPage, sortBy, sortOrder);
             return PartialView(model);
+        }
+
+        /// <summary>A date as the records ("yyyy-MM-dd HH:mm") or the date picker ("MM/dd/yyyy") write it.</summary>
+        private static DateTime? Day(string text)
+        {
+            DateTime day;
+            return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out day) ? day : (DateTime?)null;
         }
 
         private static bool Matches(string value, string search)

@@ -354,23 +354,24 @@ namespace BRARENEX.Web.Controllers
             return UsersList("bandwidth", id, currentPage, sortBy, sortOrder);
         }
 
-        /// <summary>A user's allocated and consumed amounts of a resource (its "UsageReport" records), for the graphs.</summary>
-        private static List<UsageReportItemModel> Report(string resource, int userId)
+        /// <summary>A user's amounts of a resource in a graph's breakdown (its "UsageReport" records of that GraphType): allocated
+        /// and consumed (TOTAL), consumed by resource (TOTALCONSUMED) or by role (PERMAJORROLE).</summary>
+        private static List<UsageReportItemModel> Report(string resource, int userId, string graphtype)
         {
-            return BackendStore.List<JObject>("UsageReport").Where(r => (string)r["Resource"] == resource && (int)r["UserId"] == userId)
+            return BackendStore.List<JObject>("UsageReport").Where(r => (string)r["Resource"] == resource && (int)r["UserId"] == userId && (string)r["GraphType"] == graphtype)
                 .Select(r => r.ToObject<UsageReportItemModel>()).ToList();
         }
 
         public ActionResult DiskUsageGraph(int id, string graphtype = "TOTAL")
         {
             ViewBag.Flag = graphtype;
-            return PartialView(new DiskUsageReportModel { DiskReport = Report("disk", id) });
+            return PartialView(new DiskUsageReportModel { DiskReport = Report("disk", id, graphtype) });
         }
 
         public ActionResult BandwidthUsageDaughnutGraph(int id, string graphtype = "TOTAL")
         {
             ViewBag.Flag = graphtype;
-            return PartialView(new BandwidthUsageReportModel { BandwidthReport = Report("bandwidth", id) });
+            return PartialView(new BandwidthUsageReportModel { BandwidthReport = Report("bandwidth", id, graphtype) });
         }
 
         /// <summary>A user's monthly bandwidth (its "MonthlyBandwidth" records), the last Duration months.</summary>

@@ -5,7 +5,7 @@ using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Controllers
 {
-    /// <summary>Sorts and pages the records of a grid screen as its Grid partial asks (CurrentPage, SortBy, SortOrder).</summary>
+    /// <summary>Sorts and pages the records of a grid screen as its Grid partial asks (CurrentPage, SortBy, SortOrder); the picker's PageSize stays the session's page size.</summary>
     public static class ListPage
     {
         public static List<T> Of<T>(PaginationModel model, IEnumerable<T> all, int currentPage, string sortBy, string sortOrder)
@@ -19,6 +19,11 @@ namespace BRARENEX.Web.Controllers
                     : records.OrderBy(r => property.GetValue(r, null)).ToList();
             }
             model.CurrentPage = currentPage < 1 ? 1 : currentPage;
+            int pageSize;
+            if (int.TryParse(System.Web.HttpContext.Current.Request["PageSize"], out pageSize))
+            {
+                SessionObjects.RecordsPerPage = pageSize;
+            }
             model.PageSize = SessionObjects.RecordsPerPage;
             model.TotalRecords = records.Count;
             model.SortBy = sortBy;

@@ -587,6 +587,8 @@ namespace BRARENEX.Web.Controllers
             }
             model.DynamicReportFilterId = model.FilterId;
             model.UserId = Me;
+            // The form posts Value2 only for its "between" rows: it is kept at the index of its column.
+            model.Value2 = model.CoulmnId.Select((c, i) => Request.Form["Value2[" + i + "]"] ?? "").ToList();
             model = BackendStore.Save("DynamicReportFilter", model);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("dynamic-reports", existing == null ? "FilterAdded" : "FilterUpdated"), FilterId = model.DynamicReportFilterId });
         }

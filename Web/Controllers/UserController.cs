@@ -231,7 +231,7 @@ namespace BRARENEX.Web.Controllers
         }
 
         [HttpPost]
-        public ActionResult SetUserProfile(UserProfileModel model)
+        public ActionResult SetUserProfile(UserProfileModel model, string ExistingState)
         {
             var user = model.UserId == SessionObjects.LoginedUserId ? BackendStore.Get<UserModel>("User", model.UserId) : Child(model.UserId);
             if (user == null)
@@ -239,6 +239,8 @@ namespace BRARENEX.Web.Controllers
                 return HttpNotFound();
             }
             var fields = CustomFields(user.OwnerId, false);
+            model.State = string.IsNullOrWhiteSpace(model.NewState) ? ExistingState : model.NewState.Trim();
+            model.NewState = null;
             if (string.IsNullOrWhiteSpace(model.FirstName) || string.IsNullOrWhiteSpace(model.EmailAddress)
                 || fields.Any(f => !f.Optional && string.IsNullOrWhiteSpace((model.CustomFields ?? new List<CustomFieldModel>()).Where(c => c.CustomFieldId == f.CustomFieldId).Select(c => c.Value).FirstOrDefault())))
             {
@@ -300,7 +302,7 @@ namespace BRARENEX.Web.Controllers
         }
 
         [HttpPost]
-        public ActionResult SetBillingProfile(BillingProfileModel model)
+        public ActionResult SetBillingProfile(BillingProfileModel model, string ExistingState)
         {
             var user = model.UserId == SessionObjects.LoginedUserId ? BackendStore.Get<UserModel>("User", model.UserId) : Child(model.UserId);
             var stored = model.BillingProfileId > 0 ? BackendStore.Get<BillingProfileModel>("BillingProfile", model.BillingProfileId) : null;
@@ -308,6 +310,8 @@ namespace BRARENEX.Web.Controllers
             {
                 return HttpNotFound();
             }
+            model.State = string.IsNullOrWhiteSpace(model.NewState) ? ExistingState : model.NewState.Trim();
+            model.NewState = null;
             if (string.IsNullOrWhiteSpace(model.FirstName) || string.IsNullOrWhiteSpace(model.BillingEmail))
             {
                 ModelState.AddModelError(string.IsNullOrWhiteSpace(model.FirstName) ? "FirstName" : "BillingEmail", Localizer.T("billing-profile", "RequiredFieldsMissing"));
@@ -317,6 +321,7 @@ namespace BRARENEX.Web.Controllers
             {
                 // The card of a stored profile does not change here: the form shows it masked.
                 model.CreditCardNo = stored.CreditCardNo;
+                model.CreditCardTypeId = stored.CreditCardTypeId;
                 model.IsEnabled = stored.IsEnabled;
             }
             else
@@ -327,7 +332,10 @@ namespace BRARENEX.Web.Controllers
             }
             model.UserName = user.UserName;
             model.FullName = (model.FirstName + " " + model.LastName).Trim();
+            model.CreditCardType = BackendStore.List<JObject>("CreditCardType").Where(t => (int)t["CreditCardTypeId"] == model.CreditCardTypeId).Select(t => (string)t["CreditCardType"]).FirstOrDefault();
             model = BackendStore.Save("BillingProfile", model);
+            // The form shows the saved profile: its id, not the posted 0, goes in the hidden BillingProfileId.
+            ModelState.Clear();
             return BillingProfileView(model, user);
         }
 

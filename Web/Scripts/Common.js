@@ -13,6 +13,7 @@ var Common = {
         $f.find('#existingSpan').toggle(!other);
         $f.find('#otherSpan').toggle(!!other);
         $f.find('#' + p + 'IsExisting, #IsExisting').first().val(other ? 0 : 1);
+        $f.find('#' + p + 'NewState, #NewState').first().prop('disabled', !other);
     },
 
     // Fills the state list from the chosen country; onLoad selects the state saved in hiddenState.
@@ -58,11 +59,12 @@ var Common = {
         $('#pass').css({ width: (pw ? (score + 1) * 20 : 0) + '%', backgroundColor: colors[score] });
     },
 
-    // Shows a popover on sender with the partial at path (a change-password form).
+    // Shows a popover on sender with the partial at path (a change-password form). Without the fade
+    // animation 'destroy' ends at once, so the popover made again on the same element is a new one.
     ChangePopoverPassword: function (sender, title, path) {
         $.get(Common.MakeUrl(path)).done(function (html) {
             $(sender).popover('destroy').popover({
-                html: true, placement: 'bottom', container: 'body',
+                html: true, placement: 'bottom', container: 'body', animation: false,
                 title: title + '<a class="close" href="#">&times;</a>', content: html
             }).popover('show');
         });

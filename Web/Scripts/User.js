@@ -6,8 +6,9 @@ var User = {
     BindUserGrid: function (container) {
         User.Container = container;
     },
+    // The users grid's Dashboard button passes its showAllMenus flag (true) here, not an id.
     ViewDetails: function (sender, id) {
-        window.location.href = Common.MakeUrl('User/UserDashboard', { id: User.Id(sender, id) });
+        window.location.href = Common.MakeUrl('User/UserDashboard', { id: User.Id(sender, id === true ? null : id) });
     },
     ShowDetails: function (sender, id) {
         User.ViewDetails(sender, id);

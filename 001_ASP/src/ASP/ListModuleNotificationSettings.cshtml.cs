@@ -65,14 +65,14 @@ WriteLiteral("\r\n\r\n\r\n");
             
             #line 9 "..\..\Areas\ModuleManagement\Views\Configuration\ListModuleNotificationSettings.cshtml"
   
-    // The form's own id is the update target, so the server's response replaces the form in place.
+    // The server's response (this whole view) replaces the div around the form.
     // The Loading calls dim the page from the moment the request starts until it completes,
     // whether it succeeds or fails.
     AjaxOptions ajaxOpts = new AjaxOptions
     {
         HttpMethod = "Post",
-        InsertionMode = InsertionMode.Replace,
-        UpdateTargetId = "ModuleNotifications",
+        InsertionMode = InsertionMode.ReplaceWith,
+        UpdateTargetId = "ModuleNotificationsdiv",
         OnBegin = "Layout.Loading(true);",
         OnComplete = "Layout.Loading(false);"
     };
@@ -92,8 +92,8 @@ WriteLiteral("<div id=\"ModuleNotificationsdiv\">\r\n");
             
             #line 21 "..\..\Areas\ModuleManagement\Views\Configuration\ListModuleNotificationSettings.cshtml"
    
-    // The id "ModuleNotifications" must stay as it is. It is the UpdateTargetId above, and every
-    // selector in the script below is scoped with form#ModuleNotifications.
+    // The id "ModuleNotifications" must stay as it is: every selector in the script below is
+    // scoped with form#ModuleNotifications.
     using (Ajax.BeginForm("SaveModuleNotificationSettings", "Configuration", ajaxOpts, new { @class = "form-horizontal", id = "ModuleNotifications", name = "ModuleNotifications" }))
     {
         
