@@ -14,6 +14,14 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void DatabasesAreSearchedByName()
+        {
+            var list = Get("Database/ListDatabases?DatabaseName=blog&OwnerName=hostadmin");
+            Assert.Contains("blogdb", list);
+            Assert.DoesNotContain("shopdb", list);
+        }
+
+        [Fact]
         public void DatabaseUsersAreListedAddedAndDeleted()
         {
             Assert.Contains("old_login", Get("Database/DatabaseUserIndex"));

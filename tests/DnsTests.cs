@@ -43,6 +43,13 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void SrvRecordOfTheZoneTextIsEditedAsSrv()
+        {
+            Post("Dns/UpdateDnsZone", new Dictionary<string, string> { { "DnsZoneId", "1" }, { "ZoneSettings", "_sip._tcp IN SRV 10 5 5060 sip.seed-zone.test" } });
+            Assert.Contains("SRVEdit(&#39;SRV&#39;,&#39;_sip._tcp&#39;,&#39;10 5 5060 sip.seed-zone.test&#39;)", Get("Dns/UpdateDnsZoneStructure?dnsZoneId=1"));
+        }
+
+        [Fact]
         public void ResellerNameServersAreSaved()
         {
             Post("Dns/SetResellerDns", new Dictionary<string, string> { { "IsResellerEnable", "true" }, { "PNameServer", "ns1.reseller.test" }, { "SNameServer", "ns2.reseller.test" }, { "EmailAddress", "dns@reseller.test" } });

@@ -22,6 +22,16 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ConfiguredRegistrarIsOfferedActivate()
+        {
+            Assert.Contains("name=\"Settings[0].Key\" type=\"hidden\" value=\"ApiKey\"", Get("DomainRegistrant/AddRegistrantConfiguration?domainRegId=4101"));
+            Assert.Contains("EnterSettings", Post("DomainRegistrant/AddRegistrantConfiguration", new Dictionary<string, string> { { "DomainRegId", "4101" }, { "Settings[0].Key", "ApiKey" }, { "Settings[0].Value", "" } }));
+            Assert.DoesNotMatch("data-domainregid=\"4101\".*btnActivate", Get("DomainRegistrant/ListDomainRegistrants"));
+            Post("DomainRegistrant/AddRegistrantConfiguration", new Dictionary<string, string> { { "DomainRegId", "4101" }, { "Settings[0].Key", "ApiKey" }, { "Settings[0].Value", "test-key" } });
+            Assert.Matches("data-domainregid=\"4101\".*btnActivate", Get("DomainRegistrant/ListDomainRegistrants"));
+        }
+
+        [Fact]
         public void PrivacyPricesAreSavedAndShown()
         {
             Post("DomainRegistrant/AddDomainRegistrantPrivacy", new Dictionary<string, string> { { "DomainRegId", "1" }, { "RegistrationPrice", "7.25" }, { "RenewalPrice", "8" } });

@@ -272,6 +272,24 @@ namespace BRARENEX.Web.Tests
             Assert.Contains(">zoned.test</a>", Get("Dns/ListDnsZones?DnsZoneName=zoned.test"));
         }
 
+        [Fact]
+        public void SubDomainWithoutNameIsRefusedUnderItsField()
+        {
+            var form = PostForm("Websites/AddWebsite", "SubDomain", "true", "SubDomainName", "", "WebsiteName", "example.com", "ServerRoleId", "1", "IsNameBased", "true");
+            Assert.Contains("data-valmsg-for=\"SubDomainName\" data-valmsg-replace=\"true\">WebsiteNameRequired", form);
+        }
+
+        [Fact]
+        public void DisabledScriptingLanguageCanBeEnabledAgain()
+        {
+            PostForm("Websites/AddWebsite", "WebsiteName", "scripted.test", "ServerRoleId", "1", "IsNameBased", "true", "PhpEnabled", "true");
+            var id = IdOf(Get("Websites/GetAllWebsites?term=scripted.test"));
+            PostForm("Websites/UpdateScripting", "websiteId", id, "type", "php", "enable", "true", "version", "7.4");
+            PostForm("Websites/UpdateScripting", "websiteId", id, "type", "php", "enable", "false");
+            Assert.Contains("ShowPhpPopOver(this)", Get("Websites/Scripting?websiteId=" + id));
+            Assert.Contains("href=\"#websitedbPHPManipulation\"", Get("Websites/WebsiteDashboard?websiteId=" + id));
+        }
+
         /// <summary>The id of the first website of an autocomplete answer.</summary>
         private static string IdOf(string websites)
         {

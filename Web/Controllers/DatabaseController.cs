@@ -21,7 +21,8 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult ListDatabases(DatabaseSearchModel search, int? id, int currentPage = 1, string sortBy = "DatabaseName", string sortOrder = "asc")
         {
-            var databases = Databases().Where(d => (id == null || d.DatabaseId == id) && (search == null || string.IsNullOrEmpty(search.OwnerName) || d.OwnerName == search.OwnerName));
+            var databases = Databases().Where(d => (id == null || d.DatabaseId == id) && (search == null || string.IsNullOrEmpty(search.OwnerName) || d.OwnerName == search.OwnerName)
+                && (search == null || string.IsNullOrEmpty(search.DatabaseName) || (d.DatabaseName ?? "").ToLowerInvariant().Contains(search.DatabaseName.ToLowerInvariant())));
             var model = new DatabasesModel();
             model.Databases = ListPage.Of(model, databases, currentPage, sortBy, sortOrder);
             return PartialView(model);

@@ -275,7 +275,7 @@ namespace BRARENEX.Web.Controllers
                 {
                     continue;
                 }
-                var preference = (parts[1] == "MX" || parts[1] == "SRV") && parts.Count > 3;
+                var preference = parts[1] == "MX" && parts.Count > 3;
                 records.Add(new DnsRecordModel { Name = parts[0], Type = parts[1], Preference = preference ? parts[2] : null, Value = string.Join(" ", parts.Skip(preference ? 3 : 2)) });
             }
             return records;

@@ -35,6 +35,32 @@ namespace BRARENEX.Web.Controllers
             return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("domain-registrant", registrar.Activated ? "RegistrarActivated" : "RegistrarDeactivated") });
         }
 
+        /// <summary>The registrar's settings form (the fields of its record's Settings).</summary>
+        public ActionResult AddRegistrantConfiguration(int domainRegId)
+        {
+            var registrar = BackendStore.Get<DomainRegistrantModel>("DomainReg", domainRegId);
+            if (registrar == null)
+            {
+                return HttpNotFound();
+            }
+            return PartialView(registrar);
+        }
+
+        /// <summary>Saves the registrar's settings and marks it configured, so that it can be activated.</summary>
+        [HttpPost]
+        public ActionResult AddRegistrantConfiguration(DomainRegistrantModel model)
+        {
+            var registrar = BackendStore.Get<DomainRegistrantModel>("DomainReg", model.DomainRegId);
+            if (registrar == null || model.Settings == null || model.Settings.Values.Any(string.IsNullOrWhiteSpace))
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("domain-registrant", "EnterSettings") });
+            }
+            registrar.Settings = model.Settings;
+            registrar.Configured = true;
+            BackendStore.Save("DomainReg", registrar);
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("domain-registrant", "RegistrarConfigured") });
+        }
+
         public ActionResult AddDomainRegistrantPrivacy(int domainRegId)
         {
             ViewBag.RegistrantId = domainRegId;

@@ -91,13 +91,14 @@ namespace BRARENEX.Web.Controllers
                 ModelState.AddModelError("OwnerName", Localizer.T("add-website", "SelUser"));
             }
             var name = model.SubDomain ? model.SubDomainName + "." + model.WebsiteName : model.WebsiteName;
+            var nameField = model.SubDomain ? "SubDomainName" : "WebsiteName";
             if (string.IsNullOrWhiteSpace(model.WebsiteName) || (model.SubDomain && string.IsNullOrWhiteSpace(model.SubDomainName)))
             {
-                ModelState.AddModelError("WebsiteName", Localizer.T("add-website", "WebsiteNameRequired"));
+                ModelState.AddModelError(nameField, Localizer.T("add-website", "WebsiteNameRequired"));
             }
             else if (BackendStore.List<WebsiteModel>("Website").Any(w => string.Equals(w.SubDomain ? w.SubDomainName + "." + w.WebsiteName : w.WebsiteName, name, StringComparison.OrdinalIgnoreCase)))
             {
-                ModelState.AddModelError("WebsiteName", Localizer.T("add-website", "WebsiteExists"));
+                ModelState.AddModelError(nameField, Localizer.T("add-website", "WebsiteExists"));
             }
             var zone = model.SubDomain && model.CreateDns && createDnsRec ? BackendStore.List<Models.Dns.DnsZoneModel>("DnsZone").FirstOrDefault(z => string.Equals(z.DnsZoneName, model.WebsiteName, StringComparison.OrdinalIgnoreCase)) : null;
             if (model.CreateDns && zone == null && BackendStore.Get<Newtonsoft.Json.Linq.JObject>("DnsServerRole", model.DnsServerRoleId) == null)
@@ -519,8 +520,6 @@ namespace BRARENEX.Web.Controllers
             ViewBag.isColdFusionEnabled = site.ColdFusionEnabled;
             var scripting = BackendStore.Get<ScriptingStatusModel>("Scripting", websiteId) ?? new ScriptingStatusModel();
             scripting.WebsiteId = websiteId;
-            scripting.PerlEnabled = site.PerlEnabled;
-            scripting.ColdFusionEnabled = site.ColdFusionEnabled;
             scripting.PhpVersions = server.PhpVersions ?? new List<string>();
             scripting.DotNetVersions = server.DotNetVersions ?? new List<string>();
             ViewData["websiteId"] = websiteId;
@@ -539,12 +538,11 @@ namespace BRARENEX.Web.Controllers
             var scripting = BackendStore.Get<ScriptingStatusModel>("Scripting", websiteId) ?? new ScriptingStatusModel();
             switch (type)
             {
-                case "php": site.PhpEnabled = enable; scripting.PHPVersion = enable ? version : null; break;
-                case "perl": site.PerlEnabled = enable; break;
-                case "dotnet": site.DotNetEnabled = enable; scripting.ManagedRuntimeVersion = enable ? version : null; break;
-                default: site.ColdFusionEnabled = enable; break;
+                case "php": scripting.PHPVersion = enable ? version : null; break;
+                case "perl": scripting.PerlEnabled = enable; break;
+                case "dotnet": scripting.ManagedRuntimeVersion = enable ? version : null; break;
+                default: scripting.ColdFusionEnabled = enable; break;
             }
-            BackendStore.Save("Website", site);
             var record = Newtonsoft.Json.Linq.JObject.FromObject(scripting);
             record["ScriptingId"] = websiteId;
             BackendStore.Save("Scripting", record);

@@ -60,7 +60,8 @@ var Dns = {
         tr.children().eq(0).text(name);
         tr.children().eq(1).text(type + (type == 'MX' && pref ? ' (' + pref + ')' : ''));
         tr.children().eq(2).attr('data-val', data).text(data);
-        f.find('tbody.divDnsRecords').append(tr);
+        var edited = f.find('tbody.divDnsRecords tr.editing');
+        if (edited.length) { edited.replaceWith(tr); } else { f.find('tbody.divDnsRecords').append(tr); }
         f.find('#dnsRecordName, #dnsRecordData, #dnsTxtRecordData, #MXPreference').val('');
     },
     BindDnsRecords: function () {
@@ -74,6 +75,7 @@ var Dns = {
     }
 };
 $(document).on('click', 'form#updatednszonestructure #AddDnsRecordLink', function () {
+    $('form#updatednszonestructure tbody.divDnsRecords tr.editing').removeClass('editing');
     $('form#updatednszonestructure .divAddDnsRecord').toggle();
 });
 $(document).on('change', 'form#updatednszonestructure #dnsRecordType', function () {
@@ -85,4 +87,16 @@ $(document).on('change', 'form#updatednszonestructure #dnsRecordType', function 
 $(document).on('click', 'form#updatednszonestructure tbody.divDnsRecords .deleteLink', function (e) {
     e.preventDefault();
     $(this).closest('tr').remove();
+});
+// The row's edit link (its onclick fills the SRV fields): loads the record into the add panel, whose add then replaces the row.
+$(document).on('click', 'form#updatednszonestructure tbody.divDnsRecords .editLink', function (e) {
+    e.preventDefault();
+    var f = $('form#updatednszonestructure'), tr = $(this).closest('tr'), td = tr.children('td'), m = /^(\S+)(?: \((\d+)\))?$/.exec($.trim(td.eq(1).text())) || [];
+    f.find('tbody.divDnsRecords tr.editing').removeClass('editing');
+    tr.addClass('editing');
+    f.find('#dnsRecordType').val(m[1]).trigger('change');
+    f.find('#dnsRecordName').val($.trim(td.eq(0).text()));
+    f.find(m[1] == 'TXT' ? '#dnsTxtRecordData' : '#dnsRecordData').val(td.eq(2).attr('data-val'));
+    f.find('#MXPreference').val(m[2] || '');
+    f.find('.divAddDnsRecord').show();
 });

@@ -6,6 +6,11 @@ var DomainRegistrant = {
     AddRegistrantConfiguration: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('DomainRegistrant/AddRegistrantConfiguration', { domainRegId: Grid.RowValue(sender, 'DomainRegId') }), '');
     },
+    // The configuration form's answer: a saved registrar's dialog closes and the grid offers its Activate.
+    ConfigurationSaved: function (answer) {
+        Layout.ShowMainStatusMsg(answer.IsSuccess ? 1 : 0, answer.ErrorDescription);
+        if (answer.IsSuccess) { Layout.CloseModelDialog(); Grid.Reload(DomainRegistrant.Container); }
+    },
     EditDomainRegistrantPrivacy: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('DomainRegistrant/AddDomainRegistrantPrivacy', { domainRegId: Grid.RowValue(sender, 'DomainRegId') }), '');
     },

@@ -93,7 +93,8 @@ var Websites = {
         Websites.UpdateIPAddress(sender);
     },
     UpdateScripting: function (sender, websiteId, type, enable, version) {
-        Websites.Post('Websites/UpdateScripting', { websiteId: websiteId, type: type, enable: enable, version: version || '' }, function () { Layout.RefreshWidget(sender); });
+        // The version popover stands in body, outside the widget that is redrawn: it goes with its link.
+        Websites.Post('Websites/UpdateScripting', { websiteId: websiteId, type: type, enable: enable, version: version || '' }, function () { $('.popover').remove(); Layout.RefreshWidget(sender); });
     },
     // Shows the owner box of the add form only when the website is not added for the signed-in user.
     ToggleOwnersAC: function (sender) {
