@@ -26,6 +26,15 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ServerListHoldsTheServersWithTheVirtualizationRoleNewOnesIncluded()
+        {
+            Post("Servers/AddServer", Form("DisplayName", "added-hyperv-42", "ServerIp", "10.0.0.11", "Platform", "Windows", "OnPremises", "true", "RolesType", "0", "serverRoles.virtualizationserver", "true", "btnSave", "Next"));
+            var servers = Get("OsTemplates/GetVmServers");
+            Assert.Contains("\"DisplayName\":\"added-hyperv-42\"", servers);
+            Assert.DoesNotContain("seed-linux-02", servers);
+        }
+
+        [Fact]
         public void AzureImageStepsNarrowByTheChoices()
         {
             Assert.Contains("\"DisplayName\":\"seed-azure-01\",\"RoleId\":31,\"Provider\":\"Azure\"", Get("OsTemplates/GetVmServers"));

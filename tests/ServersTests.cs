@@ -28,7 +28,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ControlServerIsAddedUnderItsName()
         {
-            Post("Servers/AddServer", Form("RolesType", "4", "ControlServerId", "1", "Platform", "Remote", "OnPremises", "true"));
+            Assert.Contains("Layout.CloseModelDialog(); Grid.Reload(", Post("Servers/AddServer", Form("RolesType", "4", "ControlServerId", "1", "Platform", "Remote", "OnPremises", "true")));
             Assert.Matches("seed-control-01|renamed-control", Get("Servers/ListServers?SystemName=control"));
         }
 
@@ -38,7 +38,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("checked=\"checked\" class=\"\" disabled=\"disabled\" id=\"serverRoles_webserver\"", Get("Roles/GetRolesForEditServer?serverId=1"));
             Assert.Contains("<input class=\"\" id=\"serverRoles_webserver\"", Get("Roles/GetRolesForEditServer?serverId=3101"));
             Assert.DoesNotContain("disabled", Get("Roles/GetRolesForServer?roleType=0"));
-            Post("Servers/SaveRoles", Form("serverId", "1", "webserverResourcesInUse", "True", "serverRoles.webserver", "false", "serverRoles.dnsserver", "true", "serverRoles.rdsserver", "true", "serverRoles.virtualizationserver", "true"));
+            Assert.Contains("Layout.CloseModelDialog(); Grid.Reload(", Post("Servers/SaveRoles", Form("serverId", "1", "webserverResourcesInUse", "True", "serverRoles.webserver", "false", "serverRoles.dnsserver", "true", "serverRoles.rdsserver", "true", "serverRoles.virtualizationserver", "true", "btnSave", "Save")));
             Assert.Contains("seed-web-01", Get("Servers/ListServers?ServerRole=webserver"));
         }
 

@@ -19,8 +19,10 @@ namespace BRARENEX.Web.Tests
         public void GeneralPropertiesAreUpdated()
         {
             Assert.Contains("id=\"addvmform\"", Get("Vm/VmGeneralProperties/1"));
-            Post("Vm/UpdateVm", new Dictionary<string, string> { { "VirtualMachineId", "1" }, { "CpuCores", "6" }, { "RamSize", "8192" }, { "HardDriveSize", "80" } });
-            Assert.Contains("value=\"8192\"", Get("Vm/VmGeneralProperties/1"));
+            Post("Vm/UpdateVm", new Dictionary<string, string> { { "VirtualMachineId", "1" }, { "CpuCores", "6" }, { "RamSize", "8192" }, { "HardDriveSize", "80" }, { "IsDynamicMemoryEnabled", "true" }, { "StartUpRam", "2048" }, { "MinimumRam", "1024" } });
+            var form = Get("Vm/VmGeneralProperties/1");
+            Assert.Contains("value=\"8192\"", form);
+            Assert.Matches("Value=\"2048\"[^>]+id=\"StartUpRam\"", form);
         }
 
         [Fact]
@@ -65,6 +67,15 @@ namespace BRARENEX.Web.Tests
         public void UsageReportsShowSeedUsage(string report, string usage)
         {
             Assert.Contains(usage, Get("Vm/" + report + "/1"));
+        }
+
+        [Fact]
+        public void CpuReportShowsTheDayChosenInTheDatePicker()
+        {
+            var report = Get("Vm/VmCpuUsageReport?usageDate=01-December-2026&virtualMachineId=1");
+            Assert.Contains("17.50", report);
+            Assert.DoesNotContain("42.25", report);
+            Assert.Contains("2026-12-01,17.5", Get("Vm/DownloadBandwidthReport?usageDate=01-December-2026&graphType=-1&reportType=CPU_USAGE&virtualMachineId=1"));
         }
 
         [Fact]

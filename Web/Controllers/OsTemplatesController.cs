@@ -88,7 +88,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetVmServers()
         {
             var roles = BackendStore.List<VirtualizationServerRole>("VirtualizationServerRole");
-            return Json(BackendStore.List<ServerModel>("Server").Where(s => s.ServerRoleId > 0)
+            return Json(ServersController.VmServers()
                 .Select(s => new { Value = s.ServerId, DisplayName = s.DisplayName, RoleId = s.ServerRoleId, Provider = roles.Where(r => r.ServerId == s.ServerId).Select(r => r.SelectedVirtualizationServerType).FirstOrDefault(t => !string.IsNullOrEmpty(t)) ?? s.Platform, Ip = s.ServerIp }).ToList(), JsonRequestBehavior.AllowGet);
         }
 

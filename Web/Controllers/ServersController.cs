@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
@@ -65,7 +66,7 @@ namespace BRARENEX.Web.Controllers
             model = BackendStore.Save("Server", model);
             // "Next" (roles ticked): the dialog goes on to the settings of the server's roles.
             return (Request.Form["btnSave"] == "Next" ? ServerRolesController.NextSettings(model.ServerId, 0, Localizer.T("add-server", "ServerAdded")) : null)
-                ?? Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("add-server", "ServerAdded") });
+                ?? Saved(Localizer.T("add-server", "ServerAdded"));
         }
 
         public ActionResult EditServer(int serverId = 0)
@@ -89,7 +90,13 @@ namespace BRARENEX.Web.Controllers
             BackendStore.Save("Server", server);
             // "SaveEditRoles" (btnSaveEdit): the dialog goes on to the settings of the server's roles.
             return (Request.Form["btnSaveEdit"] != null ? ServerRolesController.NextSettings(serverId, 0, Localizer.T("edit-server", "RolesSaved")) : null)
-                ?? Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-server", "RolesSaved") });
+                ?? Saved(Localizer.T("edit-server", "RolesSaved"));
+        }
+
+        /// <summary>A plain save's answer: the forms name no success handler, so a script shows the message, closes the dialog and reloads the servers list.</summary>
+        private JavaScriptResult Saved(string message)
+        {
+            return JavaScript("Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + "); Layout.CloseModelDialog(); Grid.Reload($('#ServersGridContainer'));");
         }
 
         [HttpPost]
@@ -129,8 +136,14 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The servers holding a virtualization role, for the OS template search combobox.</summary>
         public ActionResult GetVmServersCombo()
         {
-            return Json(BackendStore.List<ServerModel>("Server").Where(s => s.ServerRoleId > 0)
+            return Json(VmServers()
                 .Select(s => new AyncComboboxDataOptionModel { Value = s.ServerId.ToString(), DisplayName = s.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The servers whose roles include the virtualization role.</summary>
+        internal static IEnumerable<ServerModel> VmServers()
+        {
+            return BackendStore.List<ServerModel>("Server").Where(s => ("," + s.Roles + ",").Replace(" ", "").Contains(",virtualizationserver,"));
         }
 
         /// <summary>The servers holding a virtualization role, for the IP pool forms' server list.</summary>

@@ -60,7 +60,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult VmGeneralProperties(int id = 0)
         {
             var vm = Vm(id);
-            ViewBag.Version = vm == null ? "" : vm.ProviderName;
+            ViewBag.Version = vm == null ? "" : BackendStore.List<BRARENEX.Web.Models.ServerRoles.VirtualizationServerRole>("VirtualizationServerRole").Where(r => r.ServerId == vm.ServerId).Select(r => r.HyperVVersion.ToString()).FirstOrDefault();
             return vm == null ? (ActionResult)HttpNotFound() : PartialView(vm);
         }
 
@@ -230,7 +230,7 @@ namespace BRARENEX.Web.Controllers
             ViewBag.SearchDate = searchDate;
             ViewBag.GraphType = string.IsNullOrEmpty(graphType) ? null : graphType;
             ViewBag.ConsumedResources = BackendStore.List<VmResourceStatModel>("VmResourceStat")
-                .Where(s => s.VirtualMachineId == id && s.Resource == resource && (string.IsNullOrEmpty(searchDate) || (s.DateText ?? "").StartsWith(searchDate))).ToList();
+                .Where(s => s.VirtualMachineId == id && s.Resource == resource && (string.IsNullOrEmpty(searchDate) || (s.DateText ?? "").StartsWith(DateText(searchDate)))).ToList();
             return PartialView(view);
         }
 
@@ -293,9 +293,16 @@ namespace BRARENEX.Web.Controllers
         {
             var resources = new Dictionary<string, string> { { "CPU_USAGE", "Cpu" }, { "RAM_USAGE", "Ram" }, { "DISK_IO_USAGE", "DiskIo" } };
             var resource = resources.ContainsKey(reportType ?? "") ? resources[reportType] : "Bandwidth";
-            var rows = BackendStore.List<VmResourceStatModel>("VmResourceStat").Where(s => s.VirtualMachineId == virtualMachineId && s.Resource == resource && (string.IsNullOrEmpty(usageDate) || (s.DateText ?? "").StartsWith(usageDate)));
+            var rows = BackendStore.List<VmResourceStatModel>("VmResourceStat").Where(s => s.VirtualMachineId == virtualMachineId && s.Resource == resource && (string.IsNullOrEmpty(usageDate) || (s.DateText ?? "").StartsWith(DateText(usageDate))));
             var csv = "Date,AvgUsage\r\n" + string.Concat(rows.Select(r => r.DateText + "," + r.AvgUsage.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n"));
             return File(System.Text.Encoding.UTF8.GetBytes(csv), "text/csv", resource + "Usage-" + virtualMachineId + ".csv");
+        }
+
+        /// <summary>The date a report's date picker sends (e.g. 01-December-2026) as the records' DateText (2026-12-01); text that is no date stays as it is.</summary>
+        private static string DateText(string date)
+        {
+            System.DateTime day;
+            return System.DateTime.TryParse(date, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind, out day) ? day.ToString("yyyy-MM-dd") : date;
         }
 
         private ActionResult Widget(string view, int id)

@@ -12,7 +12,8 @@ var AzureVms = {
     BindAzureVmGrid: function ($container) { AzureVms.Container = $container; },
     AddVM: function (sender, organizationId) { Layout.ModelDialog(AzureVms.Url('AddAzureVm', { organizationId: organizationId }), ''); },
     ShowDetail: function (sender) { Layout.ModelDialog(AzureVms.Url('ShowAzureVmDetails', { virtualMachineId: Grid.RowValue(sender, 'VirtualMachineId') }), ''); },
-    ShowDashboard: function (sender) { location.href = AzureVms.Url('AzureVmDashboard', { virtualMachineId: Grid.RowValue(sender, 'VirtualMachineId') }); },
+    // A cloud machine's dashboard is its record's summary (the VM dashboard shows the hypervisors' machines, another record type).
+    ShowDashboard: function (sender) { AzureVms.ShowDetail(sender); },
     DeleteVm: function (sender) {
         var id = Grid.RowValue(sender, 'VirtualMachineId');
         Alert.Confirm('Delete this virtual machine?', function () {

@@ -11,7 +11,8 @@ var FolderManager = {
                 '<div class="modal-body"></div></div></div></div>').appendTo('body');
         }
         $p.find('.modal-title').text($(sender).text());
-        $p.find('.modal-body').load(url + (query || ''), function () { $p.modal('show'); });
+        // $.get, not .load: .load takes what follows a space in the url (the OU template puts one before its query) as a selector.
+        $.get(url + $.trim(query || '')).done(function (html) { $p.find('.modal-body').html(html); $p.modal('show'); });
     },
     Select: function (value) {
         FolderManager.Target.val(value).trigger('change');

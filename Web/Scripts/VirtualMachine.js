@@ -65,3 +65,7 @@ var VirtualMachine = {
         if (answer.ErrorCode == 0) Layout.LoadContent(Common.MakeUrl("Vm/AddKeyValuePair?virtualMachineId=" + $('form#CreateKeyValuePair #virtualMachineId').val()), $('form#CreateKeyValuePair').parent());
     }
 };
+// The general properties' dynamic memory check box (onclick "ToggleState()"): the start-up and minimum RAM show while it is ticked.
+function ToggleState() {
+    $('#addvmform #DynamicSettings').toggle($('#addvmform #IsDynamicMemoryEnabled[type=checkbox]').is(':checked'));
+}

@@ -26,7 +26,7 @@ namespace BRARENEX.Web.Models.Virtualization
         public bool IsDynamicMemoryEnabled { get; set; }
         public int MinimumRam { get; set; }
         public int StartUpRam { get; set; }
-        public int CResourceId { get; set; }
+        public int? CResourceId { get; set; }
         public int OsTemplateId { get; set; }
         public string OsTemplate { get; set; }
         public string OsAdminName { get; set; }
