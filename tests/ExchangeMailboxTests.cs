@@ -128,6 +128,19 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ForwardingIsTurnedOffAndClearsTheAddress()
+        {
+            PostForm("ExgMailbox/SaveResourceMailboxEmailForwarding", "MailboxId", "1441", "EnableForwardAddress", "true", "RecipientName", "lee-away@fabrikam365.test");
+            var form = Get("ExgMailbox/UserMailboxEmailForwarding?mailboxId=1441");
+            Assert.Contains("lee-away@fabrikam365.test", form);
+            // The address is required only while forwarding is ticked, so that the page can post it unticked.
+            Assert.Contains("data-rule-required=\"#EnableForwardAddress:checked\"", form);
+            PostForm("ExgMailbox/SaveResourceMailboxEmailForwarding", "MailboxId", "1441", "EnableForwardAddress", "false", "RecipientName", "");
+            Assert.DoesNotContain("lee-away@fabrikam365.test", Get("ExgMailbox/UserMailboxEmailForwarding?mailboxId=1441"));
+            Assert.Contains("The forwarding address is required", PostForm("ExgMailbox/SaveResourceMailboxEmailForwarding", "MailboxId", "1441", "EnableForwardAddress", "true", "RecipientName", ""));
+        }
+
+        [Fact]
         public void MailboxForwardingAndArchiveWidgets()
         {
             Assert.Contains("action=\"/ExgMailbox/SaveResourceMailboxEmailForwarding", Get("ExgMailbox/UserMailboxEmailForwarding?mailboxId=1"));

@@ -65,6 +65,35 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void DistributionListMemberStaysLinkedToItsRenamedMailbox()
+        {
+            Post("ExchangeDistributionList/EditDistributionListMember", Form("ExchangeDistributionListId", "2501", "RecipientsAddresses", "bob@contoso.test"));
+            PostForm("ExgMailbox/EditUserMailboxGeneralProperties", "MailboxId", "2", "DisplayName", "Robert Jones", "FirstName", "Bob", "LastName", "Jones");
+            try
+            {
+                // The member pane posts back the names it showed.
+                Post("ExchangeDistributionList/EditDistributionListMember", Form("ExchangeDistributionListId", "2501", "RecipientsAddresses", "Bob Jones"));
+                Assert.Contains("Robert Jones|bob@contoso.test", Get("ExchangeDistributionList/EditDistributionListMember?dlid=2501"));
+            }
+            finally
+            {
+                PostForm("ExgMailbox/EditUserMailboxGeneralProperties", "MailboxId", "2", "DisplayName", "Bob Jones", "FirstName", "Bob", "LastName", "Jones");
+            }
+        }
+
+        [Fact]
+        public void DistributionListPanesReloadAsTheRefreshIconFindsThem()
+        {
+            // The dashboard's refresh icon reloads the pane's widget from the div that the pane's view starts with.
+            foreach (var pane in new[] { "EditAdvanceProperties?dlid=1", "EditDistributionListAdministrator?dlid=1", "EditDistributionListEmailAddresses?dlid=1", "DistributionListSendOnBehalf?dlid=1", "DistributionListAcceptedSenders?distributionListId=1" })
+            {
+                var request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Get, "ExchangeDistributionList/" + pane);
+                request.Headers.Add("X-Requested-With", "XMLHttpRequest");
+                Assert.StartsWith("<div", Client.SendAsync(request).Result.Content.ReadAsStringAsync().Result.TrimStart());
+            }
+        }
+
+        [Fact]
         public void DistributionListRejectedSenderIsSaved()
         {
             Post("ExchangeDistributionList/DistributionListRejectedSenders", new Dictionary<string, string> { { "ExchangeDistributionListId", "1" }, { "RecipientsAddresses", "alice@contoso.test" } });
@@ -273,6 +302,18 @@ namespace BRARENEX.Web.Tests
             Post("ExchangeMailDomains/AddNewMailDomain", new Dictionary<string, string> { { "OrganizationId", "1" }, { "MailDomain", "fabrikam.test" }, { "MailDomainType", "InternalRelay" } });
             Assert.Contains("fabrikam.test", Get("ExchangeMailDomains/ListMailDomains?organizationId=1"));
             Assert.Contains("required", Post("ExchangeMailDomains/AddNewMailDomain", new Dictionary<string, string> { { "OrganizationId", "1" }, { "MailDomain", "" } }));
+        }
+
+        [Fact]
+        public void NewMailDomainIsDisabledAndDeletedFromItsRow()
+        {
+            Post("ExchangeMailDomains/AddNewMailDomain", Form("OrganizationId", "11", "MailDomain", "newdom.test", "MailDomainType", "Authoritative"));
+            var id = System.Text.RegularExpressions.Regex.Match(Get("ExchangeMailDomains/ListMailDomains?organizationId=11"), "data-maildomainid=\"(\\d+)\"[^>]*>newdom.test<").Groups[1].Value;
+            Assert.NotEqual("0", id);
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("ExchangeMailDomains/EnableDisableMailDomain", "mailDomainId", id));
+            Assert.Contains("data-maildomainid=\"" + id + "\" data-isdisabled=\"True\"", Get("ExchangeMailDomains/ListMailDomains?organizationId=11"));
+            PostForm("ExchangeMailDomains/DeleteMailDomain", "mailDomainId", id);
+            Assert.DoesNotContain("newdom.test", Get("ExchangeMailDomains/ListMailDomains?organizationId=11"));
         }
 
         [Fact]

@@ -18,7 +18,29 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("Office 365 E3", Get("Office365Subscriptions/ListSubscriptions?organizationId=1440"));
             var form = Get("Office365User/AddUser?organizationId=1440");
             Assert.DoesNotMatch("name=\"UserSubscriptions\"[^>]*value=\"0\"", form);
-            Assert.Matches("value=\"2\" />\\s*</td>\\s*<td[^>]*>\\s*Office 365 E3", form);
+            Assert.Matches("value=\"" + Subscription("Office 365 E3", "12") + "\" />\\s*</td>\\s*<td[^>]*>\\s*Office 365 E3", form);
+        }
+
+        /// <summary>The id of the organization 1440's subscription of that name and quantity.</summary>
+        private string Subscription(string name, string quantity)
+        {
+            return Regex.Match(Get("Office365Subscriptions/ListSubscriptions?organizationId=1440"), "data-o365subscriptionid=\"(\\d+)\"[^>]*>" + name + "</td><td[^>]*>" + quantity + "</td>").Groups[1].Value;
+        }
+
+        [Fact]
+        public void TwoSubscriptionsOfOneOfferAreLicensedApart()
+        {
+            var upgraded = new List<string>();
+            foreach (var quantity in new[] { "21", "22" })
+            {
+                Post("Office365Subscriptions/AddSubscription", Form("OrganizationId", "1440", "OfferId", "OFR-E1", "Quantity", quantity, "RecurringMode", "Monthly"));
+                Post("Office365Subscriptions/UpgradeSubscription", Form("subscriptionId", Subscription("Office 365 E1", quantity), "OfferId", "OFR-E3", "Quantity", quantity));
+                upgraded.Add(Subscription("Office 365 E3", quantity));
+            }
+            Post("Office365User/AddOffice365User", Form("OrganizationId", "1440", "IsUpdate", "False", "DisplayName", "Adele Vance", "UserName", "adele", "MaildomainName", "fabrikam365.test",
+                "Password", "Secret-123", "ConfirmPassword", "Secret-123", "UserSubscriptions", upgraded[0]));
+            Assert.Contains("Adele Vance", Get("Office365User/GetSubscriptionUsersList?subscriptionId=" + upgraded[0]));
+            Assert.DoesNotContain("Adele Vance", Get("Office365User/GetSubscriptionUsersList?subscriptionId=" + upgraded[1]));
         }
 
         [Fact]

@@ -113,6 +113,19 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void WorkflowGeneralPropertiesKeepOrLeaveTheLineUri()
+        {
+            Post("SkypeWorkflows/SaveSkypeWorkflowGeneraSettings", Form("WorkflowId", "1", "serverRoleId", "1", "LineURIId", "1", "DisplayNumber", "100", "Description", "Helpdesk hunt group"));
+            // The form's list, asked with the workflow's URI as the selected value, still offers it; others' lists don't.
+            Assert.Contains("tel:+15550100", Get("SkypeUsers/GetUserLineURIs?OwnerId=1&selValue=1"));
+            Assert.DoesNotContain("tel:+15550100", Get("SkypeUsers/GetUserLineURIs?OwnerId=1&selValue=0"));
+            // With no URI selected the page posts no LineURIId.
+            Assert.Contains("field-validation-error", Post("SkypeWorkflows/SaveSkypeWorkflowGeneraSettings", Form("WorkflowId", "1", "serverRoleId", "1", "DisplayNumber", "", "Description", "Helpdesk hunt group")));
+            Post("SkypeWorkflows/SaveSkypeWorkflowGeneraSettings", Form("WorkflowId", "1", "serverRoleId", "1", "DisplayNumber", "100", "Description", "Helpdesk hunt group"));
+            Assert.DoesNotContain("tel:+15550100", Get("SkypeWorkflows/ListWorkflows?organizationId=11&workflowId=1"));
+        }
+
+        [Fact]
         public void WorkflowVoiceResponseIsAdded()
         {
             Assert.Contains("addivreoption", Get("SkypeWorkflows/AddIVR?workflowId=1"));

@@ -96,7 +96,7 @@ namespace BRARENEX.Web.Controllers
             BackendStore.Save(Type, subscription);
             var upgraded = New(subscription.OrganizationId, offer, quantity, subscription.RecurringMode, subscription.OwnerName);
             upgraded.ExpireDate = subscription.ExpireDate;
-            BackendStore.Save(Type, upgraded);
+            Add(upgraded);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-office365subscription", "SubscriptionUpgraded") });
         }
 
@@ -105,9 +105,17 @@ namespace BRARENEX.Web.Controllers
             var today = DateTime.Today.ToString("yyyy-MM-dd");
             return new O365SubscriptionModel
             {
-                OrganizationId = organizationId, ResourceId = offer.O365OfferId, ResourceName = offer.Name, SubscriptionName = offer.Name, FriendlyName = offer.Name, Quantity = quantity,
+                OrganizationId = organizationId, ResourceName = offer.Name, SubscriptionName = offer.Name, FriendlyName = offer.Name, Quantity = quantity,
                 IsActive = true, ServicePlans = new List<O365ServicePlanModel>(), RecurringMode = recurringMode, OwnerName = ownerName, DateAdded = today, PurchaseDate = today
             };
+        }
+
+        /// <summary>Saves a new subscription; its ResourceId is its own id, as the seed's subscriptions have.</summary>
+        private static void Add(O365SubscriptionModel subscription)
+        {
+            subscription = BackendStore.Save(Type, subscription);
+            subscription.ResourceId = subscription.O365SubscriptionId;
+            BackendStore.Save(Type, subscription);
         }
 
         public ActionResult AddSubscription(int organizationId = 0)
@@ -125,7 +133,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-Subscriptions", "SelectOfferAndQuantity") });
             }
-            BackendStore.Save(Type, New(organizationId, offer, quantity, recurringMode, Office365Records.Organization(organizationId).OwnerName));
+            Add(New(organizationId, offer, quantity, recurringMode, Office365Records.Organization(organizationId).OwnerName));
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-Subscriptions", "SubscriptionAdded") });
         }
 

@@ -303,11 +303,11 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-skypeuser", "DelegatesSaved") });
         }
 
-        /// <summary>The line URIs of the owner's Skype servers that no workflow holds yet.</summary>
-        public ActionResult GetUserLineURIs(int ownerId = 0)
+        /// <summary>The line URIs of the owner's Skype servers that no workflow holds yet, and the one the form has selected.</summary>
+        public ActionResult GetUserLineURIs(int ownerId = 0, int selValue = 0)
         {
             var servers = BackendStore.List<JObject>("Organization").Where(o => (int?)o["OwnerId"] == ownerId).Select(o => (int?)o["ServerRoleId"] ?? 0).ToList();
-            var taken = BackendStore.List<SkypeWorkflowModel>("Workflow").Select(w => w.LineURIId).ToList();
+            var taken = BackendStore.List<SkypeWorkflowModel>("Workflow").Select(w => w.LineURIId).Where(id => id != selValue).ToList();
             var uris = BackendStore.List<LineUriModel>("LineUri").Where(u => servers.Contains(u.ServerRoleId) && !taken.Contains(u.LineUriId));
             return Json(uris.Select(u => new AyncComboboxDataOptionModel { Value = u.LineUriId.ToString(), DisplayName = u.LineURI }).ToList(), JsonRequestBehavior.AllowGet);
         }

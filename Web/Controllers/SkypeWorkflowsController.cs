@@ -73,7 +73,7 @@ namespace BRARENEX.Web.Controllers
         }
 
         [HttpPost]
-        public ActionResult SaveSkypeWorkflowGeneraSettings(int workflowId, int lineURIId, string displayNumber, string description, string timeZone, string languageName)
+        public ActionResult SaveSkypeWorkflowGeneraSettings(int workflowId, string displayNumber, string description, string timeZone, string languageName, int lineURIId = 0)
         {
             var workflow = BackendStore.Get<SkypeWorkflowModel>(Type, workflowId);
             if (string.IsNullOrWhiteSpace(displayNumber) || string.IsNullOrWhiteSpace(description))

@@ -119,9 +119,9 @@ WriteLiteral("            ");
 
             
             #line 22 "..\..\Views\ExchangeResourceMailbox\ResourceMailboxEmailForwarding.cshtml"
-       // The required attribute lets the browser block a submit with an empty address. The script
+       // The required rule blocks a submit with an empty address only while forwarding is checked. The script
        // clears this box whenever forwarding is switched off.
-       Write(Html.TextBoxFor(model => model.RecipientName, new { @class = "form-control mandatory",@required = true}));
+       Write(Html.TextBoxFor(model => model.RecipientName, new { @class = "form-control mandatory", data_rule_required = "#EnableForwardAddress:checked" }));
 
             
             #line default

@@ -7,6 +7,7 @@ namespace BRARENEX.Web.Models.Exchange
     {
         public int ExgMailDomainId { get; set; }
 
+        [Newtonsoft.Json.JsonIgnore]
         public int MailDomainId
         {
             get { return ExgMailDomainId; }
