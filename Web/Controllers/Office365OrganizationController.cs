@@ -51,7 +51,7 @@ namespace BRARENEX.Web.Controllers
 
         /// <summary>Creates the organization: a CSP customer needs its company, domain and the accepted agreement; a non-CSP one its domain prefix and account.</summary>
         [HttpPost]
-        public ActionResult AddOrganization(Office365OrganizationModel posted, string isExisting)
+        public ActionResult AddOrganization(Office365OrganizationModel posted)
         {
             var csp = posted.MailServerType != "office365noncsp";
             if (csp)
@@ -79,7 +79,7 @@ namespace BRARENEX.Web.Controllers
             {
                 IsOffice365 = true, OwnerId = owner, OwnerName = user == null ? posted.OwnerName : user.UserName, MailServerType = posted.MailServerType, ServerRoleId = posted.ServerRoleId,
                 ServerName = ServerName(role), SystemName = csp ? posted.SystemName : posted.PrimaryDomainPrefix, OrganizationName = csp ? posted.SystemName : posted.PrimaryDomainPrefix, DefaultDomain = csp ? posted.DefaultDomain : posted.PrimaryDomainPrefix + ".onmicrosoft.com",
-                Country = posted.Country, AddressLine1 = posted.AddressLine1, AddressLine2 = posted.AddressLine2, City = posted.City, State = isExisting == "1" ? posted.NewState : posted.ExistingState,
+                Country = posted.Country, AddressLine1 = posted.AddressLine1, AddressLine2 = posted.AddressLine2, City = posted.City, State = string.IsNullOrEmpty(posted.NewState) ? posted.ExistingState : posted.NewState,
                 ZipCode = posted.ZipCode, FirstName = posted.FirstName, LastName = posted.LastName, EmailAddress = posted.EmailAddress, PhoneNumber = posted.PhoneNumber,
                 AgreementAccepted = posted.AgreementAccepted, UserName = posted.UserName
             });

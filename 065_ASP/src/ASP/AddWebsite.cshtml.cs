@@ -40,7 +40,7 @@ namespace ASP
                 // UpdateTargetId names the form's own id, so the server response replaces the
                 // whole form in place. Layout.Loading is switched on before the request and off
                 // when it completes, whether it succeeds or fails.
-                AjaxOptions options = new AjaxOptions { HttpMethod = "Post", InsertionMode = InsertionMode.Replace, UpdateTargetId = "addwebsiteform", OnBegin = "Layout.Loading(true);", OnComplete = "Layout.Loading(false);" };
+                AjaxOptions options = new AjaxOptions { HttpMethod = "Post", InsertionMode = InsertionMode.ReplaceWith, UpdateTargetId = "addwebsiteform", OnBegin = "Layout.Loading(true);", OnComplete = "Layout.Loading(false);" };
 
 WriteLiteral("\r\n\r\n");
 
