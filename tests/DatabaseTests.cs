@@ -19,6 +19,7 @@ namespace BRARENEX.Web.Tests
             var list = Get("Database/ListDatabases?DatabaseName=blog&OwnerName=hostadmin");
             Assert.Contains("blogdb", list);
             Assert.DoesNotContain("shopdb", list);
+            Assert.DoesNotContain("blogdb", Get("Database/ListDatabases?DatabaseName=&Provider=MSSQL&ServerName=DB01&OwnerName=hostadmin&WebsiteName=other.test"));
         }
 
         [Fact]

@@ -56,9 +56,11 @@ var Dns = {
         var f = $('form#updatednszonestructure'), type = f.find('#dnsRecordType').val(), pref = f.find('#MXPreference').val();
         var name = f.find('#dnsRecordName').val(), data = type == 'TXT' ? f.find('#dnsTxtRecordData').val() : f.find('#dnsRecordData').val();
         if (!name || !data) { return; }
-        var tr = $('<tr><td/><td/><td/><td><a href="#" class="deleteLink">x</a></td></tr>');
+        var tr = $('<tr><td/><td/><td/><td><a href="#" class="editLink">edit</a> | <a href="#" class="deleteLink">x</a></td></tr>'), typeText = type + (type == 'MX' && pref ? ' (' + pref + ')' : '');
         tr.children().eq(0).text(name);
-        tr.children().eq(1).text(type + (type == 'MX' && pref ? ' (' + pref + ')' : ''));
+        tr.children().eq(1).text(typeText);
+        // As the view's own rows' edit links do (SRVEdit fills an SRV record's fields), before the edit handler below.
+        tr.find('.editLink').on('click', function () { SRVEdit(typeText, name, data); });
         tr.children().eq(2).attr('data-val', data).text(data);
         var edited = f.find('tbody.divDnsRecords tr.editing');
         if (edited.length) { edited.replaceWith(tr); } else { f.find('tbody.divDnsRecords').append(tr); }

@@ -4,5 +4,8 @@ namespace BRARENEX.Web.Models.Databases
     {
         public string OwnerName { get; set; }
         public string DatabaseName { get; set; }
+        public string Provider { get; set; }
+        public string ServerName { get; set; }
+        public string WebsiteName { get; set; }
     }
 }
