@@ -104,9 +104,11 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("Helpdesk", Get("SkypeWorkflows/Index?organizationId=11"));
             Assert.Contains("addskypeworkflow", Get("SkypeWorkflows/AddSkypeWorkflow?organizationId=11"));
-            Post("SkypeWorkflows/AddSkypeWorkflow", Form("OrganizationId", "11", "OwnerId", "1", "ServerRoleId", "1", "WorkflowName", "Sales line",
+            // The form posts no OwnerId: the workflow takes its organization's owner, whose line URIs its general properties offer.
+            Post("SkypeWorkflows/AddSkypeWorkflow", Form("OrganizationId", "11", "ServerRoleId", "1", "WorkflowName", "Sales line",
                 "SIPAddress", "sales", "SIPDomain", "fabrikam.test", "LineURIId", "0", "Description", "Sales hunt group", "Type", "Unmanaged"));
-            Assert.Contains("Sales line", Get("SkypeWorkflows/ListWorkflows?organizationId=11"));
+            var added = System.Text.RegularExpressions.Regex.Match(Get("SkypeWorkflows/ListWorkflows?organizationId=11"), "data-workflowid=\"(\\d+)\"[^>]*>Sales line").Groups[1].Value;
+            Assert.Contains("GetUserLineURIs?OwnerId=1", Get("SkypeWorkflows/EditGeneralProperties?workflowId=" + added));
             Assert.Contains("generalpropertiesUpdate", Get("SkypeWorkflows/EditGeneralProperties?workflowId=1"));
             Post("SkypeWorkflows/SaveSkypeWorkflowGeneraSettings", Form("WorkflowId", "1", "serverRoleId", "1", "LineURIId", "0", "DisplayNumber", "101", "Description", "Helpdesk after hours"));
             Assert.Contains("Helpdesk after hours", Get("SkypeWorkflows/Dashboard?workflowId=1"));

@@ -56,6 +56,7 @@ namespace BRARENEX.Web.Controllers
                 return PartialView(workflow);
             }
             workflow.WorkflowId = 0;
+            workflow.OwnerId = (int?)(BackendStore.Get<JObject>("Organization", workflow.OrganizationId) ?? new JObject())["OwnerId"] ?? 0;
             workflow.LineURI = LineUri(workflow.LineURIId);
             BackendStore.Save(Type, workflow);
             return Content("<script>Layout.CloseModelDialog(); SkypeWorkflows.Refresh();</script>");
