@@ -117,7 +117,7 @@ namespace ASP
   
     Model.Title = Localizer.T(Html, "add-exgdomain", "CreateExgDomain");
     Model.BredCrums = new List<string> { Localizer.T(Html, "add-exgdomain", "ExchangeMailDomains"), Localizer.T(Html, "add-exgdomain", "CreateExgDomain") };
-    AjaxOptions ajaxOptions = new AjaxOptions { HttpMethod = "Post", InsertionMode = InsertionMode.Replace, UpdateTargetId = "adddomainonly", OnBegin = "Layout.Loading(true);", OnComplete = "Layout.Loading(false);" };
+    AjaxOptions ajaxOptions = new AjaxOptions { HttpMethod = "Post", InsertionMode = InsertionMode.ReplaceWith, UpdateTargetId = "adddomainonly", OnBegin = "Layout.Loading(true);", OnComplete = "Layout.Loading(false);" };
             
             #line default
             #line hidden

@@ -55,7 +55,7 @@ WriteLiteral(" ");
                 var ajaxOptions = new AjaxOptions
                 {
                     HttpMethod = "Post",
-                    InsertionMode = InsertionMode.Replace,
+                    InsertionMode = InsertionMode.ReplaceWith,
                     UpdateTargetId = "adduser",
                     OnBegin = "Layout.Loading(true);",
                     OnComplete = "Layout.Loading(false);"

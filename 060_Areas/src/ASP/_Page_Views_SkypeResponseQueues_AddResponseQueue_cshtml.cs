@@ -63,7 +63,7 @@ WriteLiteral("\r\n");
     var options = new AjaxOptions()
     {
               HttpMethod = "Post",
-              InsertionMode = InsertionMode.Replace,
+              InsertionMode = InsertionMode.ReplaceWith,
               UpdateTargetId = "responsequeue",
               OnBegin = "Layout.Loading(true);",
               OnComplete = "Layout.Loading(false);"
