@@ -177,7 +177,9 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void OrganizationWithoutCompanyIsRefused()
         {
-            Assert.Contains("CompanyNameRequired", Post("Office365Organization/AddOrganization", Form("MailServerType", "office365csp", "ServerRoleId", "1440", "SystemName", "")));
+            var refused = Post("Office365Organization/AddOrganization", Form("MailServerType", "office365csp", "ServerRoleId", "1440", "SystemName", ""));
+            Assert.Contains("CompanyNameRequired", refused);
+            Assert.Contains("data-ajax-mode=\"replace-with\" data-ajax-update=\"#addorganization\"", refused);
         }
 
         [Fact]
