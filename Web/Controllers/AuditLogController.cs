@@ -44,7 +44,8 @@ namespace BRARENEX.Web.Controllers
             return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out day) ? day : (DateTime?)null;
         }
 
-        private static bool Matches(string value, string search)
+        /// <summary>Whether value holds the searched text, whatever its case; an empty search matches all.</summary>
+        internal static bool Matches(string value, string search)
         {
             return string.IsNullOrEmpty(search) || (value ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0;
         }

@@ -22,7 +22,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ListDatabases(DatabaseSearchModel search, int? id, int currentPage = 1, string sortBy = "DatabaseName", string sortOrder = "asc")
         {
             var databases = Databases().Where(d => (id == null || d.DatabaseId == id) && (search == null || string.IsNullOrEmpty(search.OwnerName) || d.OwnerName == search.OwnerName)
-                && (search == null || Has(d.DatabaseName, search.DatabaseName) && Has(d.ServerName, search.ServerName) && Has(d.WebsiteName, search.WebsiteName) && (string.IsNullOrEmpty(search.Provider) || d.DatabaseType == search.Provider)));
+                && (search == null || AuditLogController.Matches(d.DatabaseName, search.DatabaseName) && AuditLogController.Matches(d.ServerName, search.ServerName) && AuditLogController.Matches(d.WebsiteName, search.WebsiteName) && (string.IsNullOrEmpty(search.Provider) || d.DatabaseType == search.Provider)));
             var model = new DatabasesModel();
             model.Databases = ListPage.Of(model, databases, currentPage, sortBy, sortOrder);
             return PartialView(model);
@@ -345,11 +345,6 @@ namespace BRARENEX.Web.Controllers
             var role = BackendStore.Get<JObject>("DatabaseServerRole", serverRoleId);
             var server = role == null ? null : BackendStore.Get<JObject>("Server", (int)role["ServerId"]);
             return server == null ? null : (string)server["DisplayName"];
-        }
-
-        private static bool Has(string value, string search)
-        {
-            return string.IsNullOrEmpty(search) || (value ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
         private static List<DatabaseModel> Databases()
