@@ -62,6 +62,10 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("EditDistributionListMember?dlid=1", Get("ExchangeDistributionList/DistributionListDashboard?dlid=1"));
             Post("ExchangeDistributionList/EditDistributionListMember", new Dictionary<string, string> { { "ExchangeDistributionListId", "1" }, { "RecipientsAddresses", "bob@contoso.test" } });
             Assert.Contains("Bob Jones|bob@contoso.test", Get("ExchangeDistributionList/EditDistributionListMember?dlid=1"));
+            // bob picked again: the pane posts the name it showed and the picked address.
+            var again = new System.Net.Http.StringContent("ExchangeDistributionListId=1&RecipientsAddresses=Bob+Jones&RecipientsAddresses=bob%40contoso.test", System.Text.Encoding.UTF8, "application/x-www-form-urlencoded");
+            Assert.True(Client.PostAsync("ExchangeDistributionList/EditDistributionListMember", again).Result.IsSuccessStatusCode);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(Get("ExchangeDistributionList/EditDistributionListMember?dlid=1"), "\\|bob@contoso.test"));
         }
 
         [Fact]
@@ -299,7 +303,7 @@ namespace BRARENEX.Web.Tests
         public void MailDomainAddedToTheOrganization()
         {
             Assert.Contains("contoso.test", Get("ExchangeMailDomains/Index?organizationId=1"));
-            Post("ExchangeMailDomains/AddNewMailDomain", new Dictionary<string, string> { { "OrganizationId", "1" }, { "MailDomain", "fabrikam.test" }, { "MailDomainType", "InternalRelay" } });
+            Assert.Contains("Layout.CloseModelDialog(); ExgMailDomains.Reload();", Post("ExchangeMailDomains/AddNewMailDomain", new Dictionary<string, string> { { "OrganizationId", "1" }, { "MailDomain", "fabrikam.test" }, { "MailDomainType", "InternalRelay" } }));
             Assert.Contains("fabrikam.test", Get("ExchangeMailDomains/ListMailDomains?organizationId=1"));
             Assert.Contains("required", Post("ExchangeMailDomains/AddNewMailDomain", new Dictionary<string, string> { { "OrganizationId", "1" }, { "MailDomain", "" } }));
         }

@@ -18,7 +18,12 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("Office 365 E3", Get("Office365Subscriptions/ListSubscriptions?organizationId=1440"));
             var form = Get("Office365User/AddUser?organizationId=1440");
             Assert.DoesNotMatch("name=\"UserSubscriptions\"[^>]*value=\"0\"", form);
-            Assert.Matches("value=\"" + Subscription("Office 365 E3", "12") + "\" />\\s*</td>\\s*<td[^>]*>\\s*Office 365 E3", form);
+            var e3 = Subscription("Office 365 E3", "12");
+            Assert.Matches("value=\"" + e3 + "\" />\\s*</td>\\s*<td[^>]*>\\s*Office 365 E3", form);
+            // Megan held the old subscription: she holds the new one, and an edit of her usage location keeps it.
+            Assert.Contains("checked=&#39;checked&#39;  value=\"" + e3 + "\"", Get("Office365User/AddUser?organizationId=1440&o365UserId=1"));
+            PostForm("Office365User/AddOffice365User", "OrganizationId", "1440", "IsUpdate", "True", "O365UserId", "1", "UsageLocation", "GB", "IsUsageLocationUpdated", "true", "UserSubscriptions", e3);
+            Assert.Contains("Megan Bowen", Get("Office365User/GetSubscriptionUsersList?subscriptionId=" + e3));
         }
 
         /// <summary>The id of the organization 1440's subscription of that name and quantity.</summary>

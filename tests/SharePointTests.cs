@@ -96,6 +96,21 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void SiteUserProfileTabIsTheGeneralProfileEditor()
+        {
+            var form = Get("SharePointUsers/AddSharePointUser?siteId=2");
+            Assert.Contains("id=\"mailboxUserProfileEditor\"", form);
+            Assert.Contains("EnableDisableCountry(false)", form);
+            // A refused save (no user name) answers the form with the profile given.
+            var refused = PostForm("SharePointUsers/SaveSharePointUser", "SiteId", "2", "SPDomain", "contoso.test", "CreateNewUser", "true", "UserName", "", "Password", "Pw-12345", "ConfirmPassword", "Pw-12345",
+                "GeneralProfile.FirstName", "Dana", "Country", "US", "GeneralProfile.NewState", "Ohio");
+            Assert.Contains("UserNameRequired", refused);
+            Assert.Contains("name=\"GeneralProfile.FirstName\" placeholder=\"FirstName\" type=\"text\" value=\"Dana\"", refused);
+            Assert.Contains("data-selvalue=\"US\"", refused);
+            Assert.Contains("id=\"hiddenState\" value=\"Ohio\"", refused);
+        }
+
+        [Fact]
         public void WebApplicationIsAssigned()
         {
             Assert.DoesNotContain("checked", Get("SharePointConf/SharePointUsersWebApplications?userId=1&serverRoleId=1"));

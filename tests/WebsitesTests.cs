@@ -47,8 +47,8 @@ namespace BRARENEX.Web.Tests
             PostForm("Websites/CreateVirtualDirectory", "WebsiteId", "1", "VirtualDirectoryName", "docs", "VirDirectoryRootPath", "/docs", "AllowAnonymous", "true");
             Assert.Contains("/docs", Get("Websites/VirtualDirectories?websiteId=1"));
             Assert.Contains("changepassword", Get("Websites/ChangeVDPasswordPartialView?websiteId=1&vdName=docs"));
-            Assert.Contains("\"IsSuccess\":false", PostForm("Websites/ChangeSysUserPassword", "websiteId", "1", "vdName", "docs", "systemUser", "docsuser", "systemUserPass", "a1", "confirmPassword", "b2"));
-            PostForm("Websites/ChangeSysUserPassword", "websiteId", "1", "vdName", "docs", "systemUser", "docsuser", "systemUserPass", "Pa55word", "confirmPassword", "Pa55word");
+            Assert.Contains("\"Status\":false", PostForm("Websites/ChangeSysUserPassword", "websiteId", "1", "newPassword", "", "sysUserName", "docsuser", "virtualDirectoryName", "docs"));
+            Assert.Contains("\"Status\":true", PostForm("Websites/ChangeSysUserPassword", "websiteId", "1", "newPassword", "Pa55word", "sysUserName", "docsuser", "virtualDirectoryName", "docs"));
             Assert.Contains("docsuser", Get("Websites/AddVirtualDirectory?websiteId=1&name=docs"));
         }
 

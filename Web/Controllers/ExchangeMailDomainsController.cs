@@ -48,7 +48,7 @@ namespace BRARENEX.Web.Controllers
             var domain = BackendStore.List<ExchangeMailDomainModel>(Type).FirstOrDefault(d => d.OrganizationId == posted.OrganizationId && string.Equals(d.MailDomain, posted.MailDomain, StringComparison.OrdinalIgnoreCase)) ?? posted;
             domain.MailDomainType = posted.MailDomainType;
             BackendStore.Save(Type, domain);
-            return PartialView("AddOnlyMailDomain", domain);
+            return JavaScript("Layout.CloseModelDialog(); ExgMailDomains.Reload();");
         }
 
         /// <summary>The organization's enabled mail domains, for a domain combobox.</summary>

@@ -29,7 +29,7 @@ namespace BRARENEX.Web.Controllers
             return new RecipientListModel { Controller = controller, Action = action, IdName = idName, Id = id, OrganizationId = organizationId, ExchangeRecipients = Recipients(listName, id) };
         }
 
-        /// <summary>Replaces the list with the posted addresses, or names its entries showed; a known mailbox (by address or name) gives its display name.</summary>
+        /// <summary>Replaces the list with the posted addresses, or names its entries showed, each address once; a known mailbox (by address or name) gives its display name.</summary>
         public static void SaveRecipients(string listName, int parentId, IEnumerable<string> addresses)
         {
             var olds = Recipients(listName, parentId);
@@ -38,17 +38,23 @@ namespace BRARENEX.Web.Controllers
                 BackendStore.Delete(RecipientType, old.ExchangeRecipientId);
             }
             var mailboxes = BackendStore.List<ExgMailboxModel>("Mailbox");
-            foreach (var address in (addresses ?? new string[0]).Where(a => !string.IsNullOrWhiteSpace(a)).Distinct())
+            var saved = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (var address in (addresses ?? new string[0]).Where(a => !string.IsNullOrWhiteSpace(a)))
             {
                 var kept = olds.FirstOrDefault(o => string.Equals(o.DisplayName, address, StringComparison.OrdinalIgnoreCase));
                 var wanted = kept != null ? kept.EmailAddress : address;
                 var known = mailboxes.FirstOrDefault(m => string.Equals(m.EmailAddress, wanted, StringComparison.OrdinalIgnoreCase) || string.Equals(m.DisplayName, address, StringComparison.OrdinalIgnoreCase));
+                var emailAddress = known != null ? known.EmailAddress : wanted;
+                if (!saved.Add(emailAddress ?? ""))
+                {
+                    continue;
+                }
                 BackendStore.Save(RecipientType, new RecipientModel
                 {
                     ParentId = parentId,
                     ListName = listName,
                     DisplayName = known != null ? known.DisplayName : kept != null ? kept.DisplayName : address,
-                    EmailAddress = known != null ? known.EmailAddress : wanted
+                    EmailAddress = emailAddress
                 });
             }
         }

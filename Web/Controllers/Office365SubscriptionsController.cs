@@ -82,7 +82,7 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new Office365SubscriptionUpgradeListModel { SubscriptionUpgrades = upgrades });
         }
 
-        /// <summary>Replaces the subscription by one of the chosen offer; the old one stays, marked upgraded.</summary>
+        /// <summary>Replaces the subscription by one of the chosen offer; the old one stays, marked upgraded, and its users hold the new one.</summary>
         [HttpPost]
         public ActionResult UpgradeSubscription(int subscriptionId, string offerId, int quantity = 0)
         {
@@ -96,7 +96,12 @@ namespace BRARENEX.Web.Controllers
             BackendStore.Save(Type, subscription);
             var upgraded = New(subscription.OrganizationId, offer, quantity, subscription.RecurringMode, subscription.OwnerName);
             upgraded.ExpireDate = subscription.ExpireDate;
-            Add(upgraded);
+            upgraded.ConsumedQuantity = subscription.ConsumedQuantity;
+            var upgradedId = Add(upgraded).O365SubscriptionId;
+            foreach (var user in BackendStore.List<Office365UserModel>("O365User").Where(u => u.UserSubscriptions != null && u.UserSubscriptions.Contains(subscriptionId)))
+            {
+                RecordUpdate.Of("O365User", user.O365UserId, new { UserSubscriptions = user.UserSubscriptions.Select(id => id == subscriptionId ? upgradedId : id).ToList() });
+            }
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("edit-office365subscription", "SubscriptionUpgraded") });
         }
 
@@ -111,11 +116,11 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>Saves a new subscription; its ResourceId is its own id, as the seed's subscriptions have.</summary>
-        private static void Add(O365SubscriptionModel subscription)
+        private static O365SubscriptionModel Add(O365SubscriptionModel subscription)
         {
             subscription = BackendStore.Save(Type, subscription);
             subscription.ResourceId = subscription.O365SubscriptionId;
-            BackendStore.Save(Type, subscription);
+            return BackendStore.Save(Type, subscription);
         }
 
         public ActionResult AddSubscription(int organizationId = 0)

@@ -25,6 +25,8 @@ namespace BRARENEX.Web.Controllers
             model.SharePointRoles = BackendStore.List<SharePointRoleModel>("SharePointRole");
             model.SystemErrorMessage = model.SharePointRoles.Count == 0 ? Localizer.T("add-sharepointuser", "NoRolesFound") : null;
             model.GeneralProfile = model.GeneralProfile ?? new ExgUserGeneralProfileModel { OrganizationId = model.OrganizationId };
+            model.GeneralProfile.UserManager = model.GeneralProfile.UserManager ?? new ProfileManagerModel();
+            model.GeneralProfile.ProfileDefaultsPropertiesList = OrganizationsController.ProfileDefaults(model.OrganizationId);
             return PartialView("AddSharePointUser", model);
         }
 
@@ -37,10 +39,13 @@ namespace BRARENEX.Web.Controllers
                 .Select(u => new { Value = u.Upn, DisplayName = u.DisplayName ?? u.SystemName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
-        /// <summary>Adds a new user (UserName@SPDomain), or with "use existing" the chosen directory user (ExistingUserName), to the site with the checked roles.</summary>
+        /// <summary>Adds a new user (UserName@SPDomain) with its general profile (the country box posts as Country), or with "use existing" the chosen directory user (ExistingUserName), to the site with the checked roles.</summary>
         [HttpPost]
-        public ActionResult SaveSharePointUser(SharePointUserModel posted, string existingUserName, bool createNewUser = false)
+        public ActionResult SaveSharePointUser(SharePointUserModel posted, string existingUserName, bool createNewUser = false, string country = null)
         {
+            var profile = posted.GeneralProfile = posted.GeneralProfile ?? new ExgUserGeneralProfileModel { OrganizationId = posted.OrganizationId };
+            profile.CountryId = country ?? "";
+            profile.State = string.IsNullOrWhiteSpace(profile.NewState) ? profile.ExistingState : profile.NewState.Trim();
             var existing = !createNewUser && !string.IsNullOrEmpty(existingUserName);
             var userName = existing ? existingUserName : (posted.UserName ?? "").Trim() + "@" + posted.SPDomain;
             if (!existing && string.IsNullOrWhiteSpace(posted.UserName)) ModelState.AddModelError("UserName", Localizer.T("add-sharepointuser", "UserNameRequired"));
@@ -55,7 +60,7 @@ namespace BRARENEX.Web.Controllers
             BackendStore.Save(Type, new SharePointUserModel
             {
                 SiteId = posted.SiteId, OrganizationId = posted.OrganizationId, UserName = userName, UserEmailAddress = posted.UserEmailAddress,
-                DisplayName = posted.GeneralProfile == null ? null : (posted.GeneralProfile.FirstName + " " + posted.GeneralProfile.LastName).Trim(), SelectedRoles = posted.SelectedRoles ?? new List<string>()
+                DisplayName = (profile.FirstName + " " + profile.LastName).Trim(), GeneralProfile = profile, SelectedRoles = posted.SelectedRoles ?? new List<string>()
             });
             return Content("<div class=\"alert alert-success\">" + Server.HtmlEncode(Localizer.T("add-sharepointuser", "UserCreated")) + "</div>");
         }

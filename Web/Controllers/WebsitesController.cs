@@ -366,26 +366,27 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
-        /// <summary>Sets the system user of a virtual directory; the password goes to the server, not to the record.</summary>
+        /// <summary>Sets the system user of a virtual directory (the popover checks that the password was typed twice alike); the password goes to the server, not to the record.</summary>
         [HttpPost]
-        public ActionResult ChangeSysUserPassword(int websiteId, string vdName, string systemUser, string systemUserPass, string confirmPassword)
+        public ActionResult ChangeSysUserPassword(int websiteId, string virtualDirectoryName, string sysUserName, string newPassword)
         {
-            var model = Find(websiteId) == null ? null : Directories(websiteId).FirstOrDefault(v => v.VirtualDirectoryName == vdName);
-            if (model == null || string.IsNullOrEmpty(systemUserPass) || systemUserPass != confirmPassword)
+            var model = Find(websiteId) == null ? null : Directories(websiteId).FirstOrDefault(v => v.VirtualDirectoryName == virtualDirectoryName);
+            var ok = model != null && !string.IsNullOrEmpty(newPassword);
+            if (ok)
             {
-                return Answer(false, Localizer.T("website-dashboard", "PasswordsDoNotMatch"), websiteId);
+                model.SystemUser = string.IsNullOrEmpty(sysUserName) ? model.SystemUser : sysUserName;
+                model.AllowBasicAuthentication = true;
+                BackendStore.Save("VirtualDirectory", model);
             }
-            model.SystemUser = string.IsNullOrEmpty(systemUser) ? model.SystemUser : systemUser;
-            model.AllowBasicAuthentication = true;
-            BackendStore.Save("VirtualDirectory", model);
-            return Answer(true, Localizer.T("website-dashboard", "PasswordChanged"), websiteId);
+            var message = Localizer.T("website-dashboard", model == null ? "VirtualDirectoryNotFound" : ok ? "PasswordChanged" : "PasswordRequired");
+            return Json(new { Status = ok, IsSuccess = ok, ErrorDescription = message, WebsiteId = websiteId });
         }
 
         /// <summary>Protects the website's statistics (virtual directory vdName) with a system user's password.</summary>
         [HttpPost]
         public ActionResult PasswordProtectedStats(int websiteId, string vdName, string sysUserName, string newPassword)
         {
-            return ChangeSysUserPassword(websiteId, vdName, sysUserName, newPassword, newPassword);
+            return ChangeSysUserPassword(websiteId, vdName, sysUserName, newPassword);
         }
 
         public ActionResult AddCronJob(int websiteId, int cronJobId = 0)

@@ -593,7 +593,7 @@ Dictionary<string, object> inputAttr= new Dictionary<string, object>();
                    Url = Url.Action("GetAllCountries", "Setting"),
                    SelValue =(Model == null ? "" : Model.CountryId.ToString()),
                    OnChange = "Common.GetStates(\"mailboxUserProfileEditor\",0,null,\"GeneralProfile_\");",
-                   OnComplete = "Common.GetStates(\"mailboxUserProfileEditor\",1,null,\"GeneralProfile_\"); Layout.BindSelect2('#Country'); this.EnableDisableCountry(property != null && property.IsDisabled)",
+                   OnComplete = "Common.GetStates(\"mailboxUserProfileEditor\",1,null,\"GeneralProfile_\"); Layout.BindSelect2('#Country'); EnableDisableCountry(" + (property != null && property.IsDisabled ? "true" : "false") + ")",
                    CssClass = propertyCssClass,
                    IsDisabled = property != null && property.IsDisabled
                }));
@@ -1416,7 +1416,7 @@ Dictionary<string, object> inputAttr= new Dictionary<string, object>();
             #line hidden
             WriteLiteral("\r\n    ");
             WriteLiteral("\r\n</div>\r\n\r\n</div>\r\n\r\n<script>\r\n\r\n    function EnableDisableCountry(isDisabled) {\r\n        " +
-"$(\'#Country\').porp(\"disabled\", true);\r\n    }\r\n\r\n</script>\r\n");
+"$(\'#Country\').prop(\"disabled\", isDisabled);\r\n    }\r\n\r\n</script>\r\n");
         }
     }
 }

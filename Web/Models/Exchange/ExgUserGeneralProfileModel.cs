@@ -12,7 +12,7 @@ namespace BRARENEX.Web.Models.Exchange
         public string DisplayName { get; set; }
         public string StreetAddress { get; set; }
         public string City { get; set; }
-        public int CountryId { get; set; }
+        public string CountryId { get; set; } = "";
         public string State { get; set; }
         public string ExistingState { get; set; }
         public string NewState { get; set; }

@@ -20,6 +20,7 @@ namespace BRARENEX.Web.Models.SharePoint
         public List<string> SelectedRoles { get; set; }
         public List<SharePointRoleModel> SharePointRoles { get; set; }
         public string SystemErrorMessage { get; set; }
+        [System.ComponentModel.DataAnnotations.UIHint("GeneralProfile")]
         public Exchange.ExgUserGeneralProfileModel GeneralProfile { get; set; }
     }
 }
