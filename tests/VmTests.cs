@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Net.Http;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BRARENEX.Web.Tests
@@ -60,22 +62,59 @@ namespace BRARENEX.Web.Tests
         }
 
         [Theory]
-        [InlineData("VmCpuUsageReport", "17.5")]
-        [InlineData("VmRamUsageReport", "2048")]
-        [InlineData("VmBandwidthUsageReport", "312.25")]
-        [InlineData("VmDiskIoUsageReport", "44.5")]
-        public void UsageReportsShowSeedUsage(string report, string usage)
+        [InlineData("VmCpuUsageReport/1?date=12%2F01%2F2026%2009%3A30%3A00", "17.5")]
+        [InlineData("VmRamUsageReport/1?date=12%2F01%2F2026%2009%3A30%3A00", "2048")]
+        [InlineData("VmBandwidthUsageReportHourly?usageDate=01-December-2026&virtualMachineId=1", "312.25")]
+        [InlineData("VmDiskIoUsageReport/1?date=12%2F01%2F2026%2009%3A30%3A00", "44.5")]
+        public void UsageReportsShowTheSeedUsageOfTheirDay(string report, string usage)
         {
-            Assert.Contains(usage, Get("Vm/" + report + "/1"));
+            var widget = Get("Vm/" + report);
+            Assert.Contains(usage, widget);
+            Assert.DoesNotContain("42.25", widget);
         }
 
         [Fact]
         public void CpuReportShowsTheDayChosenInTheDatePicker()
         {
-            var report = Get("Vm/VmCpuUsageReport?usageDate=01-December-2026&virtualMachineId=1");
+            // The picker's crossDomain ajax carries no X-Requested-With; the browser marks it Sec-Fetch-Dest: empty.
+            var request = new HttpRequestMessage(HttpMethod.Get, "Vm/VmCpuUsageReport?usageDate=01-December-2026&virtualMachineId=1");
+            request.Headers.Add("Sec-Fetch-Dest", "empty");
+            var report = Client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
             Assert.Contains("17.50", report);
             Assert.DoesNotContain("42.25", report);
+            Assert.DoesNotContain("LayoutSideMenu", report);
             Assert.Contains("2026-12-01,17.5", Get("Vm/DownloadBandwidthReport?usageDate=01-December-2026&graphType=-1&reportType=CPU_USAGE&virtualMachineId=1"));
+        }
+
+        [Theory]
+        [InlineData("VmCpuUsageReport")]
+        [InlineData("VmRamUsageReport")]
+        [InlineData("VmBandwidthUsageReportHourly")]
+        [InlineData("VmDiskIoUsageReport")]
+        public void UsageReportOfADayWithoutRecordsShowsAnEmptyChart(string report)
+        {
+            var widget = Get("Vm/" + report + "?usageDate=03-December-2026&virtualMachineId=1");
+            Assert.Contains(" 0.00", widget);
+            Assert.Contains("labels: []", widget);
+        }
+
+        [Fact]
+        public void VmIsAddedAndShown()
+        {
+            var form = Get("Vm/AddVm");
+            Assert.Contains("/Servers/GetVmServersCombo", form);
+            Assert.Contains("seed-win2019-template", Get("Vm/GetOsTemplates?serverId=1"));
+            Assert.Contains("\"ErrorCode\":0", PostForm("Vm/AddVm", "VmName", "added-vm-47", "OwnerName", "client1", "ServerId", "1", "OsTemplateId", "1", "CpuCores", "2", "RamSize", "2048", "HardDriveSize", "40", "OsAdminName", "Administrator", "OsAdminPassword", "Secret1!", "ConfirmPassword", "Secret1!"));
+            var id = Regex.Match(Get("Vm/ListVms?VmName=added-vm-47"), "data-virtualmachineid=\"(\\d+)\"[^>]*><a[^>]*>added-vm-47<").Groups[1].Value;
+            Assert.Contains("client1", Get("Vm/VirtualMachineDashboard/" + id));
+        }
+
+        [Fact]
+        public void VmWithoutNameOrWithDifferentPasswordsIsRefused()
+        {
+            Assert.Contains("EnterVmName", PostForm("Vm/AddVm", "VmName", "", "OwnerName", "hostadmin", "ServerId", "1", "OsTemplateId", "1", "OsAdminPassword", "a", "ConfirmPassword", "a"));
+            Assert.Contains("PasswordsDoNotMatch", PostForm("Vm/AddVm", "VmName", "refused-vm-47", "OwnerName", "hostadmin", "ServerId", "1", "OsTemplateId", "1", "OsAdminPassword", "a", "ConfirmPassword", "b"));
+            Assert.DoesNotContain("refused-vm-47", Get("Vm/ListVms"));
         }
 
         [Fact]
@@ -92,7 +131,8 @@ namespace BRARENEX.Web.Tests
         [InlineData("vm/GetStorageQoS/1", "11.2 GB")]
         [InlineData("vm/GetBandwidthManagement/1", "312.25")]
         [InlineData("vm/GetThumbnail?virtualMachineId=1", "NoThumbnail")]
-        [InlineData("Vm/DownloadBandwidthReport?usageDate=&graphType=-1&reportType=CPU_USAGE&virtualMachineId=1", "2026-12-01,17.5")]
+        [InlineData("Vm/DownloadBandwidthReport?usageDate=03-December-2026&graphType=0&reportType=CPU_USAGE&virtualMachineId=1", "2026-12-01,17.5")]
+        [InlineData("Vm/DownloadBandwidthReport?usageDate=01-December-2026&graphType=-1&reportType=DISkIO_USAGE&virtualMachineId=1", "2026-12-01,44.5")]
         [InlineData("Vlan/GetUserAssignedVlansCombo?userid=1&vlanType=private", "\"Value\":\"12\"")]
         public void DashboardWidgetsShowTheRecords(string url, string expected)
         {

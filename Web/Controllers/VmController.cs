@@ -35,6 +35,58 @@ namespace BRARENEX.Web.Controllers
             return PartialView("ListVms", model);
         }
 
+        public ActionResult AddVm()
+        {
+            return PartialView(new VmModel { OwnerName = SessionObjects.UserName });
+        }
+
+        /// <summary>The OS templates of a virtualization server, for the add form's template list.</summary>
+        public ActionResult GetOsTemplates(int serverId = 0)
+        {
+            return Json(BackendStore.List<VmOsTemplateModel>("OsTemplate").Where(t => t.ServerId == serverId)
+                .Select(t => new AyncComboboxDataOptionModel { Value = t.OsTemplateId.ToString(), DisplayName = t.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>Creates the machine on the server from its template, for the owner named (the signed-in user or one below it); it is created stopped.</summary>
+        [HttpPost]
+        public ActionResult AddVm(VmModel model)
+        {
+            var server = ServersController.VmServers().FirstOrDefault(s => s.ServerId == model.ServerId);
+            var template = BackendStore.Get<VmOsTemplateModel>("OsTemplate", model.OsTemplateId);
+            var owner = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => u.UserName == model.OwnerName && (u.UserId == SessionObjects.ConditionLoginedUserId || OwnerScope.Below(u.UserId)));
+            var error = string.IsNullOrWhiteSpace(model.VmName) ? "EnterVmName"
+                : string.IsNullOrEmpty(model.OsAdminPassword) || model.OsAdminPassword != model.ConfirmPassword ? "PasswordsDoNotMatch"
+                : owner == null ? "SelectOwner"
+                : server == null || template == null || template.ServerId != server.ServerId ? "SelectServerAndTemplate"
+                : model.CpuCores <= 0 || model.RamSize <= 0 || model.HardDriveSize <= 0 ? "InvalidResources" : null;
+            if (error != null)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("add-vm", error) });
+            }
+            BackendStore.Save("VirtualMachine", new VmModel
+            {
+                VmName = model.VmName,
+                DisplayVmName = model.VmName,
+                OwnerId = owner.UserId,
+                OwnerName = owner.UserName,
+                ProviderName = (template.ProviderName ?? "").ToLowerInvariant(),
+                ServerId = server.ServerId,
+                ServerName = server.DisplayName,
+                ModifiedServerName = server.DisplayName,
+                OnPremises = server.OnPremises,
+                VmStatus = "Stopped",
+                CpuCores = model.CpuCores,
+                RamSize = model.RamSize,
+                HardDriveSize = model.HardDriveSize,
+                OsTemplateId = template.OsTemplateId,
+                OsTemplate = template.DisplayName,
+                OsAdminName = model.OsAdminName,
+                OsAdminPassword = model.OsAdminPassword
+            });
+            RecordUpdate.Of("OsTemplate", template.OsTemplateId, new { UsageCount = template.UsageCount + 1 });
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("add-vm", "VmAdded") });
+        }
+
         public ActionResult VirtualMachineDashboard(int id = 0)
         {
             var vm = Vm(id);
@@ -217,11 +269,11 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult VmBandwidthUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmBandwidthUsageReport", "Bandwidth", id > 0 ? id : virtualMachineId, usageDate, graphType); }
         public ActionResult VmBandwidthUsageReportHourly(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmBandwidthUsageReport", "Bandwidth", id > 0 ? id : virtualMachineId, usageDate, graphType); }
-        public ActionResult VmCpuUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmCpuUsageReport", "Cpu", id > 0 ? id : virtualMachineId, usageDate, graphType); }
+        public ActionResult VmCpuUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string date = null, string graphType = null) { return Usage("VmCpuUsageReport", "Cpu", id > 0 ? id : virtualMachineId, usageDate ?? date, graphType); }
         public ActionResult DailyMonthlyVmCpuUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmCpuUsageReport", "Cpu", id > 0 ? id : virtualMachineId, usageDate, graphType); }
-        public ActionResult VmRamUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmRamUsageReport", "Ram", id > 0 ? id : virtualMachineId, usageDate, graphType); }
+        public ActionResult VmRamUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string date = null, string graphType = null) { return Usage("VmRamUsageReport", "Ram", id > 0 ? id : virtualMachineId, usageDate ?? date, graphType); }
         public ActionResult DailyMonthlyVmRamUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmRamUsageReport", "Ram", id > 0 ? id : virtualMachineId, usageDate, graphType); }
-        public ActionResult VmDiskIoUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmDiskIoUsageReport", "DiskIo", id > 0 ? id : virtualMachineId, usageDate, graphType); }
+        public ActionResult VmDiskIoUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string date = null, string graphType = null) { return Usage("VmDiskIoUsageReport", "DiskIo", id > 0 ? id : virtualMachineId, usageDate ?? date, graphType); }
         public ActionResult DiskIoUsageReport(int id = 0, int virtualMachineId = 0, string usageDate = null, string graphType = null) { return Usage("VmDiskIoUsageReport", "DiskIo", id > 0 ? id : virtualMachineId, usageDate, graphType); }
 
         private ActionResult Usage(string view, string resource, int id, string searchDate, string graphType)
@@ -229,8 +281,7 @@ namespace BRARENEX.Web.Controllers
             ViewBag.VirtualMachineId = id;
             ViewBag.SearchDate = searchDate;
             ViewBag.GraphType = string.IsNullOrEmpty(graphType) ? null : graphType;
-            ViewBag.ConsumedResources = BackendStore.List<VmResourceStatModel>("VmResourceStat")
-                .Where(s => s.VirtualMachineId == id && s.Resource == resource && (string.IsNullOrEmpty(searchDate) || (s.DateText ?? "").StartsWith(DateText(searchDate)))).ToList();
+            ViewBag.ConsumedResources = Stats(id, resource, searchDate, graphType);
             return PartialView(view);
         }
 
@@ -289,13 +340,22 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>The usage report as a CSV file: the machine's usage records of the report's resource on the date.</summary>
-        public ActionResult DownloadBandwidthReport(int virtualMachineId = 0, string usageDate = "", string reportType = "")
+        public ActionResult DownloadBandwidthReport(int virtualMachineId = 0, string usageDate = "", string graphType = "", string reportType = "")
         {
-            var resources = new Dictionary<string, string> { { "CPU_USAGE", "Cpu" }, { "RAM_USAGE", "Ram" }, { "DISK_IO_USAGE", "DiskIo" } };
+            var resources = new Dictionary<string, string> { { "CPU_USAGE", "Cpu" }, { "RAM_USAGE", "Ram" }, { "DISkIO_USAGE", "DiskIo" } };
             var resource = resources.ContainsKey(reportType ?? "") ? resources[reportType] : "Bandwidth";
-            var rows = BackendStore.List<VmResourceStatModel>("VmResourceStat").Where(s => s.VirtualMachineId == virtualMachineId && s.Resource == resource && (string.IsNullOrEmpty(usageDate) || (s.DateText ?? "").StartsWith(DateText(usageDate))));
+            var rows = Stats(virtualMachineId, resource, usageDate, graphType);
             var csv = "Date,AvgUsage\r\n" + string.Concat(rows.Select(r => r.DateText + "," + r.AvgUsage.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n"));
             return File(System.Text.Encoding.UTF8.GetBytes(csv), "text/csv", resource + "Usage-" + virtualMachineId + ".csv");
+        }
+
+        /// <summary>The machine's usage records of the resource that a report shows: the hourly one (no graph type, or -1) those of its date,
+        /// today's where it names none, as its date label does; the daily and monthly ones all.</summary>
+        private static List<VmResourceStatModel> Stats(int id, string resource, string date, string graphType)
+        {
+            var day = string.IsNullOrEmpty(date) ? System.DateTime.Today.ToString("yyyy-MM-dd") : DateText(date);
+            var hourly = string.IsNullOrEmpty(graphType) || graphType == "-1";
+            return BackendStore.List<VmResourceStatModel>("VmResourceStat").Where(s => s.VirtualMachineId == id && s.Resource == resource && (!hourly || (s.DateText ?? "").StartsWith(day))).ToList();
         }
 
         /// <summary>The date a report's date picker sends (e.g. 01-December-2026) as the records' DateText (2026-12-01); text that is no date stays as it is.</summary>

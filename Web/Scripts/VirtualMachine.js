@@ -5,7 +5,21 @@ var VirtualMachine = {
     Id: function (sender) { return Servers.RowValue(sender, "VirtualMachineId"); },
     BindVmGrid: function ($container) { Servers.BindServersGrid($container); },
     AddVM: function (sender) {
-        Layout.ShowMainStatusMsg(0, $(sender).text());
+        Layout.ModelDialog(Common.MakeUrl("Vm/AddVm"), $(sender).text());
+    },
+    // The add form's OS templates: those of the virtualization server chosen.
+    ServerChange: function (select) {
+        var $templates = $('form#addvmform #OsTemplateId').empty();
+        $.getJSON(Common.MakeUrl("Vm/GetOsTemplates"), { serverId: $(select).val() || 0 }, function (items) {
+            $.each(items, function (i, o) { $templates.append($('<option/>').val(o.Value).text(o.DisplayName)); });
+        });
+    },
+    // A refused machine keeps the form with its message; an added one closes it and reloads the list.
+    VmAdded: function (answer) {
+        if (answer.ErrorCode != 0) { Layout.ShowPopupStatusMsg(answer.ErrorDescription, false); return; }
+        Layout.CloseModelDialog();
+        Layout.ShowMainStatusMsg(1, answer.ErrorDescription);
+        Grid.Reload($('#VMGridContainer'));
     },
     ShowDashboard: function (sender) {
         location.href = Common.MakeUrl("Vm/VirtualMachineDashboard/" + VirtualMachine.Id(sender));

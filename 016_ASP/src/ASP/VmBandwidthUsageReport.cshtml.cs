@@ -302,10 +302,8 @@ WriteLiteral(">");
             
             #line 84 "..\..\Views\Vm\VmBandwidthUsageReport.cshtml"
                                                             // Sum, Max and Min below run on
-                                                            // model.VmResourceStatRecords directly. If the list
-                                                            // is empty, Max and Min throw
-                                                            // InvalidOperationException, so this part relies on
-                                                            // the record list being non-empty.
+                                                            // model.VmResourceStatRecords directly; a day
+                                                            // without records shows 0.
                                                             Write(string.Format("{0: 0.00}", decimal.Round(model.VmResourceStatRecords.Sum(x => x.AvgUsage), 2)));
 
             
@@ -345,7 +343,7 @@ WriteLiteral(">");
 
             
             #line 88 "..\..\Views\Vm\VmBandwidthUsageReport.cshtml"
-                                                            Write(string.Format("{0: 0.00}", decimal.Round(model.VmResourceStatRecords.Max(x => x.AvgUsage), 2)));
+                                                            Write(string.Format("{0: 0.00}", decimal.Round(model.VmResourceStatRecords.Select(x => x.AvgUsage).DefaultIfEmpty().Max(), 2)));
 
             
             #line default
@@ -384,7 +382,7 @@ WriteLiteral(">");
 
             
             #line 92 "..\..\Views\Vm\VmBandwidthUsageReport.cshtml"
-                                                            Write(string.Format("{0: 0.00}", decimal.Round(model.VmResourceStatRecords.Min(x => x.AvgUsage), 2)));
+                                                            Write(string.Format("{0: 0.00}", decimal.Round(model.VmResourceStatRecords.Select(x => x.AvgUsage).DefaultIfEmpty().Min(), 2)));
 
             
             #line default

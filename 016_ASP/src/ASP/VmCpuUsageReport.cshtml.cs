@@ -243,7 +243,7 @@ WriteLiteral(">");
 
 // The format "{0: 0.00}" keeps a leading space and two decimals. For example, 1234.567 renders as
 // " 1234.57".
-Write(string.Format("{0: 0.00}", Math.Round(@model.VmResourceStatRecords.Average(x => x.AvgUsage), 2)));
+Write(string.Format("{0: 0.00}", Math.Round(@model.VmResourceStatRecords.Select(x => x.AvgUsage).DefaultIfEmpty().Average(), 2)));
 
 WriteLiteral(" ");
 
@@ -268,7 +268,7 @@ WriteLiteral(" class=\"h4 font-bold m-t block\"");
 WriteLiteral(">");
 
 // The highest value among the per-period average usage values, not a peak sample.
-Write(string.Format("{0: 0.00}", Math.Round(@model.VmResourceStatRecords.Max(x => x.AvgUsage), 2)));
+Write(string.Format("{0: 0.00}", Math.Round(@model.VmResourceStatRecords.Select(x => x.AvgUsage).DefaultIfEmpty().Max(), 2)));
 
 WriteLiteral(" ");
 
@@ -293,7 +293,7 @@ WriteLiteral(" class=\"h4 font-bold m-t block\"");
 WriteLiteral(">");
 
 // The lowest value among the per-period average usage values.
-Write(string.Format("{0: 0.00}", Math.Round(@model.VmResourceStatRecords.Min(x => x.AvgUsage), 2)));
+Write(string.Format("{0: 0.00}", Math.Round(@model.VmResourceStatRecords.Select(x => x.AvgUsage).DefaultIfEmpty().Min(), 2)));
 
 WriteLiteral(" ");
 

@@ -287,7 +287,7 @@ WriteLiteral(">");
 
             
             #line 147 "Views\Vm\VmRamUsageReport.cshtml"
-                                                                Write(string.Format("{0: 0.00}",decimal.Round(resourceListModel.VmResourceStatRecords.Max(x=> x.MaxUsage),2)));
+                                                                Write(string.Format("{0: 0.00}",decimal.Round(resourceListModel.VmResourceStatRecords.Select(x=> x.MaxUsage).DefaultIfEmpty().Max(),2)));
 
             
             #line default
@@ -326,7 +326,7 @@ WriteLiteral(">");
 
             
             #line 151 "Views\Vm\VmRamUsageReport.cshtml"
-                                                             Write(string.Format("{0: 0.00}",decimal.Round(resourceListModel.VmResourceStatRecords.Max(x=> x.AvgUsage),2)));
+                                                             Write(string.Format("{0: 0.00}",decimal.Round(resourceListModel.VmResourceStatRecords.Select(x=> x.AvgUsage).DefaultIfEmpty().Max(),2)));
 
             
             #line default
@@ -365,7 +365,7 @@ WriteLiteral(">");
 
             
             #line 155 "Views\Vm\VmRamUsageReport.cshtml"
-                                                             Write(string.Format("{0: 0.00}", decimal.Round(resourceListModel.VmResourceStatRecords.Min(x=> x.MinUsage),2)));
+                                                             Write(string.Format("{0: 0.00}", decimal.Round(resourceListModel.VmResourceStatRecords.Select(x=> x.MinUsage).DefaultIfEmpty().Min(),2)));
 
             
             #line default

@@ -5,6 +5,11 @@ namespace BRARENEX.Web.Models.Virtualization
 {
     public class VmResourceStatsListModel
     {
+        public VmResourceStatsListModel()
+        {
+            VmResourceStatRecords = new List<VmResourceStatModel>();
+        }
+
         public List<VmResourceStatModel> VmResourceStatRecords { get; set; }
     }
 }
