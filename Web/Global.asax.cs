@@ -17,6 +17,7 @@ namespace BRARENEX.Web
             RouteConfig.RegisterRoutes(RouteTable.Routes);
             GlobalFilters.Filters.Add(new DirectRequestLayoutFilter());
             GlobalFilters.Filters.Add(new ControllerNameFilter());
+            GlobalFilters.Filters.Add(new DefaultSortFilter());
             var engine = new PrecompiledViewEngine(typeof(MvcApplication).Assembly);
             ViewEngines.Engines.Insert(0, engine);
             VirtualPathFactoryManager.RegisterVirtualPathFactory(engine);

@@ -21,6 +21,26 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ScrollingTheGridBringsTheRowsPastItsFirstPage()
+        {
+            for (var i = 1; i <= 25; i++)
+            {
+                PostForm("MessageCenter/NewMessage", "ToUserId", "2", "MessageSubject", "Paged message " + i, "MessagePriority", "Normal", "MessageBody", "Scrolled to.");
+            }
+            var rows = Get("MessageCenter/ListSentMessages?_t=1&SortBy=&SortOrder=&CurrentPage=2");
+            Assert.Contains("Paged message 1<", rows);
+            Assert.DoesNotContain("HdnGridDiv", rows);
+        }
+
+        [Fact]
+        public void GridReloadKeepsTheNewestMessageFirst()
+        {
+            PostForm("MessageCenter/NewMessage", "ToUserId", "1", "MessageSubject", "Newest of all", "MessagePriority", "Normal", "MessageBody", "Reloaded.");
+            var list = Get("MessageCenter/ListReceivedMessages?_t=1&SortBy=&SortOrder=&CurrentPage=1");
+            Assert.Contains("Newest of all", Regex.Match(list, "class=\"trow\"[\\s\\S]*?</tr>").Value);
+        }
+
+        [Fact]
         public void MessageDetailsShowItsBody()
         {
             Assert.Contains("Messages between users show here.", Get("MessageCenter/ShowMessageDetails?messageId=1"));

@@ -37,26 +37,48 @@ var Grid = {
         return $('#SimpleSearchOnclick :input[name], form.adv-search :input[name]').serializeArray();
     },
 
+    // A new read of the grid starts again from page 1; its URL (with the search and sort it asked for) stays
+    // in #HdnGridDiv's data-uri for the pages that scrolling loads.
     Load: function ($c, url, params) {
         url = url || $c.find('#HdnGridDiv').attr('data-uri') || $c.data('gridurl');
         if (!url || url === '?') { return; }
-        url = Grid.Url(url, Grid.SearchParams().concat(params || []));
+        url = Grid.Url(url, Grid.SearchParams().concat([{ name: 'CurrentPage', value: 1 }], params || []));
         $c.data('gridurl', url);
         Layout.Loading(true);
         $.get(url).done(function (html) {
             $c.html(html);
+            $c.find('#HdnGridDiv').attr('data-uri', url);
         }).fail(function (xhr) {
             Layout.ShowMainStatusMsg(0, xhr.statusText);
         }).always(function () { Layout.Loading(false); });
     },
 
+    // A grid whose end is in view and that shows fewer rows than it has gets its next page's rows below the
+    // loaded ones (the list's answer past page 1 is its rows, or a whole grid whose rows are taken).
+    More: function () {
+        $('div#HdnGridDiv').filter(':visible').each(function () {
+            var $d = $(this), loaded = +$d.attr('data-alreadyloaded'), total = +$d.attr('data-totalrec'), page = +$d.attr('data-currentpage') + 1;
+            if ($d.attr('data-inprogress') == 1 || loaded >= total || ($d.attr('data-uri') || '?') === '?' || this.getBoundingClientRect().top > window.innerHeight + 20) { return; }
+            $d.attr('data-inprogress', 1);
+            $.get(Grid.Url($d.attr('data-uri'), [{ name: 'CurrentPage', value: page }])).done(function (html) {
+                var $html = $($.parseHTML(html)), $body = $html.find('tbody.MainBody');
+                $d.siblings('table').children('tbody.MainBody').append($body.length ? $body.children() : $html.filter('tr'));
+                loaded = Math.min(loaded + +$d.attr('data-recperpage'), total);
+                $d.attr({ 'data-currentpage': page, 'data-alreadyloaded': loaded });
+                $d.parent().siblings('.RecsPerPage').find('[id=SpanRecLoaded]').text(loaded);
+                $d.siblings('#backtotop').show();
+            }).fail(function (xhr) {
+                Layout.ShowMainStatusMsg(0, xhr.statusText);
+            }).always(function () { $d.attr('data-inprogress', 0); });
+        });
+    },
+
     Reload: function (el) {
-        var $c = Grid.Container(el);
-        Grid.Load($c, null, [{ name: 'CurrentPage', value: $c.find('#HdnGridDiv').attr('data-currentpage') || 1 }]);
+        Grid.Load(Grid.Container(el));
     },
 
     Search: function (btn, url) {
-        Grid.Load(Grid.Container(url ? null : btn), url, [{ name: 'CurrentPage', value: 1 }]);
+        Grid.Load(Grid.Container(url ? null : btn), url);
     },
 
     ApplyAdvanceSearch: function () {
@@ -68,12 +90,11 @@ var Grid = {
     },
 
     SortOrder: function (order) {
-        var $c = Grid.Container(window.event && window.event.target);
-        Grid.Load($c, null, [{ name: 'SortOrder', value: order }, { name: 'CurrentPage', value: $c.find('#HdnGridDiv').attr('data-currentpage') || 1 }]);
+        Grid.Load(Grid.Container(window.event && window.event.target), null, [{ name: 'SortOrder', value: order }]);
     },
 
     RecordPerPage: function (select) {
-        Grid.Load(Grid.Container(select), null, [{ name: 'PageSize', value: $(select).val() }, { name: 'CurrentPage', value: 1 }]);
+        Grid.Load(Grid.Container(select), null, [{ name: 'PageSize', value: $(select).val() }]);
     },
 
     // Runs the row's double-click code on a double tap.
@@ -116,6 +137,12 @@ $.fn.GetGridSelectedRec = function () {
     });
     return rec;
 };
+
+// Scrolling (the page or a box within it), a new size of the window or any answer that may have put a grid
+// on the page brings the next rows of a grid whose end is in view.
+window.addEventListener('scroll', function () { Grid.More(); }, true);
+$(window).on('resize', function () { Grid.More(); });
+$(document).ajaxComplete(function () { Grid.More(); });
 
 $(document).on('click', '.GridContainer tr.trow', function () {
     $(this).addClass('active-hc').siblings('tr.trow').removeClass('active-hc');
