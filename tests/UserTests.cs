@@ -32,6 +32,8 @@ namespace BRARENEX.Web.Tests
             var dashboard = Get("User/UserDashboard/2");
             Assert.Contains("North Hosting Ltd", dashboard);
             Assert.Contains("1 Harbour Rd", dashboard);
+            // The received messages tab reloads (and scrolls) this user's messages.
+            Assert.Contains("data-uri=\"/MessageCenter/ListUserReceivedMessages/2?userId=2&amp;", dashboard);
         }
 
         [Fact]

@@ -24,7 +24,8 @@ namespace BRARENEX.Web.Controllers
             var model = new MessagesModel();
             var all = BackendStore.List<MessageModel>("Message").Where(m => m.ToUserId == userId && OwnerScope.Below(userId));
             model.Messages = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
-            return PartialView("ListReceivedMessages", model);
+            ViewBag.UserId = userId;
+            return PartialView(model);
         }
 
         public ActionResult SentMessages()
