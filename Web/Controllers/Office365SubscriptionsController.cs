@@ -92,11 +92,12 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("edit-office365subscription", "NoUpgradeRecordFound") });
             }
-            subscription.IsUpgraded = true;
-            BackendStore.Save(Type, subscription);
             var upgraded = New(subscription.OrganizationId, offer, quantity, subscription.RecurringMode, subscription.OwnerName);
             upgraded.ExpireDate = subscription.ExpireDate;
             upgraded.ConsumedQuantity = subscription.ConsumedQuantity;
+            subscription.IsUpgraded = true;
+            subscription.ConsumedQuantity = 0;
+            BackendStore.Save(Type, subscription);
             var upgradedId = Add(upgraded).O365SubscriptionId;
             foreach (var user in BackendStore.List<Office365UserModel>("O365User").Where(u => u.UserSubscriptions != null && u.UserSubscriptions.Contains(subscriptionId)))
             {
