@@ -22,6 +22,14 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void AddFormListsTheHyperVServers()
+        {
+            var servers = Get("Servers/GetVmServersCombo?serversType=iaas&virtualizationType=hyperv");
+            Assert.Contains("seed-web-01", servers);
+            Assert.DoesNotContain("seed-azure-01", servers);
+        }
+
+        [Fact]
         public void InvalidMacIsRefused()
         {
             Assert.Contains("EnterServerAndValidMac", Post("MacAddress/SaveMacAddress", new Dictionary<string, string> { { "ServerId", "1" }, { "MACAddress", "not-a-mac" } }));

@@ -24,6 +24,14 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void AddFormListsTheVirtualizationServers()
+        {
+            var servers = Get("NatIpAddress/GetServersForNAT");
+            Assert.Contains("seed-web-01", servers);
+            Assert.DoesNotContain("seed-linux-02", servers);
+        }
+
+        [Fact]
         public void InvalidAddressIsRefused()
         {
             Assert.Contains("EnterServerAndValidIps", Post("NatIpAddress/SaveIpAddress", new Dictionary<string, string> { { "ServerId", "1" }, { "IsIPv6", "0" }, { "IPv4ExternalIpAddress", "not-an-ip" }, { "IPv4InternalIpAddress", "10.10.0.40" } }));

@@ -48,10 +48,22 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("<option value=\"skype2019\">", Get("ServerRoles/SkypeForBusinessRoleSettings?serverId=" + serverId + "&roleId=11"));
             Assert.Contains("AmazonServerRoleSettings?serverId=" + serverId + "&roleId=13", PostForm("ServerRoles/SaveSkypeSettings", "serverId", serverId, "roleId", "11", "SelectedSkypeServerType", "skype2019"));
             Assert.Contains("<option value=\"Amazon\">", Get("ServerRoles/AmazonServerRoleSettings?serverId=" + serverId + "&roleId=13"));
-            Assert.Contains("\"ErrorCode\":0", PostForm("ServerRoles/SaveAmazonServerRoleSettings", "serverId", serverId, "roleId", "13", "SelectedAmazonProvider", "Amazon"));
+            Assert.Contains("Layout.CloseModelDialog(); Grid.Reload(", PostForm("ServerRoles/SaveAmazonServerRoleSettings", "serverId", serverId, "roleId", "13", "SelectedAmazonProvider", "Amazon"));
             Assert.Contains("selected=\"selected\" value=\"1\">HyperVV1", Get("ServerRoles/VirtualizationServerRoleSettings?serverId=" + serverId + "&roleId=5"));
             Assert.Contains("selected=\"selected\" value=\"skype2019\"", Get("ServerRoles/SkypeForBusinessRoleSettings?serverId=" + serverId + "&roleId=11"));
             Assert.Contains("selected=\"selected\" value=\"Amazon\"", Get("ServerRoles/AmazonServerRoleSettings?serverId=" + serverId + "&roleId=13"));
+        }
+
+        [Theory]
+        [InlineData("ActiveDirectoryRoleSettings", "ADAdminPassword")]
+        [InlineData("RdsRoleSettings", "ADAdmin")]
+        [InlineData("ExchangeServerRoleSettings", "DomainPassword")]
+        [InlineData("SkypeForBusinessRoleSettings", "AdministratorLogin")]
+        [InlineData("SharePointServerRoleSettings", "ADAdminPassword")]
+        [InlineData("Office365RoleSettings", "CSPTenantId")]
+        public void ConnectionChecksRefuseAnEmptyCredential(string screen, string field)
+        {
+            Assert.Contains("data-val-required=\"The " + field + " field is required.\" id=\"" + field + "\"", Get("ServerRoles/" + screen + "?serverId=2&roleId=9"));
         }
 
         [Fact]

@@ -38,9 +38,10 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new NatIpAddressModel());
         }
 
+        /// <summary>The virtualization servers, as the NAT list's server filter lists them.</summary>
         public ActionResult GetServersForNAT()
         {
-            return Json(BackendStore.List<ServerModel>("Server").Select(s => new AyncComboboxDataOptionModel { Value = s.ServerId.ToString(), DisplayName = s.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
+            return Json(ServersController.VmServers().Select(s => new AyncComboboxDataOptionModel { Value = s.ServerId.ToString(), DisplayName = s.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
         private static ContentResult Answer(bool ok, string key)

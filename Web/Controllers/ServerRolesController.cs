@@ -133,7 +133,7 @@ namespace BRARENEX.Web.Controllers
             BackendStore.Save(typeof(T).Name, model);
             if (roleId == 0) int.TryParse(Request.Form["roleId"], out roleId);
             return (roleId > 0 ? NextSettings(serverId, roleId, Localizer.T("server-roles", "SettingsSaved")) : null)
-                ?? Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("server-roles", "SettingsSaved") });
+                ?? ServersController.Saved(Localizer.T("server-roles", "SettingsSaved"));
         }
 
         /// <summary>The settings screen of each server role (the "Role" records' SystemName).</summary>

@@ -94,9 +94,9 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>A plain save's answer: the forms name no success handler, so a script shows the message, closes the dialog and reloads the servers list.</summary>
-        private JavaScriptResult Saved(string message)
+        internal static JavaScriptResult Saved(string message)
         {
-            return JavaScript("Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + "); Layout.CloseModelDialog(); Grid.Reload($('#ServersGridContainer'));");
+            return new JavaScriptResult { Script = "Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + "); Layout.CloseModelDialog(); Grid.Reload($('#ServersGridContainer'));" };
         }
 
         [HttpPost]
@@ -133,17 +133,21 @@ namespace BRARENEX.Web.Controllers
             return Json(names, JsonRequestBehavior.AllowGet);
         }
 
-        /// <summary>The servers holding a virtualization role, for the OS template search combobox.</summary>
-        public ActionResult GetVmServersCombo()
+        /// <summary>The servers of the IaaS section (serversType "iaas", the default): those holding a virtualization role,
+        /// of the given virtualization type (e.g. "hyperv") where one is asked for.</summary>
+        public ActionResult GetVmServersCombo(string serversType = "iaas", string virtualizationType = "")
         {
-            return Json(VmServers()
+            return Json((string.Equals(serversType, "iaas", System.StringComparison.OrdinalIgnoreCase) ? VmServers(virtualizationType) : Enumerable.Empty<ServerModel>())
                 .Select(s => new AyncComboboxDataOptionModel { Value = s.ServerId.ToString(), DisplayName = s.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
-        /// <summary>The servers whose roles include the virtualization role.</summary>
-        internal static IEnumerable<ServerModel> VmServers()
+        /// <summary>The servers whose roles include the virtualization role; with a type, those whose role settings name that type.</summary>
+        internal static IEnumerable<ServerModel> VmServers(string virtualizationType = "")
         {
-            return BackendStore.List<ServerModel>("Server").Where(s => ("," + s.Roles + ",").Replace(" ", "").Contains(",virtualizationserver,"));
+            var typed = BackendStore.List<BRARENEX.Web.Models.ServerRoles.VirtualizationServerRole>("VirtualizationServerRole")
+                .Where(r => string.Equals(r.SelectedVirtualizationServerType, virtualizationType, System.StringComparison.OrdinalIgnoreCase)).Select(r => r.ServerId).ToList();
+            return BackendStore.List<ServerModel>("Server").Where(s => ("," + s.Roles + ",").Replace(" ", "").Contains(",virtualizationserver,")
+                && (string.IsNullOrEmpty(virtualizationType) || typed.Contains(s.ServerId)));
         }
 
         /// <summary>The servers holding a virtualization role, for the IP pool forms' server list.</summary>

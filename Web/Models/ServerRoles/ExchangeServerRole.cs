@@ -9,7 +9,9 @@ namespace BRARENEX.Web.Models.ServerRoles
         public int ExchangeServerRoleId { get; set; }
         public int ServerId { get; set; }
         public bool ActAsBackupServerOnly { get; set; }
+        [Required]
         public string AdministratorLogin { get; set; }
+        [Required]
         [DataType(DataType.Password)]
         public string AdministratorPassword { get; set; }
         public bool AutoDeleteAfterDownload { get; set; }
@@ -18,12 +20,15 @@ namespace BRARENEX.Web.Models.ServerRoles
         public string ClientAccessServer { get; set; }
         public bool DatabaseSelectionMode { get; set; }
         public int DeleteFileAfterHours { get; set; }
+        [Required]
         public string DomainAdministrator { get; set; }
         public string DomainController { get; set; }
+        [Required]
         [DataType(DataType.Password)]
         public string DomainPassword { get; set; }
         public bool DontSetPasswordToNeverExpire { get; set; }
         public IEnumerable<SelectListItem> ExchangeServerTypes { get; set; }
+        [Required]
         public string HostName { get; set; }
         public bool IsListObjectEnabledOnServer { get; set; }
         public bool IsSharedNetworkEnabled { get; set; }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 
 namespace BRARENEX.Web.Models.ServerRoles
@@ -8,11 +9,14 @@ namespace BRARENEX.Web.Models.ServerRoles
         public int Office365ServerRoleId { get; set; }
         public int ServerId { get; set; }
         public string ApplicationDomain { get; set; }
+        [Required]
         public string ApplicationId { get; set; }
+        [Required]
         public string ApplicationSecret { get; set; }
         public string Authority { get; set; }
         public string AzureSubscriptionId { get; set; }
         public string AzureTenantId { get; set; }
+        [Required]
         public string CSPTenantId { get; set; }
         public string CSPUserName { get; set; }
         public string CSPUserPassword { get; set; }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 
 namespace BRARENEX.Web.Models.ServerRoles
@@ -7,7 +8,9 @@ namespace BRARENEX.Web.Models.ServerRoles
     {
         public int RdsServerRoleId { get; set; }
         public int ServerId { get; set; }
+        [Required]
         public string ADAdmin { get; set; }
+        [Required]
         public string ADAdminPassword { get; set; }
         public string ConnectionBrokerServer { get; set; }
         public string DomainController { get; set; }

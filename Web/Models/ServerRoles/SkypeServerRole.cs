@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 
 namespace BRARENEX.Web.Models.ServerRoles
@@ -7,13 +8,18 @@ namespace BRARENEX.Web.Models.ServerRoles
     {
         public int SkypeServerRoleId { get; set; }
         public int ServerId { get; set; }
+        [Required]
         public string ADAdmin { get; set; }
+        [Required]
         public string ADAdminPassword { get; set; }
+        [Required]
         public string AdministratorLogin { get; set; }
+        [Required]
         public string AdministratorPassword { get; set; }
         public string ApplicationService { get; set; }
         public string DomainController { get; set; }
         public string HostHeader { get; set; }
+        [Required]
         public string HostName { get; set; }
         public string RootOu { get; set; }
         public string SelectedSkypeServerType { get; set; }
