@@ -61,6 +61,7 @@ namespace BRARENEX.Web.Tests
         [InlineData("SkypeForBusinessRoleSettings", "AdministratorLogin")]
         [InlineData("SharePointServerRoleSettings", "ADAdminPassword")]
         [InlineData("Office365RoleSettings", "CSPTenantId")]
+        [InlineData("AmazonServerRoleSettings", "AccessKeyId")]
         public void ConnectionChecksRefuseAnEmptyCredential(string screen, string field)
         {
             Assert.Contains("data-val-required=\"The " + field + " field is required.\" id=\"" + field + "\"", Get("ServerRoles/" + screen + "?serverId=2&roleId=9"));

@@ -14,7 +14,9 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult GetAzureSettings(string UserName, string Action, string SubscriptionId)
         {
-            return Json(Lists("Azure", UserName, "subscriptionIds", "networkResourceGroups", "virtualNetworks", "subnetNames", "regions"));
+            var answer = Lists("Azure", UserName, "subscriptionIds", "networkResourceGroups", "virtualNetworks", "subnetNames", "regions");
+            answer["errorDesc"] = answer["ErrorCode"];
+            return Json(answer);
         }
 
         /// <summary>The account's named lists as options, with IsSuccess; where the backend holds no account of that provider and login, IsSuccess "false".</summary>

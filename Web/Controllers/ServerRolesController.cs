@@ -91,9 +91,9 @@ namespace BRARENEX.Web.Controllers
             return Content(Localizer.T("error-codes", string.IsNullOrEmpty(errorCode) ? (success ? "Success" : "Failure") : errorCode));
         }
 
-        public ActionResult RenderErrorDesc(string errorCode = "")
+        public ActionResult RenderErrorDesc(string errorDesc = "")
         {
-            return Content(Localizer.T("error-codes", errorCode));
+            return Content(Localizer.T("error-codes", errorDesc));
         }
 
         private ActionResult Settings<T>(int serverId, int roleId) where T : class, new()

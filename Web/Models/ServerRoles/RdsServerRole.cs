@@ -12,10 +12,14 @@ namespace BRARENEX.Web.Models.ServerRoles
         public string ADAdmin { get; set; }
         [Required]
         public string ADAdminPassword { get; set; }
+        [Required]
         public string ConnectionBrokerServer { get; set; }
         public string DomainController { get; set; }
+        [Required]
         public string RDAdministrator { get; set; }
+        [Required]
         public string RDFqdn { get; set; }
+        [Required]
         public string RDPassword { get; set; }
         public IEnumerable<SelectListItem> RdsServerTypes { get; set; }
         public string RootOu { get; set; }
