@@ -54,6 +54,13 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("selected=\"selected\" value=\"Amazon\"", Get("ServerRoles/AmazonServerRoleSettings?serverId=" + serverId + "&roleId=13"));
         }
 
+        [Fact]
+        public void RefusedConnectionCheckShowsItsMessage()
+        {
+            // The check's $.get drops the answer's text: the answer is the script that shows the message.
+            Assert.Contains("Layout.ShowPopupStatusMsg(\"InvalidCredentials\", false);", Get("ServerRoles/RenderResultMessage?success=false&errorCode=InvalidCredentials&closeDialog=false&hideMsg=true"));
+        }
+
         [Theory]
         [InlineData("ActiveDirectoryRoleSettings", "ADAdminPassword")]
         [InlineData("RdsRoleSettings", "ADAdmin")]

@@ -86,14 +86,21 @@ namespace BRARENEX.Web.Controllers
             return Json(ManagedHosts.Connection(ManagedHosts.Find(host) != null), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>A check's result, as a script that the check's $.get runs: the message in the dialog (hidden after a while with hideMsg), or on the page where closeDialog closes it.</summary>
         public ActionResult RenderResultMessage(bool success = false, string errorCode = "", bool closeDialog = false, bool hideMsg = false)
         {
-            return Content(Localizer.T("error-codes", string.IsNullOrEmpty(errorCode) ? (success ? "Success" : "Failure") : errorCode));
+            return Message(Localizer.T("error-codes", string.IsNullOrEmpty(errorCode) ? (success ? "Success" : "Failure") : errorCode), success, closeDialog, hideMsg);
         }
 
         public ActionResult RenderErrorDesc(string errorDesc = "")
         {
-            return Content(Localizer.T("error-codes", errorDesc));
+            return Message(Localizer.T("error-codes", errorDesc), false, false, false);
+        }
+
+        private JavaScriptResult Message(string message, bool success, bool closeDialog, bool hideMsg)
+        {
+            return JavaScript((closeDialog ? "Layout.CloseModelDialog(); " : "") + "Layout.ShowPopupStatusMsg(" + JsonConvert.SerializeObject(message) + ", " + (success ? "true" : "false") + ");"
+                + (hideMsg ? " setTimeout(Layout.HidePopupStatusMsg, 5000);" : ""));
         }
 
         private ActionResult Settings<T>(int serverId, int roleId) where T : class, new()
