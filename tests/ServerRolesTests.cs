@@ -64,7 +64,9 @@ namespace BRARENEX.Web.Tests
         [InlineData("AmazonServerRoleSettings", "AccessKeyId")]
         public void ConnectionChecksRefuseAnEmptyCredential(string screen, string field)
         {
-            Assert.Contains("data-val-required=\"The " + field + " field is required.\" id=\"" + field + "\"", Get("ServerRoles/" + screen + "?serverId=2&roleId=9"));
+            var page = Get("ServerRoles/" + screen + "?serverId=2&roleId=9");
+            Assert.Contains("data-val-required=\"The " + field + " field is required.\" id=\"" + field + "\"", page);
+            Assert.Contains("$.validator.unobtrusive.parse(", page);
         }
 
         [Fact]
