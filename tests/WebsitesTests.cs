@@ -92,6 +92,11 @@ namespace BRARENEX.Web.Tests
             var dashboard = Get("Websites/WebsiteDashboard?websiteId=3");
             Assert.Contains("10.0.0.11", dashboard);
             Assert.Contains("label label-success\" id=\"dashboardStatStatusText", dashboard);
+            // Its warning's popover protects the statistics: their directory is listed, protected, and the warning gone.
+            Assert.Contains("id=\"anchorWarTag\"", dashboard);
+            Assert.Contains("\"IsSuccess\":true", PostForm("Websites/PasswordProtectedStats", "websiteId", "3", "newPassword", "Pa55word!", "sysUserName", "statsusr", "vdName", "stats"));
+            Assert.Contains("changepassword", Get("Websites/VirtualDirectories?websiteId=3"));
+            Assert.DoesNotContain("id=\"anchorWarTag\"", Get("Websites/WebsiteDashboard?websiteId=3"));
         }
 
         [Fact]

@@ -192,7 +192,8 @@ namespace BRARENEX.Web.Controllers
             model.IsDedicated = !model.IsNameBased;
             ViewBag.SniEnabled = ViewBag.AutomatedSSLEnabled = true;
             ViewBag.IsStatsEnabled = server.StatsEnabled;
-            ViewBag.ShowWarningStats = server.StatsEnabled && !model.StatsEnabled;
+            // The warning offers to protect the statistics: shown while they are on and their "stats" directory has no system user.
+            ViewBag.ShowWarningStats = server.StatsEnabled && model.StatsEnabled && !Directories(model.WebsiteId).Any(v => v.VirtualDirectoryName == "stats" && !string.IsNullOrEmpty(v.SystemUser));
             ViewBag.IsDnsShow = model.CreateDns;
             ViewBag.IsMailDomainShow = model.CreateMailDomain;
             ViewBag.IsAppPoolManagerShow = server.ServerType == "Windows";
@@ -382,10 +383,15 @@ namespace BRARENEX.Web.Controllers
             return Json(new { Status = ok, IsSuccess = ok, ErrorDescription = message, WebsiteId = websiteId });
         }
 
-        /// <summary>Protects the website's statistics (virtual directory vdName) with a system user's password.</summary>
+        /// <summary>Protects a virtual directory (vdName) with a system user's password; the website's statistics ("stats") get their directory where the site has none yet.</summary>
         [HttpPost]
         public ActionResult PasswordProtectedStats(int websiteId, string vdName, string sysUserName, string newPassword)
         {
+            var site = Find(websiteId);
+            if (vdName == "stats" && site != null && !string.IsNullOrEmpty(newPassword) && !Directories(websiteId).Any(v => v.VirtualDirectoryName == vdName))
+            {
+                BackendStore.Save("VirtualDirectory", new VirtualDirectoryModel { WebsiteId = websiteId, VirtualDirectoryName = vdName, VirDirectoryRootPath = "/" + vdName, ApplicationPoolName = site.WebsiteName });
+            }
             return ChangeSysUserPassword(websiteId, vdName, sysUserName, newPassword);
         }
 
