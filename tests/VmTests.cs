@@ -76,9 +76,9 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void CpuReportShowsTheDayChosenInTheDatePicker()
         {
-            // The picker's crossDomain ajax carries no X-Requested-With; the browser marks it Sec-Fetch-Dest: empty.
+            // The picker's crossDomain ajax to the panel itself is marked a script's request (Layout.js).
             var request = new HttpRequestMessage(HttpMethod.Get, "Vm/VmCpuUsageReport?usageDate=01-December-2026&virtualMachineId=1");
-            request.Headers.Add("Sec-Fetch-Dest", "empty");
+            request.Headers.Add("X-Requested-With", "XMLHttpRequest");
             var report = Client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
             Assert.Contains("17.50", report);
             Assert.DoesNotContain("42.25", report);

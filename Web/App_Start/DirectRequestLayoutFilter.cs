@@ -5,8 +5,6 @@ namespace BRARENEX.Web
     /// <summary>
     /// A screen the browser itself asks for (not a script, not a child action) is served with the
     /// main layout, also where its action answers with a partial for the scripts that reload it.
-    /// A script's request is one jQuery marks (X-Requested-With) or, where it does not (crossDomain
-    /// ajax), one the browser marks as asked for by a script (Sec-Fetch-Dest: empty).
     /// </summary>
     public class DirectRequestLayoutFilter : IActionFilter
     {
@@ -17,7 +15,7 @@ namespace BRARENEX.Web
         {
             var partial = filterContext.Result as PartialViewResult;
             var request = filterContext.HttpContext.Request;
-            if (partial == null || filterContext.IsChildAction || request.IsAjaxRequest() || request.Headers["Sec-Fetch-Dest"] == "empty" || request.HttpMethod != "GET")
+            if (partial == null || filterContext.IsChildAction || request.IsAjaxRequest() || request.HttpMethod != "GET")
             {
                 return;
             }

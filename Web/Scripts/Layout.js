@@ -97,7 +97,7 @@ var Layout = {
 
     BindDatePicker: function () {
         $('input.datepicker, .input-group.date, .date-container').not('.dp-bound, .input-group.date .datepicker').addClass('dp-bound')
-            .datepicker({ autoclose: true, todayHighlight: true });
+            .datepicker({ autoclose: true, todayHighlight: true, isInline: false });
     },
 
     BindSelect2: function (selector) {
@@ -151,6 +151,8 @@ $(document).on('shown.bs.tab', '.tabs-async a[data-toggle="tab"]', function () {
     $($(this).attr('href')).find('.dashboard-widget[data-url]').filter(function () { return !$.trim($(this).html()); }).each(function () { Layout.RefreshWidget(this); });
 });
 
+// The usage widgets send their own-site ajax as crossDomain, which jQuery sends without X-Requested-With: mark it as a script's request.
+$.ajaxPrefilter(function (s, o, xhr) { if (s.crossDomain && new URL(s.url, location.href).origin === location.origin) { xhr.setRequestHeader('X-Requested-With', 'XMLHttpRequest'); } });
 // Enable/Disable on jQuery sets: the views call $(...).Enable() and $(...).Disable().
 $.fn.Enable = function () { return this.prop('disabled', false).removeClass('disabled'); };
 $.fn.Disable = function () { return this.prop('disabled', true).addClass('disabled'); };
