@@ -16,6 +16,14 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void SortPickedWithoutAnOrderIsAscendingAndOffersDescending()
+        {
+            var list = Get("AuditLog/AuditLogList?_t=1&SortBy=DatePerformed&SortOrder=&CurrentPage=1");
+            Assert.True(list.IndexOf("Add Plan") < list.IndexOf("Delete Website"));
+            Assert.Contains("Grid.SortOrder('desc')", list);
+        }
+
+        [Fact]
         public void AuditLogIsFilteredByThePickersDates()
         {
             var from = Get("AuditLog/AuditLogList?DateFrom=12%2F03%2F2026");

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BRARENEX.Web.Tests
@@ -18,6 +19,17 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("\"ErrorCode\":0", Post("Ticket/AddTicket", new Dictionary<string, string> { { "Subject", "Need a new database" }, { "Category", "Databases" }, { "Priority", "Low" }, { "Description", "MySQL please" } }));
             Assert.Contains("Need a new database", Get("Ticket/GetAllMyTickets"));
+        }
+
+        [Fact]
+        public void ScrollingMyTicketsBringsMyNextTickets()
+        {
+            for (var i = 1; i <= 21; i++)
+            {
+                PostForm("Ticket/AddTicket", "Subject", "Scrolled ticket " + i, "Priority", "Normal");
+            }
+            var uri = Regex.Match(Get("Ticket/GetAllMyTickets"), "id=\"HdnGridDiv\"[^>]*data-uri=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&");
+            Assert.Contains("Scrolled ticket 1<", Get(uri + "&CurrentPage=2"));
         }
 
         [Fact]

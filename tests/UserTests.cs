@@ -34,6 +34,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("1 Harbour Rd", dashboard);
             // The received messages tab reloads (and scrolls) this user's messages.
             Assert.Contains("data-uri=\"/MessageCenter/ListUserReceivedMessages/2?userId=2&amp;", dashboard);
+            Assert.Contains("data-uri=\"/Ticket/ListUserTickets/2?userId=2&amp;", dashboard);
         }
 
         [Fact]

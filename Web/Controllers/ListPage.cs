@@ -27,7 +27,8 @@ namespace BRARENEX.Web.Controllers
             model.PageSize = SessionObjects.RecordsPerPage;
             model.TotalRecords = records.Count;
             model.SortBy = sortBy;
-            model.SortOrder = sortOrder;
+            // A sort field without an order sorts ascending, and says so to the grid's order button.
+            model.SortOrder = property != null && sortOrder != "desc" ? "asc" : sortOrder;
             return records.Skip((model.CurrentPage - 1) * model.PageSize).Take(model.PageSize).ToList();
         }
     }

@@ -33,9 +33,9 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>A user's Office 365 organizations, for the tab of its dashboard.</summary>
-        public ActionResult ListUserOffice365Organizations(int userId)
+        public ActionResult ListUserOffice365Organizations(int userId, int currentPage = 1)
         {
-            return OwnerScope.Below(userId) ? ListOrganizations(new Office365OrganizationSearchModel { OwnerId = userId, CurrentPage = 1 }) : HttpNotFound();
+            return OwnerScope.Below(userId) ? ListOrganizations(new Office365OrganizationSearchModel { OwnerId = userId, CurrentPage = currentPage }) : HttpNotFound();
         }
 
         private static bool Has(string value, string search)

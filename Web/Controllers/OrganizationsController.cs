@@ -39,13 +39,13 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>A user's Exchange organizations, for the tab of its dashboard.</summary>
-        public ActionResult ListUserOrganizations(int userId)
+        public ActionResult ListUserOrganizations(int userId, int currentPage = 1)
         {
             if (!OwnerScope.Below(userId))
             {
                 return HttpNotFound();
             }
-            var list = (PartialViewResult)ListOrganizations(userId: userId);
+            var list = (PartialViewResult)ListOrganizations(currentPage, userId: userId);
             list.ViewName = "ListOrganizations";
             return list;
         }

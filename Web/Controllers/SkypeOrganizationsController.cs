@@ -20,13 +20,13 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>A user's organizations that hold Skype records, for the tab of its dashboard.</summary>
-        public ActionResult ListUserSkypeOrganizations(int userId)
+        public ActionResult ListUserSkypeOrganizations(int userId, int currentPage = 1)
         {
             if (!OwnerScope.Below(userId))
             {
                 return HttpNotFound();
             }
-            var list = (PartialViewResult)ListSkypeOrganizations(userId: userId);
+            var list = (PartialViewResult)ListSkypeOrganizations(currentPage, userId: userId);
             list.ViewName = "ListSkypeOrganizations";
             return list;
         }

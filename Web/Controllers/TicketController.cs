@@ -21,6 +21,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The tickets the signed-in user raised.</summary>
         public ActionResult ListMyTickets(int CurrentPage = 1, string SortBy = "DateModified", string SortOrder = "desc", string TicketNumber = null, string Subject = null, string Category = null, string TicketStatus = null)
         {
+            ViewBag.PostbackUrl = Url.Action("ListMyTickets");
             return TicketList(t => t.UserId == SessionObjects.LoginedUserId, CurrentPage, SortBy, SortOrder, TicketNumber, Subject, Category, TicketStatus);
         }
 
@@ -33,6 +34,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The tickets a user raised, for the tab of its dashboard.</summary>
         public ActionResult ListUserTickets(int userId, int CurrentPage = 1, string SortBy = "DateModified", string SortOrder = "desc")
         {
+            ViewBag.PostbackUrl = Url.Action("ListUserTickets", new { userId });
             return TicketList(t => t.UserId == userId && OwnerScope.Below(userId), CurrentPage, SortBy, SortOrder, null, null, null, null);
         }
 

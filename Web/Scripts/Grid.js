@@ -6,6 +6,8 @@ var Grid = {
 
     Container: function (el) {
         var $c = el ? $(el).closest('.GridContainer') : $();
+        // A grid outside a grid container (a dashboard's box or tab) is held by the parent of its own parts.
+        $c = $c.length ? $c : $(el).closest('#gt, .RecsPerPage').parent();
         $c = $c.length ? $c : $('.GridContainer').first();
         // A list asked for directly stands in the main layout's content, without a grid container.
         return $c.length ? $c : $('#MainContent');
@@ -37,10 +39,16 @@ var Grid = {
         return $('#SimpleSearchOnclick :input[name], form.adv-search :input[name]').serializeArray();
     },
 
+    // The URL a grid's rows come from: the data-url of the element holding it where it has one (a dashboard's tab,
+    // which shows a user's list through the list view of all), else the grid's data-uri.
+    Uri: function ($d) {
+        return $d.parent().parent('[data-url]').attr('data-url') || $d.attr('data-uri');
+    },
+
     // A new read of the grid starts again from page 1; its URL (with the search and sort it asked for) stays
     // in #HdnGridDiv's data-uri for the pages that scrolling loads.
     Load: function ($c, url, params) {
-        url = url || $c.find('#HdnGridDiv').attr('data-uri') || $c.data('gridurl');
+        url = url || Grid.Uri($c.find('#HdnGridDiv')) || $c.data('gridurl');
         if (!url || url === '?') { return; }
         url = Grid.Url(url, Grid.SearchParams().concat([{ name: 'CurrentPage', value: 1 }], params || []));
         $c.data('gridurl', url);
@@ -57,10 +65,10 @@ var Grid = {
     // loaded ones (the list's answer past page 1 is its rows, or a whole grid whose rows are taken).
     More: function () {
         $('div#HdnGridDiv').filter(':visible').each(function () {
-            var $d = $(this), loaded = +$d.attr('data-alreadyloaded'), total = +$d.attr('data-totalrec'), page = +$d.attr('data-currentpage') + 1;
-            if ($d.attr('data-inprogress') == 1 || loaded >= total || ($d.attr('data-uri') || '?') === '?' || this.getBoundingClientRect().top > window.innerHeight + 20) { return; }
+            var $d = $(this), loaded = +$d.attr('data-alreadyloaded'), total = +$d.attr('data-totalrec'), page = +$d.attr('data-currentpage') + 1, uri = Grid.Uri($d);
+            if ($d.attr('data-inprogress') == 1 || loaded >= total || (uri || '?') === '?' || this.getBoundingClientRect().top > window.innerHeight + 20) { return; }
             $d.attr('data-inprogress', 1);
-            $.get(Grid.Url($d.attr('data-uri'), [{ name: 'CurrentPage', value: page }])).done(function (html) {
+            $.get(Grid.Url(uri, [{ name: 'CurrentPage', value: page }])).done(function (html) {
                 var $html = $($.parseHTML(html)), $body = $html.find('tbody.MainBody');
                 $d.siblings('table').children('tbody.MainBody').append($body.length ? $body.children() : $html.filter('tr'));
                 loaded = Math.min(loaded + +$d.attr('data-recperpage'), total);
@@ -138,11 +146,11 @@ $.fn.GetGridSelectedRec = function () {
     return rec;
 };
 
-// Scrolling (the page or a box within it), a new size of the window or any answer that may have put a grid
-// on the page brings the next rows of a grid whose end is in view.
+// Scrolling (the page or a box within it), a new size of the window, any answer that may have put a grid on the
+// page or a dialog or tab shown brings the next rows of a grid whose end is in view.
 window.addEventListener('scroll', function () { Grid.More(); }, true);
 $(window).on('resize', function () { Grid.More(); });
-$(document).ajaxComplete(function () { Grid.More(); });
+$(document).ajaxComplete(function () { Grid.More(); }).on('shown.bs.modal shown.bs.tab', function () { Grid.More(); });
 
 $(document).on('click', '.GridContainer tr.trow', function () {
     $(this).addClass('active-hc').siblings('tr.trow').removeClass('active-hc');

@@ -40,6 +40,10 @@ var Layout = {
         Layout.Loading(true);
         $.get(url).done(function (html) {
             $d.find('.modal-body').html(html);
+            // A list the dialog shows keeps what the dialog asked it for (e.g. the plan of its sold plans) in its reloads and pages.
+            $d.find('div#HdnGridDiv').attr('data-uri', function (i, uri) {
+                return url.indexOf('?') > 0 && uri && uri.split('?')[0] === url.split('?')[0] ? uri + '&' + url.split('?')[1] : uri;
+            });
             $d.modal('show');
         }).fail(function (xhr) {
             Layout.ShowMainStatusMsg(0, xhr.statusText);
