@@ -39,10 +39,11 @@ var Grid = {
         return $('#SimpleSearchOnclick :input[name], form.adv-search :input[name]').serializeArray();
     },
 
-    // The URL a grid's rows come from: the data-url of the element holding it where it has one (a dashboard's tab,
-    // which shows a user's list through the list view of all), else the grid's data-uri.
+    // The URL a grid's rows come from: once Grid.Load has read it, the URL it read (with its search and sort); before,
+    // the data-url of the element holding it where it has one (a dashboard's tab, which shows a user's list through
+    // the list view of all), else the grid's data-uri.
     Uri: function ($d) {
-        return $d.parent().parent('[data-url]').attr('data-url') || $d.attr('data-uri');
+        return ($d.attr('data-read') ? null : $d.parent().parent('[data-url]').attr('data-url')) || $d.attr('data-uri');
     },
 
     // A new read of the grid starts again from page 1; its URL (with the search and sort it asked for) stays
@@ -55,7 +56,7 @@ var Grid = {
         Layout.Loading(true);
         $.get(url).done(function (html) {
             $c.html(html);
-            $c.find('#HdnGridDiv').attr('data-uri', url);
+            $c.find('#HdnGridDiv').attr({ 'data-uri': url, 'data-read': 1 });
         }).fail(function (xhr) {
             Layout.ShowMainStatusMsg(0, xhr.statusText);
         }).always(function () { Layout.Loading(false); });
