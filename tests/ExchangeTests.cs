@@ -321,6 +321,18 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void MailDomainEditRenamesTheDomainItOpened()
+        {
+            Post("ExchangeMailDomains/AddNewMailDomain", Form("OrganizationId", "11", "MailDomain", "editdom.test", "MailDomainType", "Authoritative"));
+            var id = System.Text.RegularExpressions.Regex.Match(Get("ExchangeMailDomains/ListMailDomains?organizationId=11"), "data-maildomainid=\"(\\d+)\"[^>]*>editdom.test<").Groups[1].Value;
+            Assert.Contains("value=\"editdom.test\"", Get("ExchangeMailDomains/AddOnlyMailDomain?mailDomainId=" + id));
+            Post("ExchangeMailDomains/AddNewMailDomain", Form("OrganizationId", "11", "MailDomain", "editdom-renamed.test", "MailDomainType", "InternalRelay"));
+            var list = Get("ExchangeMailDomains/ListMailDomains?organizationId=11");
+            Assert.Matches("data-maildomainid=\"" + id + "\"[^>]*>editdom-renamed.test<", list);
+            Assert.DoesNotContain(">editdom.test<", list);
+        }
+
+        [Fact]
         public void ResourceMailboxForwardingAndPolicies()
         {
             Assert.Contains("boardroom@contoso.test", Get("ExchangeResourceMailbox/ListMailboxes?organizationId=1"));

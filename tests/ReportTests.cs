@@ -79,6 +79,15 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void CustomReportAddedFromTheListIsListed()
+        {
+            Assert.Contains("ExchangeReports.AddExchangeCustomReport(this);", Get("Report/ExchangeCustomReportIndex"));
+            Assert.Contains("EnterNameAndColumns", PostForm("Report/AddExchangeCustomReport", "reportName", "", "columns", "DisplayName"));
+            Assert.Contains("Layout.CloseModelDialog();", PostForm("Report/AddExchangeCustomReport", "reportName", "Quota overview", "columns", "DisplayName, Quota"));
+            Assert.Contains("Quota overview", Get("Report/ListExchangeCustomReports"));
+        }
+
+        [Fact]
         public void DynamicReportAppliesTheSavedFilter()
         {
             Assert.Contains("Mailbox quota report", Get("Report/DyanmicReportIndex?GroupId=1&ReportGroup=Enterprise"));

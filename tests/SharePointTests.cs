@@ -105,6 +105,8 @@ namespace BRARENEX.Web.Tests
             var refused = PostForm("SharePointUsers/SaveSharePointUser", "SiteId", "2", "SPDomain", "contoso.test", "CreateNewUser", "true", "UserName", "", "Password", "Pw-12345", "ConfirmPassword", "Pw-12345",
                 "GeneralProfile.FirstName", "Dana", "Country", "US", "GeneralProfile.NewState", "Ohio");
             Assert.Contains("UserNameRequired", refused);
+            Assert.Contains("name=\"ConfirmPassword\" onkeyup=\"void(0);\" placeholder=\"\" type=\"password\" value=\"\"", refused);
+            Assert.DoesNotContain("Pw-12345", refused);
             Assert.Contains("name=\"GeneralProfile.FirstName\" placeholder=\"FirstName\" type=\"text\" value=\"Dana\"", refused);
             Assert.Contains("data-selvalue=\"US\"", refused);
             Assert.Contains("id=\"hiddenState\" value=\"Ohio\"", refused);

@@ -32,11 +32,12 @@ namespace BRARENEX.Web.Controllers
         {
             var domain = BackendStore.Get<ExchangeMailDomainModel>(Type, mailDomainId)
                 ?? new ExchangeMailDomainModel { OrganizationId = organizationId, OwnerId = SessionObjects.LoginedUserId, MailServerType = "exchange" };
+            Session["EditMailDomainId"] = mailDomainId;
             domain.OrganizationName = ExchangeRecords.OrganizationName(domain.OrganizationId);
             return PartialView(domain);
         }
 
-        /// <summary>Adds the domain to the organization, or sets the type of the one of that name.</summary>
+        /// <summary>Saves the domain the dialog opened last for its Edit (the form posts no domain id); an Add adds the domain to the organization, or sets the type of the one of that name.</summary>
         [HttpPost]
         public ActionResult AddNewMailDomain(ExchangeMailDomainModel posted)
         {
@@ -45,9 +46,12 @@ namespace BRARENEX.Web.Controllers
                 ModelState.AddModelError("MailDomain", "MailDomain is required");
                 return PartialView("AddOnlyMailDomain", posted);
             }
-            var domain = BackendStore.List<ExchangeMailDomainModel>(Type).FirstOrDefault(d => d.OrganizationId == posted.OrganizationId && string.Equals(d.MailDomain, posted.MailDomain, StringComparison.OrdinalIgnoreCase)) ?? posted;
+            var domain = BackendStore.Get<ExchangeMailDomainModel>(Type, Convert.ToInt32(Session["EditMailDomainId"]))
+                ?? BackendStore.List<ExchangeMailDomainModel>(Type).FirstOrDefault(d => d.OrganizationId == posted.OrganizationId && string.Equals(d.MailDomain, posted.MailDomain, StringComparison.OrdinalIgnoreCase)) ?? posted;
+            domain.MailDomain = posted.MailDomain;
             domain.MailDomainType = posted.MailDomainType;
             BackendStore.Save(Type, domain);
+            Session.Remove("EditMailDomainId");
             return JavaScript("Layout.CloseModelDialog(); ExgMailDomains.Reload();");
         }
 

@@ -398,8 +398,9 @@ namespace BRARENEX.Web.Controllers
             if (ViewBag.Saved)
             {
                 BackendStore.Save("ExchangeCustomReport", new ExchangeCustomReportModel { ReportName = reportName.Trim(), Columns = names, Rows = new List<List<string>>() });
+                return JavaScript("Layout.CloseModelDialog(); ExchangeReports.Container.load(Common.MakeUrl('Report/ListExchangeCustomReports'));");
             }
-            ViewBag.Message = Localizer.T("dynamic-reports", ViewBag.Saved ? "ReportAdded" : "EnterNameAndColumns");
+            ViewBag.Message = Localizer.T("dynamic-reports", "EnterNameAndColumns");
             return PartialView();
         }
 

@@ -14,7 +14,9 @@ namespace BRARENEX.Web.Models.SharePoint
         public string OrganizationName { get; set; }
         public string UserName { get; set; }
         public string DisplayName { get; set; }
+        [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Password)]
         public string Password { get; set; }
+        [System.ComponentModel.DataAnnotations.DataType(System.ComponentModel.DataAnnotations.DataType.Password)]
         public string ConfirmPassword { get; set; }
         public string UserEmailAddress { get; set; }
         public List<string> SelectedRoles { get; set; }
