@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BRARENEX.Web.Tests
@@ -32,6 +33,16 @@ namespace BRARENEX.Web.Tests
             var between = Get("AuditLog/AuditLogList?DateFrom=12%2F01%2F2026&DateTo=12%2F04%2F2026");
             Assert.Contains("Add Plan", between);
             Assert.DoesNotContain("Delete Website", between);
+        }
+
+        [Fact]
+        public void AUsersAuditLogsKeepTheUserInTheSearchBoxAndTheGridsNextReads()
+        {
+            var page = Get("AuditLog/AuditLogIndex?UserName=reseller1");
+            Assert.Contains("id=\"UserName\" value=\"reseller1\"", page);
+            var next = Get(Regex.Match(page, "id=\"HdnGridDiv\"[^>]*data-uri=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&") + "&CurrentPage=1");
+            Assert.Contains("Delete Website", next);
+            Assert.DoesNotContain("Add Plan", next);
         }
     }
 }

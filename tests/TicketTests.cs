@@ -26,10 +26,12 @@ namespace BRARENEX.Web.Tests
         {
             for (var i = 1; i <= 21; i++)
             {
-                PostForm("Ticket/AddTicket", "Subject", "Scrolled ticket " + i, "Priority", "Normal");
+                PostForm("Ticket/AddTicket", "Subject", "Scrolled ticket " + i, "Category", "Scrolled", "Priority", "Normal");
             }
             var uri = Regex.Match(Get("Ticket/GetAllMyTickets"), "id=\"HdnGridDiv\"[^>]*data-uri=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&");
-            Assert.Contains("Scrolled ticket 1<", Get(uri + "&CurrentPage=2"));
+            var next = Get(uri + "&TicketNumber=&Subject=&Category=Scrolled&TicketStatus=&CurrentPage=2");
+            Assert.Contains("Scrolled ticket 1<", next);
+            Assert.DoesNotContain("Mailbox quota increase", next);
         }
 
         [Fact]

@@ -175,5 +175,14 @@ namespace BRARENEX.Web.Tests
             Assert.DoesNotContain("reseller1", Get("User/StaffMembersIndex"));
             Assert.Contains("XXXXXXXXXXXX4242", Get("User/BillingProfiles?userId=2"));
         }
+
+        [Fact]
+        public void StaffMembersNextReadsListStaffOnly()
+        {
+            var uri = Regex.Match(Get("User/StaffMembersIndex"), "id=\"HdnGridDiv\"[^>]*data-uri=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&");
+            var next = Get(uri + "&CurrentPage=1");
+            Assert.Contains("staff26", next);
+            Assert.DoesNotContain("reseller1", next);
+        }
     }
 }

@@ -473,7 +473,7 @@ Write(Html.Partial(gridName, new GridModel()
                           }
                       },
     Data = new List<object>(Model.Users),
-    PostbackUrl = Url.Action("ListUsers", "User"),
+    PostbackUrl = (string)ViewBag.PostbackUrl ?? Url.Action("ListUsers", "User"),
     DisableRow = "Obj.IsDisabled  != 0",
     NoRecordMessage = Localizer.T(Html, "user-manager", "NoCustomerRecordFound"),
     Pages = new GridPages()

@@ -106,7 +106,11 @@ WriteLiteral(" onfocus=\"Layout.ShowHideAdvSearch(this, 2);\"");
 
 WriteLiteral(" id=\"UserName\"");
 
-WriteLiteral(" value=\"\"");
+WriteLiteral(" value=\"");
+
+Write(Request.QueryString["UserName"]);
+
+WriteLiteral("\"");
 
 WriteLiteral(" name=\"UserName\"");
 

@@ -164,6 +164,7 @@ namespace BRARENEX.Web.Controllers
             var model = new UsersModel();
             model.Users = ListPage.Of(model, Children(Me).Where(u => (u.RoleName ?? "").ToUpperInvariant().EndsWith("SUB-ADMIN")), currentPage, sortBy, sortOrder);
             ViewBag.ShowAllMenus = !SessionObjects.IsSubadmin;
+            ViewBag.PostbackUrl = Url.Action("StaffMembersIndex");
             return PartialView("ListUsers", model);
         }
 

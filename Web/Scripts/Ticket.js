@@ -1,10 +1,11 @@
 // The ticket screens' buttons and search.
 var Ticket = {
     BindTicketGrid: function (container) {
+        // A changed search field (Enter in the advanced search included, which does not reload the page) reads the list
+        // again through the grid, whose next pages and page sizes keep that search.
         $('#TicketNumber, #Subject, #Category, #TicketStatus').on('change', function () {
-            var query = $.param({ TicketNumber: $('#TicketNumber').val(), Subject: $('#Subject').val(), Category: $('#Category').val() || '', TicketStatus: $('#TicketStatus').val() || '' });
-            container.load(Common.MakeUrl('Ticket/ListMyTickets?' + query));
-        });
+            Grid.Load(container);
+        }).closest('form.adv-search').on('submit', false);
     },
     AddTicket: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('Ticket/AddTicket'), 'Ticket');
