@@ -79,6 +79,15 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void SearchBoxFiltersOrganizationsByName()
+        {
+            var list = Get("ActiveDirectory/ListOrganizations?SystemName=cont&OwnerName=&CurrentPage=1");
+            Assert.Contains("data-systemname=\"Contoso Cloud\"", list);
+            Assert.DoesNotContain("data-systemname=\"Fabrikam\"", list);
+            Assert.Contains("NoRecordFound", Get("ActiveDirectory/ListOrganizations?SystemName=qqqxx&OwnerName=&CurrentPage=1"));
+        }
+
+        [Fact]
         public void ProfileManagersArePickedFromTheOrganization()
         {
             Assert.Contains("ExgMailboxManager.GetMailboxManager(this, '1401', 'mailboxUserProfileEditor', '/ExchangeDistributionList/GetMbxUsers')", Get("Shared/GeneralProfile/1401"));

@@ -99,13 +99,20 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void SearchBoxFiltersMachinesByName()
+        {
+            Assert.Contains("seed-vm-01", Get("Vm/ListVms?DisplayName=SEED-VM&OwnerName=hostadmin&CurrentPage=1"));
+            Assert.Contains("NoRecordFound", Get("Vm/ListVms?DisplayName=qqqxx&OwnerName=hostadmin&CurrentPage=1"));
+        }
+
+        [Fact]
         public void VmIsAddedAndShown()
         {
             var form = Get("Vm/AddVm");
             Assert.Contains("/Servers/GetVmServersCombo", form);
             Assert.Contains("seed-win2019-template", Get("Vm/GetOsTemplates?serverId=1"));
             Assert.Contains("\"ErrorCode\":0", PostForm("Vm/AddVm", "VmName", "added-vm-47", "OwnerName", "client1", "ServerId", "1", "OsTemplateId", "1", "CpuCores", "2", "RamSize", "2048", "HardDriveSize", "40", "OsAdminName", "Administrator", "OsAdminPassword", "Secret1!", "ConfirmPassword", "Secret1!"));
-            var id = Regex.Match(Get("Vm/ListVms?VmName=added-vm-47"), "data-virtualmachineid=\"(\\d+)\"[^>]*><a[^>]*>added-vm-47<").Groups[1].Value;
+            var id = Regex.Match(Get("Vm/ListVms?DisplayName=added-vm-47"), "data-virtualmachineid=\"(\\d+)\"[^>]*><a[^>]*>added-vm-47<").Groups[1].Value;
             Assert.Contains("client1", Get("Vm/VirtualMachineDashboard/" + id));
         }
 
@@ -150,7 +157,7 @@ namespace BRARENEX.Web.Tests
         public void VmMovesOnlyToANodeOfItsCluster()
         {
             Assert.Contains("\"IsSuccess\":true", Post("vm/ChangeVmNodeInFOC", Form("VirtualMachineId", "1", "ServerRoleId", "2", "OldServerRoleId", "1")));
-            Assert.Contains("seed-linux-02", Get("Vm/ListVms?VmName=seed-vm-01"));
+            Assert.Contains("seed-linux-02", Get("Vm/ListVms?DisplayName=seed-vm-01"));
             Assert.Contains("\"IsSuccess\":false", Post("vm/ChangeVmNodeInFOC", Form("VirtualMachineId", "1", "ServerRoleId", "99", "OldServerRoleId", "2")));
             Post("vm/ChangeVmNodeInFOC", Form("VirtualMachineId", "1", "ServerRoleId", "1", "OldServerRoleId", "2"));
         }

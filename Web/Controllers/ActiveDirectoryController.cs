@@ -37,7 +37,8 @@ namespace BRARENEX.Web.Controllers
                 TotalAdUsers = objects.Count(a => a.OrganizationId == (int)o["OrganizationId"] && a.ObjectType == "user"),
                 TotalAdGroups = objects.Count(a => a.OrganizationId == (int)o["OrganizationId"] && a.ObjectType == "group"),
                 TotalAdContacts = objects.Count(a => a.OrganizationId == (int)o["OrganizationId"] && a.ObjectType == "contact")
-            }).Where(o => search == null || string.IsNullOrEmpty(search.OwnerName) || o.OwnerName == search.OwnerName);
+            }).Where(o => search == null || (string.IsNullOrEmpty(search.OwnerName) || o.OwnerName == search.OwnerName)
+                && (string.IsNullOrEmpty(search.SystemName) || (o.SystemName ?? "").IndexOf(search.SystemName, System.StringComparison.OrdinalIgnoreCase) >= 0));
             var model = new ActiveDirectoryOrganizationsModel();
             model.Organizations = ListPage.Of(model, organizations, currentPage, sortBy, sortOrder);
             return PartialView(model);

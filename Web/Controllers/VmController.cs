@@ -21,7 +21,7 @@ namespace BRARENEX.Web.Controllers
         {
             var model = new VmsModel();
             var all = BackendStore.List<VmModel>("VirtualMachine").Where(v =>
-                (string.IsNullOrEmpty(search.VmName) || (v.DisplayVmName ?? "").IndexOf(search.VmName, System.StringComparison.OrdinalIgnoreCase) >= 0)
+                (string.IsNullOrEmpty(search.DisplayName) || (v.DisplayVmName ?? "").IndexOf(search.DisplayName, System.StringComparison.OrdinalIgnoreCase) >= 0)
                 && (string.IsNullOrEmpty(search.ProviderName) || string.Equals(v.ProviderName, search.ProviderName, System.StringComparison.OrdinalIgnoreCase)));
             model.VirtualMachines = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(model);

@@ -7,5 +7,6 @@ namespace BRARENEX.Web.Models.ActiveDirectory
         public string OrganizationName { get; set; }
         public string DistinguishedName { get; set; }
         public string OwnerName { get; set; }
+        public string SystemName { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace BRARENEX.Web.Models.Virtualization
     public class VmSearchModel
     {
         public string OwnerName { get; set; }
-        public string VmName { get; set; }
+        public string DisplayName { get; set; }
         public string ProviderName { get; set; }
     }
 }
