@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace BRARENEX.Web.Tests
@@ -67,13 +69,37 @@ namespace BRARENEX.Web.Tests
         [InlineData("ExchangeServerRoleSettings", "DomainPassword")]
         [InlineData("SkypeForBusinessRoleSettings", "AdministratorLogin")]
         [InlineData("SharePointServerRoleSettings", "ADAdminPassword")]
-        [InlineData("Office365RoleSettings", "CSPTenantId")]
         [InlineData("AmazonServerRoleSettings", "AccessKeyId")]
         public void ConnectionChecksRefuseAnEmptyCredential(string screen, string field)
         {
             var page = Get("ServerRoles/" + screen + "?serverId=2&roleId=9");
             Assert.Contains("data-val-required=\"The " + field + " field is required.\" id=\"" + field + "\"", page);
             Assert.Contains("$.validator.unobtrusive.parse(", page);
+        }
+
+        [Fact]
+        public void Office365AzureSettingsSaveWithoutCspFieldsAndReopenWithTheirChoices()
+        {
+            PostForm("ServerRoles/SaveOffice365Settings", "serverId", "5301", "roleId", "12", "SelectedOffice365ServerType", "azure", "ApplicationId", "", "ApplicationSecret", "", "CSPTenantId", "",
+                "MicrosoftAzureSettings.AzureAdminName", "azureadmin@seed-host.test", "MicrosoftAzureSettings.AzureSubscriptionId", "seed-subscription-01", "MicrosoftAzureSettings.AzureLocation", "eastus");
+            var form = Get("ServerRoles/Office365RoleSettings?serverId=5301&roleId=12");
+            Assert.Contains("id=\"selectedLocation\" name=\"selectedLocation\" type=\"hidden\" value=\"eastus\"", form);
+            // The CSP fields are required (and the CSP check refuses them empty) only while the type is CSP.
+            Assert.Contains("data-val-requiredif-property=\"SelectedOffice365ServerType\" data-val-requiredif-value=\"office365\" id=\"CSPTenantId\"", form);
+        }
+
+        [Theory]
+        [InlineData("ServerRoles/SkypeForBusinessRoleSettings?serverId=1&roleId=11")]
+        [InlineData("ServerRoles/AmazonServerRoleSettings?serverId=1&roleId=13")]
+        [InlineData("ServerRoles/Office365RoleSettings?serverId=1&roleId=12")]
+        [InlineData("User/UserDashboard/2")]
+        public void MessageTextsTheScreensShowAreDefinedByThePanelsScripts(string screen)
+        {
+            var scripts = string.Concat(Regex.Matches(Get("Servers/Index"), "<script src=\"/(Scripts/[A-Z][^\"]+)\"").Cast<Match>().Select(m => Get(m.Groups[1].Value)));
+            foreach (var name in Regex.Matches(Get(screen), @"\b_\w+_Js\d+\b").Cast<Match>().Select(m => m.Value).Distinct())
+            {
+                Assert.Matches(@"\b" + name + @" = '[^']+'", scripts);
+            }
         }
 
         [Fact]
@@ -110,6 +136,7 @@ namespace BRARENEX.Web.Tests
         [InlineData("SharePointServer/GetSharePointWebApplications?serverIp=10.0.0.11", "http://intranet.contoso.test")]
         [InlineData("Rds/GetServerRemoteApps?rDFqdn=rds.seed-host.test&serverId=1&rdsServerType=RDS2019", "Seed Notepad")]
         [InlineData("Office365Server/CheckO365ServerConnection?ApplicationId=seed-csp-app-01", "https://login.seed-host.test/consent")]
+        [InlineData("Office365Server/CheckO365ServerConnection?ApplicationId=unknown-app-99", "\"ErrorCode\":\"ServerNotReachable\"")]
         public void SettingsListsComeFromTheBackendRecords(string url, string expected)
         {
             Assert.Contains(expected, Get(url));

@@ -1106,6 +1106,8 @@ WriteLiteral("\', // the url where we want to POST\r\n            data: formData
 "e).text(this.DisplayName);\r\n                            $($regionsElem).append(opti" +
 "on);\r\n                        });\r\n                    } else {\r\n                 " +
 "       AppendErrorOption($regionsElem, _azure_Js5);\r\n                    }\r\n           " +
+"         if (flag == 1) [[$subscriptionIdsElem, 'Subscription'], [$networkResourceGroupsElem, 'Group'], [$virtualNetworkNamesElem, 'Network'], [$subnetNamesElem, 'Subnet'], [$regionsElem, 'Location']].forEach(function (l) { // the saved choices, where listed\r\n" +
+"             var v = $('#selected' + l[1], $container).val(); if ($('option', l[0]).filter(function () { return v && this.value == v; }).length) l[0].val(v); });\r\n           " +
 "         $regionsElem.removeClass(\'spinnerbg\');\r\n\r\n                    if (flag == 1)" +
 " { // button spinner\r\n                        $btnAzureElem.removeClass(\'spinnerbg\'" +
 ");\r\n                    }\r\n\r\n                } else {\r\n                    if (flag " +
@@ -1149,7 +1151,7 @@ WriteLiteral("?errorDesc=\" + data.errorDesc,\r\n                            fun
 "= \"\") {\r\n                Layout.HidePopupStatusMsg();\r\n\r\n                window" +
 ".open(redirectURL, \"CONSENT WINDOW\", \"top=200, left=200, width=800, height=41" +
 "0, scrollbars=yes\");\r\n            }\r\n            else {\r\n                $." +
-"get(\"/ServerRoles/RenderResultMessage?success=false&errorCode=\" + errorCode + \"&c" +
+"get(\"/ServerRoles/RenderResultMessage?success=false&errorCode=\" + statusData.ErrorCode + \"&c" +
 "loseDialog=false&hideMsg=true\", function () { });\r\n            }\r\n            $" +
 "(\"form#Office365Server #connect\").removeClass(\"spinnerbg\");\r\n        });\r\n    }" +
 "\r\n\r\n    self.AppendErrorOption = function (element, msg) {\r\n        var opt" +

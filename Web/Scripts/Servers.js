@@ -1,4 +1,8 @@
 // The server screens' buttons and the role settings forms' client-side parts.
+var _noSkypeServerPools_Js1 = 'No server pools were found.';
+var _noApplicationServiceFoundfound_Js1 = 'No application services were found.';
+var _amazon_Js1 = 'No regions were found.', _amazon_Js2 = 'No security groups were found.', _amazon_Js3 = 'No subnets were found.';
+var _azure_Js1 = 'No subscriptions were found.', _azure_Js2 = 'No network resource groups were found.', _azure_Js3 = 'No virtual networks were found.', _azure_Js4 = 'No subnets were found.', _azure_Js5 = 'No regions were found.';
 var Servers = {
     RowValue: function (sender, name) {
         var tr = $(sender).closest('tr'), key = 'data-' + name.toLowerCase();
@@ -158,4 +162,9 @@ $(document).on('click', 'form#DnsServer tbody.divDnsRecords .deleteLink', functi
 // The database instance screens' Save buttons (type button) post their form.
 $(document).on('click', 'form#SqlServerInstance #AddSQLServerInstance, form#MySqlServerInstance #AddMySQLServerInstance', function () {
     $(this).closest('form').submit();
+});
+// The "requiredif" rule (RequiredIfAttribute): the field is required while the form's select of that name holds the value.
+$.validator.unobtrusive.adapters.add('requiredif', ['property', 'value'], function (options) {
+    options.rules.required = function (element) { return ($('#' + options.params.property, element.form).val() || '').toLowerCase() == options.params.value; };
+    options.messages.required = options.message;
 });

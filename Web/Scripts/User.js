@@ -104,3 +104,4 @@ var User = {
 $(document).on('click', '#divSelectedItems .item-cross, #divSelectedOrg .item-cross', function () {
     $(this).closest('li').remove();
 });
+var _userDashBoard_Js1 = 'Select a load balancing setting.';

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
+using BRARENEX.Web.Common;
 
 namespace BRARENEX.Web.Models.ServerRoles
 {
@@ -9,14 +9,14 @@ namespace BRARENEX.Web.Models.ServerRoles
         public int Office365ServerRoleId { get; set; }
         public int ServerId { get; set; }
         public string ApplicationDomain { get; set; }
-        [Required]
+        [RequiredIf("SelectedOffice365ServerType", "office365")]
         public string ApplicationId { get; set; }
-        [Required]
+        [RequiredIf("SelectedOffice365ServerType", "office365")]
         public string ApplicationSecret { get; set; }
         public string Authority { get; set; }
         public string AzureSubscriptionId { get; set; }
         public string AzureTenantId { get; set; }
-        [Required]
+        [RequiredIf("SelectedOffice365ServerType", "office365")]
         public string CSPTenantId { get; set; }
         public string CSPUserName { get; set; }
         public string CSPUserPassword { get; set; }
