@@ -330,6 +330,13 @@ namespace BRARENEX.Web.Tests
             var list = Get("ExchangeMailDomains/ListMailDomains?organizationId=11");
             Assert.Matches("data-maildomainid=\"" + id + "\"[^>]*>editdom-renamed.test<", list);
             Assert.DoesNotContain(">editdom.test<", list);
+            // An Edit closed unsaved, then Add: the save adds a domain.
+            Get("ExchangeMailDomains/AddOnlyMailDomain?mailDomainId=" + id);
+            Get("ExchangeMailDomains/AddOnlyMailDomain?organizationId=11");
+            Post("ExchangeMailDomains/AddNewMailDomain", Form("OrganizationId", "11", "MailDomain", "editdom-added.test", "MailDomainType", "Authoritative"));
+            list = Get("ExchangeMailDomains/ListMailDomains?organizationId=11");
+            Assert.Matches("data-maildomainid=\"" + id + "\"[^>]*>editdom-renamed.test<", list);
+            Assert.Contains(">editdom-added.test<", list);
         }
 
         [Fact]
