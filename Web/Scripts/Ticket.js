@@ -14,20 +14,20 @@ var Ticket = {
         Layout.ModelDialog(Common.MakeUrl('Ticket/ShowTicketDetails?ticketId=' + Grid.RowValue(sender, 'TicketId')), 'Ticket');
     },
     CloseTicket: function (sender) {
-        Ticket.Post(Common.MakeUrl('Ticket/CloseTicket'), { ticketId: Grid.RowValue(sender, 'TicketId') });
+        Ticket.Post(Common.MakeUrl('Ticket/CloseTicket'), { ticketId: Grid.RowValue(sender, 'TicketId') }, sender);
     },
     SaveTicket: function (form) {
         Ticket.Post(form.action, $(form).serialize());
         return false;
     },
-    Post: function (url, data) {
+    Post: function (url, data, sender) {
         Layout.Loading(true);
         $.post(url, data, function (answer) {
             Layout.Loading(false);
             Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
             if (answer.ErrorCode == 0) {
                 Layout.CloseModelDialog();
-                location.reload();
+                Grid.Reload(sender);
             }
         });
     }
