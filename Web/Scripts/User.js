@@ -1,4 +1,5 @@
 // The user screens: the users grid's buttons, the family tree and the user dashboard's links.
+var _userDashBoard_Js1 = 'Select a load balancing setting.';
 var User = {
     Id: function (sender, id) {
         return id || Grid.RowValue(sender, 'UserId');
@@ -104,4 +105,3 @@ var User = {
 $(document).on('click', '#divSelectedItems .item-cross, #divSelectedOrg .item-cross', function () {
     $(this).closest('li').remove();
 });
-var _userDashBoard_Js1 = 'Select a load balancing setting.';
