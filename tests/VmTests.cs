@@ -106,6 +106,29 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void AdvancedSearchFiltersByPlatformStatusOwnerAndServer()
+        {
+            var list = Get("Vm/ListVms?DisplayName=&PlatForm=HyperV&Status=off&OwnerName=client1&ServerName=seed-linux-02&ServerIp=10.0.0.12&CurrentPage=1");
+            Assert.Contains("vm58-client1-off<", list);
+            Assert.DoesNotContain("seed-vm-01", list);
+            foreach (var miss in new[] { "PlatForm=HyperV&Status=failed", "Status=started&OwnerName=client1", "OwnerName=reseller1&ServerName=seed-linux-02", "ServerIp=10.9.9.9" })
+            {
+                Assert.Contains("NoRecordFound", Get("Vm/ListVms?DisplayName=&" + miss + "&CurrentPage=1"));
+            }
+        }
+
+        [Fact]
+        public void ResellerListsOnlyTheMachinesOfItsUsers()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            var list = Get("Vm/ListVms?DisplayName=&PlatForm=&Status=&OwnerName=&CurrentPage=1");
+            Get("Auth/Logout");
+            Assert.Contains("vm58-client1-off<", list);
+            Assert.DoesNotContain("seed-vm-01", list);
+            Assert.DoesNotContain("vm58-client2-failed", list);
+        }
+
+        [Fact]
         public void VmIsAddedAndShown()
         {
             var form = Get("Vm/AddVm");
