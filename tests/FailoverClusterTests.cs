@@ -17,6 +17,16 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void FailoverIpSearchListsOnlyMatchingClusters()
+        {
+            Assert.Contains("name=\"FailoverIp\"", Get("FailoverCluster/Index"));
+            var found = Get("FailoverCluster/ListFailoverClusters?DisplayName=&FailoverIp=10.0.9.50&CurrentPage=1");
+            Assert.Contains("dr-cluster", found);
+            Assert.DoesNotContain("lab-cluster-01", found);
+            Assert.Contains("NoRecordFound", Get("FailoverCluster/ListFailoverClusters?DisplayName=&FailoverIp=qqqxx&CurrentPage=1"));
+        }
+
+        [Fact]
         public void ClusterWithoutIpIsRefused()
         {
             Assert.Contains("RequiredFieldsMissing", Post("FailoverCluster/Add", new Dictionary<string, string> { { "DisplayName", "x" }, { "FailoverIp", "" } }));

@@ -17,6 +17,19 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void SearchReadsTheListsGridByNameAndIp()
+        {
+            Assert.Contains("data-uri=\"/Repositories/ListRepositories?", Get("Repositories/Index"));
+            var byName = Get("Repositories/ListRepositories?RepositoryName=dr-repo&IpAddress=&CurrentPage=1");
+            Assert.Contains("dr-repo", byName);
+            Assert.DoesNotContain("lab-repo-01", byName);
+            var byIp = Get("Repositories/ListRepositories?RepositoryName=&IpAddress=10.0.8.21&CurrentPage=1");
+            Assert.Contains("lab-repo-11", byIp);
+            Assert.DoesNotContain("dr-repo", byIp);
+            Assert.Contains("NoRecordFound", Get("Repositories/ListRepositories?RepositoryName=qqqxx&IpAddress=&CurrentPage=1"));
+        }
+
+        [Fact]
         public void RepositoryWithoutPathIsRefused()
         {
             Assert.Contains("RequiredFieldsMissing", Post("Repositories/AddRepository", new Dictionary<string, string> { { "RepositoryName", "x" }, { "Path", "" } }));

@@ -17,10 +17,11 @@ namespace BRARENEX.Web.Controllers
             return View(new TemplateModel());
         }
 
-        public ActionResult ListFailoverClusters(int CurrentPage = 1, string SortBy = "DisplayName", string SortOrder = "asc", string DisplayName = "")
+        public ActionResult ListFailoverClusters(int CurrentPage = 1, string SortBy = "DisplayName", string SortOrder = "asc", string DisplayName = "", string FailoverIp = "")
         {
             var model = new FailoverCluterListModel();
-            var all = BackendStore.List<FailoverCluterModel>("FailoverCluster").Where(c => string.IsNullOrEmpty(DisplayName) || (c.DisplayName ?? "").IndexOf(DisplayName, System.StringComparison.OrdinalIgnoreCase) >= 0);
+            var all = BackendStore.List<FailoverCluterModel>("FailoverCluster").Where(c => (string.IsNullOrEmpty(DisplayName) || (c.DisplayName ?? "").IndexOf(DisplayName, System.StringComparison.OrdinalIgnoreCase) >= 0)
+                && (string.IsNullOrEmpty(FailoverIp) || (c.FailoverIp ?? "").Contains(FailoverIp)));
             model.FailoverClusters = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(model);
         }

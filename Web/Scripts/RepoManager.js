@@ -9,6 +9,6 @@ var RepoManager = {
     },
     Saved: function (answer) {
         Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
-        if (answer.ErrorCode == 0) { Layout.CloseModelDialog(); Layout.LoadContent(Common.MakeUrl("Repositories/ListRepositories"), $("#RepositoriesGridContainer")); }
+        if (answer.ErrorCode == 0) { Layout.CloseModelDialog(); Grid.Reload($("#RepositoriesGridContainer")); }
     }
 };
