@@ -116,6 +116,17 @@ WriteLiteral(" name=\"UserName\"");
 
 WriteLiteral(">\r\n\r\n");
 
+// The activity report's links ask for one action's whole name and its outcome, which no box shows: they stay in the searches until the user clears or changes one.
+WriteLiteral("<input type=\"hidden\" id=\"IsActionExactMatch\" name=\"IsActionExactMatch\" value=\"");
+
+Write(Request.QueryString["IsActionExactMatch"]);
+
+WriteLiteral("\"><input type=\"hidden\" id=\"HttpResponseCode\" name=\"HttpResponseCode\" value=\"");
+
+Write(Request.QueryString["HttpResponseCode"]);
+
+WriteLiteral("\">\r\n");
+
             
             #line 16 "C:\BRARENEX.Web2\Views\AuditLog\AuditLogIndex.cshtml"
 });
@@ -435,6 +446,14 @@ Html.RenderAction("AuditLogList", "AuditLog");
             #line default
             #line hidden
 WriteLiteral("\r\n</div>\r\n\r\n<script>\r\n    AuditLog.BindAuditLogGrid($(\"#AuditLogGrid1Container\"));\r\n</script>\r\n");
+
+// The advanced search shows the search the page was opened with (the activity report's links); set here, a Clear empties it.
+WriteLiteral("<script>\r\n    $.each(");
+
+Write(Html.Raw(Json.Encode(new { ActionName = Request.QueryString["ActionName"], HttpMethod = Request.QueryString["HttpMethod"],
+    DateFrom = BRARENEX.Web.Controllers.AuditLogController.Day(Request.QueryString["DateFrom"]).ToHCDateString(), DateTo = BRARENEX.Web.Controllers.AuditLogController.Day(Request.QueryString["DateTo"]).ToHCDateString() })));
+
+WriteLiteral(", function (name, value) { if (value) { $('form.adv-search [name=' + name + ']').val(value); } });\r\n    $('#SimpleSearchOnclick, form.adv-search').on('input change', ':input:not([type=hidden])', function () {\r\n        $('#IsActionExactMatch, #HttpResponseCode').val('');\r\n    });\r\n</script>\r\n");
 
         }
     }

@@ -97,7 +97,8 @@ Write(Html.Partial(partialRowViewToShow, new GridModel
                                             new GridColumns() {DisplayName = Localizer.T(Html, "auditlog-manager", "IPAddress"), ColName = "DisplayIPAddress"}
                                           },
         Data = new List<object>(Model.AuditList),
-        PostbackUrl = Url.Action("AuditLogList", "AuditLog", new { UserName = Request.QueryString["UserName"] }),
+        PostbackUrl = Url.Action("AuditLogList", "AuditLog", new { UserName = Request.QueryString["UserName"], ActionName = Request.QueryString["ActionName"], IsActionExactMatch = Request.QueryString["IsActionExactMatch"],
+            HttpMethod = Request.QueryString["HttpMethod"], HttpResponseCode = Request.QueryString["HttpResponseCode"], DateFrom = Request.QueryString["DateFrom"], DateTo = Request.QueryString["DateTo"] }),
         NoRecordMessage = Localizer.T(Html, "auditlog-manager", "NoRecordFound"),
         Buttons = new List<ButtonModel>() { new ButtonModel() { Name = "btnAuditLog", DisplayText = Localizer.T(Html, "user-manager", "AuditLogs"), Onclick = "User.AuditLogs(this,true);" } },
         Pages = new GridPages()

@@ -22,14 +22,17 @@ namespace BRARENEX.Web.Controllers
             return View("AuditLogIndex", new TemplateModel());
         }
 
-        /// <summary>The audit log of the signed-in owner's users, filtered as the search fields ask.</summary>
+        /// <summary>The audit log of the signed-in owner's users, filtered as the search fields ask; the activity report's links
+        /// ask for one action's whole name (isActionExactMatch) and its outcome (httpResponseCode: OK or Failure).</summary>
         public ActionResult AuditLogList(string userName, string actionName, string sourceObjectName, string httpMethod, string dateFrom, string dateTo, string ipAddress,
-            int currentPage = 1, string sortBy = "DatePerformed", string sortOrder = "desc")
+            string httpResponseCode, bool isActionExactMatch = false, int currentPage = 1, string sortBy = "DatePerformed", string sortOrder = "desc")
         {
             var logs = BackendStore.List<AuditLogModel>("AuditLog").Where(l =>
                 (l.OwnerId == SessionObjects.ConditionLoginedUserId || l.UserId == SessionObjects.ConditionLoginedUserId)
-                && Matches(l.UserName, userName) && Matches(l.ActionName, actionName) && Matches(l.SourceObjectName, sourceObjectName)
+                && Matches(l.UserName, userName) && Matches(l.SourceObjectName, sourceObjectName)
+                && (isActionExactMatch && !string.IsNullOrEmpty(actionName) ? string.Equals(l.ActionName, actionName, StringComparison.OrdinalIgnoreCase) : Matches(l.ActionName, actionName))
                 && Matches(l.IPAddress, ipAddress) && (string.IsNullOrEmpty(httpMethod) || string.Equals(l.HttpMethod, httpMethod, StringComparison.OrdinalIgnoreCase))
+                && (string.IsNullOrEmpty(httpResponseCode) || string.Equals(l.HttpResponseCode, httpResponseCode, StringComparison.OrdinalIgnoreCase))
                 && (string.IsNullOrEmpty(dateFrom) || Day(l.DatePerformed) >= Day(dateFrom))
                 && (string.IsNullOrEmpty(dateTo) || Day(l.DatePerformed) < Day(dateTo) + TimeSpan.FromDays(1)));
             var model = new AuditLogsModel();
@@ -37,11 +40,11 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
-        /// <summary>A date as the records ("yyyy-MM-dd HH:mm") or the date picker ("MM/dd/yyyy") write it.</summary>
-        private static DateTime? Day(string text)
+        /// <summary>The day of a date as the records ("yyyy-MM-dd HH:mm"), the date picker ("MM/dd/yyyy") or the activity report's links (ISO) write it.</summary>
+        internal static DateTime? Day(string text)
         {
             DateTime day;
-            return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out day) ? day : (DateTime?)null;
+            return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out day) ? day.Date : (DateTime?)null;
         }
 
         /// <summary>Whether value holds the searched text, whatever its case; an empty search matches all.</summary>

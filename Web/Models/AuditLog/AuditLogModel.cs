@@ -11,6 +11,7 @@ namespace BRARENEX.Web.Models.AuditLog
         public string ActionName { get; set; }
         public string SourceObjectName { get; set; }
         public string HttpMethod { get; set; }
+        public string HttpResponseCode { get; set; }
         public string DatePerformed { get; set; }
         public string IPAddress { get; set; }
 
