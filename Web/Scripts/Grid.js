@@ -157,6 +157,6 @@ $(document).on('click', '.GridContainer tr.trow', function () {
     $(this).addClass('active-hc').siblings('tr.trow').removeClass('active-hc');
 }).on('click', '#SearchSubmit', function () {
     Grid.Search(this);
-}).on('keydown', '#SimpleSearchOnclick input', function (e) {
+}).on('keydown', '#SimpleSearchOnclick input, form.adv-search input', function (e) {
     if (e.which === 13) { e.preventDefault(); Grid.Search(this); }
 });

@@ -1,9 +1,9 @@
 // The ticket screens' buttons and search.
 var Ticket = {
     BindTicketGrid: function (container) {
-        // A changed search field (Enter in the advanced search included, which does not reload the page) reads the list
-        // again through the grid, whose next pages and page sizes keep that search.
-        $('#TicketNumber, #Subject, #Category, #TicketStatus').on('change', function () {
+        // A picked category or status reads the list again through the grid, whose next pages and page sizes keep that
+        // search; the text boxes search on Enter or the Search button, as in the other lists.
+        $('#Category, #TicketStatus').on('change', function () {
             Grid.Load(container);
         }).closest('form.adv-search').on('submit', false);
     },
