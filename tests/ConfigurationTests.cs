@@ -80,6 +80,27 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void SecondFactorOfAUserIsSavedApartFromTheHosts()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                Assert.Contains(">30</option>", Get("Configuration/TwoFactorAuthSetting"));
+                Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "30", "SMS", "true", "SMS-SenderId", "RESELL"));
+                var page = Get("Configuration/TwoFactorAuthSetting");
+                Assert.Matches("selected=\"selected\"\\s*>30<", page);
+                Assert.Contains("value=\"RESELL\"", page);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+            var host = Get("Configuration/TwoFactorAuthSetting");
+            Assert.DoesNotMatch("selected=\"selected\"\\s*>30<", host);
+            Assert.DoesNotContain("value=\"RESELL\"", host);
+        }
+
+        [Fact]
         public void UsageIsListedAndGraphed()
         {
             Assert.Contains("12.5 GB", Get("Configuration/DiskUsageUsersList"));

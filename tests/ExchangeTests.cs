@@ -369,5 +369,14 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("alice@contoso.test", Get("ExgMailbox?key=1"));
             Assert.Contains("sales@contoso.test", Get("ExchangeDistributionList?orgId=1"));
         }
+
+        [Fact]
+        public void OrganizationListCountsItsMailboxesAndMailDomains()
+        {
+            const string row = "data-organizationid=\"1401\".*?text-right[^>]*>{0}</td><td[^>]*text-right[^>]*>{1}</td>";
+            Assert.Matches(string.Format(row, 1, 0), Get("Organizations/ListOrganizations"));
+            Post("ExchangeMailDomains/AddNewMailDomain", Form("OrganizationId", "1401", "MailDomain", "counted.test", "MailDomainType", "Authoritative"));
+            Assert.Matches(string.Format(row, 1, 1), Get("Organizations/ListOrganizations"));
+        }
     }
 }

@@ -38,6 +38,28 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void SideMenuShowsTheUsersAndItsOwnersLinksWhichOpen()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                var id = System.Text.RegularExpressions.Regex.Match(Post("Menu/AddCustomMenu", Form("DisplayName", "Reseller Wiki", "Url", "http://wiki.reseller.example.com/", "IsMain", "false")), "\"CustomMenuId\":(\\d+)").Groups[1].Value;
+                var home = Get("");
+                Assert.Contains("/Menu/OpenCustomMenuLink/" + id + "\"", home);
+                Assert.Contains("/Menu/OpenCustomMenuLink/2\"", home);
+                Assert.Contains("name=\"user\" type=\"hidden\" value=\"reseller1\"", Get("Menu/OpenCustomMenuLink/2"));
+                Get("Auth/Logout");
+                PostForm("User/AutoLogin", "userId", "4");
+                Assert.DoesNotContain("/Menu/OpenCustomMenuLink/" + id + "\"", Get(""));
+                Get("Menu/OpenCustomMenuLink/" + id, System.Net.HttpStatusCode.NotFound);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
+        [Fact]
         public void CustomMenuLinkWithoutUrlIsRefused()
         {
             Assert.Contains("DisplayNameUrlRequired", Post("Menu/AddCustomMenu", new Dictionary<string, string> { { "DisplayName", "No link" }, { "Url", "" } }));

@@ -71,6 +71,22 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ActivityReportCountsZeroForAUserWithoutActivity()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                var page = Get("Report/ExgActivityObjectsReportIndex");
+                Assert.Contains("ShowLogs('OK','AddExgMailbox')\">0</a>", page);
+                Assert.Contains("ShowLogs('Failure','AddExgMailbox')\">0</a>", page);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
+        [Fact]
         public void CustomReportIsListedShownAndDownloaded()
         {
             Assert.Contains("Mailbox sizes", Get("Report/ExchangeCustomReportIndex"));

@@ -92,23 +92,32 @@ namespace BRARENEX.Web.Controllers
 
         // ---- sign-in methods and second factor ----
 
+        /// <summary>The owner's record of each method of the purpose, else the method's record of no owner.</summary>
         private static List<AuthSettingModel> AuthSettings(string purpose)
         {
-            return BackendStore.List<AuthSettingModel>("AuthSetting").Where(a => a.Purpose == purpose).ToList();
+            var all = BackendStore.List<AuthSettingModel>("AuthSetting").Where(a => a.Purpose == purpose).ToList();
+            return all.Where(a => a.OwnerId == 0).Select(a => all.FirstOrDefault(o => o.OwnerId == Me && o.SystemName == a.SystemName) ?? a).ToList();
         }
 
-        /// <summary>The owner's setting of that name (the backend's "ConfigurationItem" record), with its default where unset.</summary>
+        /// <summary>The host administrator, whose items hold each setting's choices and default.</summary>
+        private static int Host
+        {
+            get { return BackendStore.List<SessionObjects.SessionUser>("User").Where(u => u.OwnerId == 0).Select(u => u.UserId).FirstOrDefault(); }
+        }
+
+        /// <summary>The owner's setting of that name (the backend's "ConfigurationItem" record); where unset, no value, with the choices and default of the host's item.</summary>
         private static ConfigurationItemModel Item(string systemName)
         {
-            var item = BackendStore.List<JObject>("ConfigurationItem").FirstOrDefault(i => (int)i["OwnerId"] == Me && (string)i["SystemName"] == systemName);
-            return item == null ? new ConfigurationItemModel { SystemName = systemName, ControlValues = new List<ConfigurationControlValueModel>(), ItemMetaData = new ConfigurationItemMetaDataModel() }
-                : item.ToObject<ConfigurationItemModel>();
+            var items = BackendStore.List<JObject>("ConfigurationItem").Where(i => (string)i["SystemName"] == systemName).ToList();
+            var item = items.FirstOrDefault(i => (int)i["OwnerId"] == Me) ?? new JObject { { "SystemName", systemName }, { "ControlValues", new JArray() } };
+            item["ItemMetaData"] = item["ItemMetaData"] ?? items.Where(i => (int)i["OwnerId"] == Host).Select(i => i["ItemMetaData"]).FirstOrDefault() ?? new JObject();
+            return item.ToObject<ConfigurationItemModel>();
         }
 
         private static void SetItem(string systemName, string value)
         {
             var item = BackendStore.List<JObject>("ConfigurationItem").FirstOrDefault(i => (int)i["OwnerId"] == Me && (string)i["SystemName"] == systemName)
-                ?? new JObject { { "OwnerId", Me }, { "SystemName", systemName }, { "ItemMetaData", new JObject() } };
+                ?? new JObject { { "OwnerId", Me }, { "SystemName", systemName }, { "ItemMetaData", JObject.FromObject(Item(systemName).ItemMetaData) } };
             item["ControlValues"] = new JArray(new JObject { { "Value", value } });
             BackendStore.Save("ConfigurationItem", item);
         }
@@ -190,6 +199,9 @@ namespace BRARENEX.Web.Controllers
                 {
                     setting.SettingValues = new JArray(names.Select(n => new JObject { { "SystemName", n }, { "Value", form[setting.SystemName + "-" + n] } })).ToString(Formatting.None);
                 }
+                // The method's record of no owner stays as it is: the owner saves a record of its own.
+                setting.AuthSettingId = setting.OwnerId == Me ? setting.AuthSettingId : 0;
+                setting.OwnerId = Me;
                 BackendStore.Save("AuthSetting", setting);
             }
             SetItem("2FA", isEnabled.ToString());

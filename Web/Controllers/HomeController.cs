@@ -25,7 +25,7 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult SideMenu()
         {
-            ViewBag.customModel = new CustomMenusModel { CustomMenuItems = BackendStore.List<CustomMenuModel>("CustomMenu") };
+            ViewBag.customModel = new CustomMenusModel { CustomMenuItems = BackendStore.List<CustomMenuModel>("CustomMenu").Where(m => OwnerScope.Above(m.OwnerId)).ToList() };
             return PartialView(MenuItems());
         }
 

@@ -30,11 +30,11 @@ namespace BRARENEX.Web.Controllers
             return model == null ? (ActionResult)HttpNotFound() : View(model);
         }
 
-        /// <summary>Opens the link, posting the user's name and token where the link asks for them.</summary>
+        /// <summary>Opens a link of the side menu (the owner's, or one of its owners'), posting the user's name and token where the link asks for them.</summary>
         public ActionResult OpenCustomMenuLink(int id)
         {
-            var model = Find(id);
-            return model == null ? (ActionResult)HttpNotFound() : View(model);
+            var model = BackendStore.Get<CustomMenuModel>("CustomMenu", id);
+            return model == null || !OwnerScope.Above(model.OwnerId) ? (ActionResult)HttpNotFound() : View(model);
         }
 
         public ActionResult AddCustomMenu(int id = 0)

@@ -4,6 +4,7 @@ using System.Web.Mvc;
 using Newtonsoft.Json.Linq;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.Exchange;
 using BRARENEX.Web.Models.Organizations;
 using BRARENEX.Web.Models.Shared;
 
@@ -27,11 +28,15 @@ namespace BRARENEX.Web.Controllers
             var modes = BackendStore.List<ListObjectDetailModel>("ListObjectMode");
             var users = BackendStore.List<JObject>("User");
             var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && (organizationId == 0 || o.OrganizationId == organizationId) && (userId == 0 || o.OwnerId == userId)).ToList();
+            var mailboxes = BackendStore.List<ExgMailboxModel>("Mailbox");
+            var mailDomains = BackendStore.List<ExchangeMailDomainModel>("ExgMailDomain");
             foreach (var organization in organizations)
             {
                 organization.SystemName = organization.SystemName ?? organization.OrganizationName;
                 organization.OwnerName = organization.OwnerName ?? users.Where(u => (int?)u["UserId"] == organization.OwnerId).Select(u => (string)u["UserName"]).FirstOrDefault();
                 organization.ShowListObjectButton = modes.Any(m => m.OrganizationId == organization.OrganizationId);
+                organization.TotalMailboxes = mailboxes.Count(m => m.OrganizationId == organization.OrganizationId);
+                organization.TotalMailDomains = mailDomains.Count(d => d.OrganizationId == organization.OrganizationId);
             }
             var model = new OrganizationsModel();
             model.Organizations = ListPage.Of(model, organizations, currentPage, sortBy, sortOrder);

@@ -32,5 +32,20 @@ namespace BRARENEX.Web.Controllers
             }
             return false;
         }
+
+        /// <summary>Whether the owner is the signed-in owner or above it in the tree: its owner, its owner's owner...</summary>
+        public static bool Above(int ownerId)
+        {
+            var user = BackendStore.Get<SessionObjects.SessionUser>("User", SessionObjects.ConditionLoginedUserId);
+            for (var hops = 0; user != null && hops < 20; hops++)
+            {
+                if (user.UserId == ownerId)
+                {
+                    return true;
+                }
+                user = BackendStore.Get<SessionObjects.SessionUser>("User", user.OwnerId);
+            }
+            return false;
+        }
     }
 }

@@ -368,8 +368,13 @@ namespace BRARENEX.Web.Controllers
                     .GroupBy(d => graphtype == 2 ? d.DateText.Substring(0, 7) : graphtype == 1 ? DateTime.Parse(d.DateText).AddDays(-(((int)DateTime.Parse(d.DateText).DayOfWeek + 6) % 7)).ToString("yyyy-MM-dd") : d.DateText)
                     .Select(g => new DailyUsageModel { DateText = g.Key, Count = g.Sum(d => d.Count) }).ToList();
             }
+            // The view reads the operation's Created and Failed series: one the user has no records of counts zero on the other's dates.
+            actionName = actionName ?? headerLink;
+            var days = resources.Where(u => u.ResourceName == actionName + "Created" || u.ResourceName == actionName + "Failed").Select(u => u.Usage).FirstOrDefault() ?? new List<DailyUsageModel>();
+            resources.AddRange(new[] { "Created", "Failed" }.Where(s => !resources.Any(u => u.ResourceName == actionName + s))
+                .Select(s => new DailyResUsageModel { UserId = Me, ResourceName = actionName + s, Usage = days.Select(d => new DailyUsageModel { DateText = d.DateText }).ToList() }));
             ViewBag.ExgMailboxReports = new { Resources = resources };
-            ViewBag.ActionName = actionName ?? headerLink;
+            ViewBag.ActionName = actionName;
             ViewBag.IsWidget = isWidget;
             return PartialView();
         }

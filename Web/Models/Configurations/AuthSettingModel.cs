@@ -5,6 +5,8 @@ namespace BRARENEX.Web.Models.Configurations
     public class AuthSettingModel
     {
         public int AuthSettingId { get; set; }
+        /// <summary>The owner whose choice the record holds; 0 on the record of no owner, which an owner without its own shows.</summary>
+        public int OwnerId { get; set; }
         /// <summary>"login" for a way to sign in, "2fa" for a second factor.</summary>
         public string Purpose { get; set; }
         public string SystemName { get; set; }
