@@ -20,9 +20,10 @@ namespace BRARENEX.Web.Tests
         public void FailoverIpSearchListsOnlyMatchingClusters()
         {
             Assert.Contains("name=\"FailoverIp\"", Get("FailoverCluster/Index"));
+            Post("FailoverCluster/Add", new Dictionary<string, string> { { "DisplayName", "dr-cluster" }, { "FailoverIp", "10.0.9.50" } });
             var found = Get("FailoverCluster/ListFailoverClusters?DisplayName=&FailoverIp=10.0.9.50&CurrentPage=1");
             Assert.Contains("dr-cluster", found);
-            Assert.DoesNotContain("lab-cluster-01", found);
+            Assert.DoesNotContain("10.0.0.5", found);
             Assert.Contains("NoRecordFound", Get("FailoverCluster/ListFailoverClusters?DisplayName=&FailoverIp=qqqxx&CurrentPage=1"));
         }
 

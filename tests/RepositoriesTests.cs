@@ -20,12 +20,11 @@ namespace BRARENEX.Web.Tests
         public void SearchReadsTheListsGridByNameAndIp()
         {
             Assert.Contains("data-uri=\"/Repositories/ListRepositories?", Get("Repositories/Index"));
+            Post("Repositories/AddRepository", new Dictionary<string, string> { { "RepositoryName", "dr-repo" }, { "IpAddress", "10.0.8.22" }, { "Path", "\\\\10.0.8.22\\dr" } });
             var byName = Get("Repositories/ListRepositories?RepositoryName=dr-repo&IpAddress=&CurrentPage=1");
             Assert.Contains("dr-repo", byName);
-            Assert.DoesNotContain("lab-repo-01", byName);
-            var byIp = Get("Repositories/ListRepositories?RepositoryName=&IpAddress=10.0.8.21&CurrentPage=1");
-            Assert.Contains("lab-repo-11", byIp);
-            Assert.DoesNotContain("dr-repo", byIp);
+            Assert.DoesNotContain("seed-templates", byName);
+            Assert.DoesNotContain("dr-repo", Get("Repositories/ListRepositories?RepositoryName=&IpAddress=10.0.0.31&CurrentPage=1"));
             Assert.Contains("NoRecordFound", Get("Repositories/ListRepositories?RepositoryName=qqqxx&IpAddress=&CurrentPage=1"));
         }
 

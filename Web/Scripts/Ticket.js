@@ -5,7 +5,7 @@ var Ticket = {
         // search; the text boxes search on Enter or the Search button, as in the other lists.
         $('#Category, #TicketStatus').on('change', function () {
             Grid.Load(container);
-        }).closest('form.adv-search').on('submit', false);
+        });
     },
     AddTicket: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('Ticket/AddTicket'), 'Ticket');
