@@ -54,7 +54,7 @@ namespace BRARENEX.Web.Tests
             var page = Get("AuditLog/Index?IsActionExactMatch=true&UserId=0&isAuditLogReport=true&headLink=customers&flag=true&ActionName=AddExgMailbox&HttpMethod=POST&HttpResponseCode=Failure&DateTo=2026-12-14T13:59:23.000Z&DateFrom=2025-12-14T13:59:23.000Z");
             Assert.Contains("{\"ActionName\":\"AddExgMailbox\",\"HttpMethod\":\"POST\",\"DateFrom\":\"12/14/2025\",\"DateTo\":\"12/14/2026\"}", page);
             Assert.Contains("id=\"HttpResponseCode\" name=\"HttpResponseCode\" value=\"Failure\"", page);
-            var next = Get(Regex.Match(page, "id=\"HdnGridDiv\"[^>]*data-uri=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&") + "&CurrentPage=1&PageSize=10");
+            var next = Get(Regex.Match(page, "id=\"HdnGridDiv\"[^>]*data-uri=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&") + "&CurrentPage=1");
             Assert.Contains("2026-12-01 09:11", next);
             Assert.DoesNotContain("2026-12-01 09:10", next);
         }

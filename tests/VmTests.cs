@@ -57,7 +57,7 @@ namespace BRARENEX.Web.Tests
         public void PowerStateIsChanged()
         {
             Post("Vm/ChangeVmState", new Dictionary<string, string> { { "id", "1" }, { "state", "Pause" } });
-            Assert.Contains("Paused", Get("Vm/ListVms"));
+            Assert.Contains("Paused", Get("Vm/ListVms?DisplayName=seed-vm-01"));
             Post("Vm/ChangeVmState", new Dictionary<string, string> { { "id", "1" }, { "state", "Start" } });
         }
 
@@ -124,6 +124,7 @@ namespace BRARENEX.Web.Tests
             var list = Get("Vm/ListVms?DisplayName=&PlatForm=&Status=&OwnerName=&CurrentPage=1");
             Get("Auth/Logout");
             Assert.Contains("vm58-client1-off<", list);
+            Assert.Contains("vm58-reseller1-paused<", list);
             Assert.DoesNotContain("seed-vm-01", list);
             Assert.DoesNotContain("vm58-client2-failed", list);
         }

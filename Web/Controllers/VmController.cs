@@ -33,8 +33,7 @@ namespace BRARENEX.Web.Controllers
                 && Has(v.DisplayVmName, search.DisplayName) && Has(v.OwnerName, search.OwnerName) && Has(v.ServerName, search.ServerName)
                 && (string.IsNullOrEmpty(search.ServerIp) || servers.Any(s => s.ServerId == v.ServerId && Has(s.ServerIp, search.ServerIp)))
                 && (string.IsNullOrEmpty(search.Status) || Statuses.ContainsKey(search.Status) && Statuses[search.Status] == v.VmStatus)
-                && (string.IsNullOrEmpty(search.PlatForm) || string.Equals(v.ProviderName, search.PlatForm, System.StringComparison.OrdinalIgnoreCase))
-                && (string.IsNullOrEmpty(search.ProviderName) || string.Equals(v.ProviderName, search.ProviderName, System.StringComparison.OrdinalIgnoreCase)));
+                && (string.IsNullOrEmpty(search.PlatForm) || string.Equals(v.ProviderName, search.PlatForm, System.StringComparison.OrdinalIgnoreCase)));
             model.VirtualMachines = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(model);
         }

@@ -7,7 +7,6 @@ namespace BRARENEX.Web.Models.Virtualization
     {
         public string OwnerName { get; set; }
         public string DisplayName { get; set; }
-        public string ProviderName { get; set; }
         public string PlatForm { get; set; }
         public string Status { get; set; }
         public string ServerName { get; set; }
