@@ -80,7 +80,7 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
-        public void SecondFactorOfAUserIsSavedApartFromTheHosts()
+        public void SettingsOfAUserAreSavedApartFromTheHosts()
         {
             PostForm("User/AutoLogin", "userId", "2");
             try
@@ -90,6 +90,8 @@ namespace BRARENEX.Web.Tests
                 var page = Get("Configuration/TwoFactorAuthSetting");
                 Assert.Matches("selected=\"selected\"\\s*>30<", page);
                 Assert.Contains("value=\"RESELL\"", page);
+                PostForm("Configuration/SaveAuthenticationSettings", "AuthType", "ADUser", "DomainController", "dc.reseller.example.com");
+                Assert.Contains("dc.reseller.example.com", Get("Configuration/AuthenticationSettings"));
             }
             finally
             {
@@ -98,6 +100,7 @@ namespace BRARENEX.Web.Tests
             var host = Get("Configuration/TwoFactorAuthSetting");
             Assert.DoesNotMatch("selected=\"selected\"\\s*>30<", host);
             Assert.DoesNotContain("value=\"RESELL\"", host);
+            Assert.DoesNotContain("dc.reseller.example.com", Get("Configuration/AuthenticationSettings"));
         }
 
         [Fact]

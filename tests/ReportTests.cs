@@ -68,6 +68,9 @@ namespace BRARENEX.Web.Tests
         public void ActivityReportCountsCreatedMailboxes()
         {
             Assert.Contains("AddExgMailboxCreated", Get("Report/ExgActivityObjectsReportIndex"));
+            // The view's Weekly button sends graphType 2, its Monthly button 1.
+            Assert.Contains("labels: [\"2026-11-30\"]", Get("Report/ExgActivityObjectsReport?graphType=2&isWidget=false&actionName=AddExgMailbox"));
+            Assert.Contains("labels: [\"2026-12\"]", Get("Report/ExgActivityObjectsReport?graphType=1&isWidget=false&actionName=AddExgMailbox"));
         }
 
         [Fact]

@@ -99,6 +99,14 @@ namespace BRARENEX.Web.Controllers
             return all.Where(a => a.OwnerId == 0).Select(a => all.FirstOrDefault(o => o.OwnerId == Me && o.SystemName == a.SystemName) ?? a).ToList();
         }
 
+        /// <summary>Saves the owner's record of the method; the method's record of no owner stays as it is.</summary>
+        private static void Save(AuthSettingModel setting)
+        {
+            setting.AuthSettingId = setting.OwnerId == Me ? setting.AuthSettingId : 0;
+            setting.OwnerId = Me;
+            BackendStore.Save("AuthSetting", setting);
+        }
+
         /// <summary>The host administrator, whose items hold each setting's choices and default.</summary>
         private static int Host
         {
@@ -117,7 +125,7 @@ namespace BRARENEX.Web.Controllers
         private static void SetItem(string systemName, string value)
         {
             var item = BackendStore.List<JObject>("ConfigurationItem").FirstOrDefault(i => (int)i["OwnerId"] == Me && (string)i["SystemName"] == systemName)
-                ?? new JObject { { "OwnerId", Me }, { "SystemName", systemName }, { "ItemMetaData", JObject.FromObject(Item(systemName).ItemMetaData) } };
+                ?? new JObject { { "OwnerId", Me }, { "SystemName", systemName } };
             item["ControlValues"] = new JArray(new JObject { { "Value", value } });
             BackendStore.Save("ConfigurationItem", item);
         }
@@ -158,7 +166,7 @@ namespace BRARENEX.Web.Controllers
             {
                 setting.IsActive = setting.SystemName == authType;
                 setting.SettingValues = setting == chosen ? values.ToString(Formatting.None) : setting.SettingValues;
-                BackendStore.Save("AuthSetting", setting);
+                Save(setting);
             }
             return Json(new { ErrorDescription = "" });
         }
@@ -199,10 +207,7 @@ namespace BRARENEX.Web.Controllers
                 {
                     setting.SettingValues = new JArray(names.Select(n => new JObject { { "SystemName", n }, { "Value", form[setting.SystemName + "-" + n] } })).ToString(Formatting.None);
                 }
-                // The method's record of no owner stays as it is: the owner saves a record of its own.
-                setting.AuthSettingId = setting.OwnerId == Me ? setting.AuthSettingId : 0;
-                setting.OwnerId = Me;
-                BackendStore.Save("AuthSetting", setting);
+                Save(setting);
             }
             SetItem("2FA", isEnabled.ToString());
             SetItem("IsEnforced", isEnforced.ToString());

@@ -358,21 +358,21 @@ namespace BRARENEX.Web.Controllers
             return View(new TemplateModel());
         }
 
-        /// <summary>The daily counts of an Exchange operation (AddExgMailbox...) done and failed, by day (0), week (1) or month (2).</summary>
+        /// <summary>The daily counts of an Exchange operation (AddExgMailbox...) done and failed, by day (0), month (1) or week (2), as the view's buttons send them.</summary>
         public ActionResult ExgActivityObjectsReport(string headerLink = "AddExgMailbox", string actionName = null, int graphtype = 0, bool isWidget = false)
         {
             var resources = BackendStore.List<DailyResUsageModel>("ActivityUsage").Where(u => u.UserId == Me).ToList();
             foreach (var usage in resources)
             {
                 usage.Usage = (usage.Usage ?? new List<DailyUsageModel>())
-                    .GroupBy(d => graphtype == 2 ? d.DateText.Substring(0, 7) : graphtype == 1 ? DateTime.Parse(d.DateText).AddDays(-(((int)DateTime.Parse(d.DateText).DayOfWeek + 6) % 7)).ToString("yyyy-MM-dd") : d.DateText)
+                    .GroupBy(d => graphtype == 1 ? d.DateText.Substring(0, 7) : graphtype == 2 ? DateTime.Parse(d.DateText).AddDays(-(((int)DateTime.Parse(d.DateText).DayOfWeek + 6) % 7)).ToString("yyyy-MM-dd") : d.DateText)
                     .Select(g => new DailyUsageModel { DateText = g.Key, Count = g.Sum(d => d.Count) }).ToList();
             }
             // The view reads the operation's Created and Failed series: one the user has no records of counts zero on the other's dates.
             actionName = actionName ?? headerLink;
             var days = resources.Where(u => u.ResourceName == actionName + "Created" || u.ResourceName == actionName + "Failed").Select(u => u.Usage).FirstOrDefault() ?? new List<DailyUsageModel>();
             resources.AddRange(new[] { "Created", "Failed" }.Where(s => !resources.Any(u => u.ResourceName == actionName + s))
-                .Select(s => new DailyResUsageModel { UserId = Me, ResourceName = actionName + s, Usage = days.Select(d => new DailyUsageModel { DateText = d.DateText }).ToList() }));
+                .Select(s => new DailyResUsageModel { ResourceName = actionName + s, Usage = days.Select(d => new DailyUsageModel { DateText = d.DateText }).ToList() }));
             ViewBag.ExgMailboxReports = new { Resources = resources };
             ViewBag.ActionName = actionName;
             ViewBag.IsWidget = isWidget;
