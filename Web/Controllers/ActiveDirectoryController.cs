@@ -38,7 +38,7 @@ namespace BRARENEX.Web.Controllers
                 TotalAdGroups = objects.Count(a => a.OrganizationId == (int)o["OrganizationId"] && a.ObjectType == "group"),
                 TotalAdContacts = objects.Count(a => a.OrganizationId == (int)o["OrganizationId"] && a.ObjectType == "contact")
             }).Where(o => search == null || (string.IsNullOrEmpty(search.OwnerName) || o.OwnerName == search.OwnerName)
-                && (string.IsNullOrEmpty(search.SystemName) || (o.SystemName ?? "").IndexOf(search.SystemName, System.StringComparison.OrdinalIgnoreCase) >= 0));
+                && AuditLogController.Matches(o.SystemName, search.SystemName));
             var model = new ActiveDirectoryOrganizationsModel();
             model.Organizations = ListPage.Of(model, organizations, currentPage, sortBy, sortOrder);
             return PartialView(model);

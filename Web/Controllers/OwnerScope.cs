@@ -20,26 +20,21 @@ namespace BRARENEX.Web.Controllers
         /// <summary>Whether the user is below the signed-in owner in the tree: its user, a user of its user...</summary>
         public static bool Below(int userId)
         {
-            var me = SessionObjects.ConditionLoginedUserId;
-            var user = BackendStore.Get<SessionObjects.SessionUser>("User", userId);
-            for (var hops = 0; user != null && hops < 20; hops++)
-            {
-                if (user.OwnerId == me)
-                {
-                    return true;
-                }
-                user = BackendStore.Get<SessionObjects.SessionUser>("User", user.OwnerId);
-            }
-            return false;
+            return Below(userId, SessionObjects.ConditionLoginedUserId);
         }
 
         /// <summary>Whether the owner is the signed-in owner or above it in the tree: its owner, its owner's owner...</summary>
         public static bool Above(int ownerId)
         {
-            var user = BackendStore.Get<SessionObjects.SessionUser>("User", SessionObjects.ConditionLoginedUserId);
+            return ownerId == SessionObjects.ConditionLoginedUserId || Below(SessionObjects.ConditionLoginedUserId, ownerId);
+        }
+
+        private static bool Below(int userId, int ownerId)
+        {
+            var user = BackendStore.Get<SessionObjects.SessionUser>("User", userId);
             for (var hops = 0; user != null && hops < 20; hops++)
             {
-                if (user.UserId == ownerId)
+                if (user.OwnerId == ownerId)
                 {
                     return true;
                 }

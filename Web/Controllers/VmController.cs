@@ -14,11 +14,6 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The machines' states (VmStatus) by the values the list's status filter sends.</summary>
         private static readonly Dictionary<string, string> Statuses = new Dictionary<string, string> { { "started", "Running" }, { "pending", "Queued" }, { "paused", "Paused" }, { "off", "Stopped" }, { "failed", "Failed" } };
 
-        private static bool Has(string value, string part)
-        {
-            return string.IsNullOrEmpty(part) || (value ?? "").IndexOf(part, System.StringComparison.OrdinalIgnoreCase) >= 0;
-        }
-
         public ActionResult Index()
         {
             ViewBag.UserName = SessionObjects.UserName;
@@ -30,8 +25,8 @@ namespace BRARENEX.Web.Controllers
             var model = new VmsModel();
             var servers = BackendStore.List<BRARENEX.Web.Models.Servers.ServerModel>("Server");
             var all = BackendStore.List<VmModel>("VirtualMachine").Where(v => (v.OwnerId == SessionObjects.ConditionLoginedUserId || OwnerScope.Below(v.OwnerId))
-                && Has(v.DisplayVmName, search.DisplayName) && Has(v.OwnerName, search.OwnerName) && Has(v.ServerName, search.ServerName)
-                && (string.IsNullOrEmpty(search.ServerIp) || servers.Any(s => s.ServerId == v.ServerId && Has(s.ServerIp, search.ServerIp)))
+                && AuditLogController.Matches(v.DisplayVmName, search.DisplayName) && AuditLogController.Matches(v.OwnerName, search.OwnerName) && AuditLogController.Matches(v.ServerName, search.ServerName)
+                && (string.IsNullOrEmpty(search.ServerIp) || servers.Any(s => s.ServerId == v.ServerId && AuditLogController.Matches(s.ServerIp, search.ServerIp)))
                 && (string.IsNullOrEmpty(search.Status) || Statuses.ContainsKey(search.Status) && Statuses[search.Status] == v.VmStatus)
                 && (string.IsNullOrEmpty(search.PlatForm) || string.Equals(v.ProviderName, search.PlatForm, System.StringComparison.OrdinalIgnoreCase)));
             model.VirtualMachines = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
