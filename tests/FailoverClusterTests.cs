@@ -13,7 +13,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("seed-cluster", Get("FailoverCluster/Index"));
             Assert.Contains("id=\"addfailovercluster\"", Get("FailoverCluster/Add/1"));
             Post("FailoverCluster/Add", new Dictionary<string, string> { { "FailoverClusterId", "1" }, { "DisplayName", "renamed-cluster" }, { "FailoverIp", "10.0.0.51" }, { "NodeServerIds", "1" } });
-            Assert.Contains("10.0.0.51", Get("FailoverCluster/ListFailoverClusters"));
+            Assert.Contains("10.0.0.51</td><td class=\"\">1</td>", Get("FailoverCluster/ListFailoverClusters"));
         }
 
         [Fact]

@@ -12,7 +12,7 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("northwind.test", Get("MailDomain/Index"));
             Assert.Contains("addmaildomain", Get("MailDomain/AddMailDomain"));
-            Post("MailDomain/SetMailDomain", new Dictionary<string, string> { { "MailDomainName", "adventure.test" }, { "ProviderName", "HMAIL" }, { "CreateForMe", "true" } });
+            Assert.Contains("Layout.CloseModelDialog(); Grid.Reload();", Post("MailDomain/SetMailDomain", new Dictionary<string, string> { { "MailDomainName", "adventure.test" }, { "ProviderName", "HMAIL" }, { "CreateForMe", "true" } }));
             Assert.Contains("adventure.test", Get("MailDomain/ListMailDomains?MailDomainName=adventure"));
         }
 

@@ -34,6 +34,7 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
+        /// <summary>An Edit changes only what its form shows (the name, the IP and the nodes), so the cluster keeps its machines' count.</summary>
         [HttpPost]
         public ActionResult Add(FailoverCluterModel model)
         {
@@ -43,7 +44,14 @@ namespace BRARENEX.Web.Controllers
             }
             model.NodeServerIds = model.NodeServerIds ?? new List<int>();
             model.DisplayNodes = string.Join(", ", BackendStore.List<ServerModel>("Server").Where(s => model.NodeServerIds.Contains(s.ServerId)).Select(s => s.DisplayName));
-            BackendStore.Save("FailoverCluster", model);
+            if (model.FailoverClusterId == 0)
+            {
+                BackendStore.Save("FailoverCluster", model);
+            }
+            else
+            {
+                RecordUpdate.Of("FailoverCluster", model.FailoverClusterId, new { model.DisplayName, model.FailoverIp, model.NodeServerIds, model.DisplayNodes });
+            }
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("failover-cluster", "ClusterSaved") });
         }
 

@@ -6,6 +6,7 @@ using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.MailDomain;
 using BRARENEX.Web.Models.Shared;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
@@ -67,7 +68,8 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new MailDomainModel { OwnerId = SessionObjects.ConditionLoginedUserId });
         }
 
-        /// <summary>Adds the domain on a mail server of the chosen provider, for the signed-in user or the named one.</summary>
+        /// <summary>Adds the domain on a mail server of the chosen provider, for the signed-in user or the named one. The add form names no success handler
+        /// or target: its answer is a script that shows the message and, when saved, closes the dialog and reloads the list.</summary>
         [HttpPost]
         public ActionResult SetMailDomain(MailDomainModel domain, bool createForMe = false)
         {
@@ -98,9 +100,10 @@ namespace BRARENEX.Web.Controllers
                 domain.ServerName = (string)server["ServerName"];
                 domain.ProviderName = (string)server["SelectedmailserverType"];
                 domain.DistributionListName = domain.DistributionListName ?? "everyone@" + domain.MailDomainName;
-                domain = BackendStore.Save(Type, domain);
+                BackendStore.Save(Type, domain);
+                return JavaScript("Layout.ShowMainStatusMsg(1, " + JsonConvert.SerializeObject(Localizer.T("mail-domain", "MailDomainAdded")) + "); Layout.CloseModelDialog(); Grid.Reload();");
             }
-            return PartialView("AddMailDomain", domain);
+            return JavaScript("Layout.ShowMainStatusMsg(0, " + JsonConvert.SerializeObject(string.Join(" ", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage))) + ");");
         }
 
         [HttpPost]
