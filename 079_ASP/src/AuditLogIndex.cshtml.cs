@@ -453,7 +453,7 @@ WriteLiteral("<script>\r\n    $.each(");
 Write(Html.Raw(Json.Encode(new { ActionName = Request.QueryString["ActionName"], HttpMethod = Request.QueryString["HttpMethod"],
     DateFrom = BRARENEX.Web.Controllers.AuditLogController.Day(Request.QueryString["DateFrom"]).ToHCDateString(), DateTo = BRARENEX.Web.Controllers.AuditLogController.Day(Request.QueryString["DateTo"]).ToHCDateString() })));
 
-WriteLiteral(", function (name, value) { if (value) { $('form.adv-search [name=' + name + ']').val(value); } });\r\n    $('#SimpleSearchOnclick, form.adv-search').on('input change', ':input:not([type=hidden])', function () {\r\n        $('#IsActionExactMatch, #HttpResponseCode').val('');\r\n    });\r\n</script>\r\n");
+WriteLiteral(", function (name, value) { if (value) { $('form.adv-search [name=' + name + ']').val(value); } });\r\n    $('#SimpleSearchOnclick, form.adv-search').on('input change', ':input:not([type=hidden])', function () {\r\n        $('#IsActionExactMatch, #HttpResponseCode').val('');\r\n    }).on('reset', function () {\r\n        $('#IsActionExactMatch, #HttpResponseCode').val('');\r\n    });\r\n</script>\r\n");
 
         }
     }

@@ -90,6 +90,12 @@ var Grid = {
         Grid.Load(Grid.Container(url ? null : btn), url);
     },
 
+    // A search box that the view filters in the browser (data-isclientside) is searched with the view's own filter
+    // (its keyup), not read again from the server; true where there is one.
+    ClientSearch: function ($input) {
+        return $input.filter('[data-isclientside=true]').trigger('keyup').length > 0;
+    },
+
     ApplyAdvanceSearch: function () {
         Grid.Search($('#AdvSearchSubmitButton'));
     },
@@ -148,15 +154,16 @@ $.fn.GetGridSelectedRec = function () {
 };
 
 // Scrolling (the page or a box within it), a new size of the window, any answer that may have put a grid on the
-// page or a dialog or tab shown brings the next rows of a grid whose end is in view.
+// page or a dialog or tab shown brings the next rows of a grid whose end is in view; rows read again are filtered
+// again by a search box that the view filters in the browser.
 window.addEventListener('scroll', function () { Grid.More(); }, true);
 $(window).on('resize', function () { Grid.More(); });
-$(document).ajaxComplete(function () { Grid.More(); }).on('shown.bs.modal shown.bs.tab', function () { Grid.More(); });
+$(document).ajaxComplete(function () { Grid.More(); Grid.ClientSearch($('#SimpleSearchOnclick :input')); }).on('shown.bs.modal shown.bs.tab', function () { Grid.More(); });
 
 $(document).on('click', '.GridContainer tr.trow', function () {
     $(this).addClass('active-hc').siblings('tr.trow').removeClass('active-hc');
 }).on('click', '#SearchSubmit', function () {
-    Grid.Search(this);
+    if (!Grid.ClientSearch($('#SimpleSearchOnclick :input'))) { Grid.Search(this); }
 }).on('keydown', '#SimpleSearchOnclick input, form.adv-search input', function (e) {
-    if (e.which === 13) { e.preventDefault(); Grid.Search(this); }
+    if (e.which === 13) { e.preventDefault(); if (!Grid.ClientSearch($(this))) { Grid.Search(this); } }
 });

@@ -1,7 +1,10 @@
 // The bucket billing screens: bucket configurations and the per user / per machine billing drill-down.
 var Iaas = {
+    // The grid's first read (a child action) did not see the period of the search's date boxes: where the screen
+    // has them, the grid is read again with them.
     BindIaasBucketConfigGrid: function ($container) {
         Iaas.Container = $container;
+        if ($('form.adv-search [name=BillingStartDate]').length) { Grid.Load($container); }
     },
     AddIaasBucketConfig: function () {
         Layout.ModelDialog(Common.MakeUrl('Iaas/AddIaasBucketConfig'), '');

@@ -93,9 +93,10 @@ var Layout = {
         Layout.ShowHideAdvSearch(el, 2);
     },
 
+    // Empties what the user can type; the screen's own hidden scope (an organization, a user) stays.
     ResetSearch: function (el) {
         $('form.adv-search').each(function () { this.reset(); });
-        $('#SimpleSearchOnclick :input').val('');
+        $('#SimpleSearchOnclick :input:not([type=hidden])').val('');
         Grid.Search(el);
     },
 
