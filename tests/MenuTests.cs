@@ -45,8 +45,8 @@ namespace BRARENEX.Web.Tests
             {
                 var id = System.Text.RegularExpressions.Regex.Match(Post("Menu/AddCustomMenu", Form("DisplayName", "Reseller Wiki", "Url", "http://wiki.reseller.example.com/", "IsMain", "false")), "\"CustomMenuId\":(\\d+)").Groups[1].Value;
                 var home = Get("");
-                Assert.Contains("/Menu/OpenCustomMenuLink/" + id + "\"", home);
-                Assert.Contains("/Menu/OpenCustomMenuLink/2\"", home);
+                Assert.Contains("/Menu/OpenCustomMenuLink/" + id + "\" target=\"_blank\">", home);
+                Assert.Contains("/Menu/OpenCustomMenuLink/2\">", home);
                 Assert.Contains("name=\"user\" type=\"hidden\" value=\"reseller1\"", Get("Menu/OpenCustomMenuLink/2"));
                 Get("Auth/Logout");
                 PostForm("User/AutoLogin", "userId", "4");

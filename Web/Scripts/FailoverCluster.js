@@ -8,10 +8,10 @@ var FailoverCluster = {
         Layout.ModelDialog(Common.MakeUrl("FailoverCluster/Add/" + Servers.RowValue(sender, "FailoverClusterId")), "");
     },
     DeleteFailoverCluster: function (sender) {
-        if (confirm("?")) Servers.Post("FailoverCluster/Delete", { id: Servers.RowValue(sender, "FailoverClusterId") }, true);
+        if (confirm("?")) Servers.Post("FailoverCluster/Delete", { id: Servers.RowValue(sender, "FailoverClusterId") }, sender);
     },
     Saved: function (answer) {
         Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
-        if (answer.ErrorCode == 0) { Layout.CloseModelDialog(); location.reload(); }
+        if (answer.ErrorCode == 0) { Layout.CloseModelDialog(); Grid.Reload($("#FailoverClusterGridContainer")); }
     }
 };

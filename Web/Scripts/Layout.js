@@ -14,7 +14,7 @@ var Layout = {
         if (!$m.length) { $m = $('<div id="MainStatusMsg" class="alert status-msg"></div>').prependTo('body'); }
         var ok = status == 1 || status === true || status === 'True';
         $m.removeClass('alert-success alert-danger').addClass(ok ? 'alert-success' : 'alert-danger')
-          .text(msg == null ? '' : msg).stop(true, true).show().delay(ok ? 5000 : 10000).fadeOut();
+          .text(msg == null ? '' : msg).finish().show().delay(ok ? 5000 : 10000).fadeOut();
     },
 
     ShowPopupStatusMsg: function (msg, isSuccess) {

@@ -5,7 +5,7 @@ var RepoManager = {
         Layout.ModelDialog(Common.MakeUrl("Repositories/AddRepository"), "");
     },
     DeleteRepository: function (sender) {
-        if (confirm("?")) Servers.Post("Repositories/DeleteRepository", { repositoryId: Servers.RowValue(sender, "RepositoryId") }, true);
+        if (confirm("?")) Servers.Post("Repositories/DeleteRepository", { repositoryId: Servers.RowValue(sender, "RepositoryId") }, sender);
     },
     Saved: function (answer) {
         Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);

@@ -14,7 +14,8 @@ var Servers = {
         $.post(Common.MakeUrl(url), data, function (answer) {
             Layout.Loading(false);
             Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);
-            if (answer.ErrorCode == 0 && reload) location.reload();
+            // reload: true reloads the page; a row's button reads its grid again (with its search).
+            if (answer.ErrorCode == 0 && reload) { if (reload === true) location.reload(); else Grid.Reload(reload); }
         });
     },
     AddServer: function (serverType) {

@@ -28,7 +28,7 @@ var VirtualMachine = {
         Layout.ModelDialog(Common.MakeUrl("Vm/VmGeneralProperties/" + VirtualMachine.Id(sender)), "");
     },
     DeleteVm: function (sender) {
-        if (confirm("?")) Servers.Post("Vm/DeleteVm", { id: VirtualMachine.Id(sender) }, true);
+        if (confirm("?")) Servers.Post("Vm/DeleteVm", { id: VirtualMachine.Id(sender) }, sender);
     },
     State: function (id, state) { Servers.Post("Vm/ChangeVmState", { id: id, state: state }, true); },
     StartVm: function (id) { VirtualMachine.State(id, "Start"); },
