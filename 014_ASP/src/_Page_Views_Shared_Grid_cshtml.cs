@@ -757,6 +757,9 @@ WriteLiteral(" class=\"table-responsive\"");
 
 WriteLiteral(" id=\"gt\"");
 
+// A search that the view runs in the browser shows this message where it hides every row.
+WriteAttribute("data-norecord", Tuple.Create(" data-norecord=\"", 0), Tuple.Create("\"", 0), Tuple.Create(Tuple.Create("", 0), Tuple.Create<System.Object, System.Int32>(Model.NoRecordMessage, 0), false));
+
 WriteLiteral(">\r\n    <a");
 
 WriteLiteral(" id=\"backtotop\"");

@@ -166,4 +166,13 @@ $(document).on('click', '.GridContainer tr.trow', function () {
     if (!Grid.ClientSearch($('#SimpleSearchOnclick :input'))) { Grid.Search(this); }
 }).on('keydown', '#SimpleSearchOnclick input, form.adv-search input', function (e) {
     if (e.which === 13) { e.preventDefault(); if (!Grid.ClientSearch($(this))) { Grid.Search(this); } }
+}).on('keyup', '[data-isclientside=true]', function () {
+    // The view's own filter (its onkeyup, run before) hid the rows that don't match: a grid left with none shows its no-record message.
+    $('#gt').each(function () {
+        var $rows = $(this).find('tbody.MainBody > tr.trow');
+        $(this).find('tr.norecord').remove();
+        if ($rows.length && !$rows.filter(':visible').length) {
+            $('<tr class="norecord"><td></td></tr>').appendTo($(this).find('tbody.MainBody')).children().attr('colspan', $(this).find('thead th').length).text($(this).attr('data-norecord'));
+        }
+    });
 });
