@@ -88,6 +88,24 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void OrganizationListsShowTheOwnersAndItsUsersOrganizations()
+        {
+            PostForm("User/AutoLogin", "userId", "3");
+            Post("ActiveDirectory/AddOrganization", Form("organizationName", "Client1 Directory"));
+            var client = Get("ActiveDirectory/ListOrganizations?SystemName=&OwnerName=&CurrentPage=1");
+            Get("Auth/Logout");
+            PostForm("User/AutoLogin", "userId", "2");
+            var reseller = Get("Organizations/ListOrganizations") + Get("Office365Organization/ListOrganizations") + Get("SkypeOrganizations/ListSkypeOrganizations");
+            Get("Auth/Logout");
+            Assert.Contains("data-systemname=\"Client1 Directory\"", client);
+            Assert.DoesNotContain("data-systemname=\"Fabrikam\"", client);
+            Assert.Contains("data-systemname=\"Client1 Directory\"", reseller);
+            Assert.DoesNotContain("contoso-shared", reseller);
+            Assert.DoesNotContain("fabrikam365", reseller);
+            Assert.DoesNotContain(">Fabrikam<", reseller);
+        }
+
+        [Fact]
         public void ProfileManagersArePickedFromTheOrganization()
         {
             Assert.Contains("ExgMailboxManager.GetMailboxManager(this, '1401', 'mailboxUserProfileEditor', '/ExchangeDistributionList/GetMbxUsers')", Get("Shared/GeneralProfile/1401"));

@@ -34,6 +34,15 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void DatabaseUsersAreSearched()
+        {
+            const string list = "Database/ListDatabaseUsers?DatabaseId=0&SortBy=DatabaseUserName&SortOrder=asc&DatabaseUserName={0}&Provider=&ServerName=&OwnerName={1}&CurrentPage=1";
+            Assert.Contains(">shop_rw<", Get(string.Format(list, "shop", "")));
+            Assert.DoesNotContain(">shop_rw<", Get(string.Format(list, "old", "")));
+            Assert.Contains("NoRecordFound", Get(string.Format(list, "", "nobody")));
+        }
+
+        [Fact]
         public void DatabaseUserWithoutPasswordIsRefused()
         {
             Assert.Contains("UserNameAndPasswordRequired", Post("Database/SetDatabaseUser", new Dictionary<string, string> { { "DatabaseUserName", "nopass" }, { "Password", "" } }));

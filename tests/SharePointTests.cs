@@ -79,6 +79,14 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void Office365SitesAreSearchedByTitle()
+        {
+            const string list = "Office365SharePointSites/ListOffice365SharePointSites?organizationId=1440&SortBy=&SortOrder=&SPHostHeader={0}&OrganizationId=1440&CurrentPage=1";
+            Assert.Contains("sites/sales", Get(string.Format(list, "Fabrikam%20Sales")));
+            Assert.Contains("NoRecordFound", Get(string.Format(list, "zzznomatch")));
+        }
+
+        [Fact]
         public void Office365GroupIsDeleted()
         {
             Assert.Contains("Sales Owners", Get("Office365SharePointGroups/Index?siteId=3"));

@@ -42,11 +42,12 @@ namespace BRARENEX.Web.Controllers
             return View(new TemplateModel());
         }
 
-        /// <summary>The owner's database logins; databaseId keeps those that may use that database.</summary>
-        public ActionResult ListDatabaseUsers(int? id, int databaseId = 0, int currentPage = 1, string sortBy = "DatabaseUserName", string sortOrder = "asc")
+        /// <summary>The owner's database logins that the search's fields match; databaseId keeps those that may use that database.</summary>
+        public ActionResult ListDatabaseUsers(int? id, int databaseId = 0, string databaseUserName = null, string provider = null, string serverName = null, string ownerName = null, int currentPage = 1, string sortBy = "DatabaseUserName", string sortOrder = "asc")
         {
             var database = databaseId > 0 ? Find(databaseId) : null;
-            var users = Users().Where(u => (id == null || u.DatabaseUserId == id) && (database == null || (u.Databases ?? new List<string>()).Contains(database.DatabaseName)));
+            var users = Users().Where(u => (id == null || u.DatabaseUserId == id) && (database == null || (u.Databases ?? new List<string>()).Contains(database.DatabaseName))
+                && AuditLogController.Matches(u.DatabaseUserName, databaseUserName) && (string.IsNullOrEmpty(provider) || u.DatabaseType == provider) && AuditLogController.Matches(u.ServerName, serverName) && AuditLogController.Matches(u.OwnerName, ownerName));
             var model = new DatabaseUsersModel { DatabaseId = databaseId };
             model.DatabaseUsers = ListPage.Of(model, users, currentPage, sortBy, sortOrder);
             return PartialView(model);

@@ -27,7 +27,7 @@ namespace BRARENEX.Web.Controllers
             }
             var modes = BackendStore.List<ListObjectDetailModel>("ListObjectMode");
             var users = BackendStore.List<JObject>("User");
-            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && (organizationId == 0 || o.OrganizationId == organizationId) && (userId == 0 || o.OwnerId == userId)).ToList();
+            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && (o.OwnerId == SessionObjects.ConditionLoginedUserId || OwnerScope.Below(o.OwnerId)) && (organizationId == 0 || o.OrganizationId == organizationId) && (userId == 0 || o.OwnerId == userId)).ToList();
             var mailboxes = BackendStore.List<ExgMailboxModel>("Mailbox");
             var mailDomains = BackendStore.List<ExchangeMailDomainModel>("ExgMailDomain");
             foreach (var organization in organizations)

@@ -27,11 +27,12 @@ namespace BRARENEX.Web.Controllers
             return PartialView(model);
         }
 
-        /// <summary>The sites that match, whose host header or name holds the searched text.</summary>
+        /// <summary>The sites that match, whose host header or name (or an Office 365 site's title, its SPDomain) holds the searched text.</summary>
         public static System.Collections.Generic.IEnumerable<SharePointSiteModel> Sites(Func<SharePointSiteModel, bool> match, string search)
         {
             return BackendStore.List<SharePointSiteModel>(Type).Where(s => match(s) && (string.IsNullOrEmpty(search)
-                || (s.SPHostHeader ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0 || (s.SiteName ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0));
+                || (s.SPHostHeader ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0 || (s.SiteName ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0
+                || s.IsOffice365 && (s.SPDomain ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0));
         }
 
         public ActionResult SubSiteIndex(int siteId = 0)
