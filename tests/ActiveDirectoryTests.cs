@@ -95,7 +95,8 @@ namespace BRARENEX.Web.Tests
             var client = Get("ActiveDirectory/ListOrganizations?SystemName=&OwnerName=&CurrentPage=1");
             Get("Auth/Logout");
             PostForm("User/AutoLogin", "userId", "2");
-            var reseller = Get("Organizations/ListOrganizations") + Get("Office365Organization/ListOrganizations") + Get("SkypeOrganizations/ListSkypeOrganizations");
+            var reseller = Get("Organizations/ListOrganizations") + Get("Office365Organization/ListOrganizations") + Get("SkypeOrganizations/ListSkypeOrganizations")
+                + Get("SharePointOrganizations/Index") + Get("Shared/ListOrganizations") + Get("Organizations/GetOnPremOrganizationJson") + Get("RdsOrganization/Index");
             Get("Auth/Logout");
             Assert.Contains("data-systemname=\"Client1 Directory\"", client);
             Assert.DoesNotContain("data-systemname=\"Fabrikam\"", client);
@@ -103,6 +104,8 @@ namespace BRARENEX.Web.Tests
             Assert.DoesNotContain("contoso-shared", reseller);
             Assert.DoesNotContain("fabrikam365", reseller);
             Assert.DoesNotContain(">Fabrikam<", reseller);
+            Assert.DoesNotContain("Contoso Shared", reseller);
+            Assert.DoesNotContain("seed-rds-org", reseller);
         }
 
         [Fact]

@@ -68,7 +68,7 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("sites/sales", Get("Office365SharePointSites/Index?organizationId=1440"));
             Assert.Contains("fabrikam365.sharepoint.com", Get("Office365SharePointSites/AddOffice365SharePointSite?organizationId=1440"));
-            Post("Office365SharePointSites/SaveSharePointSite", Form("OrganizationId", "1440", "SiteTitle", "Marketing", "ParentPath", "/teams/", "SiteName", "marketing"));
+            Assert.Contains("Layout.CloseModelDialog();", Post("Office365SharePointSites/SaveSharePointSite", Form("OrganizationId", "1440", "SiteTitle", "Marketing", "ParentPath", "/teams/", "SiteName", "marketing")));
             Assert.Contains("teams/marketing", Get("Office365SharePointSites/ListOffice365SharePointSites?organizationId=1440"));
         }
 

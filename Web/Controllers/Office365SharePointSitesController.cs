@@ -60,7 +60,7 @@ namespace BRARENEX.Web.Controllers
             {
                 OrganizationId = posted.OrganizationId, OrganizationName = organization.SystemName, IsOffice365 = true, SPDomain = posted.SiteTitle, SiteName = name, SPHostHeader = url, ClickUrl = url
             });
-            return Content("<div class=\"alert alert-success\">" + Server.HtmlEncode(Localizer.T("add-sharepointsite", "SiteCreated")) + "</div><script>Grid.Reload();</script>");
+            return JavaScript("Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T("add-sharepointsite", "SiteCreated")) + "); Layout.CloseModelDialog(); Grid.Reload();");
         }
 
         /// <summary>The organization's Office 365 users, those checked being the site's users.</summary>

@@ -136,7 +136,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The on-premises organizations, for an organization combobox.</summary>
         public ActionResult GetOnPremOrganizationJson()
         {
-            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365);
+            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && (o.OwnerId == SessionObjects.ConditionLoginedUserId || OwnerScope.Below(o.OwnerId)));
             return Json(organizations.Select(o => new AyncComboboxDataOptionModel { Value = o.OrganizationId.ToString(), DisplayName = o.OrganizationName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
