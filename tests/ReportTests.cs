@@ -65,12 +65,24 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
-        public void ActivityReportCountsCreatedMailboxes()
+        public void ActivityReportsWeeklyCountIsWhatItsLinkLists()
         {
-            Assert.Contains("AddExgMailboxCreated", Get("Report/ExgActivityObjectsReportIndex"));
-            // The view's Weekly button sends graphType 2, its Monthly button 1.
-            Assert.Contains("labels: [\"2026-11-30\"]", Get("Report/ExgActivityObjectsReport?graphType=2&isWidget=false&actionName=AddExgMailbox"));
-            Assert.Contains("labels: [\"2026-12\"]", Get("Report/ExgActivityObjectsReport?graphType=1&isWidget=false&actionName=AddExgMailbox"));
+            PostForm("User/AutoLogin", "userId", "5");
+            try
+            {
+                // The Weekly button (graphType 2) stays lit and counts the last 105 days' failures, the days its Failed link (ShowLogs) lists.
+                var report = Get("Report/ExgActivityObjectsReport?graphType=2&isWidget=false&actionName=AddExchangeDistributionList");
+                Assert.Contains("value=\"2\" id=\"md-graphyype\"", report);
+                var failed = Regex.Match(report, "ShowLogs\\('Failure','AddExchangeDistributionList'\\)\">(\\d+)<").Groups[1].Value;
+                var page = Get("AuditLog/Index?IsActionExactMatch=true&UserId=0&isAuditLogReport=true&headLink=customers&flag=true&ActionName=AddExchangeDistributionList&HttpMethod=POST&HttpResponseCode=Failure&DateTo="
+                    + System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ") + "&DateFrom=" + System.DateTime.UtcNow.AddDays(-105).ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+                var listed = Get(Regex.Match(page, "id=\"HdnGridDiv\"[^>]*data-uri=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&") + "&CurrentPage=1");
+                Assert.Equal(Regex.Matches(listed, "class=\"trow\"").Count.ToString(), failed);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
 using System.Text;
+using BRARENEX.Web.Models.AuditLog;
 using BRARENEX.Web.Models.Exchange;
 using BRARENEX.Web.Models.Invoice;
 using BRARENEX.Web.Models.Office365;
@@ -358,21 +359,25 @@ namespace BRARENEX.Web.Controllers
             return View(new TemplateModel());
         }
 
-        /// <summary>The daily counts of an Exchange operation (AddExgMailbox...) done and failed, by day (0), month (1) or week (2), as the view's buttons send them.</summary>
+        /// <summary>The Created (OK) and Failed (Failure) counts of an Exchange operation (AddExgMailbox...) in the audit log of the signed-in owner's users, over the days
+        /// the view's ShowLogs links list: a point a day of the last 15 days (graphtype 0), a week of the last 105 days (2) or a month of the last 12 months (1). The view tells
+        /// the period from the number of points (16, 14, 12), so the oldest point also holds the window's first days.</summary>
         public ActionResult ExgActivityObjectsReport(string headerLink = "AddExgMailbox", string actionName = null, int graphtype = 0, bool isWidget = false)
         {
-            var resources = BackendStore.List<DailyResUsageModel>("ActivityUsage").Where(u => u.UserId == Me).ToList();
-            foreach (var usage in resources)
-            {
-                usage.Usage = (usage.Usage ?? new List<DailyUsageModel>())
-                    .GroupBy(d => graphtype == 1 ? d.DateText.Substring(0, 7) : graphtype == 2 ? DateTime.Parse(d.DateText).AddDays(-(((int)DateTime.Parse(d.DateText).DayOfWeek + 6) % 7)).ToString("yyyy-MM-dd") : d.DateText)
-                    .Select(g => new DailyUsageModel { DateText = g.Key, Count = g.Sum(d => d.Count) }).ToList();
-            }
-            // The view reads the operation's Created and Failed series: one the user has no records of counts zero on the other's dates.
             actionName = actionName ?? headerLink;
-            var days = resources.Where(u => u.ResourceName == actionName + "Created" || u.ResourceName == actionName + "Failed").Select(u => u.Usage).FirstOrDefault() ?? new List<DailyUsageModel>();
-            resources.AddRange(new[] { "Created", "Failed" }.Where(s => !resources.Any(u => u.ResourceName == actionName + s))
-                .Select(s => new DailyResUsageModel { ResourceName = actionName + s, Usage = days.Select(d => new DailyUsageModel { DateText = d.DateText }).ToList() }));
+            var today = DateTime.Today;
+            var from = graphtype == 1 ? today.AddMonths(-12) : today.AddDays(graphtype == 2 ? -105 : -15);
+            var points = graphtype == 1 ? 12 : graphtype == 2 ? 14 : 16;
+            var starts = Enumerable.Range(0, points).Select(k => k == 0 ? from : graphtype == 1 ? today.AddMonths(k - points).AddDays(1) : today.AddDays((graphtype == 2 ? 7 : 1) * (k - points) + 1)).ToList();
+            var logs = BackendStore.List<AuditLogModel>("AuditLog")
+                .Where(l => (l.OwnerId == Me || l.UserId == Me) && string.Equals(l.ActionName, actionName, StringComparison.OrdinalIgnoreCase) && string.Equals(l.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase))
+                .Select(l => new { Code = (l.HttpResponseCode ?? "").ToUpperInvariant(), Day = AuditLogController.Day(l.DatePerformed) ?? DateTime.MinValue })
+                .Where(l => l.Day >= from && l.Day <= today).ToList();
+            var resources = new[] { "Created", "Failed" }.Select(s => new DailyResUsageModel
+            {
+                ResourceName = actionName + s,
+                Usage = starts.Select((day, k) => new DailyUsageModel { DateText = day.ToString("yyyy-MM-dd"), Count = logs.Count(l => l.Code == (s == "Created" ? "OK" : "FAILURE") && starts.FindLastIndex(d => d <= l.Day) == k) }).ToList()
+            }).ToList();
             ViewBag.ExgMailboxReports = new { Resources = resources };
             ViewBag.ActionName = actionName;
             ViewBag.IsWidget = isWidget;

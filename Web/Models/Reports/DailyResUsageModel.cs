@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace BRARENEX.Web.Models.Reports
 {
-    /// <summary>A backend "DailyResUsage" record: a user's daily consumption of one resource (or, as an "ActivityUsage" record, its daily count of one operation).</summary>
+    /// <summary>A backend "DailyResUsage" record: a user's daily consumption of one resource.</summary>
     public class DailyResUsageModel
     {
         public int DailyResUsageId { get; set; }
