@@ -27,7 +27,7 @@ namespace BRARENEX.Web.Controllers
         {
             var objects = BackendStore.List<ActiveDirectoryObjectModel>(Type);
             var users = BackendStore.List<JObject>("User");
-            var organizations = BackendStore.List<JObject>("Organization").Where(o => (int?)o["OwnerId"] == SessionObjects.ConditionLoginedUserId || OwnerScope.Below((int?)o["OwnerId"] ?? 0)).Select(o => new ActiveDirectoryOrganizationModel
+            var organizations = BackendStore.List<JObject>("Organization").Where(o => OwnerScope.Within((int?)o["OwnerId"] ?? 0)).Select(o => new ActiveDirectoryOrganizationModel
             {
                 OrganizationId = (int)o["OrganizationId"],
                 SystemName = (string)o["OrganizationName"],

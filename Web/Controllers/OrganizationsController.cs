@@ -27,7 +27,7 @@ namespace BRARENEX.Web.Controllers
             }
             var modes = BackendStore.List<ListObjectDetailModel>("ListObjectMode");
             var users = BackendStore.List<JObject>("User");
-            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && (o.OwnerId == SessionObjects.ConditionLoginedUserId || OwnerScope.Below(o.OwnerId)) && (organizationId == 0 || o.OrganizationId == organizationId) && (userId == 0 || o.OwnerId == userId)).ToList();
+            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && OwnerScope.Within(o.OwnerId) && (organizationId == 0 || o.OrganizationId == organizationId) && (userId == 0 || o.OwnerId == userId)).ToList();
             var mailboxes = BackendStore.List<ExgMailboxModel>("Mailbox");
             var mailDomains = BackendStore.List<ExchangeMailDomainModel>("ExgMailDomain");
             foreach (var organization in organizations)
@@ -136,7 +136,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The on-premises organizations, for an organization combobox.</summary>
         public ActionResult GetOnPremOrganizationJson()
         {
-            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && (o.OwnerId == SessionObjects.ConditionLoginedUserId || OwnerScope.Below(o.OwnerId)));
+            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && OwnerScope.Within(o.OwnerId));
             return Json(organizations.Select(o => new AyncComboboxDataOptionModel { Value = o.OrganizationId.ToString(), DisplayName = o.OrganizationName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 

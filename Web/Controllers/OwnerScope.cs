@@ -23,6 +23,12 @@ namespace BRARENEX.Web.Controllers
             return Below(userId, SessionObjects.ConditionLoginedUserId);
         }
 
+        /// <summary>Whether the owner is the signed-in owner or below it in the tree: whose records the signed-in owner lists.</summary>
+        public static bool Within(int ownerId)
+        {
+            return ownerId == SessionObjects.ConditionLoginedUserId || Below(ownerId);
+        }
+
         /// <summary>Whether the owner is the signed-in owner or above it in the tree: its owner, its owner's owner...</summary>
         public static bool Above(int ownerId)
         {

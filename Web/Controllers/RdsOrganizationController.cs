@@ -73,7 +73,7 @@ namespace BRARENEX.Web.Controllers
         private static RdsOrganizationsModel Organizations(int currentPage, string sortBy, string sortOrder, string name)
         {
             var model = new RdsOrganizationsModel();
-            var all = BackendStore.List<RdsOrganizationModel>("RdsOrganization").Where(o => (o.OwnerId == SessionObjects.ConditionLoginedUserId || OwnerScope.Below(o.OwnerId)) && (string.IsNullOrEmpty(name) || (o.OrganizationName ?? "").IndexOf(name, System.StringComparison.OrdinalIgnoreCase) >= 0));
+            var all = BackendStore.List<RdsOrganizationModel>("RdsOrganization").Where(o => OwnerScope.Within(o.OwnerId) && (string.IsNullOrEmpty(name) || (o.OrganizationName ?? "").IndexOf(name, System.StringComparison.OrdinalIgnoreCase) >= 0));
             model.Organizations = ListPage.Of(model, all, currentPage, sortBy, sortOrder);
             return model;
         }

@@ -24,7 +24,7 @@ namespace BRARENEX.Web.Controllers
         {
             var model = new VmsModel();
             var servers = BackendStore.List<BRARENEX.Web.Models.Servers.ServerModel>("Server");
-            var all = BackendStore.List<VmModel>("VirtualMachine").Where(v => (v.OwnerId == SessionObjects.ConditionLoginedUserId || OwnerScope.Below(v.OwnerId))
+            var all = BackendStore.List<VmModel>("VirtualMachine").Where(v => OwnerScope.Within(v.OwnerId)
                 && AuditLogController.Matches(v.DisplayVmName, search.DisplayName) && AuditLogController.Matches(v.OwnerName, search.OwnerName) && AuditLogController.Matches(v.ServerName, search.ServerName)
                 && (string.IsNullOrEmpty(search.ServerIp) || servers.Any(s => s.ServerId == v.ServerId && AuditLogController.Matches(s.ServerIp, search.ServerIp)))
                 && (string.IsNullOrEmpty(search.Status) || Statuses.ContainsKey(search.Status) && Statuses[search.Status] == v.VmStatus)
@@ -59,7 +59,7 @@ namespace BRARENEX.Web.Controllers
         {
             var server = ServersController.VmServers().FirstOrDefault(s => s.ServerId == model.ServerId);
             var template = BackendStore.Get<VmOsTemplateModel>("OsTemplate", model.OsTemplateId);
-            var owner = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => u.UserName == model.OwnerName && (u.UserId == SessionObjects.ConditionLoginedUserId || OwnerScope.Below(u.UserId)));
+            var owner = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => u.UserName == model.OwnerName && OwnerScope.Within(u.UserId));
             var error = string.IsNullOrWhiteSpace(model.VmName) ? "EnterVmName"
                 : string.IsNullOrEmpty(model.OsAdminPassword) || model.OsAdminPassword != model.ConfirmPassword ? "PasswordsDoNotMatch"
                 : owner == null ? "SelectOwner"
