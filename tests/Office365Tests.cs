@@ -173,8 +173,8 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("fabrikam365", Get("Office365Organization/Index"));
             Assert.Contains("AgreementAccepted", Get("Office365Organization/AddOrganization"));
-            Post("Office365Organization/AddOrganization", Form("AddForMe", "true", "MailServerType", "office365csp", "ServerRoleId", "1440", "SystemName", "Tailspin", "DefaultDomain", "tailspin.test",
-                "IsExisting", "1", "NewState", "WA", "FirstName", "Tom", "LastName", "Spin", "AgreementAccepted", "true"));
+            Assert.Contains("Layout.CloseModelDialog(); Grid.Reload();", Post("Office365Organization/AddOrganization", Form("AddForMe", "true", "MailServerType", "office365csp", "ServerRoleId", "1440", "SystemName", "Tailspin", "DefaultDomain", "tailspin.test",
+                "IsExisting", "1", "NewState", "WA", "FirstName", "Tom", "LastName", "Spin", "AgreementAccepted", "true")));
             Assert.Contains("Tailspin", Get("Office365Organization/ListOrganizations?SystemName=Tail"));
             Assert.Contains("data-systemname=\"Tailspin\"", Get("ActiveDirectory/ListOrganizations"));
         }
@@ -184,6 +184,7 @@ namespace BRARENEX.Web.Tests
         {
             var refused = Post("Office365Organization/AddOrganization", Form("MailServerType", "office365csp", "ServerRoleId", "1440", "SystemName", ""));
             Assert.Contains("CompanyNameRequired", refused);
+            Assert.Contains("data-valmsg-for=\"AgreementAccepted\" data-valmsg-replace=\"true\">AcceptAgreement<", refused);
             Assert.Contains("data-ajax-mode=\"replace-with\" data-ajax-update=\"#addorganization\"", refused);
         }
 

@@ -234,9 +234,8 @@ var SkypeSIPDomains = {
 var SkypeUsers = {
     container: null,
     BindSkypeUsersGrid: function (container) { SkypeUsers.container = $(container); },
-    Refresh: function () {
-        Skype.Reload(SkypeUsers.container, '/SkypeUsers/ListSkypeUsers?organizationId=' + $('#OrganizationId').val());
-    },
+    // The list is read again through its grid, with the page's search.
+    Refresh: function () { Grid.Reload(SkypeUsers.container); },
     AddSkypeUser: function (organizationId) {
         Layout.ModelDialog('/SkypeUsers/AddSkypeUser?organizationId=' + organizationId, 'Skype user');
     },
