@@ -155,6 +155,9 @@ namespace BRARENEX.Web.Tests
             var list = Get("SkypeUsers/ListSkypeUsers?organizationId=11");
             Assert.Contains("bob@fabrikam.test", list);
             Assert.Contains("dave@fabrikam.test", list);
+            var searched = Get("SkypeUsers/ListSkypeUsers?organizationId=11&SkypeUserName=ERIN&SIPAddress=");
+            Assert.Contains("erin@fabrikam.test", searched);
+            Assert.DoesNotContain("alice@fabrikam.test", searched);
             Assert.Contains("\"ErrorCode\":1", Post("SkypeUsers/AddSkypeUser", Form("OrganizationId", "11", "SkypeUserName", "", "SIPAddress", "")));
         }
 

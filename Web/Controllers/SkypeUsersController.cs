@@ -35,8 +35,7 @@ namespace BRARENEX.Web.Controllers
             ViewBag.OrganizationId = organizationId;
             var model = new SkypeUserListModel();
             var users = BackendStore.List<SkypeUserModel>(Type).Where(u => u.OrganizationId == organizationId && (skypeUserId == 0 || u.SkypeUserId == skypeUserId)
-                && (string.IsNullOrEmpty(skypeUserName) || (u.SkypeUserName ?? "").Contains(skypeUserName) || (u.DisplayName ?? "").Contains(skypeUserName))
-                && (string.IsNullOrEmpty(sipAddress) || (u.SIPAddress ?? "").Contains(sipAddress)));
+                && (AuditLogController.Matches(u.SkypeUserName, skypeUserName) || AuditLogController.Matches(u.DisplayName, skypeUserName)) && AuditLogController.Matches(u.SIPAddress, sipAddress));
             model.SkypeUsers = ListPage.Of(model, users, currentPage, sortBy, sortOrder);
             return PartialView(model);
         }
