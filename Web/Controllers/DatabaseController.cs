@@ -323,9 +323,10 @@ namespace BRARENEX.Web.Controllers
             return Content("<div class=\"alert alert-danger\">" + Localizer.T("test-connection", "ServerUnreachable") + "</div>");
         }
 
-        private JavaScriptResult Answer(bool ok, string message)
+        /// <summary>The answer to a dialog's form: the message, and on success the dialog closed and the list read again.</summary>
+        internal static JavaScriptResult Answer(bool ok, string message)
         {
-            return JavaScript("Layout.ShowMainStatusMsg(" + (ok ? 1 : 0) + ", " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + ");" + (ok ? " Layout.CloseModelDialog(); Grid.Reload();" : ""));
+            return new JavaScriptResult { Script = "Layout.ShowMainStatusMsg(" + (ok ? 1 : 0) + ", " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + ");" + (ok ? " Layout.CloseModelDialog(); Grid.Reload();" : "") };
         }
 
         /// <summary>The database server roles by id, as "instance (type, server)".</summary>

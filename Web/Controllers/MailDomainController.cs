@@ -6,7 +6,6 @@ using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.MailDomain;
 using BRARENEX.Web.Models.Shared;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
@@ -101,9 +100,9 @@ namespace BRARENEX.Web.Controllers
                 domain.ProviderName = (string)server["SelectedmailserverType"];
                 domain.DistributionListName = domain.DistributionListName ?? "everyone@" + domain.MailDomainName;
                 BackendStore.Save(Type, domain);
-                return JavaScript("Layout.ShowMainStatusMsg(1, " + JsonConvert.SerializeObject(Localizer.T("mail-domain", "MailDomainAdded")) + "); Layout.CloseModelDialog(); Grid.Reload();");
+                return DatabaseController.Answer(true, Localizer.T("mail-domain", "MailDomainAdded"));
             }
-            return JavaScript("Layout.ShowMainStatusMsg(0, " + JsonConvert.SerializeObject(string.Join(" ", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage))) + ");");
+            return DatabaseController.Answer(false, string.Join(" ", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage)));
         }
 
         [HttpPost]

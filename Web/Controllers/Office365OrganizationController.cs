@@ -83,7 +83,7 @@ namespace BRARENEX.Web.Controllers
                 ZipCode = posted.ZipCode, FirstName = posted.FirstName, LastName = posted.LastName, EmailAddress = posted.EmailAddress, PhoneNumber = posted.PhoneNumber,
                 AgreementAccepted = posted.AgreementAccepted, UserName = posted.UserName
             });
-            return JavaScript("Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T("add-office365org", "OrganizationCreated")) + "); Layout.CloseModelDialog(); Grid.Reload();");
+            return DatabaseController.Answer(true, Localizer.T("add-office365org", "OrganizationCreated"));
         }
 
         private static string ServerName(Office365ServerRole role)

@@ -60,7 +60,7 @@ namespace BRARENEX.Web.Controllers
             {
                 OrganizationId = posted.OrganizationId, OrganizationName = organization.SystemName, IsOffice365 = true, SPDomain = posted.SiteTitle, SiteName = name, SPHostHeader = url, ClickUrl = url
             });
-            return JavaScript("Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T("add-sharepointsite", "SiteCreated")) + "); Layout.CloseModelDialog(); Grid.Reload();");
+            return DatabaseController.Answer(true, Localizer.T("add-sharepointsite", "SiteCreated"));
         }
 
         /// <summary>The organization's Office 365 users, those checked being the site's users.</summary>
