@@ -22,6 +22,17 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void SideMenuLeadsToTheListScreensWhichOpen()
+        {
+            var home = Get("");
+            foreach (var screen in new[] { "Applications/SpamExpertsDomainsIndex", "ControlServer/Index", "DomainRegistrant/Index", "ExchangeHybridEndpoint/Index", "ExgConf/MailDbPool", "FailoverCluster/Index", "Gateway/IntegratedGateways", "Iaas/IaasBucketConfigIndex", "Iaas/ListAllUsersIaasBucketBillingIndex", "Invoice/UnbilledUsersIndex", "MacAddress/Index", "NatIpAddress/NatIpAddressesIndex", "Rbx/Index", "RdsOrganization/Index", "Repositories/Index", "Resources/BaseOsTypes", "TransferDomain/Index", "VCenter/Index" })
+            {
+                Assert.Contains("href=\"/" + screen + "\"", home);
+                Assert.Contains("id=\"side-menu\"", Get(screen));
+            }
+        }
+
+        [Fact]
         public void CustomMenuLinkShowsItsDetails()
         {
             var details = Get("Menu/MenuItemDetails/2");
