@@ -97,6 +97,18 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void DatabaseUserIsCreatedForTheOwnerTheFormNames()
+        {
+            const string list = "Database/ListDatabaseUsers?DatabaseId=0&SortBy=DatabaseUserName&SortOrder=asc&DatabaseUserName=&Provider=&ServerName=&OwnerName={0}&CurrentPage=1";
+            var form = new Dictionary<string, string> { { "OwnerId", "4" }, { "CreateForMe", "false" }, { "UserName", "client2" }, { "DatabaseUserPrefix", "client2_" }, { "Provider", "MSSQL" }, { "ServerRoleId", "901" }, { "InstanceName", "SQL01" }, { "DatabaseUserName", "for_client2" }, { "Password", "Pa55word" }, { "ConfirmPassword", "Pa55word" } };
+            Assert.Contains("UserSaved", Post("Database/SetDatabaseUser", form));
+            Assert.Matches("for_client2</a></td><td[^>]*>client2</td>", Get(string.Format(list, "client2")));
+            form["OwnerId"] = "0";
+            form["DatabaseUserName"] = "for_nobody";
+            Assert.Contains("NoSuchOwner", Post("Database/SetDatabaseUser", form));
+        }
+
+        [Fact]
         public void DatabaseUserSyncIsQueued()
         {
             Post("Database/SyncDatabaseUser", new Dictionary<string, string> { { "id", "1" } });

@@ -17,6 +17,12 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void HostListsTheWebsitesOfEveryLevelBelowIt()
+        {
+            Assert.Contains("client1-shop.test", Get("Websites/ListWebsites"));
+        }
+
+        [Fact]
         public void ExistingWebsiteNameIsRefused()
         {
             Assert.Contains("WebsiteExists", PostForm("Websites/AddWebsite", "WebsiteName", "example.com", "ServerRoleId", "1"));

@@ -66,15 +66,21 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new DatabaseUserModel { DatabaseList = Databases().Select(d => d.DatabaseName).ToList() });
         }
 
-        /// <summary>Adds or updates a database login (DatabaseList: the databases it may use) on the database server role (Provider: its type).</summary>
+        /// <summary>Adds or updates a database login (DatabaseList: the databases it may use) on the database server role (Provider: its type);
+        /// a new login is the signed-in user's (CreateForMe) or the owner's that the form names (OwnerId).</summary>
         [HttpPost]
-        public ActionResult SetDatabaseUser(DatabaseUserModel model, string[] databaseList, string provider = null, int serverRoleId = 0)
+        public ActionResult SetDatabaseUser(DatabaseUserModel model, string[] databaseList, string provider = null, int serverRoleId = 0, bool createForMe = true)
         {
             if (string.IsNullOrWhiteSpace(model.DatabaseUserName) || (model.DatabaseUserId == 0 && (string.IsNullOrEmpty(model.Password) || model.Password != model.ConfirmPassword)))
             {
                 return Answer(false, Localizer.T("database-users", "UserNameAndPasswordRequired"));
             }
-            var saved = model.DatabaseUserId > 0 ? FindUser(model.DatabaseUserId) : new DatabaseUserModel { OwnerId = SessionObjects.ConditionLoginedUserId, OwnerName = SessionObjects.UserName };
+            var owner = BackendStore.Get<SessionObjects.SessionUser>("User", createForMe ? SessionObjects.ConditionLoginedUserId : model.OwnerId);
+            if (model.DatabaseUserId == 0 && (owner == null || !OwnerScope.Within(owner.UserId)))
+            {
+                return Answer(false, Localizer.T("database-users", "NoSuchOwner"));
+            }
+            var saved = model.DatabaseUserId > 0 ? FindUser(model.DatabaseUserId) : new DatabaseUserModel { OwnerId = owner.UserId, OwnerName = owner.UserName };
             if (saved == null || Users().Any(u => u.DatabaseUserName == model.DatabaseUserName && u.DatabaseUserId != model.DatabaseUserId))
             {
                 return Answer(false, Localizer.T("database-users", "UserExists"));
@@ -351,12 +357,12 @@ namespace BRARENEX.Web.Controllers
 
         private static List<DatabaseModel> Databases()
         {
-            return BackendStore.List<DatabaseModel>("Database").Where(d => OwnerScope.Includes(d.OwnerId)).ToList();
+            return BackendStore.List<DatabaseModel>("Database").Where(d => OwnerScope.Within(d.OwnerId)).ToList();
         }
 
         private static List<DatabaseUserModel> Users()
         {
-            return BackendStore.List<DatabaseUserModel>("DatabaseUser").Where(u => OwnerScope.Includes(u.OwnerId)).ToList();
+            return BackendStore.List<DatabaseUserModel>("DatabaseUser").Where(u => OwnerScope.Within(u.OwnerId)).ToList();
         }
 
         private static DatabaseModel Find(int id)

@@ -143,7 +143,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The signed-in owner's (and its users') mail organizations whose name holds the typed term, for the report's autocomplete.</summary>
         public ActionResult GetUserNonAdOrganizationsForAutoComplete(string term)
         {
-            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && OwnerScope.Includes(o.OwnerId)
+            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && OwnerScope.Within(o.OwnerId)
                 && (string.IsNullOrEmpty(term) || (o.OrganizationName ?? "").IndexOf(term, System.StringComparison.OrdinalIgnoreCase) >= 0));
             return Json(organizations.Select(o => o.OrganizationName).ToList(), JsonRequestBehavior.AllowGet);
         }

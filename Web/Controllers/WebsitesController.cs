@@ -894,10 +894,10 @@ namespace BRARENEX.Web.Controllers
             return site != null && Mine(site) ? site : null;
         }
 
-        /// <summary>A website of the signed-in owner or of one of its users.</summary>
+        /// <summary>A website of the signed-in owner or of a user below it.</summary>
         public static bool Mine(WebsiteModel site)
         {
-            return OwnerScope.Includes(site.OwnerId);
+            return OwnerScope.Within(site.OwnerId);
         }
     }
 }
