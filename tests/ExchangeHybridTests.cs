@@ -40,6 +40,36 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void EndpointsAndBatchesOfOtherOwnersAreNeitherListedNorChanged()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                // reseller1 sees its own endpoint and its client1's with its batch, not the host's.
+                var endpoints = Get("ExchangeHybridEndpoint/Index");
+                Assert.Contains("Woodgrove-Cloud", endpoints);
+                Assert.Contains("Adatum-Cloud", endpoints);
+                Assert.DoesNotContain("EXCH01-Cloud", endpoints);
+                Assert.Contains("AdatumWave", Get("ExchangeHybridBatches/Index?endpointId=6852&endpointName=Adatum-Cloud&o365OrganizationId=6852&exchangeServerRoleId=1"));
+                Assert.DoesNotContain("Wave1", Get("ExchangeHybridBatches/EndpointBatchList?endpointId=1"));
+                Assert.DoesNotContain("alice@contoso.test", Get("ExchangeHybridBatches/BatchUsersList?batchName=Wave1"));
+                var form = Get("ExchangeHybridEndpoint/AddEndpoint");
+                Assert.Contains(">Adatum<", form);
+                Assert.DoesNotContain("Contoso Cloud", form);
+                Assert.Contains("not found", PostForm("ExchangeHybridBatches/CompleteBatch", "identity", "Wave1"));
+                Assert.Contains("not found", PostForm("ExchangeHybridBatches/RemoveBatch", "identity", "Wave1"));
+                Assert.Contains("not found", PostForm("ExchangeHybridBatches/RemoveBatchUser", "username", "alice@contoso.test", "batchName", "Wave1"));
+                Assert.Contains("not found", PostForm("ExchangeHybridEndpoint/DeleteEndpoint", "endpointId", "1"));
+                Assert.Contains("not found", PostForm("ExchangeHybridEndpoint/AddEndpoint", "MigrationEndpointName", "Stolen-Cloud", "ExchangeServerRoleId", "1", "O365OrganizationId", "2"));
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+            Assert.Contains("alice@contoso.test", Get("ExchangeHybridBatches/BatchUsersList?batchName=Wave1"));
+        }
+
+        [Fact]
         public void BatchIsCompleted()
         {
             Post("ExchangeHybridBatches/CompleteBatch", new Dictionary<string, string> { { "identity", "Wave1" } });

@@ -35,6 +35,23 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void OrganizationPickerSearchesOnlyTheOwnersOrganizations()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                var found = Get("ExgMailbox/GetOrganizationsList?searchString=a&currentPage=1");
+                Assert.Contains("\"Adatum\"", found);
+                Assert.DoesNotContain("Contoso", found);
+                Assert.DoesNotContain("Litware", found);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
+        [Fact]
         public void GeneralPropertiesRenameTheMailboxAndNeedADisplayName()
         {
             var name = Unique("Bob Jones ");

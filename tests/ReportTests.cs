@@ -65,6 +65,32 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ReportsShowOnlyTheOrganizationsOfTheOwnerAndItsUsers()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                // reseller1's Woodgrove and its client1's Adatum; not the host's Contoso and Fabrikam nor client2's Litware.
+                var reports = Get("Report/InActiveMailboxReportIndex?days=30") + Get("Report/MessageTrackingReportIndex") + Get("Report/FinancialReportIndex") + Get("Report/AzureSpendingReportIndex");
+                foreach (var shown in new[] { "Idle Woodgrove Box", "Idle Adatum Box", "Woodgrove weekly news", "Adatum archive GB", "data-resourceid=\"6852\"" })
+                {
+                    Assert.Contains(shown, reports);
+                }
+                foreach (var hidden in new[] { "Old Shared Box", "Quarterly results", "Archive storage GB", "data-resourceid=\"1\"", "Litware" })
+                {
+                    Assert.DoesNotContain(hidden, reports);
+                }
+                Get("Report/GetMessageTracking?messageTrackingReportId=1", System.Net.HttpStatusCode.NotFound);
+                Assert.DoesNotContain("Mailbox sizes", Get("Report/ListExchangeCustomReports"));
+                Get("Report/DownloadCSV?reportId=1", System.Net.HttpStatusCode.NotFound);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
+        [Fact]
         public void ActivityReportsWeeklyCountIsWhatItsLinkLists()
         {
             PostForm("User/AutoLogin", "userId", "5");

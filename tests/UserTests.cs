@@ -107,6 +107,23 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void AssignableOrganizationsAreTheOwnersAndItsUsers()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                var organizations = Get("User/GetOrganizations");
+                Assert.Contains("\"Woodgrove\"", organizations);
+                Assert.Contains("\"Adatum\"", organizations);
+                Assert.DoesNotContain("Contoso", organizations);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
+        [Fact]
         public void OrganizationsAreAssigned()
         {
             Assert.Contains("data-name=\"north\"", Get("User/AssignOrganizations?userId=2"));

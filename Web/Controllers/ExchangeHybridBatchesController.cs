@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
@@ -32,7 +33,7 @@ namespace BRARENEX.Web.Controllers
             Endpoint(endpointId, null, o365OrganizationId, exchangeServerRoleId);
             ViewBag.Name = name;
             var model = new MigrationBatchListModel();
-            var batches = BackendStore.List<MigrationBatchModel>(Type).Where(b => b.EndpointId == endpointId && (string.IsNullOrEmpty(name) || (b.Identity ?? "").IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0));
+            var batches = BackendStore.List<MigrationBatchModel>(Type).Where(b => b.EndpointId == endpointId && ExchangeHybridEndpointController.Owns(endpointId) && (string.IsNullOrEmpty(name) || (b.Identity ?? "").IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0));
             model.MigrationBatches = ListPage.Of(model, batches, currentPage, sortBy, sortOrder);
             return PartialView(model);
         }
@@ -48,6 +49,10 @@ namespace BRARENEX.Web.Controllers
         public ActionResult AddEndpointBatch(NewMigrationBatchModel batch)
         {
             Endpoint(batch.EndpointId, batch.EndpointName, batch.O365OrganizationId, batch.ExchangeServerRoleId);
+            if (!ExchangeHybridEndpointController.Owns(batch.EndpointId))
+            {
+                return JavaScript("Layout.ShowPopupStatusMsg(" + Newtonsoft.Json.JsonConvert.SerializeObject("Endpoint not found") + ", false);");
+            }
             var users = (batch.RecipientsAddresses ?? new string[0]).Where(u => !string.IsNullOrWhiteSpace(u)).Distinct().ToList();
             if (users.Count == 0)
             {
@@ -80,13 +85,14 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The organizations on an Exchange server role, for the add form's organization list.</summary>
         public ActionResult GetServerOrganizationsJson(int serverRoleId = 0)
         {
-            var organizations = BackendStore.List<Newtonsoft.Json.Linq.JObject>("Organization").Where(o => (int?)o["ServerRoleId"] == serverRoleId);
+            var organizations = BackendStore.List<Newtonsoft.Json.Linq.JObject>("Organization").Where(o => (int?)o["ServerRoleId"] == serverRoleId && OwnerScope.Within((int?)o["OwnerId"] ?? 0));
             return Json(organizations.Select(o => new AyncComboboxDataOptionModel { Value = (string)o["OrganizationId"], DisplayName = (string)o["OrganizationName"] }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The batch of that name on an endpoint of the signed-in owner or of a user below it.</summary>
         private MigrationBatchModel Batch(string identity)
         {
-            return BackendStore.List<MigrationBatchModel>(Type).FirstOrDefault(b => b.Identity == identity);
+            return BackendStore.List<MigrationBatchModel>(Type).FirstOrDefault(b => b.Identity == identity && ExchangeHybridEndpointController.Owns(b.EndpointId));
         }
 
         /// <summary>Sets the batch's status: "Syncing" to resume, "Completing" to complete.</summary>
@@ -118,13 +124,14 @@ namespace BRARENEX.Web.Controllers
         public ActionResult RemoveBatch(string identity)
         {
             var batch = Batch(identity);
-            if (batch != null)
+            if (batch == null)
             {
-                BackendStore.Delete(Type, batch.MigrationBatchId);
-                foreach (var user in BackendStore.List<MigrationUserModel>("MigrationUser").Where(u => u.BatchName == identity))
-                {
-                    BackendStore.Delete("MigrationUser", user.MigrationUserId);
-                }
+                return Json(new { ErrorDescription = "Batch not found" });
+            }
+            BackendStore.Delete(Type, batch.MigrationBatchId);
+            foreach (var user in BackendStore.List<MigrationUserModel>("MigrationUser").Where(u => u.BatchName == identity))
+            {
+                BackendStore.Delete("MigrationUser", user.MigrationUserId);
             }
             return Json(new { ErrorDescription = "" });
         }
@@ -142,13 +149,18 @@ namespace BRARENEX.Web.Controllers
             ViewBag.Name = name;
             ViewBag.O365OrganizationId = o365OrganizationId;
             var model = new MigrationUserListModel();
-            model.MigrationUsers = ListPage.Of(model, BackendStore.List<MigrationUserModel>("MigrationUser").Where(u => u.BatchName == name), currentPage, sortBy, sortOrder);
+            var users = Batch(name) == null ? new List<MigrationUserModel>() : BackendStore.List<MigrationUserModel>("MigrationUser").Where(u => u.BatchName == name).ToList();
+            model.MigrationUsers = ListPage.Of(model, users, currentPage, sortBy, sortOrder);
             return PartialView(model);
         }
 
         [HttpPost]
         public ActionResult RemoveBatchUser(string username, string batchName)
         {
+            if (Batch(batchName) == null)
+            {
+                return Json(new { ErrorDescription = "Batch not found" });
+            }
             foreach (var user in BackendStore.List<MigrationUserModel>("MigrationUser").Where(u => u.Username == username && u.BatchName == batchName))
             {
                 BackendStore.Delete("MigrationUser", user.MigrationUserId);

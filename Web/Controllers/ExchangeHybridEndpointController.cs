@@ -11,6 +11,20 @@ namespace BRARENEX.Web.Controllers
     {
         private const string Type = "HybridEndpoint";
 
+        /// <summary>Whether the organization belongs to the signed-in owner or a user below it.</summary>
+        internal static bool OwnsOrganization(int organizationId)
+        {
+            var organization = BackendStore.Get<JObject>("Organization", organizationId);
+            return organization != null && OwnerScope.Within((int?)organization["OwnerId"] ?? 0);
+        }
+
+        /// <summary>Whether the endpoint is the signed-in owner's or a user's below it: through the owner of its Office 365 organization.</summary>
+        internal static bool Owns(int endpointId)
+        {
+            var endpoint = BackendStore.Get<ExchangeEndpointModel>(Type, endpointId);
+            return endpoint != null && OwnsOrganization(endpoint.O365OrganizationId);
+        }
+
         public ActionResult Index()
         {
             return View(new TemplateModel());
@@ -19,7 +33,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult EndpointList(int page = 1, string sortBy = null, string sortOrder = null, int currentPage = 0)
         {
             var model = new ExchangeEndpointListsModel();
-            var endpoints = BackendStore.List<ExchangeEndpointModel>(Type);
+            var endpoints = BackendStore.List<ExchangeEndpointModel>(Type).Where(e => OwnsOrganization(e.O365OrganizationId)).ToList();
             endpoints.ForEach(e => e.IsDeleteButtonVisible = !BackendStore.List<MigrationBatchModel>("MigrationBatch").Any(b => b.EndpointId == e.EndpointId));
             model.EndpointList = ListPage.Of(model, endpoints, currentPage > 0 ? currentPage : page, sortBy, sortOrder);
             return PartialView(model);
@@ -28,7 +42,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult AddEndpoint()
         {
             ViewBag.ExchangeServers = BackendStore.List<JObject>("ExchangeServer");
-            ViewBag.Organizations = BackendStore.List<JObject>("Organization");
+            ViewBag.Organizations = BackendStore.List<JObject>("Organization").Where(o => OwnerScope.Within((int?)o["OwnerId"] ?? 0)).ToList();
             return PartialView(new ExchangeEndpointModel());
         }
 
@@ -38,6 +52,10 @@ namespace BRARENEX.Web.Controllers
             if (string.IsNullOrWhiteSpace(endpoint.MigrationEndpointName))
             {
                 return Json(new { ErrorDescription = "MigrationEndpointName is required" });
+            }
+            if (!OwnsOrganization(endpoint.O365OrganizationId))
+            {
+                return Json(new { ErrorDescription = "Organization not found" });
             }
             var server = BackendStore.List<JObject>("ExchangeServer").FirstOrDefault(s => (int?)s["ServerRoleId"] == endpoint.ExchangeServerRoleId);
             endpoint.ExchangeServerName = server == null ? "" : (string)server["Name"];
@@ -50,6 +68,10 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult DeleteEndpoint(int endpointId)
         {
+            if (!Owns(endpointId))
+            {
+                return Json(new { ErrorDescription = "Endpoint not found" });
+            }
             if (BackendStore.List<MigrationBatchModel>("MigrationBatch").Any(b => b.EndpointId == endpointId))
             {
                 return Json(new { ErrorDescription = "The endpoint still has batches" });

@@ -289,7 +289,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetOrganizationsList(string searchString = "", int currentPage = 1, bool isOffice365 = false)
         {
             var found = BackendStore.List<BRARENEX.Web.Models.Organizations.OrganizationModel>("Organization")
-                .Where(o => !isOffice365 || o.IsOffice365)
+                .Where(o => (!isOffice365 || o.IsOffice365) && OwnerScope.Within(o.OwnerId))
                 .Select(o => new { id = o.OrganizationId, text = o.OrganizationName ?? o.SystemName })
                 .Where(o => (o.text ?? "").IndexOf(searchString ?? "", StringComparison.OrdinalIgnoreCase) >= 0).ToList();
             int pageSize = BRARENEX.Web.Common.SessionObjects.RecordsPerPage;

@@ -235,12 +235,24 @@ namespace BRARENEX.Web.Controllers
             return File(Encoding.UTF8.GetBytes(text.ToString()), "text/csv", name + ".csv");
         }
 
+        /// <summary>The organizations of the signed-in owner and of the users below it: whose records the reports show.</summary>
+        private static List<OrganizationModel> Organizations()
+        {
+            return BackendStore.List<OrganizationModel>("Organization").Where(o => OwnerScope.Within(o.OwnerId)).ToList();
+        }
+
+        private static List<string> OrganizationNames()
+        {
+            return Organizations().Select(o => o.OrganizationName).ToList();
+        }
+
         /// <summary>The mailboxes of the organization (all when empty) not logged on to for the days.</summary>
         private static List<InactiveUserModel> InactiveUsers(int days, string organizationName)
         {
             var since = DateTime.Now.AddDays(-days);
+            var names = OrganizationNames();
             return BackendStore.List<InactiveUserModel>("MailboxLogon")
-                .Where(m => m.LastLogonTime < since && (string.IsNullOrEmpty(organizationName) || m.OrganizationName == organizationName)).ToList();
+                .Where(m => m.LastLogonTime < since && names.Contains(m.OrganizationName) && (string.IsNullOrEmpty(organizationName) || m.OrganizationName == organizationName)).ToList();
         }
 
         public ActionResult InActiveMailboxReportIndex(int days = 30, string organizationName = "")
@@ -299,7 +311,8 @@ namespace BRARENEX.Web.Controllers
 
         private static List<ExchangeOrganizationOfferUsageModel> OfferUsages(string organizationName)
         {
-            return BackendStore.List<ExchangeOrganizationOfferUsageModel>("OrganizationOfferUsage").Where(u => string.IsNullOrEmpty(organizationName) || u.OrganizationName == organizationName).ToList();
+            var names = OrganizationNames();
+            return BackendStore.List<ExchangeOrganizationOfferUsageModel>("OrganizationOfferUsage").Where(u => names.Contains(u.OrganizationName) && (string.IsNullOrEmpty(organizationName) || u.OrganizationName == organizationName)).ToList();
         }
 
         public ActionResult ListFinancialReport(string form = null, string reportModel = null, int CurrentPage = 1, string SortBy = "CResourceName", string SortOrder = "asc")
@@ -327,7 +340,8 @@ namespace BRARENEX.Web.Controllers
             int organizationId;
             int.TryParse(reportFilter ?? reportModel, out organizationId);
             var model = new MessageTrackingListModel { ReportFilter = organizationId.ToString() };
-            model.MessageTrackingList = ListPage.Of(model, BackendStore.List<MessageTrackingModel>("MessageTrackingReport").Where(m => organizationId == 0 || m.OrganizationId == organizationId), CurrentPage, SortBy, SortOrder);
+            var ids = Organizations().Select(o => o.OrganizationId).ToList();
+            model.MessageTrackingList = ListPage.Of(model, BackendStore.List<MessageTrackingModel>("MessageTrackingReport").Where(m => ids.Contains(m.OrganizationId) && (organizationId == 0 || m.OrganizationId == organizationId)), CurrentPage, SortBy, SortOrder);
             return PartialView(model);
         }
 
@@ -343,7 +357,8 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ListAllAzureSpendings(int defOffice365ServerId = 0, int? serverRoleId = null)
         {
             var server = serverRoleId ?? defOffice365ServerId;
-            var spendings = BackendStore.List<AzureSpendingModel>("AzureSpending").Where(a => a.ServerRoleId == server).ToList();
+            var names = OrganizationNames();
+            var spendings = BackendStore.List<AzureSpendingModel>("AzureSpending").Where(a => a.ServerRoleId == server && names.Contains(a.ResourceName)).ToList();
             var monthStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             ViewBag.StartMonth = monthStart.ToString("MMM");
             ViewBag.StartDay = monthStart.Day;
@@ -391,7 +406,14 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult ListExchangeCustomReports()
         {
-            return PartialView(BackendStore.List<ExchangeCustomReportModel>("ExchangeCustomReport"));
+            return PartialView(BackendStore.List<ExchangeCustomReportModel>("ExchangeCustomReport").Where(r => OwnerScope.Within(r.OwnerId)).ToList());
+        }
+
+        /// <summary>The custom report, when it is the signed-in owner's or a user's below it.</summary>
+        private static ExchangeCustomReportModel CustomReport(int reportId)
+        {
+            var report = BackendStore.Get<ExchangeCustomReportModel>("ExchangeCustomReport", reportId);
+            return report != null && OwnerScope.Within(report.OwnerId) ? report : null;
         }
 
         /// <summary>The popup defining a custom report (its name and columns); the backend fills its rows.</summary>
@@ -407,7 +429,7 @@ namespace BRARENEX.Web.Controllers
             ViewBag.Saved = !string.IsNullOrWhiteSpace(reportName) && names.Any();
             if (ViewBag.Saved)
             {
-                BackendStore.Save("ExchangeCustomReport", new ExchangeCustomReportModel { ReportName = reportName.Trim(), Columns = names, Rows = new List<List<string>>() });
+                BackendStore.Save("ExchangeCustomReport", new ExchangeCustomReportModel { OwnerId = Me, ReportName = reportName.Trim(), Columns = names, Rows = new List<List<string>>() });
                 return JavaScript("Layout.CloseModelDialog(); ExchangeReports.Container.load(Common.MakeUrl('Report/ListExchangeCustomReports'));");
             }
             ViewBag.Message = Localizer.T("dynamic-reports", "EnterNameAndColumns");
@@ -418,12 +440,12 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetMessageTracking(int messageTrackingReportId)
         {
             var message = BackendStore.Get<Newtonsoft.Json.Linq.JObject>("MessageTrackingReport", messageTrackingReportId);
-            return message == null ? (ActionResult)HttpNotFound() : PartialView("RecordDetails", message);
+            return message == null || !Organizations().Any(o => o.OrganizationId == ((int?)message["OrganizationId"] ?? 0)) ? (ActionResult)HttpNotFound() : PartialView("RecordDetails", message);
         }
 
         public ActionResult GenerateCustomReport(int reportId)
         {
-            var report = BackendStore.Get<ExchangeCustomReportModel>("ExchangeCustomReport", reportId);
+            var report = CustomReport(reportId);
             if (report == null)
             {
                 return HttpNotFound();
@@ -435,12 +457,12 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult CustomReportList(int ReportId)
         {
-            return PartialView(BackendStore.Get<ExchangeCustomReportModel>("ExchangeCustomReport", ReportId) ?? new ExchangeCustomReportModel { Columns = new List<string>(), Rows = new List<List<string>>() });
+            return PartialView(CustomReport(ReportId) ?? new ExchangeCustomReportModel { Columns = new List<string>(), Rows = new List<List<string>>() });
         }
 
         public ActionResult DownloadCSV(int reportId)
         {
-            var report = BackendStore.Get<ExchangeCustomReportModel>("ExchangeCustomReport", reportId);
+            var report = CustomReport(reportId);
             if (report == null)
             {
                 return HttpNotFound();
@@ -450,7 +472,7 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult DownloadXML(int reportId)
         {
-            var report = BackendStore.Get<ExchangeCustomReportModel>("ExchangeCustomReport", reportId);
+            var report = CustomReport(reportId);
             if (report == null)
             {
                 return HttpNotFound();

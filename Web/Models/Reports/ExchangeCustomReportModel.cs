@@ -6,6 +6,7 @@ namespace BRARENEX.Web.Models.Reports
     public class ExchangeCustomReportModel
     {
         public int ExchangeCustomReportId { get; set; }
+        public int OwnerId { get; set; }
         public string ReportName { get; set; }
         public List<string> Columns { get; set; }
         public List<List<string>> Rows { get; set; }
