@@ -100,6 +100,8 @@ namespace BRARENEX.Web.Tests
         public void DatabaseUserIsCreatedForTheOwnerTheFormNames()
         {
             const string list = "Database/ListDatabaseUsers?DatabaseId=0&SortBy=DatabaseUserName&SortOrder=asc&DatabaseUserName=&Provider=&ServerName=&OwnerName={0}&CurrentPage=1";
+            Assert.Contains("{\"UserId\":4}", Get("User/CheckUserExistence?userName=client2"));
+            Assert.Contains("{\"InvalidUser\":1}", Get("User/CheckUserExistence?userName=nobody"));
             var form = new Dictionary<string, string> { { "OwnerId", "4" }, { "CreateForMe", "false" }, { "UserName", "client2" }, { "DatabaseUserPrefix", "client2_" }, { "Provider", "MSSQL" }, { "ServerRoleId", "901" }, { "InstanceName", "SQL01" }, { "DatabaseUserName", "for_client2" }, { "Password", "Pa55word" }, { "ConfirmPassword", "Pa55word" } };
             Assert.Contains("UserSaved", Post("Database/SetDatabaseUser", form));
             Assert.Matches("for_client2</a></td><td[^>]*>client2</td>", Get(string.Format(list, "client2")));

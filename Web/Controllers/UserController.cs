@@ -475,6 +475,13 @@ namespace BRARENEX.Web.Controllers
             return Json(users.Select(u => new { id = u.UserId, label = u.UserName, value = u.UserName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The user below the signed-in owner whose name is typed in full, for an owner typed without picking it: { UserId }, or { InvalidUser = 1 } where there is none.</summary>
+        public ActionResult CheckUserExistence(string userName)
+        {
+            var user = BackendStore.List<UserModel>("User").FirstOrDefault(u => string.Equals(u.UserName, userName, StringComparison.OrdinalIgnoreCase) && IsBelow(u.UserId));
+            return Json(user == null ? (object)new { InvalidUser = 1 } : new { user.UserId }, JsonRequestBehavior.AllowGet);
+        }
+
         /// <summary>The organizations that can be assigned, for the picker.</summary>
         public ActionResult GetOrganizations()
         {
