@@ -14,6 +14,7 @@ namespace BRARENEX.Web.Tests
             var deletes = Get("AuditLog/AuditLogList?HttpMethod=Delete");
             Assert.Contains("Delete Website", deletes);
             Assert.DoesNotContain("Add Plan", deletes);
+            Assert.Contains("data-username=\"client1\"", Get("AuditLog/AuditLogList?UserName=client1"));
         }
 
         [Fact]

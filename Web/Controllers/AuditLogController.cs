@@ -22,13 +22,13 @@ namespace BRARENEX.Web.Controllers
             return View("AuditLogIndex", new TemplateModel());
         }
 
-        /// <summary>The audit log of the signed-in owner's users, filtered as the search fields ask; the activity report's links
+        /// <summary>The audit log of the signed-in owner and the users below it, filtered as the search fields ask; the activity report's links
         /// ask for one action's whole name (isActionExactMatch) and its outcome (httpResponseCode: OK or Failure).</summary>
         public ActionResult AuditLogList(string userName, string actionName, string sourceObjectName, string httpMethod, string dateFrom, string dateTo, string ipAddress,
             string httpResponseCode, bool isActionExactMatch = false, int currentPage = 1, string sortBy = "DatePerformed", string sortOrder = "desc")
         {
             var logs = BackendStore.List<AuditLogModel>("AuditLog").Where(l =>
-                (l.OwnerId == SessionObjects.ConditionLoginedUserId || l.UserId == SessionObjects.ConditionLoginedUserId)
+                OwnerScope.Within(l.UserId)
                 && Matches(l.UserName, userName) && Matches(l.SourceObjectName, sourceObjectName)
                 && (isActionExactMatch && !string.IsNullOrEmpty(actionName) ? string.Equals(l.ActionName, actionName, StringComparison.OrdinalIgnoreCase) : Matches(l.ActionName, actionName))
                 && Matches(l.IPAddress, ipAddress) && (string.IsNullOrEmpty(httpMethod) || string.Equals(l.HttpMethod, httpMethod, StringComparison.OrdinalIgnoreCase))

@@ -385,7 +385,7 @@ namespace BRARENEX.Web.Controllers
             var points = graphtype == 1 ? 12 : graphtype == 2 ? 14 : 16;
             var starts = Enumerable.Range(0, points).Select(k => k == 0 ? from : graphtype == 1 ? today.AddMonths(k - points).AddDays(1) : today.AddDays((graphtype == 2 ? 7 : 1) * (k - points) + 1)).ToList();
             var logs = BackendStore.List<AuditLogModel>("AuditLog")
-                .Where(l => (l.OwnerId == Me || l.UserId == Me) && string.Equals(l.ActionName, actionName, StringComparison.OrdinalIgnoreCase) && string.Equals(l.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase))
+                .Where(l => OwnerScope.Within(l.UserId) && string.Equals(l.ActionName, actionName, StringComparison.OrdinalIgnoreCase) && string.Equals(l.HttpMethod, "POST", StringComparison.OrdinalIgnoreCase))
                 .Select(l => new { Code = (l.HttpResponseCode ?? "").ToUpperInvariant(), Day = AuditLogController.Day(l.DatePerformed) ?? DateTime.MinValue })
                 .Where(l => l.Day >= from && l.Day <= today).ToList();
             var resources = new[] { "Created", "Failed" }.Select(s => new DailyResUsageModel
