@@ -25,6 +25,13 @@ namespace BRARENEX.Web.Controllers
             return BackendStore.List<JObject>("mailserverRole");
         }
 
+        /// <summary>The mail domain, where the signed-in owner manages it (its own or its users'); else null.</summary>
+        private static MailDomainModel Domain(int mailDomainId)
+        {
+            var domain = BackendStore.Get<MailDomainModel>(Type, mailDomainId);
+            return domain != null && OwnerScope.Within(domain.OwnerId) ? domain : null;
+        }
+
         public ActionResult Index(string userName = null, string webSiteName = null)
         {
             ViewBag.UserName = userName;
@@ -35,7 +42,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ListMailDomains(MailDomainSearchModel search, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             var mailboxes = BackendStore.List<MailBoxModel>("DomainMailBox");
-            var domains = BackendStore.List<MailDomainModel>(Type).Where(d => Has(d.MailDomainName, search.MailDomainName) && Has(d.OwnerName, search.OwnerName)
+            var domains = BackendStore.List<MailDomainModel>(Type).Where(d => OwnerScope.Within(d.OwnerId) && Has(d.MailDomainName, search.MailDomainName) && Has(d.OwnerName, search.OwnerName)
                 && Has(d.ProviderName, search.ProviderName) && Has(d.ServerName, search.ServerName) && Has(d.WebsiteName, search.WebsiteName)).ToList();
             domains.ForEach(d => d.TotalMailboxes = mailboxes.Count(m => m.MailDomainId == d.MailDomainId));
             var model = new MailDomainsModel();
@@ -74,7 +81,7 @@ namespace BRARENEX.Web.Controllers
         {
             var server = MailServers().FirstOrDefault(s => domain.ServerRoleId != 0 ? (int?)s["ServerRoleId"] == domain.ServerRoleId : string.Equals((string)s["SelectedmailserverType"], domain.ProviderName, StringComparison.OrdinalIgnoreCase));
             var owner = createForMe ? BackendStore.Get<JObject>("User", SessionObjects.ConditionLoginedUserId)
-                : BackendStore.List<JObject>("User").FirstOrDefault(u => string.Equals((string)u["UserName"], domain.UserName, StringComparison.OrdinalIgnoreCase));
+                : BackendStore.List<JObject>("User").FirstOrDefault(u => string.Equals((string)u["UserName"], domain.UserName, StringComparison.OrdinalIgnoreCase) && OwnerScope.Within((int)u["UserId"]));
             if (string.IsNullOrWhiteSpace(domain.MailDomainName))
             {
                 ModelState.AddModelError("MailDomainName", "MailDomainName is required");
@@ -86,6 +93,10 @@ namespace BRARENEX.Web.Controllers
             else if (owner == null)
             {
                 ModelState.AddModelError("UserName", "Unknown owner");
+            }
+            else if (domain.MailDomainId != 0 && Domain(domain.MailDomainId) == null)
+            {
+                ModelState.AddModelError("MailDomainId", "No such mail domain");
             }
             else if (BackendStore.List<MailDomainModel>(Type).Any(d => d.MailDomainId != domain.MailDomainId && string.Equals(d.MailDomainName, domain.MailDomainName, StringComparison.OrdinalIgnoreCase)))
             {
@@ -108,6 +119,10 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult DeleteMailDomain(int mailDomainId)
         {
+            if (Domain(mailDomainId) == null)
+            {
+                return Json(new { ErrorDescription = "No such mail domain" });
+            }
             if (BackendStore.List<MailBoxModel>("DomainMailBox").Any(m => m.MailDomainId == mailDomainId))
             {
                 return Json(new { ErrorDescription = "Delete the domain's mailboxes first" });
@@ -119,20 +134,26 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ListMailBoxes(int mailDomainId, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             var model = new MailBoxesModel { MailDomainId = mailDomainId };
-            model.MailBoxes = ListPage.Of(model, BackendStore.List<MailBoxModel>("DomainMailBox").Where(m => m.MailDomainId == mailDomainId), currentPage, sortBy, sortOrder);
+            model.MailBoxes = ListPage.Of(model, BackendStore.List<MailBoxModel>("DomainMailBox").Where(m => m.MailDomainId == mailDomainId && Domain(mailDomainId) != null), currentPage, sortBy, sortOrder);
             return PartialView(model);
         }
 
         [HttpPost]
         public ActionResult DeleteMailBox(int mailBoxId)
         {
+            if (MailBox(mailBoxId).MailDomainId == 0)
+            {
+                return Json(new { ErrorDescription = "No such mailbox" });
+            }
             BackendStore.Delete("DomainMailBox", mailBoxId);
             return Json(new { ErrorDescription = "" });
         }
 
+        /// <summary>The mailbox, where the signed-in owner manages its domain; else an empty one (no domain).</summary>
         private static MailBoxModel MailBox(int mailBoxId)
         {
-            return BackendStore.Get<MailBoxModel>("DomainMailBox", mailBoxId) ?? new MailBoxModel { MailBoxId = mailBoxId };
+            var mailBox = BackendStore.Get<MailBoxModel>("DomainMailBox", mailBoxId);
+            return mailBox != null && Domain(mailBox.MailDomainId) != null ? mailBox : new MailBoxModel { MailBoxId = mailBoxId };
         }
 
         public ActionResult EditMailBox(int mailBoxId)
@@ -144,9 +165,9 @@ namespace BRARENEX.Web.Controllers
         public ActionResult EditMailBox(int mailBoxId, string mailBoxDisplayName)
         {
             var mailBox = MailBox(mailBoxId);
-            if (string.IsNullOrWhiteSpace(mailBoxDisplayName))
+            if (mailBox.MailDomainId == 0 || string.IsNullOrWhiteSpace(mailBoxDisplayName))
             {
-                ModelState.AddModelError("MailBoxDisplayName", "MailBoxDisplayName is required");
+                ModelState.AddModelError("MailBoxDisplayName", mailBox.MailDomainId == 0 ? "No such mailbox" : "MailBoxDisplayName is required");
                 return PartialView(mailBox);
             }
             mailBox.MailBoxDisplayName = mailBoxDisplayName.Trim();
@@ -163,21 +184,30 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ListEmailAddresses(int mailBoxId, string emailAddresses)
         {
             var mailBox = MailBox(mailBoxId);
+            if (mailBox.MailDomainId == 0)
+            {
+                ModelState.AddModelError("EmailAddresses", "No such mailbox");
+                return PartialView(mailBox);
+            }
             mailBox.EmailAddresses = string.Join(",", (emailAddresses ?? "").Split(',').Select(a => a.Trim()).Where(a => a.Length > 0));
             return PartialView(BackendStore.Save("DomainMailBox", mailBox));
         }
 
         public ActionResult EditDistributionList(int mailDomainId)
         {
-            var domain = BackendStore.Get<MailDomainModel>(Type, mailDomainId) ?? new MailDomainModel { MailDomainId = mailDomainId };
+            var domain = Domain(mailDomainId) ?? new MailDomainModel { MailDomainId = mailDomainId };
             return PartialView(new DistributionListModel { MailDomainId = mailDomainId, OwnerId = domain.OwnerId, DistributionListName = domain.DistributionListName, Members = domain.Members });
         }
 
         [HttpPost]
         public ActionResult UpdateDistributionList(DistributionListModel list)
         {
-            var domain = BackendStore.Get<MailDomainModel>(Type, list.MailDomainId);
-            if (domain == null || string.IsNullOrWhiteSpace(list.Members))
+            var domain = Domain(list.MailDomainId);
+            if (domain == null)
+            {
+                return Json(new { ErrorDescription = "No such mail domain" });
+            }
+            if (string.IsNullOrWhiteSpace(list.Members))
             {
                 return Json(new { ErrorDescription = "Please enter a valid members." });
             }

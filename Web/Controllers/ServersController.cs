@@ -20,8 +20,8 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ListServers(int CurrentPage = 1, string SortBy = "DisplayName", string SortOrder = "asc", string SystemName = "", string ServerType = "", string ServerRole = "", int? serverId = null)
         {
             var model = new ServersModel();
-            var all = BackendStore.List<ServerModel>("Server").Where(s =>
-                (serverId == null || s.ServerId == serverId)
+            var all = BackendStore.List<ServerModel>("Server").Where(s => OwnerScope.Within(s.OwnerId)
+                && (serverId == null || s.ServerId == serverId)
                 && (string.IsNullOrEmpty(SystemName) || (s.DisplayName ?? "").IndexOf(SystemName, System.StringComparison.OrdinalIgnoreCase) >= 0)
                 && (string.IsNullOrEmpty(ServerType) || ServerTypeOf(s) == ServerType)
                 && (string.IsNullOrEmpty(ServerRole) || ("," + s.Roles + ",").Replace(" ", "").Contains("," + ServerRole + ",")));
@@ -69,9 +69,21 @@ namespace BRARENEX.Web.Controllers
                 ?? Saved(Localizer.T("add-server", "ServerAdded"));
         }
 
+        /// <summary>The server, where the signed-in owner manages it (its own, its users' or dedicated to them); else null.</summary>
+        private static ServerModel Server(int serverId)
+        {
+            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            return server != null && OwnerScope.Within(server.OwnerId) ? server : null;
+        }
+
+        private JsonResult NotFound()
+        {
+            return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("server-manager", "ServerNotFound") });
+        }
+
         public ActionResult EditServer(int serverId = 0)
         {
-            var model = BackendStore.Get<ServerModel>("Server", serverId);
+            var model = Server(serverId);
             if (model == null) return HttpNotFound();
             ViewData["ViewTitle"] = "EditServer";
             return PartialView(model);
@@ -80,10 +92,10 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult SaveRoles(int serverId = 0)
         {
-            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            var server = Server(serverId);
             if (server == null)
             {
-                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("server-manager", "ServerNotFound") });
+                return NotFound();
             }
             server.Roles = SelectedRoles(server);
             if (!string.IsNullOrEmpty(Request.Form["BuildNumber"])) server.BuildNumber = Request.Form["BuildNumber"];
@@ -102,6 +114,10 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult DeleteServer(int serverId = 0)
         {
+            if (Server(serverId) == null)
+            {
+                return NotFound();
+            }
             BackendStore.Delete("Server", serverId);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("server-manager", "ServerDeleted") });
         }
@@ -109,8 +125,12 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult DedicateServer(int serverId = 0, int userId = 0)
         {
-            var server = BackendStore.Get<ServerModel>("Server", serverId);
-            if (server == null || userId == 0)
+            var server = Server(serverId);
+            if (server == null)
+            {
+                return NotFound();
+            }
+            if (userId == 0 || !OwnerScope.Within(userId))
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("server-manager", "SelectUser") });
             }
@@ -123,13 +143,17 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult ActivateLicense(int serverId = 0)
         {
+            if (Server(serverId) == null)
+            {
+                return NotFound();
+            }
             return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("server-manager", "LicenseActivationRefused") });
         }
 
         /// <summary>Servers whose licence is not verified, for the home page's notice.</summary>
         public ActionResult GetExpiredLicenseServers()
         {
-            var names = BackendStore.List<ServerModel>("Server").Where(s => s.LicenseStatus != "Valid").Select(s => s.DisplayName).ToList();
+            var names = BackendStore.List<ServerModel>("Server").Where(s => s.LicenseStatus != "Valid" && OwnerScope.Within(s.OwnerId)).Select(s => s.DisplayName).ToList();
             return Json(names, JsonRequestBehavior.AllowGet);
         }
 
@@ -176,7 +200,7 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult ServerDashboard(int serverId = 0)
         {
-            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            var server = Server(serverId);
             if (server == null) return HttpNotFound();
             var disks = BackendStore.List<DiskModel>("ServerDisk").Where(d => d.ServerId == serverId).ToList();
             return View(new SystemModel
@@ -202,7 +226,7 @@ namespace BRARENEX.Web.Controllers
 
         private ActionResult Usage(int serverId)
         {
-            var usage = BackendStore.List<JObject>("ServerUsage").FirstOrDefault(u => (int?)u["ServerId"] == serverId);
+            var usage = Server(serverId) == null ? null : BackendStore.List<JObject>("ServerUsage").FirstOrDefault(u => (int?)u["ServerId"] == serverId);
             return Content(usage == null ? "[]" : usage.ToString(), "application/json");
         }
 
