@@ -60,7 +60,7 @@ namespace BRARENEX.Web.Tests
                 Assert.Contains("/Menu/OpenCustomMenuLink/2\">", home);
                 Assert.Contains("name=\"user\" type=\"hidden\" value=\"reseller1\"", Get("Menu/OpenCustomMenuLink/2"));
                 Get("Auth/Logout");
-                PostForm("User/AutoLogin", "userId", "4");
+                PostForm("User/AutoLogin", "userId", "61");
                 Assert.DoesNotContain("/Menu/OpenCustomMenuLink/" + id + "\"", Get(""));
                 Get("Menu/OpenCustomMenuLink/" + id, System.Net.HttpStatusCode.NotFound);
             }
