@@ -19,6 +19,31 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void HomeScreenShowsTheWidgetsOfTheSignedInUser()
+        {
+            var home = Get("");
+            Assert.Contains("192.0.2.10", home);
+            Assert.Matches("<span>Mailboxes </span>\\s*</td>\\s*<td>\\s*<span>\\s*100\\s", home);
+            Assert.Contains("label: \"Backup storage\"", home);
+            Assert.Contains("Layout.LoadContent(\"/Ticket/GetAllClientTickets\")", home);
+            Assert.Contains("href=\"/Report/BillingReport?", home);
+            Assert.DoesNotContain("LoadContent(\"/Ticket/GetAllMyTickets\")", home);
+            try
+            {
+                PostForm("User/AutoLogin", "userId", "3");
+                home = Get("");
+                Assert.Contains("Welcome client1!", home);
+                Assert.Contains("Layout.LoadContent(\"/PurchasedPlan\")", home);
+                Assert.Contains("Layout.LoadContent(\"/Ticket/GetAllMyTickets\")", home);
+                Assert.DoesNotContain("LoadContent(\"/Ticket/GetAllClientTickets\")", home);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
+        [Fact]
         public void StatusBarReadsTheTaskProgressOfARecord()
         {
             Assert.Contains("\"Progress\":40", Get("Home/TaskProgress?recordId=1&module=VMS"));

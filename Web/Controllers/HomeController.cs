@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
+using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.CustomMenu;
 using BRARENEX.Web.Models.User;
 
@@ -11,6 +12,9 @@ namespace BRARENEX.Web.Controllers
         public ActionResult Index()
         {
             ViewBag.IsShowLicences = true;
+            ViewBag.Widgets = SessionObjects.IsClient
+                ? new[] { "WelcomeStats", "SystemInfo", "OverAllClientsStats", "PanelBillingStats", "ResourcesStats", "ExchangeCResourceStats" }
+                : new[] { "WelcomeStats", "SystemInfo", "OverAllStats", "PanelBillingStats", "ResourcesStats", "ExchangeCResourceStats" };
             return View();
         }
 
