@@ -20,6 +20,7 @@ namespace BRARENEX.Web.Tests
             var summary = Get("Report/VendorBillingSummary");
             Assert.Matches(@">\s*\$?30\s*<", summary);
             Assert.Contains("Plan.AccountRecharge(", summary);
+            Assert.Contains("Plan.AccountRecharge(", Get("Report/VendorBillingDashboard"));
         }
 
         [Fact]

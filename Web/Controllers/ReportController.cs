@@ -96,7 +96,13 @@ namespace BRARENEX.Web.Controllers
             ViewBag.BillingDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).ToString("yyyy-MM-dd");
             ViewBag.FromDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).ToString("yyyy-MM-dd");
             ViewBag.ToDate = DateTime.Today.ToString("yyyy-MM-dd");
-            return PartialView(model);
+            return PartialView("VendorBillingSummary", model);
+        }
+
+        /// <summary>The same screen under the name the billing widget's Vendor links give it.</summary>
+        public ActionResult VendorBillingDashboard(BillingStatsSearchModel search)
+        {
+            return VendorBillingSummary(search);
         }
 
         public ActionResult RecentUserInvoices(BillingReportSearchModel search)
