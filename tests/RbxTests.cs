@@ -16,6 +16,15 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void BackupStatusLeadsToTheBackupLog()
+        {
+            Assert.Contains("/Rbx/BackupLoggingDetails?serverId=1&operationType=Backup", Get("Rbx/ListRbxServers"));
+            var log = Get("Rbx/BackupLoggingDetails?serverId=1&operationType=Backup");
+            Assert.Contains("seed-site.test", log);
+            Assert.Contains("BackupDetails", log);
+        }
+
+        [Fact]
         public void BackupIsQueued()
         {
             Assert.Contains("id=\"BackupSummary\"", Get("Rbx/RbxBackupSummary?serverId=2"));

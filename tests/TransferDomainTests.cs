@@ -22,6 +22,29 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void TransfersListedAreTheOwnersAndThoseOfItsUsers()
+        {
+            string client, reseller;
+            try
+            {
+                PostForm("User/AutoLogin", "userId", "3");
+                Assert.Contains("TransferOrdered", Post("TransferDomain/TransferDomain", Form("DomainName", "client1-moving.com", "EPPKey", "key-3", "RegistrantId", "2701", "PNameServer", "ns1.seed-host.test", "SNameServer", "ns2.seed-host.test")));
+                client = Get("TransferDomain/ListTransferDomains");
+                Get("Auth/Logout");
+                PostForm("User/AutoLogin", "userId", "2");
+                reseller = Get("TransferDomain/ListTransferDomains");
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+            Assert.Contains("client1-moving.com", client);
+            Assert.Contains("client1-moving.com", reseller);
+            Assert.DoesNotContain("moving-seed.com", reseller);
+            Assert.Contains("client1-moving.com", Get("TransferDomain/ListTransferDomains"));
+        }
+
+        [Fact]
         public void TransferWithoutKeyIsRefused()
         {
             Assert.Contains("EnterDomainKeyAndRegistrar", Post("TransferDomain/TransferDomain", new Dictionary<string, string> { { "DomainName", "incoming.com" }, { "EPPKey", "" }, { "RegistrantId", "1" } }));

@@ -37,9 +37,9 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new MacAddressModel());
         }
 
-        private static ContentResult Answer(bool ok, string key)
+        private static JavaScriptResult Answer(bool ok, string key)
         {
-            return AlertAnswer.Of(ok, "mac-address", key, "<script>Grid.Reload();</script>");
+            return DatabaseController.Answer(ok, Localizer.T("mac-address", key));
         }
 
         /// <summary>Adds the address, or the range from it up to the last byte Limit (hex), to the server's pool.</summary>

@@ -44,9 +44,9 @@ namespace BRARENEX.Web.Controllers
             return Json(ServersController.VmServers().Select(s => new AyncComboboxDataOptionModel { Value = s.ServerId.ToString(), DisplayName = s.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
-        private static ContentResult Answer(bool ok, string key)
+        private static JavaScriptResult Answer(bool ok, string key)
         {
-            return AlertAnswer.Of(ok, "nat-ipaddress", key, "<script>Grid.Reload();</script>");
+            return DatabaseController.Answer(ok, Localizer.T("nat-ipaddress", key));
         }
 
         private static bool Is(string text, AddressFamily family, out IPAddress address)

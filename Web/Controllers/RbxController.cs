@@ -21,6 +21,11 @@ namespace BRARENEX.Web.Controllers
         {
             var model = new ServersModel();
             model.Servers = ListPage.Of(model, BackendStore.List<ServerModel>("Server").Where(s => s.ControlServerId == 0), CurrentPage, SortBy, SortOrder);
+            foreach (var server in model.Servers)
+            {
+                server.LastBackupStatusDisplay = LogLink(server.ServerId, server.LastBackupStatusDisplay, "Backup");
+                server.LastRestoreStatusDisplay = LogLink(server.ServerId, server.LastRestoreStatusDisplay, "Restore");
+            }
             return PartialView(model);
         }
 
@@ -36,7 +41,7 @@ namespace BRARENEX.Web.Controllers
             var server = BackendStore.Get<ServerModel>("Server", model.ServerId);
             if (server == null || (model.IgnoreWeb && model.IgnoreMail && model.IgnoreDns && model.IgnoreDatabase))
             {
-                return Content(Localizer.T("server-backup", "NothingToBackup"));
+                return DatabaseController.Answer(false, Localizer.T("server-backup", "NothingToBackup"));
             }
             return Queue(server, "Backup");
         }
@@ -57,12 +62,12 @@ namespace BRARENEX.Web.Controllers
         {
             if (string.IsNullOrWhiteSpace(BackupPath))
             {
-                return Content(Localizer.T("server-restore", "BackupPathRequired"));
+                return DatabaseController.Answer(false, Localizer.T("server-restore", "BackupPathRequired"));
             }
             var model = Backup(ServerId, BackupPath);
             if (model == null)
             {
-                return Content(Localizer.T("server-restore", "NoBackupFoundAtPath"));
+                return DatabaseController.Answer(false, Localizer.T("server-restore", "NoBackupFoundAtPath"));
             }
             return PartialView("RbxRestoreConflicts", model);
         }
@@ -73,7 +78,7 @@ namespace BRARENEX.Web.Controllers
             var server = BackendStore.Get<ServerModel>("Server", ServerId);
             if (server == null)
             {
-                return Content(Localizer.T("server-restore", "ServerNotFound"));
+                return DatabaseController.Answer(false, Localizer.T("server-restore", "ServerNotFound"));
             }
             return Queue(server, "Restore");
         }
@@ -84,21 +89,28 @@ namespace BRARENEX.Web.Controllers
             return Json(new { Status = last == null ? "" : last.Status, StatusMessage = last == null ? "" : last.OperationStatus, Restored = 0, Remained = 100 }, JsonRequestBehavior.AllowGet);
         }
 
-        public ActionResult BackupLoggingDetails(int serverId = 0)
+        public ActionResult BackupLoggingDetails(int serverId = 0, string operationType = null)
         {
             var server = BackendStore.Get<ServerModel>("Server", serverId);
             if (server == null) return HttpNotFound();
-            var logs = Logs(serverId);
+            var logs = Logs(serverId).Where(l => operationType == null || l.OperationType == operationType).ToList();
             var last = logs.LastOrDefault() ?? new RbxLoggingModel();
-            return View(new RbxLoggingsModel { ServerId = serverId, LoggingList = logs, BackupServerName = server.DisplayName, ServerIp = server.ServerIp, OperationType = last.OperationType, OperationStatus = last.OperationStatus });
+            return PartialView(new RbxLoggingsModel { ServerId = serverId, LoggingList = logs, BackupServerName = server.DisplayName, ServerIp = server.ServerIp, OperationType = last.OperationType, OperationStatus = last.OperationStatus });
         }
 
         private ActionResult Queue(ServerModel server, string operation)
         {
             BackendStore.Save("RbxLogging", new RbxLoggingModel { ServerId = server.ServerId, BackupServerName = server.DisplayName, ServerIp = server.ServerIp, OperationType = operation, OperationStatus = "Queued", Status = "Queued" });
-            if (operation == "Backup") server.LastBackupStatusDisplay = "Queued"; else server.LastRestoreStatusDisplay = "Queued";
-            BackendStore.Save("Server", server);
-            return Content(Localizer.T("server-backup", operation + "Queued"));
+            RecordUpdate.Of("Server", server.ServerId, operation == "Backup" ? (object)new { LastBackupStatusDisplay = "Queued" } : new { LastRestoreStatusDisplay = "Queued" });
+            return DatabaseController.Answer(true, Localizer.T("server-backup", operation + "Queued"));
+        }
+
+        /// <summary>A status cell (an HTML column) opens the log of the server's operations of its type, where there is one.</summary>
+        private string LogLink(int serverId, string status, string operation)
+        {
+            var text = System.Web.HttpUtility.HtmlEncode(status);
+            return string.IsNullOrEmpty(status) || !Logs(serverId).Any(l => l.OperationType == operation) ? text
+                : "<a href=\"javascript:void(0);\" onclick=\"Layout.ModelDialog('" + Url.Action("BackupLoggingDetails", new { serverId, operationType = operation }) + "', '');\">" + text + "</a>";
         }
 
         private static System.Collections.Generic.List<RbxLoggingModel> Logs(int serverId)

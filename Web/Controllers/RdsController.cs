@@ -70,7 +70,8 @@ namespace BRARENEX.Web.Controllers
             }
             user.RemoteAppIds = RemoteAppIds ?? new List<int>();
             BackendStore.Save("RdsUser", user);
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("rds-dashboard", "RemoteAppsSaved") });
+            // The form names no success handler: its answer is a script that ends the save as the screen's other saves end.
+            return JavaScript("Rds.Saved(" + Newtonsoft.Json.JsonConvert.SerializeObject(new { ErrorCode = 0, ErrorDescription = Localizer.T("rds-dashboard", "RemoteAppsSaved") }) + ");");
         }
 
         /// <summary>The RDS role's connection test: the backend reaches the connection broker if it knows the machine ("ServerInfo").</summary>

@@ -22,7 +22,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ListTransferDomains(int CurrentPage = 1, string SortBy = "TransferOrderDate", string SortOrder = "desc")
         {
             var model = new TransferedDomainsModel();
-            var all = BackendStore.List<TransferedDomainModel>(Transfer).Where(t => !SessionObjects.IsClient || t.OwnerId == SessionObjects.LoginedUserId);
+            var all = BackendStore.List<TransferedDomainModel>(Transfer).Where(t => OwnerScope.Within(t.OwnerId));
             model.TransferedDomains = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(model);
         }
@@ -39,11 +39,11 @@ namespace BRARENEX.Web.Controllers
             var registrar = BackendStore.Get<DomainRegistrantModel>("DomainReg", model.RegistrantId);
             if (string.IsNullOrWhiteSpace(model.DomainName) || string.IsNullOrWhiteSpace(model.EPPKey) || registrar == null || !registrar.Activated)
             {
-                return DomainRegistrationController.Answer(false, "EnterDomainKeyAndRegistrar");
+                return Answer(false, "EnterDomainKeyAndRegistrar");
             }
             if (!DomainRegistrationController.RegistrarAccepts(registrar.DomainRegId))
             {
-                return DomainRegistrationController.Answer(false, "RefusedByRegistrar");
+                return Answer(false, "RefusedByRegistrar");
             }
             model.DomainName = model.DomainName.Trim().ToLowerInvariant();
             model.RegistrantName = registrar.RegistrantName;
@@ -54,7 +54,12 @@ namespace BRARENEX.Web.Controllers
             model.Title = null;
             model.BredCrums = null;
             BackendStore.Save(Transfer, model);
-            return DomainRegistrationController.Answer(true, "TransferOrdered");
+            return Answer(true, "TransferOrdered");
+        }
+
+        private static JavaScriptResult Answer(bool ok, string key)
+        {
+            return DatabaseController.Answer(ok, Localizer.T("domain-registration", key));
         }
 
         [HttpPost]

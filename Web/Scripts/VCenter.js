@@ -15,3 +15,5 @@ var VCenter = {
         if (answer.ErrorCode == 0) { Layout.CloseModelDialog(); location.reload(); }
     }
 };
+// The dialog's form is named "VCenter": while it stays in the page, the buttons' onclick="VCenter...." find the form, not this object.
+$(document).on('hidden.bs.modal', '#LayoutModal', function () { $(this).find('form#VCenter').remove(); });
