@@ -72,5 +72,24 @@ namespace BRARENEX.Web.Tests
             Assert.DoesNotContain("ThirdPartyApps.CheckForUpdate(this)", Get("ThirdPartyAppsConf/Index"));
             Assert.Contains("NoUpdateAvailable", Post("ThirdPartyAppsConf/UpdateApp", new Dictionary<string, string>()));
         }
+
+        [Fact]
+        public void ResellerListsAndRemovesItsClientsSpamFilterDomain()
+        {
+            Assert.Contains("client1-mail.test", Get("Applications/ListSpamExpertDomains"));
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                var list = Get("Applications/ListSpamExpertDomains");
+                Assert.Contains("client1-mail.test", list);
+                Assert.DoesNotContain("example.com", list);
+                Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Applications/DisableSpamExpertsDomain", "id", "3"));
+                Assert.DoesNotContain("client1-mail.test", Get("Applications/ListSpamExpertDomains"));
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
     }
 }

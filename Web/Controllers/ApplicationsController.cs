@@ -18,7 +18,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ListSpamExpertDomains(int? id, string mailDomainName = "", string providerName = "", int currentPage = 1, string sortBy = "MailDomainName", string sortOrder = "asc")
         {
             var domains = BackendStore.List<SpamExpertsDomainModel>("SpamExpertsDomain")
-                .Where(d => d.OwnerId == SessionObjects.ConditionLoginedUserId && !d.IsDisabled && (id == null || d.SpamExpertsDomainId == id)
+                .Where(d => OwnerScope.Within(d.OwnerId) && !d.IsDisabled && (id == null || d.SpamExpertsDomainId == id)
                             && (string.IsNullOrEmpty(mailDomainName) || (d.MailDomainName ?? "").Contains(mailDomainName))
                             && (string.IsNullOrEmpty(providerName) || d.ProviderName == providerName));
             var model = new SpamExpertsDomainsModel();
@@ -31,7 +31,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult DisableSpamExpertsDomain(int id)
         {
             var domain = BackendStore.Get<SpamExpertsDomainModel>("SpamExpertsDomain", id);
-            if (domain == null || domain.OwnerId != SessionObjects.ConditionLoginedUserId)
+            if (domain == null || !OwnerScope.Within(domain.OwnerId))
             {
                 return Json(new { ErrorDescription = Localizer.T("enable-spamexperts", "DomainNotFound") });
             }

@@ -120,10 +120,10 @@ namespace BRARENEX.Web.Controllers
             return Status(true, Localizer.T("customize-gateway", gateway.IsConfigured ? "GatewayConfigured" : "GatewaySaved"));
         }
 
-        /// <summary>The answer to a form whose target is the form itself: a script that shows the status.</summary>
+        /// <summary>The answer to a form whose target is the form itself: a script that shows the status; a save closes the dialog and reloads the list.</summary>
         private JavaScriptResult Status(bool ok, string message)
         {
-            return JavaScript("Layout.ShowMainStatusMsg(" + (ok ? 1 : 0) + ", " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + ");");
+            return JavaScript("Layout.ShowMainStatusMsg(" + (ok ? 1 : 0) + ", " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + ");" + (ok ? " Layout.CloseModelDialog(); Grid.Reload(Gateway.Container);" : ""));
         }
 
         /// <summary>The popup of the currencies (the active ones) a gateway charges in.</summary>

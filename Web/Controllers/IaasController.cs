@@ -20,7 +20,7 @@ namespace BRARENEX.Web.Controllers
 
         private static ContentResult Answer(bool ok, string section, string key)
         {
-            return AlertAnswer.Of(ok, section, key, "<script>Grid.Reload(Iaas.Container);</script>");
+            return AlertAnswer.Of(ok, section, key, "<script>Layout.CloseModelDialog(); Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T(section, key)) + "); Grid.Reload(Iaas.Container);</script>");
         }
 
         /// <summary>The Azure template form's image steps (region, publisher, offer, SKU, version): the next step's list after StepName,
@@ -88,7 +88,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The billing lines of the period (all when no period is given), narrowed by user and machine.</summary>
         private static List<IaasBucketBillingModel> Lines(IaasBucketBillingSearchModel search)
         {
-            return BackendStore.List<IaasBucketBillingModel>(Billing)
+            return BackendStore.List<IaasBucketBillingModel>(Billing).Where(b => OwnerScope.Within(b.UserId))
                 .Where(b => search.BillingStartDate == DateTime.MinValue || b.StartTime.Date >= search.BillingStartDate.Date)
                 .Where(b => search.BillingEndDate == DateTime.MinValue || b.StartTime.Date <= search.BillingEndDate.Date)
                 .Where(b => string.IsNullOrEmpty(search.UserName) || string.Equals(b.UserName, search.UserName, StringComparison.OrdinalIgnoreCase))

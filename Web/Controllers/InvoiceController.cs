@@ -101,7 +101,7 @@ namespace BRARENEX.Web.Controllers
         {
             var user = BackendStore.Get<UserRecord>("User", userId);
             ViewBag.UserName = user == null ? "" : user.UserName;
-            return View(Unbilled(userId, Me));
+            return View(Unbilled(userId, user != null && OwnerScope.Within(user.OwnerId) ? user.OwnerId : Me));
         }
 
         public ActionResult MyUnbilledInvoiceItems(bool hFlag = false)
@@ -117,12 +117,12 @@ namespace BRARENEX.Web.Controllers
             return View(new TemplateModel());
         }
 
-        /// <summary>The user's customers with charges not yet invoiced, and their sums.</summary>
+        /// <summary>The customers of the user (and of the users below it) with charges not yet invoiced, and their sums.</summary>
         public ActionResult UnbilledUsersList(int CurrentPage = 1, string SortBy = "UserName", string SortOrder = "asc", int reportId = 0, string reportName = "", int Id = 0, string Url = "")
         {
             ReportBag(reportId, reportName, Id, "", Url);
             var users = BackendStore.List<UserRecord>("User");
-            var all = BackendStore.List<UnbilledItemModel>("UnbilledItem").Where(i => i.OwnerId == Me && i.InvoiceItemStatus != "cancelled").GroupBy(i => i.UserId)
+            var all = BackendStore.List<UnbilledItemModel>("UnbilledItem").Where(i => OwnerScope.Within(i.OwnerId) && i.InvoiceItemStatus != "cancelled").GroupBy(i => i.UserId)
                 .Select(g => new UnbilledUserModel
                 {
                     UserId = g.Key,
@@ -138,7 +138,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetInvoiceItemDetails(int invoiceItemId)
         {
             var item = BackendStore.List<InvoiceModel>("Invoice").Where(i => i.UserId == Me || i.OwnerId == Me).SelectMany(i => i.InvoiceDetails).FirstOrDefault(d => d.InvoiceItemId == invoiceItemId)
-                ?? BackendStore.List<UnbilledItemModel>("UnbilledItem").Where(i => i.UserId == Me || i.OwnerId == Me).FirstOrDefault(d => d.InvoiceItemId == invoiceItemId);
+                ?? BackendStore.List<UnbilledItemModel>("UnbilledItem").Where(i => i.UserId == Me || OwnerScope.Within(i.OwnerId)).FirstOrDefault(d => d.InvoiceItemId == invoiceItemId);
             if (item == null)
             {
                 return HttpNotFound();
@@ -158,7 +158,7 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new InvoiceItemTaxDetailsModel { ItemTaxDetails = item.ItemTaxDetails ?? new List<InvoiceItemTaxModel>() });
         }
 
-        /// <summary>The e-mail form of an invoice page, for a customer of the signed-in owner.</summary>
+        /// <summary>The e-mail form of an invoice page, for a customer of the signed-in owner or of a user below it.</summary>
         public ActionResult SendInvoiceEmail(int sendEmailToUserId)
         {
             var user = Customer(sendEmailToUserId);
@@ -202,7 +202,7 @@ namespace BRARENEX.Web.Controllers
             var itemId = BackendStore.List<UnbilledItemModel>("UnbilledItem").Select(i => i.InvoiceItemId).DefaultIfEmpty(0).Max() + 1;
             BackendStore.Save("UnbilledItem", new UnbilledItemModel
             {
-                UserId = userId, OwnerId = Me, InvoiceItemId = itemId, SourceItemId = itemId, InvoiceItemType = "manual", SourceItemName = description, Description = description,
+                UserId = userId, OwnerId = Customer(userId).OwnerId, InvoiceItemId = itemId, SourceItemId = itemId, InvoiceItemType = "manual", SourceItemName = description, Description = description,
                 InvoiceItemStatus = "due", Quantity = 1, UnitPrice = amount.Value, SubAmount = amount.Value, Amount = amount.Value, FromDate = DateTime.Today, ToDate = DateTime.Today, ItemTaxDetails = new List<InvoiceItemTaxModel>()
             });
             return AmountForm(userId, Localizer.T("billing-report", "ManualItemAdded"), true);
@@ -222,14 +222,14 @@ namespace BRARENEX.Web.Controllers
         private static UserRecord Customer(int userId)
         {
             var user = BackendStore.Get<UserRecord>("User", userId);
-            return user != null && user.OwnerId == Me ? user : null;
+            return user != null && OwnerScope.Below(userId) ? user : null;
         }
 
         /// <summary>Cancels the not yet invoiced charges of one plan or add-on of a customer.</summary>
         [HttpPost]
         public ActionResult CancelInvoiceItem(int invoiceItemId, int sourceItemId)
         {
-            var items = BackendStore.List<UnbilledItemModel>("UnbilledItem").Where(i => i.OwnerId == Me && i.SourceItemId == sourceItemId).ToList();
+            var items = BackendStore.List<UnbilledItemModel>("UnbilledItem").Where(i => OwnerScope.Within(i.OwnerId) && i.SourceItemId == sourceItemId).ToList();
             if (!items.Any(i => i.InvoiceItemId == invoiceItemId))
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("invoice-details", "ItemNotFound") });

@@ -1,7 +1,7 @@
 // The control server screens' buttons.
 var ControlServer = {
     Row: function (sender, name) { return Servers.RowValue(sender, name); },
-    BindControlServerGrid: function ($container) { Servers.BindServersGrid($container); },
+    BindControlServerGrid: function ($container) { Servers.BindServersGrid($container); ControlServer.Container = $container; },
     EditControlServer: function (sender) {
         Layout.ModelDialog(Common.MakeUrl("ControlServer/AddControlServer?controlServerId=" + ControlServer.Row(sender, "ControlServerId")), "");
     },
@@ -30,3 +30,8 @@ var ControlServer = {
         if (answer.ErrorCode == 0) Layout.CloseModelDialog();
     }
 };
+// The edit and provisioning server forms name no success handler: a save closes the dialog and reloads the page's grid.
+$(document).ajaxSuccess(function (e, xhr, settings) {
+    var $form = $('form#controlserver, form#addprovisioningserver');
+    if (xhr.responseJSON && xhr.responseJSON.ErrorCode === 0 && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(ControlServer.Container); }
+});

@@ -26,3 +26,8 @@ var DomainRegistrant = {
         });
     }
 };
+// The privacy prices form names no success handler: a save closes the dialog and reloads the grid.
+$(document).ajaxSuccess(function (e, xhr, settings) {
+    var $form = $('form#domainprivacy');
+    if (xhr.responseJSON && xhr.responseJSON.IsSuccess && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(DomainRegistrant.Container); }
+});

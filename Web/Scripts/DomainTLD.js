@@ -49,3 +49,8 @@ var DomainTLD = {
         });
     }
 };
+// The add/edit form names no success handler: a save closes the dialog and reloads the grid.
+$(document).ajaxSuccess(function (e, xhr, settings) {
+    var $form = $('form#addtld');
+    if (xhr.responseJSON && xhr.responseJSON.IsSuccess && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(); }
+});

@@ -7,7 +7,8 @@ var Gateway = {
         Layout.ModelDialog(Common.MakeUrl("Gateway/EditGateway?isHtml=" + (isHtml || false)), "Gateway");
     },
     EditGateway: function (sender, isHtml) {
-        Layout.ModelDialog(Common.MakeUrl("Gateway/EditGateway?gatewayId=" + Grid.RowValue(sender, "GatewayId") + "&isHtml=" + $.trim(isHtml || "")), "Gateway");
+        // Without isHtml (the integrated gateways' list) the form keeps the gateway's own kind.
+        Layout.ModelDialog(Common.MakeUrl("Gateway/EditGateway?gatewayId=" + Grid.RowValue(sender, "GatewayId") + (isHtml ? "&isHtml=" + $.trim(isHtml) : "")), "Gateway");
     },
     ConfigureGateway: function (sender) {
         Layout.ModelDialog(Common.MakeUrl("Gateway/CustomizeGateway?gatewayId=" + Grid.RowValue(sender, "GatewayId")), "Gateway");
