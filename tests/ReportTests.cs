@@ -154,6 +154,15 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void DynamicReportSearchesTheTypedColumn()
+        {
+            var rows = Get("Report/ListReport?DynamicReportId=1&searchColName.Mailbox=CEO&searchColName.UsedMB=&CurrentPage=1");
+            Assert.Contains("ceo@contoso.com", rows);
+            Assert.DoesNotContain("intern@contoso.com", rows);
+            Assert.Contains("data-uri=\"/Report/ListReport?DynamicReportId=1\"", rows);
+        }
+
+        [Fact]
         public void AddedFilterIsOffered()
         {
             var token = Token(Get("Report/AddFilter?reportId=1"));

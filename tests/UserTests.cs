@@ -124,6 +124,22 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void AnotherOwnersOrganizationIsNotAssigned()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                var assigned = PostForm("User/AssignExgOrganizations", "userId", "3", "OrganizationData[0]", "1 | ", "OrganizationData[1]", "6852 | ");
+                Assert.Contains("data-name=\"adatum\"", assigned);
+                Assert.DoesNotContain("data-name=\"Contoso\"", assigned);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
+        [Fact]
         public void OrganizationsAreAssigned()
         {
             Assert.Contains("data-name=\"north\"", Get("User/AssignOrganizations?userId=2"));

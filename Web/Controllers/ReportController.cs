@@ -562,7 +562,7 @@ namespace BRARENEX.Web.Controllers
             {
                 string value;
                 row.TryGetValue(col.ColumnAlias ?? "", out value);
-                var searched = Request.QueryString[col.ColumnAlias ?? ""];
+                var searched = Request.QueryString["searchColName." + col.ColumnAlias];
                 if (!string.IsNullOrEmpty(searched) && (value ?? "").IndexOf(searched, StringComparison.OrdinalIgnoreCase) < 0)
                 {
                     return false;

@@ -497,7 +497,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return HttpNotFound();
             }
-            var organizations = BackendStore.List<JObject>("Organization");
+            var organizations = BackendStore.List<JObject>("Organization").Where(o => OwnerScope.Within((int?)o["OwnerId"] ?? 0)).ToList();
             foreach (var old in BackendStore.List<UserOrganizationModel>("UserOrganization").Where(o => o.UserId == userId))
             {
                 BackendStore.Delete("UserOrganization", old.UserOrganizationId);
