@@ -25,6 +25,12 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void BatchesOpenedFromTheUsersScreenAddToTheNamedEndpoint()
+        {
+            Assert.Contains("/ExchangeHybridBatches?EndpointId=1&EndpointName=EXCH01-Cloud&O365OrganizationId=2", Get("ExchangeHybridBatches/BatchUsersIndex?batchName=Wave1&o365OrganizationId=2&exchangeServerRoleId=1&endpointId=1"));
+        }
+
+        [Fact]
         public void EndpointWithoutNameIsRefused()
         {
             Assert.Contains("required", Post("ExchangeHybridEndpoint/AddEndpoint", new Dictionary<string, string> { { "MigrationEndpointName", "" } }));

@@ -16,7 +16,7 @@ namespace BRARENEX.Web.Controllers
         private void Endpoint(int endpointId, string endpointName, int o365OrganizationId, int exchangeServerRoleId)
         {
             ViewBag.EndpointId = endpointId;
-            ViewBag.EndpointName = endpointName;
+            ViewBag.EndpointName = endpointName ?? (ExchangeHybridEndpointController.Owns(endpointId) ? BackendStore.Get<ExchangeEndpointModel>("HybridEndpoint", endpointId).MigrationEndpointName : null);
             ViewBag.O365OrganizationId = o365OrganizationId;
             ViewBag.O365OrganizationName = ExchangeRecords.OrganizationName(o365OrganizationId);
             ViewBag.ExchangeServerRoleId = exchangeServerRoleId;
