@@ -109,6 +109,22 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ResellerCannotDeleteOrOpenAnotherOwnersDirectoryOrganization()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                Assert.Contains("OrganizationNotFound", PostForm("ActiveDirectory/DeleteOrganization", "organizationId", "6853"));
+                Get("ActiveDirectory/OrganizationDashboard?organizationId=6853", System.Net.HttpStatusCode.NotFound);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+            Assert.Contains("data-systemname=\"Litware\"", Get("ActiveDirectory/ListOrganizations?SystemName=Litware"));
+        }
+
+        [Fact]
         public void ProfileManagersArePickedFromTheOrganization()
         {
             Assert.Contains("ExgMailboxManager.GetMailboxManager(this, '1401', 'mailboxUserProfileEditor', '/ExchangeDistributionList/GetMbxUsers')", Get("Shared/GeneralProfile/1401"));

@@ -14,6 +14,24 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ResellerListsAndOpensOnlyItsOwnAndItsUsersMachines()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                var list = Get("AzureVm/ListVms");
+                Assert.Contains("client1-azure-vm", list);
+                Assert.DoesNotContain("seed-azure-vm", list);
+                Get("AzureVm/ShowAzureVmDetails?virtualMachineId=1", System.Net.HttpStatusCode.NotFound);
+                Assert.Contains("VmNotFound", PostForm("AzureVm/DeleteVm", "virtualMachineId", "1"));
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
+        [Fact]
         public void MachineDetailsShowTheTemplate()
         {
             var details = Get("AzureVm/ShowAzureVmDetails?virtualMachineId=1");

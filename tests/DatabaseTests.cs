@@ -97,6 +97,31 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ResellersDatabaseScreenListsItsUsersDatabases()
+        {
+            PostForm("User/AutoLogin", "userId", "3");
+            try
+            {
+                Assert.Contains("DatabaseAdded", PostForm("Database/AddDatabase", "DatabaseName", "client1_db68", "ServerRoleId", "901"));
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                var page = Get("Database/Index");
+                Assert.Contains("client1_db68", page);
+                Assert.DoesNotContain("shopdb", page);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
+        [Fact]
         public void DatabaseUserIsCreatedForTheOwnerTheFormNames()
         {
             const string list = "Database/ListDatabaseUsers?DatabaseId=0&SortBy=DatabaseUserName&SortOrder=asc&DatabaseUserName=&Provider=&ServerName=&OwnerName={0}&CurrentPage=1";
@@ -107,6 +132,9 @@ namespace BRARENEX.Web.Tests
             Assert.Matches("for_client2</a></td><td[^>]*>client2</td>", Get(string.Format(list, "client2")));
             form["OwnerId"] = "0";
             form["DatabaseUserName"] = "for_nobody";
+            Assert.Contains("NoSuchOwner", Post("Database/SetDatabaseUser", form));
+            form["OwnerId"] = "1";
+            form["UserName"] = "";
             Assert.Contains("NoSuchOwner", Post("Database/SetDatabaseUser", form));
         }
 

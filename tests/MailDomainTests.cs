@@ -26,7 +26,7 @@ namespace BRARENEX.Web.Tests
         public void MailBoxesAndDistributionListOfADomain()
         {
             Assert.Contains("ann@northwind.test", Get("MailDomain/ListMailBoxes?mailDomainId=1"));
-            Post("MailDomain/UpdateDistributionList", new Dictionary<string, string> { { "MailDomainId", "1" }, { "Members", "ann@northwind.test, sam@northwind.test" } });
+            Assert.Contains("Layout.CloseModelDialog();", Post("MailDomain/UpdateDistributionList", new Dictionary<string, string> { { "MailDomainId", "1" }, { "Members", "ann@northwind.test, sam@northwind.test" } }));
             Assert.Contains("sam@northwind.test", Get("MailDomain/EditDistributionList?mailDomainId=1"));
         }
 

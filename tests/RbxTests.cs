@@ -8,6 +8,22 @@ namespace BRARENEX.Web.Tests
         public RbxTests(PanelFixture panel) : base(panel) { }
 
         [Fact]
+        public void ResellerBacksUpAndRestoresOnlyItsOwnAndItsUsersServers()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                Assert.DoesNotContain("seed-web-01", Get("Rbx/ListRbxServers"));
+                Assert.Contains("ServerNotFound", PostForm("Rbx/RebuildServer", "ServerId", "1"));
+                Assert.Contains("NothingToBackup", PostForm("Rbx/BackupSummary", "ServerId", "2"));
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
+        [Fact]
         public void BackupServersAreListedWithLogs()
         {
             Assert.Contains("RbxServersGridContainer", Get("Rbx/Index"));

@@ -10,6 +10,22 @@ namespace BRARENEX.Web.Tests
         public VmTests(PanelFixture panel) : base(panel) { }
 
         [Fact]
+        public void ResellersMachinesScreenListsItsUsersMachines()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                var page = Get("Vm/Index");
+                Assert.Contains("vm58-client1-off", page);
+                Assert.DoesNotContain("seed-vm-01", page);
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
+        [Fact]
         public void VmsAreListedWithDashboard()
         {
             Assert.Contains("VMGridContainer", Get("Vm/Index"));

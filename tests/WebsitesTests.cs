@@ -23,6 +23,29 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void WebsiteAddedForAUserTwoLevelsBelowClosesTheDialogAndIsListedUnderIt()
+        {
+            var answer = PostForm("Websites/AddWebsite", "AddForMe", "false", "OwnerName", "client1", "WebsiteName", "deep-owner-68.test", "ServerRoleId", "1", "IsNameBased", "true");
+            Assert.Contains("Layout.CloseModelDialog();", answer);
+            Assert.Contains("data-websitename=\"deep-owner-68.test\">deep-owner-68.test</td><td class=\" hidden-xs hidden-sm hidden-md\">client1</td>", Get("Websites/ListWebsites?id=" + IdOf(Get("Websites/GetAllWebsites?term=deep-owner-68.test"))));
+        }
+
+        [Fact]
+        public void ResellerImportsWebsitesOnlyForItselfAndItsUsers()
+        {
+            PostForm("User/AutoLogin", "userId", "2");
+            try
+            {
+                Assert.Contains("SelectUserAndWebsites", PostForm("Websites/ImportWebsite", "CreateForMe", "false", "UserName", "client2", "ServerRoleId", "1", "WebsiteNames", "outside-68.test"));
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+            Assert.DoesNotContain("outside-68.test", Get("Websites/ListWebsites"));
+        }
+
+        [Fact]
         public void ExistingWebsiteNameIsRefused()
         {
             Assert.Contains("WebsiteExists", PostForm("Websites/AddWebsite", "WebsiteName", "example.com", "ServerRoleId", "1"));

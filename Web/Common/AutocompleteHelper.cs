@@ -9,7 +9,8 @@ namespace BRARENEX.Web.Common
 {
     /// <summary>
     /// A text box for a model property that suggests values from Controller/Action?term=... ; the action answers
-    /// a JSON array of strings or of objects with "label" (and "value", "id"). A suggestion chosen raises the form's "autocompleteselect" (ui.item: id, value, label).
+    /// a JSON array of strings or of objects with "label" (and "value", "id"). A suggestion chosen raises the form's "autocompleteselect" (ui.item: id, value, label);
+    /// a value typed that no suggestion holds raises it without an id (the form's own check of a typed name).
     /// </summary>
     public static class AutocompleteHelper
     {
@@ -44,7 +45,7 @@ namespace BRARENEX.Web.Common
                 "var d={{term:$(this).val()}};{3}$.getJSON('{2}',d,function(r){{var l=$('#{1}').empty();$.each(r||[],function(i,o){{" +
                 "l.append($('<option/>').attr('value',typeof o==='string'?o:(o.value||o.label)).attr('data-id',o.id||'').text(typeof o==='string'?o:o.label));}});}});}})" +
                 ".on('change',function(){{var v=$(this).val(),o=$('#{1} option').filter(function(){{return this.value===v;}});" +
-                "if(o.length){{$(this).trigger('autocompleteselect',[{{item:{{id:o.attr('data-id'),value:v,label:o.text()}}}}]);}}{4}}});}});</script>",
+                "if(v){{$(this).trigger('autocompleteselect',[{{item:o.length?{{id:o.attr('data-id'),value:v,label:o.text()}}:{{value:v,label:v}}}}]);}}{4}}});}});</script>",
                 id, listId, HttpUtility.JavaScriptStringEncode(url), owner, onSelect ?? "");
             return MvcHtmlString.Create(box.ToString() + script);
         }

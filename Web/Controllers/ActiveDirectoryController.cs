@@ -63,6 +63,11 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult DeleteOrganization(int organizationId)
         {
+            var organization = BackendStore.Get<JObject>("Organization", organizationId);
+            if (organization == null || !OwnerScope.Within((int?)organization["OwnerId"] ?? 0))
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("active-directory-organizations", "OrganizationNotFound") });
+            }
             if (BackendStore.List<ActiveDirectoryObjectModel>(Type).Any(o => o.OrganizationId == organizationId))
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("active-directory-organizations", "OrganizationNotEmpty") });
@@ -74,6 +79,10 @@ namespace BRARENEX.Web.Controllers
         public ActionResult OrganizationDashboard(int organizationId)
         {
             var organization = BackendStore.Get<JObject>("Organization", organizationId);
+            if (organization == null || !OwnerScope.Within((int?)organization["OwnerId"] ?? 0))
+            {
+                return HttpNotFound();
+            }
             var objects = BackendStore.List<ActiveDirectoryObjectModel>(Type).Where(o => o.OrganizationId == organizationId).ToList();
             ViewBag.TotalUsers = objects.Count(o => o.ObjectType == "user");
             ViewBag.TotalGroups = objects.Count(o => o.ObjectType == "group");

@@ -29,7 +29,7 @@ namespace BRARENEX.Web.Controllers
             var model = new CloudVirtualMachinesModel { OrganizationId = organizationId };
             var all = BackendStore.List<CloudVirtualMachineModel>(Vm).Where(v => v.ProviderName == Provider)
                 .Where(v => organizationId == 0 || v.OrganizationId == organizationId)
-                .Where(v => !SessionObjects.IsClient || v.OwnerId == SessionObjects.LoginedUserId)
+                .Where(v => OwnerScope.Within(v.OwnerId))
                 .Where(v => string.IsNullOrEmpty(DisplayName) || (v.DisplayName ?? "").IndexOf(DisplayName, StringComparison.OrdinalIgnoreCase) >= 0)
                 .Where(v => string.IsNullOrEmpty(Status) || v.VmStatus == Status)
                 .Where(v => string.IsNullOrEmpty(OwnerName) || (v.OwnerName ?? "").IndexOf(OwnerName, StringComparison.OrdinalIgnoreCase) >= 0);
@@ -133,7 +133,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ShowAzureVmDetails(int virtualMachineId)
         {
             var vm = BackendStore.Get<CloudVirtualMachineModel>(Vm, virtualMachineId);
-            if (vm == null)
+            if (vm == null || !OwnerScope.Within(vm.OwnerId))
             {
                 return HttpNotFound();
             }
@@ -145,7 +145,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult DeleteVm(int virtualMachineId)
         {
             var vm = BackendStore.Get<CloudVirtualMachineModel>(Vm, virtualMachineId);
-            if (vm == null)
+            if (vm == null || !OwnerScope.Within(vm.OwnerId))
             {
                 return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("list-vm", "VmNotFound") });
             }

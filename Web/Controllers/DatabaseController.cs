@@ -15,7 +15,6 @@ namespace BRARENEX.Web.Controllers
     {
         public ActionResult Index()
         {
-            ViewBag.UserName = SessionObjects.UserName;
             return View(new TemplateModel());
         }
 
@@ -76,7 +75,7 @@ namespace BRARENEX.Web.Controllers
                 return Answer(false, Localizer.T("database-users", "UserNameAndPasswordRequired"));
             }
             var owner = BackendStore.Get<SessionObjects.SessionUser>("User", createForMe ? SessionObjects.ConditionLoginedUserId : model.OwnerId);
-            if (model.DatabaseUserId == 0 && (owner == null || !OwnerScope.Within(owner.UserId)))
+            if (model.DatabaseUserId == 0 && (owner == null || !OwnerScope.Within(owner.UserId) || !createForMe && !string.Equals(owner.UserName, model.UserName, StringComparison.OrdinalIgnoreCase)))
             {
                 return Answer(false, Localizer.T("database-users", "NoSuchOwner"));
             }
@@ -210,7 +209,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult ImportDatabaseDetails(string userName, bool createForMe = false, int serverRoleId = 0, string[] databaseNames = null)
         {
-            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => createForMe ? u.UserId == SessionObjects.ConditionLoginedUserId : u.UserName == userName);
+            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => (createForMe ? u.UserId == SessionObjects.ConditionLoginedUserId : u.UserName == userName) && OwnerScope.Within(u.UserId));
             var role = BackendStore.Get<JObject>("DatabaseServerRole", serverRoleId);
             var known = BackendStore.List<DatabaseModel>("Database").Select(d => d.DatabaseName).ToList();
             if (user != null && serverRoleId == 0)

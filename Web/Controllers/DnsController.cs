@@ -17,7 +17,7 @@ namespace BRARENEX.Web.Controllers
         {
             var model = new DnsZonesModel();
             var all = BackendStore.List<DnsZoneModel>(Zone)
-                .Where(z => !SessionObjects.IsClient || z.OwnerId == SessionObjects.LoginedUserId)
+                .Where(z => OwnerScope.Within(z.OwnerId))
                 .Where(z => string.IsNullOrEmpty(DnsZoneName) || (z.DnsZoneName ?? "").ToLowerInvariant().Contains(DnsZoneName.ToLowerInvariant()));
             model.DnsZones = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(model);
@@ -104,6 +104,10 @@ namespace BRARENEX.Web.Controllers
             }
             model.OwnerId = CreateForMe ? SessionObjects.LoginedUserId : SelectedOwner;
             var owner = BackendStore.Get<JObject>("User", model.OwnerId);
+            if (owner == null || !OwnerScope.Within(model.OwnerId))
+            {
+                return Saved(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-zone", "SelectUser") });
+            }
             model.OwnerName = owner == null ? model.UserName : (string)owner["UserName"];
             model.DnsServerType = (string)role["SelectedDnsServerType"];
             model.ServerName = ServerName(model.ServerRoleId);
@@ -132,6 +136,13 @@ namespace BRARENEX.Web.Controllers
             return Saved(new { IsSuccess = true, ErrorDescription = Localizer.T("dns-zone", "DnsZoneAdded") });
         }
 
+        /// <summary>The zone, where the signed-in owner manages it (its own or its users'); else null.</summary>
+        private static DnsZoneModel Find(int dnsZoneId)
+        {
+            var zone = BackendStore.Get<DnsZoneModel>(Zone, dnsZoneId);
+            return zone != null && OwnerScope.Within(zone.OwnerId) ? zone : null;
+        }
+
         /// <summary>The add form names no success handler: its answer is a script that hands the result to Dns.Saved.</summary>
         private ActionResult Saved(object answer)
         {
@@ -141,7 +152,7 @@ namespace BRARENEX.Web.Controllers
         [HttpGet]
         public ActionResult UpdateDnsZone(int dnsZoneId, bool isDsKey = false)
         {
-            var zone = BackendStore.Get<DnsZoneModel>(Zone, dnsZoneId);
+            var zone = Find(dnsZoneId);
             if (zone == null)
             {
                 return HttpNotFound();
@@ -158,7 +169,7 @@ namespace BRARENEX.Web.Controllers
         [AcceptVerbs(HttpVerbs.Post | HttpVerbs.Put)]
         public ActionResult SaveDnsZone(int DnsZoneId, string ZoneSettings)
         {
-            var zone = BackendStore.Get<DnsZoneModel>(Zone, DnsZoneId);
+            var zone = Find(DnsZoneId);
             if (zone == null)
             {
                 return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("reseller-dns", "DnsZoneNotFound") });
@@ -173,7 +184,7 @@ namespace BRARENEX.Web.Controllers
         [HttpGet]
         public ActionResult UpdateDnsZoneStructure(int dnsZoneId)
         {
-            var zone = BackendStore.Get<DnsZoneModel>(Zone, dnsZoneId);
+            var zone = Find(dnsZoneId);
             if (zone == null)
             {
                 return HttpNotFound();
@@ -191,7 +202,7 @@ namespace BRARENEX.Web.Controllers
         [AcceptVerbs(HttpVerbs.Post | HttpVerbs.Put)]
         public ActionResult SaveDnsZoneStructure(DnsAdvEditorModel model)
         {
-            var zone = BackendStore.Get<DnsZoneModel>(Zone, model.DnsZoneId);
+            var zone = Find(model.DnsZoneId);
             if (zone == null)
             {
                 return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("dns-structure", "DnsZoneNotFound") });
@@ -219,6 +230,10 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult DeleteDnsZone(int dnsZoneId)
         {
+            if (Find(dnsZoneId) == null)
+            {
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("reseller-dns", "DnsZoneNotFound") });
+            }
             BackendStore.Delete(Zone, dnsZoneId);
             return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("reseller-dns", "DnsZoneDeleted") });
         }
@@ -226,7 +241,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult InstallUninstallDnsSec(int dnsZoneId, bool install)
         {
-            var zone = BackendStore.Get<DnsZoneModel>(Zone, dnsZoneId);
+            var zone = Find(dnsZoneId);
             if (zone == null || !zone.IsServerDNSSECAllowed)
             {
                 return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("reseller-dns", "DnsSecNotAllowed") });

@@ -199,21 +199,18 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new DistributionListModel { MailDomainId = mailDomainId, OwnerId = domain.OwnerId, DistributionListName = domain.DistributionListName, Members = domain.Members });
         }
 
+        /// <summary>The edit form names no success handler: its answer is a script that shows the message and, when saved, closes the dialog and reloads the list.</summary>
         [HttpPost]
         public ActionResult UpdateDistributionList(DistributionListModel list)
         {
             var domain = Domain(list.MailDomainId);
-            if (domain == null)
+            if (domain == null || string.IsNullOrWhiteSpace(list.Members))
             {
-                return Json(new { ErrorDescription = "No such mail domain" });
-            }
-            if (string.IsNullOrWhiteSpace(list.Members))
-            {
-                return Json(new { ErrorDescription = "Please enter a valid members." });
+                return DatabaseController.Answer(false, domain == null ? "No such mail domain" : "Please enter a valid members.");
             }
             domain.Members = string.Join(",", list.Members.Split(',').Select(m => m.Trim()).Where(m => m.Length > 0));
             BackendStore.Save(Type, domain);
-            return Json(new { ErrorDescription = "" });
+            return DatabaseController.Answer(true, Localizer.T("distribution-list", "DistributionListSaved"));
         }
 
         public ActionResult ImportMailDomain()

@@ -20,7 +20,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ListRbxServers(int CurrentPage = 1, string SortBy = "DisplayName", string SortOrder = "asc")
         {
             var model = new ServersModel();
-            model.Servers = ListPage.Of(model, BackendStore.List<ServerModel>("Server").Where(s => s.ControlServerId == 0), CurrentPage, SortBy, SortOrder);
+            model.Servers = ListPage.Of(model, BackendStore.List<ServerModel>("Server").Where(s => s.ControlServerId == 0 && OwnerScope.Within(s.OwnerId)), CurrentPage, SortBy, SortOrder);
             foreach (var server in model.Servers)
             {
                 server.LastBackupStatusDisplay = LogLink(server.ServerId, server.LastBackupStatusDisplay, "Backup");
@@ -38,7 +38,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult BackupSummary(RbxRestoreServerModel model)
         {
-            var server = BackendStore.Get<ServerModel>("Server", model.ServerId);
+            var server = Server(model.ServerId);
             if (server == null || (model.IgnoreWeb && model.IgnoreMail && model.IgnoreDns && model.IgnoreDatabase))
             {
                 return DatabaseController.Answer(false, Localizer.T("server-backup", "NothingToBackup"));
@@ -75,7 +75,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult RebuildServer(int ServerId = 0)
         {
-            var server = BackendStore.Get<ServerModel>("Server", ServerId);
+            var server = Server(ServerId);
             if (server == null)
             {
                 return DatabaseController.Answer(false, Localizer.T("server-restore", "ServerNotFound"));
@@ -91,7 +91,7 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult BackupLoggingDetails(int serverId = 0, string operationType = null)
         {
-            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            var server = Server(serverId);
             if (server == null) return HttpNotFound();
             var logs = Logs(serverId).Where(l => operationType == null || l.OperationType == operationType).ToList();
             var last = logs.LastOrDefault() ?? new RbxLoggingModel();
@@ -120,13 +120,20 @@ namespace BRARENEX.Web.Controllers
 
         private static RbxRestoreServerModel Empty(int serverId)
         {
-            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            var server = Server(serverId);
             return server == null ? null : new RbxRestoreServerModel { ServerId = serverId, ServerName = server.DisplayName, IpAddress = server.ServerIp };
+        }
+
+        /// <summary>The server, where the signed-in owner manages it (its own or its users'); else null.</summary>
+        private static ServerModel Server(int serverId)
+        {
+            var server = BackendStore.Get<ServerModel>("Server", serverId);
+            return server != null && OwnerScope.Within(server.OwnerId) ? server : null;
         }
 
         private static RbxRestoreServerModel Backup(int serverId, string path)
         {
-            return BackendStore.List<RbxRestoreServerModel>("RbxBackup").FirstOrDefault(b => b.ServerId == serverId && (path == null || b.BackupPath == path));
+            return Server(serverId) == null ? null : BackendStore.List<RbxRestoreServerModel>("RbxBackup").FirstOrDefault(b => b.ServerId == serverId && (path == null || b.BackupPath == path));
         }
     }
 }

@@ -16,7 +16,6 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult Index()
         {
-            ViewBag.UserName = SessionObjects.UserName;
             return View(new TemplateModel());
         }
 

@@ -41,7 +41,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetUserWebsites(string term = "", int ownerId = 0)
         {
             var owner = ownerId > 0 ? ownerId : SessionObjects.LoginedUserId;
-            var sites = BackendStore.List<WebsiteModel>("Website").Where(w => w.OwnerId == owner && (w.WebsiteName ?? "").Contains(term ?? ""))
+            var sites = BackendStore.List<WebsiteModel>("Website").Where(w => w.OwnerId == owner && Mine(w) && (w.WebsiteName ?? "").Contains(term ?? ""))
                 .Select(w => new { label = w.WebsiteName, value = w.WebsiteName, id = w.WebsiteId }).ToList();
             return Json(sites, JsonRequestBehavior.AllowGet);
         }
@@ -85,7 +85,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult AddWebsite(WebsiteModel model, bool addForMe = true, bool createDnsRec = false)
         {
             var owner = addForMe ? null : BackendStore.List<SessionObjects.SessionUser>("User")
-                .FirstOrDefault(u => u.UserName == model.OwnerName && u.OwnerId == SessionObjects.ConditionLoginedUserId);
+                .FirstOrDefault(u => u.UserName == model.OwnerName && OwnerScope.Below(u.UserId));
             if (!addForMe && owner == null)
             {
                 ModelState.AddModelError("OwnerName", Localizer.T("add-website", "SelUser"));
@@ -135,7 +135,7 @@ namespace BRARENEX.Web.Controllers
             {
                 new DnsController().SetDnsZone(new Models.Dns.DnsZoneModel { DnsZoneName = name, WebServerIp = model.IpAddress, WebsiteType = model.IsNameBased ? 1 : 0, ServerRoleId = model.DnsServerRoleId }, model.OwnerId, false);
             }
-            return Content("<div class=\"alert alert-success\">" + Localizer.T("add-website", "WebsiteAdded") + "</div>");
+            return DatabaseController.Answer(true, Localizer.T("add-website", "WebsiteAdded"));
         }
 
         public ActionResult EditWebsite(int websiteId)
@@ -161,7 +161,7 @@ namespace BRARENEX.Web.Controllers
             var model = Find(posted.WebsiteId);
             if (model == null)
             {
-                return Answer(false, Localizer.T("add-website", "WebsiteNotFound"), posted.WebsiteId);
+                return DatabaseController.Answer(false, Localizer.T("add-website", "WebsiteNotFound"));
             }
             model.PhpEnabled = posted.PhpEnabled;
             model.PerlEnabled = posted.PerlEnabled;
@@ -173,7 +173,7 @@ namespace BRARENEX.Web.Controllers
             model.ScriptPermission = posted.ScriptPermission;
             model.DefaultDocuments = posted.DefaultDocUpdate ? posted.DefaultDocuments : model.DefaultDocuments;
             BackendStore.Save("Website", model);
-            return Answer(true, Localizer.T("add-website", "WebsiteUpdated"), model.WebsiteId);
+            return DatabaseController.Answer(true, Localizer.T("add-website", "WebsiteUpdated"));
         }
 
         public ActionResult WebsiteDashboard(int websiteId)
@@ -565,7 +565,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult ImportWebsite(string userName, int serverRoleId = 0, string[] websiteNames = null, bool createForMe = false)
         {
-            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => createForMe ? u.UserId == SessionObjects.ConditionLoginedUserId : u.UserName == userName);
+            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => (createForMe ? u.UserId == SessionObjects.ConditionLoginedUserId : u.UserName == userName) && OwnerScope.Within(u.UserId));
             var names = (websiteNames ?? new string[0]).Select(n => n.Trim()).Where(n => n.Length > 0).ToList();
             if (user == null || !names.Any())
             {
@@ -659,7 +659,7 @@ namespace BRARENEX.Web.Controllers
         {
             var site = Find(model.WebsiteId);
             var user = BackendStore.List<SessionObjects.SessionUser>("User")
-                .FirstOrDefault(u => u.UserName == model.UserName && (u.OwnerId == SessionObjects.ConditionLoginedUserId || u.UserId == SessionObjects.ConditionLoginedUserId));
+                .FirstOrDefault(u => u.UserName == model.UserName && OwnerScope.Within(u.UserId));
             if (site == null || user == null)
             {
                 return Answer(false, Localizer.T("transfer-website", "UserNotFound"), model.WebsiteId);
