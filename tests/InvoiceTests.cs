@@ -62,7 +62,7 @@ namespace BRARENEX.Web.Tests
             try
             {
                 var list = Get("Invoice/UnbilledUsersList");
-                Assert.Contains("4.00", list);
+                Assert.Contains("$4.00", list);
                 Assert.DoesNotContain("data-username=\"reseller1\"", list);
             }
             finally

@@ -18,9 +18,9 @@ namespace BRARENEX.Web.Controllers
         private const string Config = "IaasBucketConfig";
         private const string Billing = "IaasBucketBilling";
 
-        private static ContentResult Answer(bool ok, string section, string key)
+        private static JavaScriptResult Answer(bool ok, string section, string key)
         {
-            return AlertAnswer.Of(ok, section, key, "<script>Layout.CloseModelDialog(); Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T(section, key)) + "); Grid.Reload(Iaas.Container);</script>");
+            return DatabaseController.Answer(ok, Localizer.T(section, key));
         }
 
         /// <summary>The Azure template form's image steps (region, publisher, offer, SKU, version): the next step's list after StepName,

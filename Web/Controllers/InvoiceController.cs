@@ -127,7 +127,7 @@ namespace BRARENEX.Web.Controllers
                 {
                     UserId = g.Key,
                     UserName = users.Where(u => u.UserId == g.Key).Select(u => u.UserName).FirstOrDefault() ?? g.Key.ToString(),
-                    AmountString = SessionObjects.BillingCurrencySymbol + g.Sum(i => i.Amount).ToString("0.00")
+                    AmountString = (SessionObjects.UserBillingEnabled ? SessionObjects.BillingCurrencySymbol : SessionObjects.OwnerBillingCurrencySymbol) + g.Sum(i => i.Amount).ToString("0.00")
                 });
             var model = new UnbilledUsersModel();
             model.UnbilledUsers = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);

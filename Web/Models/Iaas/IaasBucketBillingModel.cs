@@ -24,6 +24,6 @@ namespace BRARENEX.Web.Models.Iaas
         public string BillingStartDateString { get { return BillingStartDate.ToHCDateString(); } }
         public string BillingEndDateString { get { return BillingEndDate.ToHCDateString(); } }
         public string DurationString { get { return BillingStartDateString + " - " + BillingEndDateString; } }
-        public string NetItemPriceWithCurrency { get { return SessionObjects.BillingCurrencySymbol + ItemPrice.ToHCDecimalFormat(); } }
+        public string NetItemPriceWithCurrency { get { return (SessionObjects.UserBillingEnabled ? SessionObjects.BillingCurrencySymbol : SessionObjects.OwnerBillingCurrencySymbol) + ItemPrice.ToHCDecimalFormat(); } }
     }
 }
