@@ -16,6 +16,15 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void AddedEndpointIsDeletedFromTheList()
+        {
+            Post("ExchangeHybridEndpoint/AddEndpoint", new Dictionary<string, string> { { "MigrationEndpointName", "EXCH03-Cloud" }, { "ExchangeServerRoleId", "1" }, { "O365OrganizationId", "2" } });
+            var id = System.Text.RegularExpressions.Regex.Match(Get("ExchangeHybridEndpoint/EndpointList"), "data-endpointid=\"(\\d+)\" data-migrationendpointname=\"EXCH03-Cloud\"").Groups[1].Value;
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("ExchangeHybridEndpoint/DeleteEndpoint", "endpointId", id));
+            Assert.DoesNotContain("EXCH03-Cloud", Get("ExchangeHybridEndpoint/EndpointList"));
+        }
+
+        [Fact]
         public void EndpointWithoutNameIsRefused()
         {
             Assert.Contains("required", Post("ExchangeHybridEndpoint/AddEndpoint", new Dictionary<string, string> { { "MigrationEndpointName", "" } }));

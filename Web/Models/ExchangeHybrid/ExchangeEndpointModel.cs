@@ -5,6 +5,7 @@ namespace BRARENEX.Web.Models.ExchangeHybrid
     {
         public int HybridEndpointId { get; set; }
 
+        [Newtonsoft.Json.JsonIgnore]
         public int EndpointId
         {
             get { return HybridEndpointId; }
