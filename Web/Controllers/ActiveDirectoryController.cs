@@ -27,7 +27,7 @@ namespace BRARENEX.Web.Controllers
         {
             var objects = BackendStore.List<ActiveDirectoryObjectModel>(Type);
             var users = BackendStore.List<JObject>("User");
-            var organizations = BackendStore.List<JObject>("Organization").Where(o => OwnerScope.Within((int?)o["OwnerId"] ?? 0)).Select(o => new ActiveDirectoryOrganizationModel
+            var organizations = OwnerScope.Organizations<JObject>().Select(o => new ActiveDirectoryOrganizationModel
             {
                 OrganizationId = (int)o["OrganizationId"],
                 SystemName = (string)o["OrganizationName"],
@@ -63,8 +63,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult DeleteOrganization(int organizationId)
         {
-            var organization = BackendStore.Get<JObject>("Organization", organizationId);
-            if (organization == null || !OwnerScope.Within((int?)organization["OwnerId"] ?? 0))
+            if (OwnerScope.Organization(organizationId) == null)
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("active-directory-organizations", "OrganizationNotFound") });
             }
@@ -78,8 +77,8 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult OrganizationDashboard(int organizationId)
         {
-            var organization = BackendStore.Get<JObject>("Organization", organizationId);
-            if (organization == null || !OwnerScope.Within((int?)organization["OwnerId"] ?? 0))
+            var organization = OwnerScope.Organization(organizationId);
+            if (organization == null)
             {
                 return HttpNotFound();
             }

@@ -85,7 +85,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The organizations on an Exchange server role, for the add form's organization list.</summary>
         public ActionResult GetServerOrganizationsJson(int serverRoleId = 0)
         {
-            var organizations = BackendStore.List<Newtonsoft.Json.Linq.JObject>("Organization").Where(o => (int?)o["ServerRoleId"] == serverRoleId && OwnerScope.Within((int?)o["OwnerId"] ?? 0));
+            var organizations = OwnerScope.Organizations<Newtonsoft.Json.Linq.JObject>().Where(o => (int?)o["ServerRoleId"] == serverRoleId);
             return Json(organizations.Select(o => new AyncComboboxDataOptionModel { Value = (string)o["OrganizationId"], DisplayName = (string)o["OrganizationName"] }).ToList(), JsonRequestBehavior.AllowGet);
         }
 

@@ -11,18 +11,11 @@ namespace BRARENEX.Web.Controllers
     {
         private const string Type = "HybridEndpoint";
 
-        /// <summary>Whether the organization belongs to the signed-in owner or a user below it.</summary>
-        internal static bool OwnsOrganization(int organizationId)
-        {
-            var organization = BackendStore.Get<JObject>("Organization", organizationId);
-            return organization != null && OwnerScope.Within((int?)organization["OwnerId"] ?? 0);
-        }
-
         /// <summary>Whether the endpoint is the signed-in owner's or a user's below it: through the owner of its Office 365 organization.</summary>
         internal static bool Owns(int endpointId)
         {
             var endpoint = BackendStore.Get<ExchangeEndpointModel>(Type, endpointId);
-            return endpoint != null && OwnsOrganization(endpoint.O365OrganizationId);
+            return endpoint != null && OwnerScope.Organization(endpoint.O365OrganizationId) != null;
         }
 
         public ActionResult Index()
@@ -33,7 +26,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult EndpointList(int page = 1, string sortBy = null, string sortOrder = null, int currentPage = 0)
         {
             var model = new ExchangeEndpointListsModel();
-            var endpoints = BackendStore.List<ExchangeEndpointModel>(Type).Where(e => OwnsOrganization(e.O365OrganizationId)).ToList();
+            var endpoints = BackendStore.List<ExchangeEndpointModel>(Type).Where(e => OwnerScope.Organization(e.O365OrganizationId) != null).ToList();
             endpoints.ForEach(e => e.IsDeleteButtonVisible = !BackendStore.List<MigrationBatchModel>("MigrationBatch").Any(b => b.EndpointId == e.EndpointId));
             model.EndpointList = ListPage.Of(model, endpoints, currentPage > 0 ? currentPage : page, sortBy, sortOrder);
             return PartialView(model);
@@ -42,7 +35,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult AddEndpoint()
         {
             ViewBag.ExchangeServers = BackendStore.List<JObject>("ExchangeServer");
-            ViewBag.Organizations = BackendStore.List<JObject>("Organization").Where(o => OwnerScope.Within((int?)o["OwnerId"] ?? 0)).ToList();
+            ViewBag.Organizations = OwnerScope.Organizations<JObject>();
             return PartialView(new ExchangeEndpointModel());
         }
 
@@ -53,7 +46,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorDescription = "MigrationEndpointName is required" });
             }
-            if (!OwnsOrganization(endpoint.O365OrganizationId))
+            if (OwnerScope.Organization(endpoint.O365OrganizationId) == null)
             {
                 return Json(new { ErrorDescription = "Organization not found" });
             }

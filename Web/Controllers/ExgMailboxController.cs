@@ -288,8 +288,8 @@ namespace BRARENEX.Web.Controllers
         /// <summary>A page of organizations for the AutoCompleteCombobox (Select2): { Items: [{ id, text }], PageSize, TotalRecords }.</summary>
         public ActionResult GetOrganizationsList(string searchString = "", int currentPage = 1, bool isOffice365 = false)
         {
-            var found = BackendStore.List<BRARENEX.Web.Models.Organizations.OrganizationModel>("Organization")
-                .Where(o => (!isOffice365 || o.IsOffice365) && OwnerScope.Within(o.OwnerId))
+            var found = OwnerScope.Organizations<BRARENEX.Web.Models.Organizations.OrganizationModel>()
+                .Where(o => !isOffice365 || o.IsOffice365)
                 .Select(o => new { id = o.OrganizationId, text = o.OrganizationName ?? o.SystemName })
                 .Where(o => (o.text ?? "").IndexOf(searchString ?? "", StringComparison.OrdinalIgnoreCase) >= 0).ToList();
             int pageSize = BRARENEX.Web.Common.SessionObjects.RecordsPerPage;

@@ -25,7 +25,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ListOrganizations(Office365OrganizationSearchModel search)
         {
             var model = new Office365OrganizationsModel();
-            var organizations = BackendStore.List<Office365OrganizationModel>(Office365Records.OrganizationType).Where(o => o.IsOffice365 && OwnerScope.Within(o.OwnerId)
+            var organizations = OwnerScope.Organizations<Office365OrganizationModel>().Where(o => o.IsOffice365
                 && (search.OwnerId == 0 || o.OwnerId == search.OwnerId) && Has(o.SystemName, search.SystemName) && Has(o.DefaultDomain, search.DefaultDomain) && Has(o.ServerName, search.ServerName));
             model.Organizations = ListPage.Of(model, organizations, search.CurrentPage, search.SortBy, search.SortOrder);
             // By path: the shared ListOrganizations view would be found first.

@@ -27,7 +27,7 @@ namespace BRARENEX.Web.Controllers
             }
             var modes = BackendStore.List<ListObjectDetailModel>("ListObjectMode");
             var users = BackendStore.List<JObject>("User");
-            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && OwnerScope.Within(o.OwnerId) && (organizationId == 0 || o.OrganizationId == organizationId) && (userId == 0 || o.OwnerId == userId)).ToList();
+            var organizations = OwnerScope.Organizations<OrganizationModel>().Where(o => !o.IsOffice365 && (organizationId == 0 || o.OrganizationId == organizationId) && (userId == 0 || o.OwnerId == userId)).ToList();
             var mailboxes = BackendStore.List<ExgMailboxModel>("Mailbox");
             var mailDomains = BackendStore.List<ExchangeMailDomainModel>("ExgMailDomain");
             foreach (var organization in organizations)
@@ -136,14 +136,14 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The on-premises organizations, for an organization combobox.</summary>
         public ActionResult GetOnPremOrganizationJson()
         {
-            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && OwnerScope.Within(o.OwnerId));
+            var organizations = OwnerScope.Organizations<OrganizationModel>().Where(o => !o.IsOffice365);
             return Json(organizations.Select(o => new AyncComboboxDataOptionModel { Value = o.OrganizationId.ToString(), DisplayName = o.OrganizationName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
         /// <summary>The signed-in owner's (and its users') mail organizations whose name holds the typed term, for the report's autocomplete.</summary>
         public ActionResult GetUserNonAdOrganizationsForAutoComplete(string term)
         {
-            var organizations = BackendStore.List<OrganizationModel>("Organization").Where(o => !o.IsOffice365 && OwnerScope.Within(o.OwnerId)
+            var organizations = OwnerScope.Organizations<OrganizationModel>().Where(o => !o.IsOffice365
                 && (string.IsNullOrEmpty(term) || (o.OrganizationName ?? "").IndexOf(term, System.StringComparison.OrdinalIgnoreCase) >= 0));
             return Json(organizations.Select(o => o.OrganizationName).ToList(), JsonRequestBehavior.AllowGet);
         }

@@ -1,5 +1,8 @@
+using System.Collections.Generic;
+using System.Linq;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
+using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -22,6 +25,19 @@ namespace BRARENEX.Web.Controllers
         public static bool Above(int ownerId)
         {
             return ownerId == SessionObjects.ConditionLoginedUserId || Below(SessionObjects.ConditionLoginedUserId, ownerId);
+        }
+
+        /// <summary>The organizations (the backend's "Organization" records) of the signed-in owner and of the users below it.</summary>
+        public static List<T> Organizations<T>()
+        {
+            return BackendStore.List<JObject>("Organization").Where(o => Within((int?)o["OwnerId"] ?? 0)).Select(o => o.ToObject<T>()).ToList();
+        }
+
+        /// <summary>The organization of that id, where it is one of those; else null.</summary>
+        public static JObject Organization(int organizationId)
+        {
+            var organization = BackendStore.Get<JObject>("Organization", organizationId);
+            return organization != null && Within((int?)organization["OwnerId"] ?? 0) ? organization : null;
         }
 
         private static bool Below(int userId, int ownerId)

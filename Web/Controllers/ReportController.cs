@@ -241,15 +241,10 @@ namespace BRARENEX.Web.Controllers
             return File(Encoding.UTF8.GetBytes(text.ToString()), "text/csv", name + ".csv");
         }
 
-        /// <summary>The organizations of the signed-in owner and of the users below it: whose records the reports show.</summary>
-        private static List<OrganizationModel> Organizations()
-        {
-            return BackendStore.List<OrganizationModel>("Organization").Where(o => OwnerScope.Within(o.OwnerId)).ToList();
-        }
-
+        /// <summary>The names of the organizations whose records the reports show: the signed-in owner's and its users'.</summary>
         private static List<string> OrganizationNames()
         {
-            return Organizations().Select(o => o.OrganizationName).ToList();
+            return OwnerScope.Organizations<OrganizationModel>().Select(o => o.OrganizationName).ToList();
         }
 
         /// <summary>The mailboxes of the organization (all when empty) not logged on to for the days.</summary>
@@ -346,7 +341,7 @@ namespace BRARENEX.Web.Controllers
             int organizationId;
             int.TryParse(reportFilter ?? reportModel, out organizationId);
             var model = new MessageTrackingListModel { ReportFilter = organizationId.ToString() };
-            var ids = Organizations().Select(o => o.OrganizationId).ToList();
+            var ids = OwnerScope.Organizations<OrganizationModel>().Select(o => o.OrganizationId).ToList();
             model.MessageTrackingList = ListPage.Of(model, BackendStore.List<MessageTrackingModel>("MessageTrackingReport").Where(m => ids.Contains(m.OrganizationId) && (organizationId == 0 || m.OrganizationId == organizationId)), CurrentPage, SortBy, SortOrder);
             return PartialView(model);
         }
@@ -446,7 +441,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetMessageTracking(int messageTrackingReportId)
         {
             var message = BackendStore.Get<Newtonsoft.Json.Linq.JObject>("MessageTrackingReport", messageTrackingReportId);
-            return message == null || !Organizations().Any(o => o.OrganizationId == ((int?)message["OrganizationId"] ?? 0)) ? (ActionResult)HttpNotFound() : PartialView("RecordDetails", message);
+            return message == null || OwnerScope.Organization((int?)message["OrganizationId"] ?? 0) == null ? (ActionResult)HttpNotFound() : PartialView("RecordDetails", message);
         }
 
         public ActionResult GenerateCustomReport(int reportId)

@@ -10,7 +10,7 @@ namespace BRARENEX.Web.Controllers
         {
             var sites = Backend.BackendStore.List<Models.SharePoint.SharePointSiteModel>(SharePointSitesController.Type).Where(s => !s.IsOffice365 && s.ParentSiteId == 0).ToList();
             var users = Backend.BackendStore.List<Models.User.UserModel>("User");
-            var organizations = Backend.BackendStore.List<Models.Organizations.OrganizationModel>("Organization").Where(o => !o.IsOffice365 && OwnerScope.Within(o.OwnerId)).ToList();
+            var organizations = OwnerScope.Organizations<Models.Organizations.OrganizationModel>().Where(o => !o.IsOffice365).ToList();
             organizations.ForEach(o => o.OwnerName = o.OwnerName ?? users.Where(u => u.UserId == o.OwnerId).Select(u => u.UserName).FirstOrDefault());
             ViewBag.Organizations = organizations.ToDictionary(o => o, o => sites.Count(s => s.OrganizationId == o.OrganizationId));
             return View(new Models.Shared.TemplateModel());

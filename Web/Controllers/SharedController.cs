@@ -18,7 +18,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult ListOrganizations(int currentPage = 1, bool isAssignProfileTemplate = false)
         {
             var model = new OrganizationsModel { IsAssignProfileTemplate = isAssignProfileTemplate };
-            model.Organizations = ListPage.Of(model, BackendStore.List<OrganizationModel>("Organization").Where(o => OwnerScope.Within(o.OwnerId)), currentPage, "SystemName", "asc");
+            model.Organizations = ListPage.Of(model, OwnerScope.Organizations<OrganizationModel>(), currentPage, "SystemName", "asc");
             return PartialView(model);
         }
 

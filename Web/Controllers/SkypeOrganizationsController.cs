@@ -15,7 +15,7 @@ namespace BRARENEX.Web.Controllers
         {
             var ids = Backend.BackendStore.List<Models.Skype.SkypeUserModel>("SkypeUser").Select(u => u.OrganizationId).ToList();
             var model = new Models.Organizations.OrganizationsModel();
-            model.Organizations = ListPage.Of(model, Backend.BackendStore.List<Models.Organizations.OrganizationModel>("Organization").Where(o => ids.Contains(o.OrganizationId) && OwnerScope.Within(o.OwnerId) && (userId == 0 || o.OwnerId == userId)), currentPage, sortBy, sortOrder);
+            model.Organizations = ListPage.Of(model, OwnerScope.Organizations<Models.Organizations.OrganizationModel>().Where(o => ids.Contains(o.OrganizationId) && (userId == 0 || o.OwnerId == userId)), currentPage, sortBy, sortOrder);
             return PartialView(model);
         }
 

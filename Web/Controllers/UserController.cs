@@ -485,7 +485,7 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The organizations that can be assigned, for the picker.</summary>
         public ActionResult GetOrganizations()
         {
-            var organizations = BackendStore.List<JObject>("Organization").Where(o => OwnerScope.Within((int?)o["OwnerId"] ?? 0)).Select(o => new { OrganizationId = (int)o["OrganizationId"], SystemName = (string)(o["SystemName"] ?? o["OrganizationName"]), DisplayName = (string)(o["DisplayName"] ?? o["OrganizationName"] ?? o["SystemName"]) });
+            var organizations = OwnerScope.Organizations<JObject>().Select(o => new { OrganizationId = (int)o["OrganizationId"], SystemName = (string)(o["SystemName"] ?? o["OrganizationName"]), DisplayName = (string)(o["DisplayName"] ?? o["OrganizationName"] ?? o["SystemName"]) });
             return Json(organizations.ToList(), JsonRequestBehavior.AllowGet);
         }
 
@@ -497,7 +497,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return HttpNotFound();
             }
-            var organizations = BackendStore.List<JObject>("Organization").Where(o => OwnerScope.Within((int?)o["OwnerId"] ?? 0)).ToList();
+            var organizations = OwnerScope.Organizations<JObject>();
             foreach (var old in BackendStore.List<UserOrganizationModel>("UserOrganization").Where(o => o.UserId == userId))
             {
                 BackendStore.Delete("UserOrganization", old.UserOrganizationId);
