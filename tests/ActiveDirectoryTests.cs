@@ -111,16 +111,11 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ResellerCannotDeleteOrOpenAnotherOwnersDirectoryOrganization()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 Assert.Contains("OrganizationNotFound", PostForm("ActiveDirectory/DeleteOrganization", "organizationId", "6853"));
                 Get("ActiveDirectory/OrganizationDashboard?organizationId=6853", System.Net.HttpStatusCode.NotFound);
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
             Assert.Contains("data-systemname=\"Litware\"", Get("ActiveDirectory/ListOrganizations?SystemName=Litware"));
         }
 

@@ -77,19 +77,14 @@ namespace BRARENEX.Web.Tests
         public void ResellerListsAndRemovesItsClientsSpamFilterDomain()
         {
             Assert.Contains("client1-mail.test", Get("Applications/ListSpamExpertDomains"));
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 var list = Get("Applications/ListSpamExpertDomains");
                 Assert.Contains("client1-mail.test", list);
                 Assert.DoesNotContain("example.com", list);
                 Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Applications/DisableSpamExpertsDomain", "id", "3"));
                 Assert.DoesNotContain("client1-mail.test", Get("Applications/ListSpamExpertDomains"));
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
     }
 }

@@ -16,19 +16,14 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ResellerListsAndOpensOnlyItsOwnAndItsUsersMachines()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 var list = Get("AzureVm/ListVms");
                 Assert.Contains("client1-azure-vm", list);
                 Assert.DoesNotContain("seed-azure-vm", list);
                 Get("AzureVm/ShowAzureVmDetails?virtualMachineId=1", System.Net.HttpStatusCode.NotFound);
                 Assert.Contains("VmNotFound", PostForm("AzureVm/DeleteVm", "virtualMachineId", "1"));
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
 
         [Fact]

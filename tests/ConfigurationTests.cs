@@ -82,8 +82,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void SettingsOfAUserAreSavedApartFromTheHosts()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 Assert.Contains(">30</option>", Get("Configuration/TwoFactorAuthSetting"));
                 Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "30", "SMS", "true", "SMS-SenderId", "RESELL"));
@@ -92,11 +91,7 @@ namespace BRARENEX.Web.Tests
                 Assert.Contains("value=\"RESELL\"", page);
                 PostForm("Configuration/SaveAuthenticationSettings", "AuthType", "ADUser", "DomainController", "dc.reseller.example.com");
                 Assert.Contains("dc.reseller.example.com", Get("Configuration/AuthenticationSettings"));
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
             var host = Get("Configuration/TwoFactorAuthSetting");
             Assert.DoesNotMatch("selected=\"selected\"\\s*>30<", host);
             Assert.DoesNotContain("value=\"RESELL\"", host);

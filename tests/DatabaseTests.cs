@@ -99,26 +99,16 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ResellersDatabaseScreenListsItsUsersDatabases()
         {
-            PostForm("User/AutoLogin", "userId", "3");
-            try
+            SignedInAs("3", () =>
             {
                 Assert.Contains("DatabaseAdded", PostForm("Database/AddDatabase", "DatabaseName", "client1_db68", "ServerRoleId", "901"));
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            });
+            SignedInAs("2", () =>
             {
                 var page = Get("Database/Index");
                 Assert.Contains("client1_db68", page);
                 Assert.DoesNotContain("shopdb", page);
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
 
         [Fact]

@@ -24,8 +24,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ResellerListsAndChangesOnlyItsOwnAndItsUsersZones()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 Assert.Contains("\"IsSuccess\":true", PostForm("Dns/SetDnsZone", "ServerRoleId", "1", "DnsZoneName", "client1-zone-68.test", "WebServerIp", "10.0.0.68", "CreateForMe", "false", "SelectedOwner", "3"));
                 Assert.Contains("\"IsSuccess\":false", PostForm("Dns/SetDnsZone", "ServerRoleId", "1", "DnsZoneName", "client2-zone-68.test", "WebServerIp", "10.0.0.68", "CreateForMe", "false", "SelectedOwner", "4"));
@@ -33,11 +32,7 @@ namespace BRARENEX.Web.Tests
                 Assert.Contains("client1-zone-68.test", list);
                 Assert.DoesNotContain("seed-zone.test", list);
                 Assert.Contains("DnsZoneNotFound", PostForm("Dns/DeleteDnsZone", "dnsZoneId", "1"));
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
             Assert.Contains("seed-zone.test", Get("Dns/ListDnsZones"));
         }
 

@@ -57,8 +57,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void EndpointsAndBatchesOfOtherOwnersAreNeitherListedNorChanged()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 // reseller1 sees its own endpoint and its client1's with its batch, not the host's.
                 var endpoints = Get("ExchangeHybridEndpoint/Index");
@@ -76,11 +75,7 @@ namespace BRARENEX.Web.Tests
                 Assert.Contains("not found", PostForm("ExchangeHybridBatches/RemoveBatchUser", "username", "alice@contoso.test", "batchName", "Wave1"));
                 Assert.Contains("not found", PostForm("ExchangeHybridEndpoint/DeleteEndpoint", "endpointId", "1"));
                 Assert.Contains("not found", PostForm("ExchangeHybridEndpoint/AddEndpoint", "MigrationEndpointName", "Stolen-Cloud", "ExchangeServerRoleId", "1", "O365OrganizationId", "2"));
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
             Assert.Contains("alice@contoso.test", Get("ExchangeHybridBatches/BatchUsersList?batchName=Wave1"));
         }
 

@@ -37,18 +37,13 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void OrganizationPickerSearchesOnlyTheOwnersOrganizations()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 var found = Get("ExgMailbox/GetOrganizationsList?searchString=a&currentPage=1");
                 Assert.Contains("\"Adatum\"", found);
                 Assert.DoesNotContain("Contoso", found);
                 Assert.DoesNotContain("Litware", found);
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
 
         [Fact]

@@ -54,19 +54,14 @@ namespace BRARENEX.Web.Tests
         public void ResellerSeesTheBillingOfItsUsersOnly()
         {
             Assert.Contains("Client One", Get("Iaas/ListAllUsersIaasBucketBilling"));
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 var list = Get("Iaas/ListAllUsersIaasBucketBilling");
                 Assert.Contains("$13.30", list);
                 Assert.DoesNotContain("Client Two", list);
                 Assert.Contains("9.20", Get("Iaas/ListVmBillingDetail?UserName=client1&ItemName=client1-vm-01"));
                 Assert.DoesNotContain("12.50", Get("Iaas/ListVmBillingDetail?UserName=client2&ItemName=seed-vm-01"));
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
     }
 }

@@ -58,17 +58,12 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("client1", Get("Invoice/UnbilledUsersList"));
             Assert.Contains("SSL add-on", Get("Invoice/UnbilledInvoiceItems?userId=3"));
             Assert.Contains("\"ErrorCode\":0", PostForm("Invoice/CancelInvoiceItem", "invoiceItemId", "14", "sourceItemId", "8"));
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 var list = Get("Invoice/UnbilledUsersList");
                 Assert.Contains("$4.00", list);
                 Assert.DoesNotContain("data-username=\"reseller1\"", list);
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
     }
 }

@@ -51,8 +51,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void SideMenuShowsTheUsersAndItsOwnersLinksWhichOpen()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 var id = System.Text.RegularExpressions.Regex.Match(Post("Menu/AddCustomMenu", Form("DisplayName", "Reseller Wiki", "Url", "http://wiki.reseller.example.com/", "IsMain", "false")), "\"CustomMenuId\":(\\d+)").Groups[1].Value;
                 var home = Get("");
@@ -63,11 +62,7 @@ namespace BRARENEX.Web.Tests
                 PostForm("User/AutoLogin", "userId", "61");
                 Assert.DoesNotContain("/Menu/OpenCustomMenuLink/" + id + "\"", Get(""));
                 Get("Menu/OpenCustomMenuLink/" + id, System.Net.HttpStatusCode.NotFound);
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
 
         [Fact]

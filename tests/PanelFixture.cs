@@ -102,6 +102,20 @@ namespace BRARENEX.Web.Tests
             return text;
         }
 
+        /// <summary>Runs the steps signed in as the user (AutoLogin from the host's session), then signs out, back to the host.</summary>
+        protected void SignedInAs(string userId, Action steps)
+        {
+            PostForm("User/AutoLogin", "userId", userId);
+            try
+            {
+                steps();
+            }
+            finally
+            {
+                Get("Auth/Logout");
+            }
+        }
+
         protected string PostForm(string path, params string[] pairs)
         {
             return Post(path, Form(pairs));

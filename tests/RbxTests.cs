@@ -10,17 +10,12 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ResellerBacksUpAndRestoresOnlyItsOwnAndItsUsersServers()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 Assert.DoesNotContain("seed-web-01", Get("Rbx/ListRbxServers"));
                 Assert.Contains("ServerNotFound", PostForm("Rbx/RebuildServer", "ServerId", "1"));
                 Assert.Contains("NothingToBackup", PostForm("Rbx/BackupSummary", "ServerId", "2"));
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
 
         [Fact]

@@ -68,8 +68,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ReportsShowOnlyTheOrganizationsOfTheOwnerAndItsUsers()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 // reseller1's Woodgrove and its client1's Adatum; not the host's Contoso and Fabrikam nor client2's Litware.
                 var reports = Get("Report/InActiveMailboxReportIndex?days=30") + Get("Report/MessageTrackingReportIndex") + Get("Report/FinancialReportIndex") + Get("Report/AzureSpendingReportIndex");
@@ -84,18 +83,13 @@ namespace BRARENEX.Web.Tests
                 Get("Report/GetMessageTracking?messageTrackingReportId=1", System.Net.HttpStatusCode.NotFound);
                 Assert.DoesNotContain("Mailbox sizes", Get("Report/ListExchangeCustomReports"));
                 Get("Report/DownloadCSV?reportId=1", System.Net.HttpStatusCode.NotFound);
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
 
         [Fact]
         public void ActivityReportsWeeklyCountIsWhatItsLinkLists()
         {
-            PostForm("User/AutoLogin", "userId", "5");
-            try
+            SignedInAs("5", () =>
             {
                 // The Weekly button (graphType 2) stays lit and counts the last 105 days' failures, the days its Failed link (ShowLogs) lists.
                 var report = Get("Report/ExgActivityObjectsReport?graphType=2&isWidget=false&actionName=AddExchangeDistributionList");
@@ -105,27 +99,18 @@ namespace BRARENEX.Web.Tests
                     + System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ") + "&DateFrom=" + System.DateTime.UtcNow.AddDays(-105).ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
                 var listed = Get(Regex.Match(page, "id=\"HdnGridDiv\"[^>]*data-uri=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&") + "&CurrentPage=1");
                 Assert.Equal(Regex.Matches(listed, "class=\"trow\"").Count.ToString(), failed);
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
 
         [Fact]
         public void ActivityReportCountsZeroForAUserWithoutActivity()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 var page = Get("Report/ExgActivityObjectsReportIndex");
                 Assert.Contains("ShowLogs('OK','AddExgMailbox')\">0</a>", page);
                 Assert.Contains("ShowLogs('Failure','AddExgMailbox')\">0</a>", page);
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
 
         [Fact]

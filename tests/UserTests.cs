@@ -109,34 +109,24 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void AssignableOrganizationsAreTheOwnersAndItsUsers()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 var organizations = Get("User/GetOrganizations");
                 Assert.Contains("\"Woodgrove\"", organizations);
                 Assert.Contains("\"Adatum\"", organizations);
                 Assert.DoesNotContain("Contoso", organizations);
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
 
         [Fact]
         public void AnotherOwnersOrganizationIsNotAssigned()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 var assigned = PostForm("User/AssignExgOrganizations", "userId", "3", "OrganizationData[0]", "1 | ", "OrganizationData[1]", "6852 | ");
                 Assert.Contains("data-name=\"adatum\"", assigned);
                 Assert.DoesNotContain("data-name=\"Contoso\"", assigned);
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
 
         [Fact]

@@ -12,17 +12,12 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ResellersMachinesScreenListsItsUsersMachines()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 var page = Get("Vm/Index");
                 Assert.Contains("vm58-client1-off", page);
                 Assert.DoesNotContain("seed-vm-01", page);
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
         }
 
         [Fact]

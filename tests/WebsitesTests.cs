@@ -33,15 +33,10 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ResellerImportsWebsitesOnlyForItselfAndItsUsers()
         {
-            PostForm("User/AutoLogin", "userId", "2");
-            try
+            SignedInAs("2", () =>
             {
                 Assert.Contains("SelectUserAndWebsites", PostForm("Websites/ImportWebsite", "CreateForMe", "false", "UserName", "client2", "ServerRoleId", "1", "WebsiteNames", "outside-68.test"));
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
             Assert.DoesNotContain("outside-68.test", Get("Websites/ListWebsites"));
         }
 
