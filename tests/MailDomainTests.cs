@@ -55,19 +55,14 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ClientListsAndDeletesOnlyItsOwnMailDomains()
         {
-            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("User/AutoLogin", "userId", "3"));
-            try
+            SignedInAs("3", () =>
             {
                 PostForm("MailDomain/SetMailDomain", "MailDomainName", "client1-own.test", "ProviderName", "HMAIL", "CreateForMe", "true");
                 var list = Get("MailDomain/ListMailDomains");
                 Assert.Contains("client1-own.test", list);
                 Assert.DoesNotContain("northwind.test", list);
                 Assert.Contains("No such mail domain", PostForm("MailDomain/DeleteMailDomain", "mailDomainId", "1"));
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
             Assert.Contains("northwind.test", Get("MailDomain/ListMailDomains?MailDomainName=northwind"));
         }
 

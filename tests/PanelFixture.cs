@@ -102,10 +102,10 @@ namespace BRARENEX.Web.Tests
             return text;
         }
 
-        /// <summary>Runs the steps signed in as the user (AutoLogin from the host's session), then signs out, back to the host.</summary>
+        /// <summary>Runs the steps signed in as the user (AutoLogin from the host's session), then signs out, back to the host; the sign-in must be taken.</summary>
         protected void SignedInAs(string userId, Action steps)
         {
-            PostForm("User/AutoLogin", "userId", userId);
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("User/AutoLogin", "userId", userId));
             try
             {
                 steps();

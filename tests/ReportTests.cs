@@ -89,17 +89,14 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ActivityReportsWeeklyCountIsWhatItsLinkLists()
         {
-            SignedInAs("5", () =>
-            {
-                // The Weekly button (graphType 2) stays lit and counts the last 105 days' failures, the days its Failed link (ShowLogs) lists.
-                var report = Get("Report/ExgActivityObjectsReport?graphType=2&isWidget=false&actionName=AddExchangeDistributionList");
-                Assert.Contains("value=\"2\" id=\"md-graphyype\"", report);
-                var failed = Regex.Match(report, "ShowLogs\\('Failure','AddExchangeDistributionList'\\)\">(\\d+)<").Groups[1].Value;
-                var page = Get("AuditLog/Index?IsActionExactMatch=true&UserId=0&isAuditLogReport=true&headLink=customers&flag=true&ActionName=AddExchangeDistributionList&HttpMethod=POST&HttpResponseCode=Failure&DateTo="
-                    + System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ") + "&DateFrom=" + System.DateTime.UtcNow.AddDays(-105).ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
-                var listed = Get(Regex.Match(page, "id=\"HdnGridDiv\"[^>]*data-uri=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&") + "&CurrentPage=1");
-                Assert.Equal(Regex.Matches(listed, "class=\"trow\"").Count.ToString(), failed);
-            });
+            // The Weekly button (graphType 2) stays lit and counts the last 105 days' failures, the days its Failed link (ShowLogs) lists.
+            var report = Get("Report/ExgActivityObjectsReport?graphType=2&isWidget=false&actionName=AddExchangeDistributionList");
+            Assert.Contains("value=\"2\" id=\"md-graphyype\"", report);
+            var failed = Regex.Match(report, "ShowLogs\\('Failure','AddExchangeDistributionList'\\)\">(\\d+)<").Groups[1].Value;
+            var page = Get("AuditLog/Index?IsActionExactMatch=true&UserId=0&isAuditLogReport=true&headLink=customers&flag=true&ActionName=AddExchangeDistributionList&HttpMethod=POST&HttpResponseCode=Failure&DateTo="
+                + System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fffZ") + "&DateFrom=" + System.DateTime.UtcNow.AddDays(-105).ToString("yyyy-MM-ddTHH:mm:ss.fffZ"));
+            var listed = Get(Regex.Match(page, "id=\"HdnGridDiv\"[^>]*data-uri=\"([^\"]+)\"").Groups[1].Value.Replace("&amp;", "&") + "&CurrentPage=1");
+            Assert.Equal(Regex.Matches(listed, "class=\"trow\"").Count.ToString(), failed);
         }
 
         [Fact]

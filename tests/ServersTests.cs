@@ -45,19 +45,14 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ClientListsAndDeletesOnlyItsOwnServers()
         {
-            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("User/AutoLogin", "userId", "3"));
-            try
+            SignedInAs("3", () =>
             {
                 PostForm("Servers/AddServer", "DisplayName", "client1-remote-68", "Platform", "Remote", "OnPremises", "true", "RolesType", "2");
                 var list = Get("Servers/ListServers");
                 Assert.Contains("client1-remote-68", list);
                 Assert.DoesNotContain("seed-azure-01", list);
                 Assert.Contains("ServerNotFound", PostForm("Servers/DeleteServer", "serverId", "3101"));
-            }
-            finally
-            {
-                Get("Auth/Logout");
-            }
+            });
             Assert.Contains("seed-azure-01", Get("Servers/ListServers?SystemName=seed-azure"));
         }
 
