@@ -9,13 +9,10 @@ var CloudOsTemplates = function (controller, formId) {
                 $('<option/>').val(value).text(textOf ? textOf(item) : item).prop('selected', String(value) == String(selected)).appendTo($select);
             });
         },
-        // The add form names no success handler: a saved template closes the dialog and reloads the grid.
+        // The add form names no success handler.
         BindGrid: function ($container) {
             if (!self.Container) {
-                $(document).ajaxSuccess(function (e, xhr, settings) {
-                    var $form = $('form#' + formId);
-                    if (xhr.responseJSON && xhr.responseJSON.IsSuccess === true && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(self.Container); }
-                });
+                Common.CloseDialogOnSave('form#' + formId, function (answer) { return answer.IsSuccess === true; }, function () { return self.Container; });
             }
             self.Container = $container;
         },

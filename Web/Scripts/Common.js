@@ -104,5 +104,12 @@ var Common = {
         }).fail(function (xhr) {
             Layout.ShowMainStatusMsg(0, xhr.statusText);
         }).always(function () { Layout.Loading(false); });
+    },
+    // A dialog's form that names no success handler: an answer that saved(answer) accepts closes the dialog and reloads the grid (container(): the screen's grid).
+    CloseDialogOnSave: function (forms, saved, container) {
+        $(document).ajaxSuccess(function (e, xhr, settings) {
+            var $form = $(forms);
+            if (xhr.responseJSON && saved(xhr.responseJSON) && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(container && container()); }
+        });
     }
 };

@@ -30,8 +30,5 @@ var ControlServer = {
         if (answer.ErrorCode == 0) Layout.CloseModelDialog();
     }
 };
-// The edit and provisioning server forms name no success handler: a save closes the dialog and reloads the page's grid.
-$(document).ajaxSuccess(function (e, xhr, settings) {
-    var $form = $('form#controlserver, form#addprovisioningserver');
-    if (xhr.responseJSON && xhr.responseJSON.ErrorCode === 0 && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(ControlServer.Container); }
-});
+// The edit and provisioning server forms name no success handler.
+Common.CloseDialogOnSave('form#controlserver, form#addprovisioningserver', function (answer) { return answer.ErrorCode === 0; }, function () { return ControlServer.Container; });

@@ -26,8 +26,5 @@ var DomainRegistrant = {
         });
     }
 };
-// The privacy prices form names no success handler: a save closes the dialog and reloads the grid.
-$(document).ajaxSuccess(function (e, xhr, settings) {
-    var $form = $('form#domainprivacy');
-    if (xhr.responseJSON && xhr.responseJSON.IsSuccess && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(DomainRegistrant.Container); }
-});
+// The privacy prices form names no success handler.
+Common.CloseDialogOnSave('form#domainprivacy', function (answer) { return answer.IsSuccess; }, function () { return DomainRegistrant.Container; });

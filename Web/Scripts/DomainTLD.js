@@ -49,8 +49,5 @@ var DomainTLD = {
         });
     }
 };
-// The add/edit form names no success handler: a save closes the dialog and reloads the grid.
-$(document).ajaxSuccess(function (e, xhr, settings) {
-    var $form = $('form#addtld');
-    if (xhr.responseJSON && xhr.responseJSON.IsSuccess && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(); }
-});
+// The add/edit form names no success handler.
+Common.CloseDialogOnSave('form#addtld', function (answer) { return answer.IsSuccess; });
