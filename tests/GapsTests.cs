@@ -9,11 +9,17 @@ namespace BRARENEX.Web.Tests
         public GapsTests(PanelFixture panel) : base(panel) { }
 
         [Fact]
-        public void UserAutocompleteListsTheOwnersUsersMatchingTheTerm()
+        public void UserAutocompleteListsTheUsersBelowTheOwnerAtEveryLevelMatchingTheTerm()
         {
-            var users = Get("User/GetAllUsers?term=client");
+            var users = Get("User/GetAllUsers?term=cli");
             Assert.Contains("\"label\":\"client2\"", users);
-            Assert.DoesNotContain("\"client1\"", users);
+            Assert.Contains("\"label\":\"client1\"", users);
+            SignedInAs("2", () =>
+            {
+                var resellers = Get("User/GetAllUsers?term=cli");
+                Assert.Contains("\"label\":\"client1\"", resellers);
+                Assert.DoesNotContain("\"client2\"", resellers);
+            });
         }
 
         [Fact]

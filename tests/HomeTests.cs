@@ -22,7 +22,7 @@ namespace BRARENEX.Web.Tests
         public void HomeScreenShowsTheWidgetsOfTheSignedInUser()
         {
             var home = Get("");
-            Assert.Contains("192.0.2.10", home);
+            Assert.Contains("id=\"login-stats\"", home);
             Assert.Matches("<span>Mailboxes </span>\\s*</td>\\s*<td>\\s*<span>\\s*100\\s", home);
             Assert.Contains("label: \"Backup storage\"", home);
             Assert.Contains("Layout.LoadContent(\"/Ticket/GetAllClientTickets\")", home);

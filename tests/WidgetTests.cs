@@ -7,9 +7,16 @@ namespace BRARENEX.Web.Tests
         public WidgetTests(PanelFixture panel) : base(panel) { }
 
         [Fact]
-        public void WelcomeShowsTheLastSignIn()
+        public void WelcomeShowsWhenAndFromWhereTheUserSignedIn()
         {
-            Assert.Contains("192.0.2.10", Get("Widget/WelcomeStats"));
+            SignedInAs("2", () =>
+            {
+                var welcome = Get("Widget/WelcomeStats");
+                Assert.Contains("reseller1", welcome);
+                Assert.Contains("127.0.0.1", welcome);
+                System.Threading.Thread.Sleep(1100);
+                Assert.Equal(welcome, Get("Widget/WelcomeStats"));
+            });
         }
 
         [Fact]

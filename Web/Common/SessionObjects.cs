@@ -1,6 +1,7 @@
 using System;
 using System.Web;
 using BRARENEX.Web.Backend;
+using BRARENEX.Web.Models.Auth;
 
 namespace BRARENEX.Web.Common
 {
@@ -27,13 +28,17 @@ namespace BRARENEX.Web.Common
             get { return new HttpSessionStateBaseProxy(); }
         }
 
-        /// <summary>Signs the session in as the backend's user with this id.</summary>
+        /// <summary>Signs the session in as the backend's user with this id; a sign-in as another user than the session's is recorded (a "Token": when and from where).</summary>
         public static void SignIn(int userId)
         {
             var user = BackendStore.Get<SessionUser>("User", userId);
             if (user == null)
             {
                 return;
+            }
+            if (User.UserId != userId)
+            {
+                BackendStore.Save("Token", new TokenModel { UserId = userId, IssuedOn = DateTime.Now.ToString("s"), IPAddress = HttpContext.Current.Request.UserHostAddress });
             }
             Session["User"] = user;
             Session["Owner"] = BackendStore.Get<SessionUser>("User", user.OwnerId);

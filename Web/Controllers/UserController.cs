@@ -468,10 +468,10 @@ namespace BRARENEX.Web.Controllers
             return PartialView("AssignOrganizations", user);
         }
 
-        /// <summary>The signed-in owner's users whose name holds the typed term, for the user autocompletes ({ id, label, value }).</summary>
+        /// <summary>The users below the signed-in owner, at every level, whose name holds the typed term, for the user autocompletes ({ id, label, value }).</summary>
         public ActionResult GetAllUsers(string term)
         {
-            var users = Children(Me).Where(u => string.IsNullOrEmpty(term) || (u.UserName ?? "").IndexOf(term, StringComparison.OrdinalIgnoreCase) >= 0);
+            var users = BackendStore.List<UserModel>("User").Where(u => IsBelow(u.UserId) && (string.IsNullOrEmpty(term) || (u.UserName ?? "").IndexOf(term, StringComparison.OrdinalIgnoreCase) >= 0));
             return Json(users.Select(u => new { id = u.UserId, label = u.UserName, value = u.UserName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 

@@ -22,8 +22,9 @@ var ControlServer = {
             "&provisioningServerId=" + ControlServer.Row(sender, "ProvisioningServerId")), "");
     },
     DeleteManageControlServer: function (sender) {
-        if (!confirm("?")) return;
-        Servers.Post("ControlServer/DeleteManageControlServer", { controlServerId: ControlServer.Row(sender, "ControlServerId"), provisioningServerId: ControlServer.Row(sender, "ProvisioningServerId") }, true);
+        Alert.Confirm('Delete this provisioning server?', function () {
+            Servers.Post("ControlServer/DeleteManageControlServer", { controlServerId: ControlServer.Row(sender, "ControlServerId"), provisioningServerId: ControlServer.Row(sender, "ProvisioningServerId") }, true);
+        }, 'del');
     },
     Saved: function (answer) {
         Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);

@@ -8,7 +8,7 @@ var FailoverCluster = {
         Layout.ModelDialog(Common.MakeUrl("FailoverCluster/Add/" + Servers.RowValue(sender, "FailoverClusterId")), "");
     },
     DeleteFailoverCluster: function (sender) {
-        if (confirm("?")) Servers.Post("FailoverCluster/Delete", { id: Servers.RowValue(sender, "FailoverClusterId") }, sender);
+        Alert.Confirm('Delete this failover cluster?', function () { Servers.Post("FailoverCluster/Delete", { id: Servers.RowValue(sender, "FailoverClusterId") }, sender); }, 'del');
     },
     Saved: function (answer) {
         Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);

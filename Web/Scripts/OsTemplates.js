@@ -12,7 +12,7 @@ var OsTemplates = {
         Layout.ModelDialog(Common.MakeUrl("OsTemplates/InspectDisk/" + OsTemplates.Id(sender)), "");
     },
     DeleteOsTemplate: function (sender) {
-        if (confirm("?")) Servers.Post("OsTemplates/DeleteOsTemplate", { id: OsTemplates.Id(sender) }, true);
+        Alert.Confirm('Delete this OS template?', function () { Servers.Post("OsTemplates/DeleteOsTemplate", { id: OsTemplates.Id(sender) }, true); }, 'del');
     },
     // Right-click on a row opens the template for editing.
     ShowContextMenu: function (sender, e) {

@@ -8,7 +8,7 @@ var Rds = {
         Layout.ModelDialog(Common.MakeUrl("Rds/EditRemoteApps?rdsUserId=" + Servers.RowValue(sender, "RdsUserId")), "");
     },
     DeleteUser: function (sender) {
-        if (confirm("?")) Servers.Post("Rds/DeleteUser", { rdsUserId: Servers.RowValue(sender, "RdsUserId") }, true);
+        Alert.Confirm('Delete this RDS user?', function () { Servers.Post("Rds/DeleteUser", { rdsUserId: Servers.RowValue(sender, "RdsUserId") }, true); }, 'del');
     },
     Saved: function (answer) {
         Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);

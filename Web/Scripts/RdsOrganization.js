@@ -4,7 +4,7 @@ var RdsOrganization = {
         location.href = Common.MakeUrl("Rds/Index?OrganizationId=" + Servers.RowValue(sender, "OrganizationId"));
     },
     DeleteOrganization: function (sender) {
-        if (confirm("?")) Servers.Post("RdsOrganization/DeleteOrganization", { organizationId: Servers.RowValue(sender, "OrganizationId") }, true);
+        Alert.Confirm('Delete this RDS organization?', function () { Servers.Post("RdsOrganization/DeleteOrganization", { organizationId: Servers.RowValue(sender, "OrganizationId") }, true); }, 'del');
     },
     ToggleOwnersAC: function (checkbox) {
         $(checkbox).closest('.col-sm-8').find('.no-pad').toggle(!checkbox.checked);

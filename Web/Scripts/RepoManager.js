@@ -5,7 +5,7 @@ var RepoManager = {
         Layout.ModelDialog(Common.MakeUrl("Repositories/AddRepository"), "");
     },
     DeleteRepository: function (sender) {
-        if (confirm("?")) Servers.Post("Repositories/DeleteRepository", { repositoryId: Servers.RowValue(sender, "RepositoryId") }, sender);
+        Alert.Confirm('Delete this repository?', function () { Servers.Post("Repositories/DeleteRepository", { repositoryId: Servers.RowValue(sender, "RepositoryId") }, sender); }, 'del');
     },
     Saved: function (answer) {
         Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);

@@ -35,7 +35,7 @@ var Servers = {
         Servers.Post("Servers/ActivateLicense", { serverId: Servers.RowValue(sender, "ServerId") }, false);
     },
     DeleteServer: function (sender) {
-        if (confirm("?")) Servers.Post("Servers/DeleteServer", { serverId: Servers.RowValue(sender, "ServerId") }, true);
+        Alert.Confirm('Delete this server?', function () { Servers.Post("Servers/DeleteServer", { serverId: Servers.RowValue(sender, "ServerId") }, true); }, 'del');
     },
     // Grid paging and sorting links load the grid's own postback url into its container.
     BindServersGrid: function ($container) {

@@ -8,7 +8,7 @@ var VCenter = {
         Layout.ModelDialog(Common.MakeUrl("VCenter/ManageVCenter/" + Servers.RowValue(sender, "VCenterId")), "");
     },
     DeleteVCenter: function (sender) {
-        if (confirm("?")) Servers.Post("VCenter/DeleteVCenter", { id: Servers.RowValue(sender, "VCenterId") }, true);
+        Alert.Confirm('Delete this vCenter?', function () { Servers.Post("VCenter/DeleteVCenter", { id: Servers.RowValue(sender, "VCenterId") }, true); }, 'del');
     },
     Saved: function (answer) {
         Layout.ShowMainStatusMsg(answer.ErrorCode == 0 ? 1 : 0, answer.ErrorDescription);

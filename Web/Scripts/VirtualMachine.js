@@ -28,7 +28,7 @@ var VirtualMachine = {
         Layout.ModelDialog(Common.MakeUrl("Vm/VmGeneralProperties/" + VirtualMachine.Id(sender)), "");
     },
     DeleteVm: function (sender) {
-        if (confirm("?")) Servers.Post("Vm/DeleteVm", { id: VirtualMachine.Id(sender) }, sender);
+        Alert.Confirm('Delete this virtual machine?', function () { Servers.Post("Vm/DeleteVm", { id: VirtualMachine.Id(sender) }, sender); }, 'del');
     },
     State: function (id, state) { Servers.Post("Vm/ChangeVmState", { id: id, state: state }, true); },
     StartVm: function (id) { VirtualMachine.State(id, "Start"); },
@@ -54,11 +54,12 @@ var VirtualMachine = {
         });
     },
     DeleteAssignedIpAddress: function (ipAddressId, virtualMachineId, container) {
-        if (!confirm("?")) return;
-        $.post(Common.MakeUrl("Vm/DeleteAssignedIpAddress"), { ipAddressId: ipAddressId, virtualMachineId: virtualMachineId }, function (data) {
-            Layout.ShowMainStatusMsg(data.IsSuccess ? 1 : 0, data.ErrorDesc);
-            if (data.IsSuccess) $('#' + container).find('[onclick*="(' + ipAddressId + ',"]').closest('tr').remove();
-        });
+        Alert.Confirm('Remove this IP address from the virtual machine?', function () {
+            $.post(Common.MakeUrl("Vm/DeleteAssignedIpAddress"), { ipAddressId: ipAddressId, virtualMachineId: virtualMachineId }, function (data) {
+                Layout.ShowMainStatusMsg(data.IsSuccess ? 1 : 0, data.ErrorDesc);
+                if (data.IsSuccess) $('#' + container).find('[onclick*="(' + ipAddressId + ',"]').closest('tr').remove();
+            });
+        }, 'del');
     },
     // The nodes a machine can be moved to: the servers of its failover cluster.
     // The change-node form's node list (after its "select a node" option): the cluster nodes other than the machine's own; then the view's callback.
