@@ -40,9 +40,11 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void SoldPlanIsSwitchedToAnotherPlan()
         {
-            Assert.Contains("Premium Hosting", Get("SoldPlan/SwitchPlans?soldPlanId=4"));
+            Assert.Contains("SoldPlan.SwitchPlans(this);", Get("SoldPlan/ListSoldPlans"));
+            Assert.Contains("SwitchPlan.SwitchPlan('5','4');", Get("SoldPlan/SwitchPlans?soldPlanId=4"));
             Assert.Contains("\"ErrorDescription\":\"\"", Post("SoldPlan/SwitchPlan", new Dictionary<string, string> { { "planId", "5" }, { "soldPlanId", "4" } }));
-            Assert.Contains("Premium Hosting", Get("SoldPlan/EditSoldPlan/4"));
+            Assert.Contains("Premium Hosting (2026-11-20)", Get("SoldPlan/ListSoldPlans"));
+            Assert.Contains("SwitchPlan.SwitchPlan('1','4');", Get("SoldPlan/SwitchPlans?soldPlanId=4"));
         }
 
         [Fact]

@@ -103,6 +103,8 @@ WriteLiteral(" \r\n");
     {
         Buttons.Add(new ButtonModel() { Name = "btnEditSoldPlan", DisplayText = Localizer.T(Html, "sold-plans", "Edit"), Onclick = "SoldPlan.EditSoldPlan(this);", Image = "Edit.png" });
     }
+    // The switch-plan screen of the sale (SoldPlan/SwitchPlans), whose breadcrumbs lead back here.
+    Buttons.Add(new ButtonModel() { Name = "btnSwitchPlan", DisplayText = Localizer.T(Html, "sold-plans", "Switch"), Onclick = "SoldPlan.SwitchPlans(this);" });
 
     // This display text is an expression evaluated per row, because EvalDisplayText is set. A row
     // whose IsDisabled is true shows the Enable label, and any other row shows Disable.

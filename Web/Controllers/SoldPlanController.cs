@@ -3,6 +3,7 @@ using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
+using BRARENEX.Web.Models.AddOns;
 using BRARENEX.Web.Models.Plan;
 
 namespace BRARENEX.Web.Controllers
@@ -166,9 +167,18 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorDescription = Localizer.T("sold-plans", "SelectPlan") });
             }
-            sold.PlanId = plan.PlanId;
-            sold.PlanName = plan.DisplayName;
-            BackendStore.Save("SoldPlan", sold);
+            var previous = BackendStore.Get<PlanModel>("Plan", sold.PlanId);
+            if (previous != null && previous.PlanId != plan.PlanId)
+            {
+                RecordUpdate.Of("Plan", previous.PlanId, new { SoldInstances = Math.Max(previous.SoldInstances - sold.Quantity, 0) });
+                RecordUpdate.Of("Plan", plan.PlanId, new { SoldInstances = plan.SoldInstances + sold.Quantity });
+            }
+            RecordUpdate.Of("SoldPlan", sold.SoldPlanId, new { plan.PlanId, PlanName = plan.DisplayName });
+            // The add-ons sold on the sale now belong to the new plan.
+            foreach (var addon in BackendStore.List<SoldAddOnModel>("SoldAddOn").Where(a => a.SoldPlanId == sold.SoldPlanId))
+            {
+                RecordUpdate.Of("SoldAddOn", addon.SoldAddOnId, new { PlanName = plan.DisplayName });
+            }
             return Json(new { ErrorDescription = "" });
         }
 

@@ -7,6 +7,10 @@ var SoldPlan = {
     EditSoldPlan: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('SoldPlan/EditSoldPlan', { id: Grid.RowValue(sender, 'SoldPlanId') }), Grid.RowValue(sender, 'PlanName'));
     },
+    // Opens the switch-plan screen of the row's sale.
+    SwitchPlans: function (sender) {
+        Layout.LoadContent(Common.MakeUrl('SoldPlan/SwitchPlans', { soldPlanId: Grid.RowValue(sender, 'SoldPlanId') }));
+    },
     EnDisableSoldPlan: function (sender) {
         SoldPlan.Post(Common.MakeUrl('SoldPlan/EnDisableSoldPlan'), { id: Grid.RowValue(sender, 'SoldPlanId') }, Grid.SetRowStatus);
     },
