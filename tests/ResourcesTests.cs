@@ -30,9 +30,12 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ResourcesAreSoldAsAddOns()
         {
+            var screen = Get("Resources/Index");
+            Assert.Contains("AddOn.SellResources(this)", screen);
+            Assert.Contains("href=\"/AddOn\"", screen);
             Assert.Contains("DNS Zones", Get("Resources/SellResources?addons=3"));
             Post("Resources/SellAddOn", new Dictionary<string, string> { { "Model.SoldPlanId", "1" }, { "Model.AddOns[0].ResourceId", "3" }, { "Model.AddOns[0].Quantity", "2" } });
-            Assert.Contains("DNS Zones", Get("AddOn/ListSoldAddOns"));
+            Assert.Contains("DNS Zones", Get("AddOn"));
         }
 
         [Fact]

@@ -126,6 +126,10 @@ WriteLiteral(">");
             #line default
             #line hidden
 
+WriteLiteral("</a></li>\r\n");
+            // The add-ons sold through Sell Resources are listed on the sold add-ons screen.
+WriteLiteral("            <li><a href=\"" + Url.Action("Index", "AddOn") + "\">");
+Write(BRARENEX.Web.Common.Localizer.T(Html, "resource-manager", "Quick-Link1-SoldAddons"));
 WriteLiteral("</a></li>\r\n        </ul>\r\n    </div>\r\n");
 
             

@@ -4,11 +4,18 @@ using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.AddOns;
 using BRARENEX.Web.Models.Resource;
+using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Controllers
 {
     public class AddOnController : Controller
     {
+        /// <summary>The sold add-ons screen, which the resources screen's drop-down opens.</summary>
+        public ActionResult Index()
+        {
+            return View(new TemplateModel());
+        }
+
         /// <summary>The add-ons the signed-in owner sold; with refreshRow, the one of that id.</summary>
         public ActionResult ListSoldAddOns(int? id, int currentPage = 1, string sortBy = "DateAdded", string sortOrder = "desc")
         {
