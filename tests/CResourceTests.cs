@@ -10,12 +10,15 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void CompositeResourcesAreListedAndAdded()
         {
-            Assert.Contains("Web Starter Pack", Get("CResource/ListCResources"));
+            Assert.Contains("href=\"/CResource/Index\"", Get(""));
+            var screen = Get("CResource/Index");
+            Assert.Contains("Web Starter Pack", screen);
+            Assert.Contains("CResource.Add(this);", screen);
             Assert.Contains("frmAddUpateCRes", Get("CResource/AddCResource"));
             Assert.Contains("\"Value\":\"webserver\"", Get("HostingServices/GetAllHostingServices"));
             Assert.Contains("\"ErrorDescription\":\"\"", Post("CResource/SaveCResource", new Dictionary<string, string>
                 { { "DisplayName", "Site Bundle" }, { "CategoryName", "webserver" }, { "Resources[0].ResourceId", "1" }, { "Resources[0].Quantity", "3" } }));
-            Assert.Contains("Site Bundle", Get("CResource/ListCResources"));
+            Assert.Contains("Site Bundle</td><td class=\" hidden-xs\">Web Server<", Get("CResource/Index"));
         }
 
         [Fact]

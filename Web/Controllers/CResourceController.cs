@@ -6,12 +6,19 @@ using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.CResource;
 using BRARENEX.Web.Models.Plan;
 using BRARENEX.Web.Models.Resource;
+using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Controllers
 {
     /// <summary>Composite resources: a primary resource of a hosting service with the resources that come with it.</summary>
     public class CResourceController : Controller
     {
+        /// <summary>The composite resources screen (the CompResourcesManager that the add/edit form's breadcrumbs name).</summary>
+        public ActionResult Index()
+        {
+            return View(new TemplateModel());
+        }
+
         public ActionResult ListCResources(int? id, int currentPage = 1, string sortBy = "DisplayName", string sortOrder = "asc")
         {
             var all = BackendStore.List<CResourceModel>("CompositeResource").Where(c => c.OwnerId == SessionObjects.ConditionLoginedUserId && (id == null || c.CompositeResourceId == id));
@@ -43,7 +50,7 @@ namespace BRARENEX.Web.Controllers
             ViewBag.cResDetail = Complete(model ?? new CResourceModel());
             ViewBag.IaasRefId = "";
             var resources = BackendStore.List<ResourceModel>("Resource").Where(r => r.ServerRoleTypes == categoryName).ToList();
-            var role = BackendStore.List<Models.Roles.RoleModel>("Role").FirstOrDefault(r => r.SystemName == categoryName);
+            var role = Role(categoryName);
             resources.ForEach(r => r.ProviderSelection = role == null ? null : role.ProviderSelection);
             return PartialView(resources);
         }
@@ -70,7 +77,8 @@ namespace BRARENEX.Web.Controllers
             }
             saved.DisplayName = model.DisplayName;
             saved.ServerRoleTypes = saved.CategoryName;
-            saved.CategoryDisplayName = saved.CategoryName;
+            var role = Role(saved.CategoryName);
+            saved.CategoryDisplayName = role == null ? saved.CategoryName : role.DisplayName;
             saved.ProviderName = Request.Form["Provider" + saved.CategoryName] ?? saved.ProviderName;
             if (saved.SoldInstances == 0 && model.Resources != null)
             {
@@ -99,6 +107,12 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetAllBaseOsTypes()
         {
             return Json(BackendStore.List<BaseOsTypeModel>("BaseOsType").Select(o => new { Value = o.BaseOsTypeId, o.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>The hosting service (server role) of that system name, or null.</summary>
+        private static Models.Roles.RoleModel Role(string systemName)
+        {
+            return BackendStore.List<Models.Roles.RoleModel>("Role").FirstOrDefault(r => r.SystemName == systemName);
         }
 
         private static CResourceModel Find(int id)

@@ -3,6 +3,9 @@ var CResource = {
     ShowDetails: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('CResource/CResourceDetails', { id: Grid.RowValue(sender, 'CompositeResourceId') }));
     },
+    Add: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('CResource/AddCResource'));
+    },
     Edit: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('CResource/AddCResource', { id: Grid.RowValue(sender, 'CompositeResourceId') }));
     },
