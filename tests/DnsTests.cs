@@ -16,9 +16,22 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void AddedZoneIsListed()
         {
+            Assert.Contains("href=\"/Dns/Index\"", Get(""));
+            Assert.Contains("Dns.AddDnsZone(this);", Get("Dns/Index"));
             Assert.Contains("adddnszone", Get("Dns/AddDnsZone"));
             Assert.Contains("\"IsSuccess\":true", Post("Dns/SetDnsZone", new Dictionary<string, string> { { "ServerRoleId", "1" }, { "DnsZoneName", "added-zone.test" }, { "WebServerIp", "10.0.0.50" }, { "WebsiteType", "1" }, { "CreateForMe", "true" } }));
-            Assert.Contains("added-zone.test", Get("Dns/ListDnsZones"));
+            var screen = Get("Dns/Index");
+            Assert.Contains("added-zone.test", screen);
+            Assert.Contains("seed-zone.test", screen);
+        }
+
+        [Fact]
+        public void ZoneAddedFromTheWebsiteDashboardIsListedInItsDnsTab()
+        {
+            Assert.Contains("Dns.AddDnsZone(this, 1);", Get("Websites/WebsiteDashboard?websiteId=1"));
+            Assert.Contains("name=\"WebSiteDashBoard\" type=\"hidden\" value=\"true\"", Get("Dns/AddDnsZone?websiteId=1&webSiteDashBoard=true"));
+            Assert.StartsWith("{\"IsSuccess\":true", PostForm("Dns/SetDnsZone", "OwnerId", "1", "WebsiteId", "1", "WebSiteDashBoard", "true", "SelectedOwner", "1", "ProviderName", "MSDNS", "ServerRoleId", "1", "CreateForMe", "true"));
+            Assert.Contains("example.com", Get("Dns/ListWebsiteDnsZones?dnsZoneName=example.com&websiteId=1"));
         }
 
         [Fact]
@@ -67,7 +80,8 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ResellerNameServersAreSaved()
         {
-            Post("Dns/SetResellerDns", new Dictionary<string, string> { { "IsResellerEnable", "true" }, { "PNameServer", "ns1.reseller.test" }, { "SNameServer", "ns2.reseller.test" }, { "EmailAddress", "dns@reseller.test" } });
+            Assert.Contains("href=\"/Dns/AddResellerDns\"", Get(""));
+            Assert.Contains("Name servers saved", Post("Dns/SetResellerDns", new Dictionary<string, string> { { "IsResellerEnable", "true" }, { "PNameServer", "ns1.reseller.test" }, { "SNameServer", "ns2.reseller.test" }, { "EmailAddress", "dns@reseller.test" } }));
             Assert.Contains("ns1.reseller.test", Get("Dns/AddResellerDns"));
         }
 

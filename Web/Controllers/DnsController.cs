@@ -4,6 +4,7 @@ using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.Dns;
+using BRARENEX.Web.Models.Shared;
 using BRARENEX.Web.Models.Website;
 using Newtonsoft.Json.Linq;
 
@@ -12,6 +13,15 @@ namespace BRARENEX.Web.Controllers
     public class DnsController : Controller
     {
         private const string Zone = "DnsZone";
+
+        /// <summary>Whether the add form was opened from the website dashboard, whose AddCompleteClose reads the answer as JSON.</summary>
+        private bool toDashboard;
+
+        /// <summary>The DNS zones screen (ManageDNS): the owner's zones and those of its users, with Add DNS Zone.</summary>
+        public ActionResult Index()
+        {
+            return View(new TemplateModel());
+        }
 
         public ActionResult ListDnsZones(int CurrentPage = 1, string SortBy = "DnsZoneName", string SortOrder = "asc", string DnsZoneName = null)
         {
@@ -80,6 +90,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult SetDnsZone(DnsZoneModel model, int SelectedOwner = 0, bool CreateForMe = true)
         {
+            toDashboard = model.WebSiteDashBoard;
             var website = BackendStore.Get<WebsiteModel>("Website", model.WebsiteId);
             if (website != null)
             {
@@ -143,10 +154,10 @@ namespace BRARENEX.Web.Controllers
             return zone != null && OwnerScope.Within(zone.OwnerId) ? zone : null;
         }
 
-        /// <summary>The add form names no success handler: its answer is a script that hands the result to Dns.Saved.</summary>
+        /// <summary>The add form names no success handler: its answer is a script that hands the result to Dns.Saved (JSON for the dashboard's handler).</summary>
         private ActionResult Saved(object answer)
         {
-            return JavaScript("Dns.Saved(" + Newtonsoft.Json.JsonConvert.SerializeObject(answer) + ");");
+            return toDashboard ? (ActionResult)Json(answer) : JavaScript("Dns.Saved(" + Newtonsoft.Json.JsonConvert.SerializeObject(answer) + ");");
         }
 
         [HttpGet]

@@ -194,7 +194,8 @@ namespace BRARENEX.Web.Controllers
             ViewBag.IsStatsEnabled = server.StatsEnabled;
             // The warning offers to protect the statistics: shown while they are on and their "stats" directory has no system user.
             ViewBag.ShowWarningStats = server.StatsEnabled && model.StatsEnabled && !Directories(model.WebsiteId).Any(v => v.VirtualDirectoryName == "stats" && !string.IsNullOrEmpty(v.SystemUser));
-            ViewBag.IsDnsShow = model.CreateDns;
+            // The DNS tab lists the site's zone; where a DNS server is configured it also offers to add one.
+            ViewBag.IsDnsShow = model.CreateDns || BackendStore.List<Newtonsoft.Json.Linq.JObject>("DnsServerRole").Any();
             ViewBag.IsMailDomainShow = model.CreateMailDomain;
             ViewBag.IsAppPoolManagerShow = server.ServerType == "Windows";
             ViewBag.IsCronJobsEnabled = server.ServerType != "Windows";

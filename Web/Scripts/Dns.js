@@ -11,7 +11,11 @@ var Dns = {
     },
     Saved: function (answer) {
         Layout.ShowMainStatusMsg(answer.IsSuccess ? 1 : 0, answer.ErrorDescription);
-        if (answer.IsSuccess) { Layout.CloseModelDialog(); location.reload(); }
+        if (answer.IsSuccess) { Layout.CloseModelDialog(); Grid.Reload(); }
+    },
+    // The DNS zones screen's Add DNS Zone; with a websiteId, the website dashboard's (the zone of that website).
+    AddDnsZone: function (sender, websiteId) {
+        Layout.ModelDialog(Dns.Url('AddDnsZone', websiteId ? { websiteId: websiteId, webSiteDashBoard: true } : null), $.trim($(sender).text()));
     },
     ProviderChange: function () {
         var f = $('form#adddnszone'), servers = f.find('#ServerRoleId').empty(), type = f.find('#ProviderName').val();
