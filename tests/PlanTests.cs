@@ -41,11 +41,21 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
-        public void ImportPlansAreTheOwnersPlans()
+        public void TickedPlansOfTheOwnerAreImportedAsTheResellersOwn()
         {
-            var list = Get("Plan/ListImportPlans");
-            Assert.Contains("Reseller Starter", list);
-            Assert.DoesNotContain("Basic Hosting", list);
+            Assert.Contains("href=\"/Plan/Index\"", Get(""));
+            Assert.Contains("Plan.ImportPlans(this);", Get("Plan/Index"));
+            SignedInAs("2", () =>
+            {
+                var list = Get("Plan/ImportPlans");
+                Assert.Contains("<input value='5'name='plans' type='checkbox'>", list);
+                Assert.DoesNotContain("Reseller Starter", list);
+                Assert.Contains("Tick the plans to import", PostForm("Plan/ImportPlans"));
+                Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Plan/ImportPlans", "plans", "5"));
+                var plans = Get("Plan/ListPlans");
+                Assert.Contains("Premium Hosting", plans);
+                Assert.DoesNotContain("Basic Hosting", plans);
+            });
         }
 
         [Fact]

@@ -14,10 +14,10 @@ namespace BRARENEX.Web.Controllers
 {
     public class PlanController : Controller
     {
-        /// <summary>The list under the name the dashboard widgets' links give it.</summary>
+        /// <summary>The plans screen (the dashboard widgets' links and the side menu name it): the plans list with Import Plans.</summary>
         public ActionResult Index()
         {
-            return RedirectToAction("ListPlans");
+            return View(new TemplateModel());
         }
 
         /// <summary>The signed-in owner's plans; with refreshRow, the one plan of that id.</summary>
@@ -29,8 +29,39 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The plans of the signed-in user's owner, which the user may import as its own.</summary>
         public ActionResult ListImportPlans(int? id, int currentPage = 1, string sortBy = "DisplayName", string sortOrder = "asc")
         {
-            var user = BackendStore.Get<SessionObjects.SessionUser>("User", SessionObjects.LoginedUserId);
-            return PartialView(List(user == null ? -1 : user.OwnerId, id, currentPage, sortBy, sortOrder));
+            return PartialView(List(ImportOwnerId(), id, currentPage, sortBy, sortOrder));
+        }
+
+        /// <summary>The import plans dialog of the plans screen: the owner's plans to tick, and Import.</summary>
+        public ActionResult ImportPlans()
+        {
+            return PartialView();
+        }
+
+        /// <summary>Makes the ticked plans of the owner the signed-in owner's own: each is saved as its new plan, not yet sold.</summary>
+        [HttpPost]
+        public ActionResult ImportPlans(int[] plans)
+        {
+            var ticked = BackendStore.List<PlanModel>("Plan").Where(p => p.OwnerId == ImportOwnerId() && plans != null && plans.Contains(p.PlanId)).ToList();
+            if (ticked.Count == 0)
+            {
+                return Json(new { ErrorDescription = Localizer.T("plan-mgr", "SelectPlansToImport") });
+            }
+            foreach (var plan in ticked)
+            {
+                plan.PlanId = 0;
+                plan.SoldInstances = 0;
+                plan.OwnerId = SessionObjects.ConditionLoginedUserId;
+                BackendStore.Save("Plan", plan);
+            }
+            return Json(new { ErrorDescription = "" });
+        }
+
+        /// <summary>The owner of the signed-in owner, whose plans it may import; -1 where there is none.</summary>
+        private static int ImportOwnerId()
+        {
+            var user = BackendStore.Get<SessionObjects.SessionUser>("User", SessionObjects.ConditionLoginedUserId);
+            return user == null ? -1 : user.OwnerId;
         }
 
         /// <summary>A plan's details; type "sold"/"purchased" with soldPlanId also shows what the plan was sold for.</summary>

@@ -16,10 +16,14 @@ var Plan = {
     EditPlan: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('Plan/EditPlan', { id: Grid.RowValue(sender, 'PlanId') }), Grid.RowValue(sender, 'DisplayName'));
     },
-    // The edit plan dialog's save: on success the dialog closes and the plans grid reloads.
+    // The edit and import plan dialogs' save: on success the dialog closes and the plans grid reloads.
     SavePlan: function (form) {
         SoldPlan.Post(form.action, $(form).serialize(), function () { Layout.CloseModelDialog(); Grid.Reload(); });
         return false;
+    },
+    // The plans screen's Import Plans: the owner's plans to tick; the import adds them to the list.
+    ImportPlans: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('Plan/ImportPlans'), $.trim($(sender).text()));
     },
     CopyPlan: function (sender) {
         SoldPlan.Post(Common.MakeUrl('Plan/CopyPlan'), { id: Grid.RowValue(sender, 'PlanId') }, function () { Grid.Reload(sender); });
