@@ -22,7 +22,7 @@ namespace BRARENEX.Web.Tests
         public void LogRotationIsShownAndSaved()
         {
             Assert.Contains("id=\"LogRotationWin_DaysLimit\" name=\"LogRotationWin.DaysLimit\" type=\"text\" value=\"30\"", Get("LogRotationSetting/AddLogRotationSetting"));
-            Assert.Contains("\"ErrorDescription\":\"\"", Post("LogRotationSetting/SetLogRotationSetting", Form("14")));
+            Assert.Contains("\"IsSuccess\":true", Post("LogRotationSetting/SetLogRotationSetting", Form("14")));
             Assert.Contains("value=\"14\"", Get("LogRotationSetting/AddLogRotationSetting"));
         }
 

@@ -22,11 +22,11 @@ namespace BRARENEX.Web.Controllers
         {
             if (model.LogRotationWin == null || model.LogRotationLinx == null || !ModelState.IsValid)
             {
-                return Json(new { ErrorDescription = Localizer.T("logrotaion-setting", "InvalidLimit") });
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("logrotaion-setting", "InvalidLimit") });
             }
             Save(model.LogRotationWin, "Windows");
             Save(model.LogRotationLinx, "Linux");
-            return Json(new { ErrorDescription = "" });
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("logrotaion-setting", "SettingsSaved") });
         }
 
         private static void Save(LogRotationSettingModel setting, string osType)
