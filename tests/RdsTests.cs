@@ -10,11 +10,15 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void RdsOrganizationsAreListedAndAdded()
         {
-            Assert.Contains("seed-rds-org", Get("RdsOrganization/Index"));
+            var screen = Get("RdsOrganization/Index");
+            Assert.Contains("seed-rds-org", screen);
+            Assert.Contains("RdsOrganization.AddRdsOrganization()", screen);
             Assert.Contains("id=\"addrdsorg\"", Get("RdsOrganization/AddRDSOrganization"));
             Assert.Contains("RDS2019", Get("RdsOrganization/GetMailServerTypes"));
-            Post("RdsOrganization/SaveRdsOrganization", new Dictionary<string, string> { { "OrganizationName", "added-rds-org" }, { "DefaultDomain", "added.test" }, { "MailServerType", "RDS2019" }, { "ServerRoleId", "1" }, { "AddForMe", "true" } });
+            Assert.Contains("Layout.CloseModelDialog()", Post("RdsOrganization/SaveRdsOrganization", Form("OrganizationName", "added-rds-org", "DefaultDomain", "added.test", "MailServerType", "RDS2019", "ServerRoleId", "1", "AddForMe", "true")));
+            Post("RdsOrganization/SaveRdsOrganization", Form("OrganizationName", "client1-added-rds-org", "DefaultDomain", "c1.test", "MailServerType", "RDS2019", "ServerRoleId", "1", "AddForMe", "false", "OwnerName", "client1"));
             Assert.Contains("added-rds-org", Get("RdsOrganization/ListOrganizations?OrganizationName=added"));
+            Assert.Matches("client1-added-rds-org</td>\\s*<td[^>]*>\\s*client1", Get("RdsOrganization/Index"));
         }
 
         [Fact]
@@ -27,6 +31,7 @@ namespace BRARENEX.Web.Tests
         public void RdsOrganizationWithoutDomainIsRefused()
         {
             Assert.Contains("RequiredFieldsMissing", Post("RdsOrganization/SaveRdsOrganization", new Dictionary<string, string> { { "OrganizationName", "x" }, { "DefaultDomain", "" } }));
+            Assert.Contains("SelUser", Post("RdsOrganization/SaveRdsOrganization", Form("OrganizationName", "x", "DefaultDomain", "x.test", "AddForMe", "false", "OwnerName", "nobody")));
         }
 
         [Fact]

@@ -44,23 +44,28 @@ namespace BRARENEX.Web.Controllers
                 .Select(s => new AyncComboboxDataOptionModel { Value = s.ServerId.ToString(), DisplayName = s.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>Adds the organization for the signed-in user (AddForMe) or for the user below it that OwnerName names; the answer shows
+        /// the message and, when saved, closes the dialog and reloads the list.</summary>
         [HttpPost]
         public ActionResult SaveRdsOrganization(RdsOrganizationModel model, bool AddForMe = true)
         {
             if (string.IsNullOrWhiteSpace(model.OrganizationName) || string.IsNullOrWhiteSpace(model.DefaultDomain))
             {
-                return Content(Localizer.T("add-rds-org", "RequiredFieldsMissing"));
+                return DatabaseController.Answer(false, Localizer.T("add-rds-org", "RequiredFieldsMissing"));
+            }
+            var owner = AddForMe ? BackendStore.Get<SessionObjects.SessionUser>("User", SessionObjects.ConditionLoginedUserId)
+                : BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => string.Equals(u.UserName, model.OwnerName, System.StringComparison.OrdinalIgnoreCase) && OwnerScope.Below(u.UserId));
+            if (owner == null)
+            {
+                return DatabaseController.Answer(false, Localizer.T("add-rds-org", "SelUser"));
             }
             var server = BackendStore.Get<ServerModel>("Server", model.ServerRoleId);
             model.ServerName = server == null ? "" : server.DisplayName;
-            if (AddForMe || model.OwnerId == 0)
-            {
-                model.OwnerId = SessionObjects.ConditionLoginedUserId;
-                model.OwnerName = SessionObjects.UserName;
-            }
+            model.OwnerId = owner.UserId;
+            model.OwnerName = owner.UserName;
             model.OrganizationId = 0;
             BackendStore.Save("RdsOrganization", model);
-            return Content(Localizer.T("add-rds-org", "OrganizationAdded"));
+            return DatabaseController.Answer(true, Localizer.T("add-rds-org", "OrganizationAdded"));
         }
 
         [HttpPost]

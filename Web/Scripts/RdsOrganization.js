@@ -1,5 +1,8 @@
-// The RDS organization screens: list buttons and the add form's dependent lists.
+// The RDS organization screens: list buttons, the add form and its dependent lists.
 var RdsOrganization = {
+    AddRdsOrganization: function () {
+        Layout.ModelDialog(Common.MakeUrl("RdsOrganization/AddRDSOrganization"), '');
+    },
     LoadRdsOrgDashboard: function (sender) {
         location.href = Common.MakeUrl("Rds/Index?OrganizationId=" + Servers.RowValue(sender, "OrganizationId"));
     },
