@@ -7,6 +7,7 @@ using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.Servers;
+using BRARENEX.Web.Models.Shared;
 using BRARENEX.Web.Models.Virtualization;
 using Newtonsoft.Json.Linq;
 
@@ -17,9 +18,21 @@ namespace BRARENEX.Web.Controllers
     {
         private const string Ip = "IpAddress";
 
-        private static ContentResult Answer(bool ok, string key)
+        private static JavaScriptResult Answer(bool ok, string key)
         {
-            return AlertAnswer.Of(ok, "ip-address", key);
+            return DatabaseController.Answer(ok, Localizer.T("ip-address", key));
+        }
+
+        /// <summary>Whether the signed-in owner manages the address: the host all, another owner those given to it and to its users.</summary>
+        private static bool Managed(IpAddressModel ip)
+        {
+            return SessionObjects.IsHost || ip.UserId > 0 && OwnerScope.Within(ip.UserId);
+        }
+
+        /// <summary>Whose addresses the signed-in owner gives out: the host the free ones (0), another owner those given to it.</summary>
+        private static int PoolOwner
+        {
+            get { return SessionObjects.IsHost ? 0 : SessionObjects.ConditionLoginedUserId; }
         }
 
         private static bool IsIPv4(string text)
@@ -44,13 +57,19 @@ namespace BRARENEX.Web.Controllers
             return Enumerable.Range(bytes[3], last - bytes[3] + 1).Select(b => string.Format("{0}.{1}.{2}.{3}", bytes[0], bytes[1], bytes[2], b)).ToList();
         }
 
+        /// <summary>The Private IP Addresses screen: the private pool, its Add and Assign.</summary>
+        public ActionResult PrivateIpAddressesIndex()
+        {
+            return View(new TemplateModel());
+        }
+
         public ActionResult ListPrivateIpAddresses(int CurrentPage = 1, string SortBy = "IpAddress", string SortOrder = "asc", string IpAddress = null, int ServerId = 0)
         {
             var model = new IpAddressesModel();
             var all = BackendStore.List<IpAddressModel>(Ip).Where(i => !i.IsPublic)
                 .Where(i => string.IsNullOrEmpty(IpAddress) || (i.IpAddress ?? "").Contains(IpAddress))
                 .Where(i => ServerId == 0 || i.ServerId == ServerId)
-                .Where(i => !SessionObjects.IsReseller || i.UserId == SessionObjects.LoginedUserId);
+                .Where(Managed);
             model.IpAddresses = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(model);
         }
@@ -93,18 +112,18 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new UserIpAddressModel { IsPublicIps = isPublicIps });
         }
 
-        /// <summary>Gives the free pool addresses of the range on the server to the user.</summary>
+        /// <summary>Gives the range's addresses on the server that the signed-in owner holds free (PoolOwner) to a user below it.</summary>
         [HttpPost]
         public ActionResult AssignUserIpAddress(UserIpAddressModel model)
         {
-            var user = BackendStore.List<JObject>("User").FirstOrDefault(u => (string)u["UserName"] == model.UserName);
+            var user = BackendStore.List<JObject>("User").FirstOrDefault(u => (string)u["UserName"] == model.UserName && OwnerScope.Below((int)u["UserId"]));
             var range = Range(model.IpAddress, model.Limit);
             if (user == null || range == null)
             {
                 return Answer(false, "EnterUserAndValidIps");
             }
             var pool = BackendStore.List<IpAddressModel>(Ip).Where(i => i.IsPublic == model.IsPublicIps && i.ServerId == model.ServerClusterId && range.Contains(i.IpAddress)).ToList();
-            if (pool.Count != range.Count || pool.Any(i => i.UserId > 0))
+            if (pool.Count != range.Count || pool.Any(i => i.UserId != PoolOwner))
             {
                 return Answer(false, "IpsNotFreeInPool");
             }
@@ -117,16 +136,17 @@ namespace BRARENEX.Web.Controllers
             return Answer(true, "IpAddressesAssigned");
         }
 
+        /// <summary>Takes the address back from its user into the pool of the signed-in owner (PoolOwner).</summary>
         [HttpPost]
         public ActionResult UnassignUserIpAddress(int ipAddressId)
         {
             var ip = BackendStore.Get<IpAddressModel>(Ip, ipAddressId);
-            if (ip == null || ip.UserId == 0)
+            if (ip == null || ip.UserId == PoolOwner || !Managed(ip))
             {
                 return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("ip-address", "IpNotAssigned") });
             }
-            ip.UserId = 0;
-            ip.UserName = null;
+            ip.UserId = PoolOwner;
+            ip.UserName = PoolOwner == 0 ? null : BackendStore.Get<SessionObjects.SessionUser>("User", PoolOwner).UserName;
             BackendStore.Save(Ip, ip);
             return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("ip-address", "IpUnassigned") });
         }
@@ -135,7 +155,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult DeleteIpAddress(int ipAddressId)
         {
             var ip = BackendStore.Get<IpAddressModel>(Ip, ipAddressId);
-            if (ip == null || ip.VirtualMachineId > 0)
+            if (ip == null || ip.VirtualMachineId > 0 || !Managed(ip))
             {
                 return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("ip-address", "IpInUse") });
             }

@@ -1,5 +1,7 @@
-// The IP pool screens: delete of an address and taking it back from its user.
+// The IP pool screens: the add and assign forms, delete of an address and taking it back from its user.
 var IpAddress = {
+    AddPrivateIpAddress: function () { Layout.ModelDialog(Common.MakeUrl('IpAddress/AddPrivateIpAddress'), ''); },
+    AssignUserIpAddress: function () { Layout.ModelDialog(Common.MakeUrl('IpAddress/AssignUserIpAddress'), ''); },
     Post: function (sender, action, question) {
         var id = Grid.RowValue(sender, 'IpAddressId');
         Alert.Confirm(question, function () {
