@@ -35,6 +35,19 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ResellerReachesOnlyItsOwnAndItsUsersRdsOrganizations()
+        {
+            SignedInAs("2", () =>
+            {
+                Assert.DoesNotContain("seed-rds-org", Get("RdsOrganization/Index"));
+                Get("Rds/Index?OrganizationId=1", System.Net.HttpStatusCode.NotFound);
+                Assert.DoesNotContain("seed.rdsuser", Get("Rds/ListRdsUsers?OrganizationId=1"));
+                Assert.Contains("\"ErrorCode\":1", PostForm("RdsOrganization/DeleteOrganization", "organizationId", "1"));
+            });
+            Assert.Contains("seed-rds-org", Get("RdsOrganization/Index"));
+        }
+
+        [Fact]
         public void RdsUsersAreListedAndAdded()
         {
             Assert.Contains("seed.rdsuser", Get("Rds/Index?OrganizationId=1"));

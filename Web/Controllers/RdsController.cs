@@ -13,7 +13,7 @@ namespace BRARENEX.Web.Controllers
     {
         public ActionResult Index(int OrganizationId = 0)
         {
-            var organization = BackendStore.Get<RdsOrganizationModel>("RdsOrganization", OrganizationId);
+            var organization = RdsOrganizationController.Owned(OrganizationId);
             if (organization == null) return HttpNotFound();
             ViewBag.OrganizationId = OrganizationId;
             ViewBag.OrganizationName = organization.OrganizationName;
@@ -28,7 +28,8 @@ namespace BRARENEX.Web.Controllers
             }
             ViewBag.OrganizationId = OrganizationId;
             var model = new RdsUsersModel();
-            var all = BackendStore.List<RdsUserModel>("RdsUser").Where(u => u.OrganizationId == OrganizationId
+            var owned = RdsOrganizationController.Owned(OrganizationId) != null;
+            var all = BackendStore.List<RdsUserModel>("RdsUser").Where(u => owned && u.OrganizationId == OrganizationId
                 && (string.IsNullOrEmpty(UserName) || (u.UserName ?? "").IndexOf(UserName, System.StringComparison.OrdinalIgnoreCase) >= 0));
             model.RdsUsers = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(model);
@@ -42,7 +43,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult AddRdsUser(RdsUserModel model)
         {
-            if (string.IsNullOrWhiteSpace(model.UserName) || BackendStore.Get<RdsOrganizationModel>("RdsOrganization", model.OrganizationId) == null)
+            if (string.IsNullOrWhiteSpace(model.UserName) || RdsOrganizationController.Owned(model.OrganizationId) == null)
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("rds-users", "UserNameRequired") });
             }
@@ -53,7 +54,7 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult EditRemoteApps(int rdsUserId = 0)
         {
-            var user = BackendStore.Get<RdsUserModel>("RdsUser", rdsUserId);
+            var user = RdsUser(rdsUserId);
             if (user == null) return HttpNotFound();
             var apps = BackendStore.List<RemoteAppModel>("RemoteApp").Where(a => a.OrganizationId == user.OrganizationId).ToList();
             apps.ForEach(a => a.IsSelected = user.RemoteAppIds.Contains(a.RemoteAppId));
@@ -63,7 +64,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult SaveAdUserRemoteApps(int RdsUserId = 0, List<int> RemoteAppIds = null)
         {
-            var user = BackendStore.Get<RdsUserModel>("RdsUser", RdsUserId);
+            var user = RdsUser(RdsUserId);
             if (user == null)
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("rds-dashboard", "UserNotFound") });
@@ -91,8 +92,19 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult DeleteUser(int rdsUserId = 0)
         {
+            if (RdsUser(rdsUserId) == null)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("rds-dashboard", "UserNotFound") });
+            }
             BackendStore.Delete("RdsUser", rdsUserId);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("rds-users", "UserDeleted") });
+        }
+
+        /// <summary>The RDS user of that id where its organization is the signed-in owner's or its users'; else null.</summary>
+        private static RdsUserModel RdsUser(int rdsUserId)
+        {
+            var user = BackendStore.Get<RdsUserModel>("RdsUser", rdsUserId);
+            return user != null && RdsOrganizationController.Owned(user.OrganizationId) != null ? user : null;
         }
     }
 }

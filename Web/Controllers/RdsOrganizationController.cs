@@ -71,8 +71,19 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult DeleteOrganization(int organizationId = 0)
         {
+            if (Owned(organizationId) == null)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-rdsorganizations", "NoRecordFound") });
+            }
             BackendStore.Delete("RdsOrganization", organizationId);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-rdsorganizations", "OrganizationDeleted") });
+        }
+
+        /// <summary>The RDS organization of that id where it is the signed-in owner's or its users'; else null.</summary>
+        internal static RdsOrganizationModel Owned(int organizationId)
+        {
+            var organization = BackendStore.Get<RdsOrganizationModel>("RdsOrganization", organizationId);
+            return organization != null && OwnerScope.Within(organization.OwnerId) ? organization : null;
         }
 
         private static RdsOrganizationsModel Organizations(int currentPage, string sortBy, string sortOrder, string name)
