@@ -140,7 +140,18 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("OU=Sales,OU=Fabrikam", Get("ActiveDirectory/SubOus?organizationId=11"));
             Post("ActiveDirectory/AddSubOu", Form("organizationId", "11", "name", "Support"));
             Assert.Contains("OU=Support,OU=Fabrikam", Get("ActiveDirectory/ListSubOus?OrganizationId=11"));
-            Assert.Contains("dc01.corp.test", Get("ActiveDirectory/ListActiveDirectoryTrust"));
+        }
+
+        [Fact]
+        public void TrustedDirectoriesScreenEditsATrust()
+        {
+            Assert.Contains("href=\"/ActiveDirectory/Trusts\"", Get(""));
+            var screen = Get("ActiveDirectory/Trusts");
+            Assert.Contains("dc01.corp.test", screen);
+            Assert.Contains("ActiveDirectory.Edit(this)", screen);
+            Assert.Contains("\"ErrorCode\":1", PostForm("ActiveDirectory/UpdateActiveDirectoryTrust", "activeDirectoryTrustId", "7520", "domainController", ""));
+            Assert.Contains("\"ErrorCode\":0", PostForm("ActiveDirectory/UpdateActiveDirectoryTrust", "activeDirectoryTrustId", "7520", "domainController", "dc03.corp.test"));
+            Assert.Contains("dc03.corp.test", Get("ActiveDirectory/Trusts"));
         }
 
         [Fact]
@@ -152,18 +163,28 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("carl", Get("ActiveDirectory/ListAdObjectsRadio?organizationId=11&displayType=user"));
             Post("ActiveDirectory/MoveObject", Form("objectDn", "CN=Vendor Desk,OU=Fabrikam,DC=corp,DC=test", "subOuName", "Sales"));
             Assert.Contains("Vendor Desk", Get("ActiveDirectory/AdObjectsTreeviewRight?organizationId=11&subOuName=Sales"));
+            SignedInAs("2", () =>
+            {
+                Assert.Contains("data-name=\"wendy\"", Get("ActiveDirectory/AdObjectsTreeviewRight?organizationId=6851"));
+                Assert.DoesNotContain("data-name=\"carl\"", Get("ActiveDirectory/AdObjectsTreeviewRight?organizationId=11"));
+            });
         }
 
         [Fact]
         public void DirectoryMembershipsAndPropertiesAreSaved()
         {
             var accounting = "CN=Accounting,OU=Fabrikam,DC=corp,DC=test";
+            var pane = Get("ActiveDirectory/AdObjectsTreeviewRight?organizationId=11");
+            foreach (var action in new[] { "MemberOf", "GroupMembers", "GroupAdministrator" })
+            {
+                Assert.Contains("ActiveDirectoryOrganization." + action + "(this)", pane);
+            }
             Assert.Contains("updatemembers", Get("ActiveDirectory/GroupMembers?objectDn=CN%3DAccounting%2COU%3DFabrikam%2CDC%3Dcorp%2CDC%3Dtest"));
             Post("ActiveDirectory/UpdateGroupMembers", Form("objectDn", accounting, "RecipientsAddresses", "dora"));
             Assert.Contains("dora", Get("ActiveDirectory/GroupMembers?objectDn=CN%3DAccounting%2COU%3DFabrikam%2CDC%3Dcorp%2CDC%3Dtest"));
-            Post("ActiveDirectory/UpdateGroupAdministrator", Form("objectDn", accounting, "RecipientsAddresses", "carl"));
-            Assert.Contains("carl", Get("ActiveDirectory/GroupAdministrator?objectDn=CN%3DAccounting%2COU%3DFabrikam%2CDC%3Dcorp%2CDC%3Dtest"));
-            Post("ActiveDirectory/UpdateMemberOf", Form("objectDn", "CN=carl,OU=Fabrikam,DC=corp,DC=test", "RecipientsAddresses", "Accounting"));
+            Assert.Contains("Layout.CloseModelDialog()", Post("ActiveDirectory/UpdateGroupAdministrator", Form("ObjectDN", accounting, "RecipientsAddresses", "dora")));
+            Assert.Contains("selectedAdmin.push(\"dora\")", Get("ActiveDirectory/GroupAdministrator?objectDn=CN%3DAccounting%2COU%3DFabrikam%2CDC%3Dcorp%2CDC%3Dtest"));
+            Assert.Contains("Layout.CloseModelDialog()", Post("ActiveDirectory/UpdateMemberOf", Form("ObjectDN", "CN=carl,OU=Fabrikam,DC=corp,DC=test", "RecipientsAddresses", "Accounting")));
             Assert.Contains("Accounting", Get("ActiveDirectory/AdObjectMemberOf?objectDn=" + CarlDn));
             Post("ActiveDirectory/UpdateObjectDetails", Form("objectDn", "CN=carl,OU=Fabrikam,DC=corp,DC=test", "CanonicalName", "corp.test/Fabrikam/carl", "Protection", "true"));
             Assert.Contains("corp.test/Fabrikam/carl", Get("ActiveDirectory/GetObjectDetails?objectDn=" + CarlDn));

@@ -164,7 +164,8 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult UpdateGroupMembers(string objectDn, List<string> recipientsAddresses)
         {
-            return Update(objectDn, "ListMembers", new JArray(recipientsAddresses ?? new List<string>()));
+            Update(objectDn, "ListMembers", new JArray(recipientsAddresses ?? new List<string>()));
+            return Saved("ObjectSaved");
         }
 
         public ActionResult GroupAdministrator(string objectDn)
@@ -178,7 +179,8 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult UpdateGroupAdministrator(string objectDn, List<string> recipientsAddresses)
         {
-            return Update(objectDn, "ManagedBy", (recipientsAddresses ?? new List<string>()).FirstOrDefault() ?? "");
+            Update(objectDn, "ManagedBy", (recipientsAddresses ?? new List<string>()).FirstOrDefault() ?? "");
+            return Saved("ObjectSaved");
         }
 
         /// <summary>The groups the object is a member of.</summary>
@@ -206,7 +208,13 @@ namespace BRARENEX.Web.Controllers
                 group["ListMembers"] = new JArray(members);
                 BackendStore.Save(Type, group);
             }
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("ad-org-dashboard", "MembershipSaved") });
+            return Saved("MembershipSaved");
+        }
+
+        /// <summary>The answer of the tree's dialog forms (members, member of, administrator): shows the message and closes the dialog.</summary>
+        private static JavaScriptResult Saved(string key)
+        {
+            return DatabaseController.Answer(true, Localizer.T("ad-org-dashboard", key));
         }
 
         /// <summary>The organization's objects of a type, offered as members, managers or groups.</summary>
@@ -266,6 +274,12 @@ namespace BRARENEX.Web.Controllers
             return Update(objectDn, "SubOuName", subOuName ?? "");
         }
 
+        /// <summary>The Trusted Directories screen: the directories the backend holds a trust of.</summary>
+        public ActionResult Trusts()
+        {
+            return View(new TemplateModel());
+        }
+
         public ActionResult ListActiveDirectoryTrust(int id = 0, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             var model = new ActiveDirectoryListModel();
@@ -311,7 +325,7 @@ namespace BRARENEX.Web.Controllers
 
         private static OrganizationObjectsModel Objects(int organizationId, System.Func<ActiveDirectoryObjectModel, bool> which)
         {
-            var all = BackendStore.List<ActiveDirectoryObjectModel>(Type).Where(o => o.OrganizationId == organizationId).ToList();
+            var all = BackendStore.List<ActiveDirectoryObjectModel>(Type).Where(o => o.OrganizationId == organizationId && OwnerScope.Organization(organizationId) != null).ToList();
             return new OrganizationObjectsModel
             {
                 OrganizationObjects = all.Where(which).Select(o => new OrganizationObjectModel

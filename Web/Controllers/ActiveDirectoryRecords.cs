@@ -12,10 +12,11 @@ namespace BRARENEX.Web.Controllers
     {
         public const string Type = "ActiveDirectoryObject";
 
-        /// <summary>The objects of one kind in an organization, or in one of its sub OUs.</summary>
+        /// <summary>The objects of one kind in an organization of the signed-in owner or its users, or in one of its sub OUs.</summary>
         public static IEnumerable<ActiveDirectoryObjectModel> Of(string objectType, int organizationId, string subOuName, string search = null)
         {
-            return BackendStore.List<ActiveDirectoryObjectModel>(Type).Where(o => o.ObjectType == objectType && o.OrganizationId == organizationId
+            var owned = OwnerScope.Organization(organizationId) != null;
+            return BackendStore.List<ActiveDirectoryObjectModel>(Type).Where(o => owned && o.ObjectType == objectType && o.OrganizationId == organizationId
                 && (string.IsNullOrEmpty(subOuName) || o.SubOuName == subOuName)
                 && (string.IsNullOrEmpty(search) || (o.SystemName ?? "").Contains(search) || (o.DisplayName ?? "").Contains(search)));
         }
@@ -33,9 +34,10 @@ namespace BRARENEX.Web.Controllers
             return (o.ObjectType == "ou" ? "OU=" : "CN=") + o.SystemName + (string.IsNullOrEmpty(o.SubOuName) ? "" : ",OU=" + o.SubOuName) + "," + OrganizationDn(o.OrganizationId);
         }
 
+        /// <summary>The object of that name in an organization of the signed-in owner or its users; else null.</summary>
         public static ActiveDirectoryObjectModel ByDn(string dn)
         {
-            return BackendStore.List<ActiveDirectoryObjectModel>(Type).FirstOrDefault(o => Dn(o) == dn);
+            return BackendStore.List<ActiveDirectoryObjectModel>(Type).FirstOrDefault(o => Dn(o) == dn && OwnerScope.Organization(o.OrganizationId) != null);
         }
 
         /// <summary>The objects as options of a picker: value and text are the object's name.</summary>

@@ -165,14 +165,28 @@ var ActiveDirectoryOrganization = {
         var subOu = prompt('Move to OU (empty for the organization itself)', '');
         if (subOu !== null) Directory.Post('/ActiveDirectory/MoveObject', { objectDn: ActiveDirectoryOrganization.Dn(btn), subOuName: subOu }, function () { ActiveDirectoryOrganization.CurrentOu(); });
     },
-    OrgObjProperties: function (btn) {
-        Layout.ModelDialog('/ActiveDirectory/GetObjectDetails?objectDn=' + encodeURIComponent(ActiveDirectoryOrganization.Dn(btn)), 'Properties');
+    // The tree's Actions: each opens the object's form in the dialog.
+    ObjectDialog: function (btn, action, title) {
+        Layout.ModelDialog('/ActiveDirectory/' + action + '?objectDn=' + encodeURIComponent(ActiveDirectoryOrganization.Dn(btn)), title);
     },
+    OrgObjProperties: function (btn) { ActiveDirectoryOrganization.ObjectDialog(btn, 'GetObjectDetails', 'Properties'); },
+    MemberOf: function (btn) { ActiveDirectoryOrganization.ObjectDialog(btn, 'AdObjectMemberOf', 'Member Of'); },
+    GroupMembers: function (btn) { ActiveDirectoryOrganization.ObjectDialog(btn, 'GroupMembers', 'Members'); },
+    GroupAdministrator: function (btn) { ActiveDirectoryOrganization.ObjectDialog(btn, 'GroupAdministrator', 'Group Administrator'); },
     DeleteObject: function (btn) {
         if (confirm('Delete?')) Directory.Post('/ActiveDirectory/DeleteObject', { objectDn: ActiveDirectoryOrganization.Dn(btn) }, function () { ActiveDirectoryOrganization.CurrentOu(); });
     },
+    // The organization's objects of the type in the list to tick (one to choose where not multi); each ticked one, "name}dn", becomes an item.
     GetMembers: function (btn, organizationId, formId, divId, name, objectType, multi) {
-        Directory.Pick(btn, '/ActiveDirectory/GetMembers?organizationId=' + organizationId + '&objectType=' + (objectType || 'user'), formId, divId || 'divRecipientsList', name, multi === false || multi === 'false');
+        var single = multi === false || multi === 'false';
+        $.get('/ActiveDirectory/ListAdObjectsRadio?' + $.param({ organizationId: organizationId, displayType: objectType || 'user', isMultiSelect: !single }), function (html) {
+            var picker = $('<div class="directory-picker"/>').html(html).append($('<button type="button" class="btn btn-primary btn-xs">OK</button>').click(function () {
+                Directory.AddItems(picker.find('input:checked').map(function () { return this.value.split('}')[0]; }).get(), divId || 'divRecipientsList', formId, name, single);
+                picker.remove();
+            }));
+            $(btn).siblings('.directory-picker').remove();
+            $(btn).after(picker);
+        });
     },
     // The directory profile's manager: one object of the organization, posted as GeneralProfile.UserManager.Email.
     GetManager: function (btn, organizationId, formId, divId, name, objectType) {

@@ -130,8 +130,8 @@ namespace ASP
                     WriteLiteral("&nbsp;\r\n                                        <span class=\"caret\"></span>\r\n                                        <span class=\"sr-only\"></span>\r\n                                    </button>\r\n                                    <ul class=\"dropdown-menu\" role=\"menu\" style=\"right: 0; left: auto\">\r\n");
 
                     // Only users get account actions (enable or disable, reset password). Groups
-                    // and contacts get only Move and Properties, and a type not listed here gets
-                    // only Delete.
+                    // and contacts get Move and Properties, and a type not listed here gets
+                    // only its memberships and Delete.
                     if (obj.ObjectType.ToUpperInvariant() == "USER")
                     {
                         if (obj.Enabled)
@@ -176,6 +176,14 @@ namespace ASP
                         WriteLiteral("</a></li>\r\n");
                         WriteLiteral("                                            <li><a href=\"javascript:void(0);\" onclick=\"ActiveDirectoryOrganization.OrgObjProperties(this);\"><i class=\"fa fa-tasks\" aria-hidden=\"true\"></i>&nbsp;&nbsp;");
                         Write(Localizer.T(Html, "ad-org-dashboard", "Properties"));
+                        WriteLiteral("</a></li>\r\n");
+                    }
+                    // Every object is a member of groups; a group also has members and an
+                    // administrator. Each opens its form in the dialog, as Properties does.
+                    foreach (var action in new[] { "MemberOf", "GroupMembers", "GroupAdministrator" }.Where(a => a == "MemberOf" || obj.ObjectType.ToUpperInvariant() == "GROUP"))
+                    {
+                        WriteLiteral("                                            <li><a href=\"javascript:void(0);\" onclick=\"ActiveDirectoryOrganization." + action + "(this);\"><i class=\"fa fa-users\" aria-hidden=\"true\"></i>&nbsp;&nbsp;");
+                        Write(Localizer.T(Html, "ad-org-dashboard", action));
                         WriteLiteral("</a></li>\r\n");
                     }
 
