@@ -133,13 +133,16 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void DirectoryOrganizationsAndSubOusAreListedAndAdded()
         {
-            Assert.Contains("Fabrikam", Get("ActiveDirectory/Organizations"));
+            var screen = Get("ActiveDirectory/Organizations");
+            Assert.Contains("Fabrikam", screen);
+            Assert.Contains("ActiveDirectoryOrganization.SubOus(this)", screen);
             Post("ActiveDirectory/AddOrganization", Form("organizationName", "Northwind"));
             Assert.Contains("Northwind", Get("ActiveDirectory/ListOrganizations"));
             Assert.Contains("\"ErrorCode\":1", Post("ActiveDirectory/AddOrganization", Form("organizationName", "Northwind")));
             Assert.Contains("OU=Sales,OU=Fabrikam", Get("ActiveDirectory/SubOus?organizationId=11"));
             Post("ActiveDirectory/AddSubOu", Form("organizationId", "11", "name", "Support"));
             Assert.Contains("OU=Support,OU=Fabrikam", Get("ActiveDirectory/ListSubOus?OrganizationId=11"));
+            SignedInAs("2", () => Assert.Contains("\"ErrorCode\":1", PostForm("ActiveDirectory/AddSubOu", "organizationId", "11", "name", "Elsewhere")));
         }
 
         [Fact]

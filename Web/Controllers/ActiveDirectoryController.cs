@@ -146,7 +146,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult AddSubOu(int organizationId, string name)
         {
-            if (string.IsNullOrWhiteSpace(name) || SubOuList(organizationId).Any(o => o.Name == name.Trim()))
+            if (string.IsNullOrWhiteSpace(name) || OwnerScope.Organization(organizationId) == null || SubOuList(organizationId).Any(o => o.Name == name.Trim()))
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("active-directory-organizations", "SubOuNameInvalid") });
             }

@@ -126,6 +126,9 @@ var ActiveDirectoryOrganization = {
     OrganizationDashboard: function (btn) {
         location.href = '/ActiveDirectory/OrganizationDashboard?organizationId=' + Directory.RowValue(btn, 'OrganizationId');
     },
+    SubOus: function (btn) {
+        location.href = '/ActiveDirectory/SubOus?organizationId=' + Directory.RowValue(btn, 'OrganizationId');
+    },
     DeleteOrganization: function (btn) {
         if (confirm('Delete?')) Directory.Post('/ActiveDirectory/DeleteOrganization', { organizationId: Directory.RowValue(btn, 'OrganizationId') }, ActiveDirectoryOrganization.Refresh);
     },

@@ -61,6 +61,8 @@ namespace ASP {
     };
     
     customButtons.Add(dashboard);
+    // The organization's sub OUs (the SubOus screen, whose breadcrumbs lead back here).
+    customButtons.Add(new ButtonModel { Name = "btnSubOus", DisplayText = Localizer.T(Html, "active-directory-organizations", "ActiveDirectoryOUs"), Onclick = "ActiveDirectoryOrganization.SubOus(this);", Image = "" });
     
     var deleteOrganization = new ButtonModel
     {
