@@ -41,6 +41,7 @@ namespace BRARENEX.Web.Tests
             {
                 Assert.DoesNotContain("seed-rds-org", Get("RdsOrganization/Index"));
                 Get("Rds/Index?OrganizationId=1", System.Net.HttpStatusCode.NotFound);
+                Get("Rds/Index?OrganizationId=6715");
                 Assert.DoesNotContain("seed.rdsuser", Get("Rds/ListRdsUsers?OrganizationId=1"));
                 Assert.Contains("\"ErrorCode\":1", PostForm("RdsOrganization/DeleteOrganization", "organizationId", "1"));
             });
