@@ -44,30 +44,46 @@ namespace BRARENEX.Web.Controllers
                 .Select(s => new AyncComboboxDataOptionModel { Value = s.ServerId.ToString(), DisplayName = s.DisplayName }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>Adds the organization for the signed-in user (AddForMe) or for the user below it that OwnerName names; the answer shows
+        /// the message and, when saved, closes the dialog and reloads the list.</summary>
         [HttpPost]
         public ActionResult SaveRdsOrganization(RdsOrganizationModel model, bool AddForMe = true)
         {
             if (string.IsNullOrWhiteSpace(model.OrganizationName) || string.IsNullOrWhiteSpace(model.DefaultDomain))
             {
-                return Content(Localizer.T("add-rds-org", "RequiredFieldsMissing"));
+                return DatabaseController.Answer(false, Localizer.T("add-rds-org", "RequiredFieldsMissing"));
+            }
+            var owner = AddForMe ? BackendStore.Get<SessionObjects.SessionUser>("User", SessionObjects.ConditionLoginedUserId)
+                : BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => string.Equals(u.UserName, model.OwnerName, System.StringComparison.OrdinalIgnoreCase) && OwnerScope.Below(u.UserId));
+            if (owner == null)
+            {
+                return DatabaseController.Answer(false, Localizer.T("add-rds-org", "SelUser"));
             }
             var server = BackendStore.Get<ServerModel>("Server", model.ServerRoleId);
             model.ServerName = server == null ? "" : server.DisplayName;
-            if (AddForMe || model.OwnerId == 0)
-            {
-                model.OwnerId = SessionObjects.ConditionLoginedUserId;
-                model.OwnerName = SessionObjects.UserName;
-            }
+            model.OwnerId = owner.UserId;
+            model.OwnerName = owner.UserName;
             model.OrganizationId = 0;
             BackendStore.Save("RdsOrganization", model);
-            return Content(Localizer.T("add-rds-org", "OrganizationAdded"));
+            return DatabaseController.Answer(true, Localizer.T("add-rds-org", "OrganizationAdded"));
         }
 
         [HttpPost]
         public ActionResult DeleteOrganization(int organizationId = 0)
         {
+            if (Owned(organizationId) == null)
+            {
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("list-rdsorganizations", "NoRecordFound") });
+            }
             BackendStore.Delete("RdsOrganization", organizationId);
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-rdsorganizations", "OrganizationDeleted") });
+        }
+
+        /// <summary>The RDS organization of that id where it is the signed-in owner's or its users'; else null.</summary>
+        internal static RdsOrganizationModel Owned(int organizationId)
+        {
+            var organization = BackendStore.Get<RdsOrganizationModel>("RdsOrganization", organizationId);
+            return organization != null && OwnerScope.Within(organization.OwnerId) ? organization : null;
         }
 
         private static RdsOrganizationsModel Organizations(int currentPage, string sortBy, string sortOrder, string name)
