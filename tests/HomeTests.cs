@@ -13,7 +13,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("hostadmin", page);
             Assert.Contains("Example Hosting", page);
             Assert.Contains("href=\"/User/UserProfile?userId=1\"", page);
-            Assert.Contains("href=\"/Websites/ListWebsites\"", page);
+            Assert.Contains("href=\"/Websites/Index\"", page);
             Assert.Contains("Virtual Machines", page);
             Assert.Matches("/Scripts/lib/jquery.min.js\"></script>\\s*<script src=\"/Scripts/lib/jquery-migrate.min.js\"", page);
         }

@@ -50,6 +50,7 @@ WriteLiteral("\r\n");
 
 DefineSection("ListButtons", () => {
 
+WriteLiteral("\r\n    <div class=\"btn-group\">");
 WriteLiteral("\r\n    <button type=\"button\" class=\"btn btn-primary btn-xs\" onclick=\"");
 
 
@@ -67,6 +68,11 @@ WriteLiteral("\"><i class=\"fa fa-plus\"></i>&nbsp;&nbsp;");
 #line default
 #line hidden
 WriteLiteral("</button>\r\n");
+WriteLiteral("    <button type=\"button\" class=\"btn btn-primary btn-xs\" data-toggle=\"dropdown\"><span class=\"caret\"></span><span class=\"sr-only\">");
+Write(BRARENEX.Web.Common.Localizer.T(Html, "generic-grid", "ToggleMore"));
+WriteLiteral("</span></button>\r\n    <ul class=\"dropdown-menu\" role=\"menu\" style=\"right: 0; left: auto\">\r\n        <li><a href=\"javascript:void(0);\" onclick=\"MailServer.ImportMailDomain(this);\">");
+Write(BRARENEX.Web.Common.Localizer.T(Html, "import-maildomain", "ImportMailDomain"));
+WriteLiteral("</a></li>\r\n    </ul>\r\n    </div>\r\n");
 
 
 });

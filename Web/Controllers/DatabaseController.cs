@@ -205,7 +205,7 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>The import's second step for the signed-in user (CreateForMe) or the named one: the instances and their databases
-        /// that the panel does not hold yet; posted with the instance (ServerRoleId) and DatabaseNames, takes those into the panel.</summary>
+        /// that the panel does not hold yet; posted with the instance (ServerRoleId) and DatabaseNames, takes those into the panel and answers as the screen's other dialogs.</summary>
         [HttpPost]
         public ActionResult ImportDatabaseDetails(string userName, bool createForMe = false, int serverRoleId = 0, string[] databaseNames = null)
         {
@@ -223,13 +223,13 @@ namespace BRARENEX.Web.Controllers
             var names = (databaseNames ?? new string[0]).Intersect(role == null ? new List<string>() : RoleDatabases(role)).Except(known).ToList();
             if (user == null || !names.Any())
             {
-                return Content("<div class=\"alert alert-danger\">" + Localizer.T("import-database", "SelectUserAndDatabases") + "</div>");
+                return Answer(false, Localizer.T("import-database", "SelectUserAndDatabases"));
             }
             foreach (var name in names)
             {
                 BackendStore.Save("Database", new DatabaseModel { DatabaseName = name, OwnerId = user.UserId, OwnerName = user.UserName, InstanceName = (string)role["InstanceName"], DatabaseType = (string)role["SelectedDatabaseServerType"], ServerName = ServerName(serverRoleId) });
             }
-            return Content("<div class=\"alert alert-success\">" + Localizer.T("import-database", "DatabasesImported") + "</div>");
+            return Answer(true, Localizer.T("import-database", "DatabasesImported"));
         }
 
         /// <summary>The website dashboard's database tab: the databases of the website.</summary>

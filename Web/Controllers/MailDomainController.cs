@@ -239,13 +239,15 @@ namespace BRARENEX.Web.Controllers
             return Json(domains.Select(d => new MultiSelectModel { Id = (string)d["MailDomainName"], Name = (string)d["MailDomainName"] }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>Takes the ticked domains of the mail server into the panel; the form names no success handler: its answer is a script
+        /// that shows the message and, when all were taken, closes the dialog and reloads the list.</summary>
         [HttpPost]
         public ActionResult ImportMailDomain(ImportMailDomainModel import, bool addForMe = false)
         {
             var names = (import.MailDomainNames ?? new string[0]).SelectMany(n => n.Split(',')).Select(n => n.Trim()).Where(n => n.Length > 0).ToList();
             if (names.Count == 0)
             {
-                return Json(new { ErrorDescription = "Select the mail domains to import" });
+                return DatabaseController.Answer(false, "Select the mail domains to import");
             }
             foreach (var name in names)
             {
@@ -253,10 +255,10 @@ namespace BRARENEX.Web.Controllers
                 SetMailDomain(posted, addForMe);
                 if (!ModelState.IsValid)
                 {
-                    return Json(new { ErrorDescription = string.Join(" ", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage)) });
+                    return DatabaseController.Answer(false, string.Join(" ", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage)));
                 }
             }
-            return Json(new { ErrorDescription = "" });
+            return DatabaseController.Answer(true, Localizer.T("import-maildomain", "MailDomainsImported"));
         }
     }
 }

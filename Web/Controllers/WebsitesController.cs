@@ -569,7 +569,7 @@ namespace BRARENEX.Web.Controllers
             var names = (websiteNames ?? new string[0]).Select(n => n.Trim()).Where(n => n.Length > 0).ToList();
             if (user == null || !names.Any())
             {
-                return Answer(false, Localizer.T("import-website", "SelectUserAndWebsites"), 0);
+                return DatabaseController.Answer(false, Localizer.T("import-website", "SelectUserAndWebsites"));
             }
             var server = Server(serverRoleId);
             foreach (var name in names.Where(n => !BackendStore.List<WebsiteModel>("Website").Any(w => w.WebsiteName == n)))
@@ -580,7 +580,7 @@ namespace BRARENEX.Web.Controllers
                     ServerType = server.ServerType, ProviderName = server.ProviderName, WebsiteState = "RUNNING", IsNameBased = true, DateAdded = DateTime.Now.ToHCDateString()
                 });
             }
-            return Answer(true, Localizer.T("import-website", "WebsitesImported"), 0);
+            return DatabaseController.Answer(true, Localizer.T("import-website", "WebsitesImported"));
         }
 
         /// <summary>Check boxes (named name) of the sites on the web servers that the panel does not hold yet.</summary>
@@ -636,14 +636,14 @@ namespace BRARENEX.Web.Controllers
             var server = BackendStore.Get<WebServerModel>("WebServer", serverRoleId);
             if (site == null || server == null || serverRoleId == site.ServerRoleId)
             {
-                return Answer(false, Localizer.T("move-website", "SelectAnotherServer"), websiteId);
+                return DatabaseController.Answer(false, Localizer.T("move-website", "SelectAnotherServer"));
             }
             site.ServerRoleId = serverRoleId;
             site.ServerName = server.ServerName;
             site.ServerType = server.ServerType;
             site.ProviderName = server.ProviderName;
             BackendStore.Save("Website", site);
-            return Answer(true, Localizer.T("move-website", "WebsiteMoved"), websiteId);
+            return DatabaseController.Answer(true, Localizer.T("move-website", "WebsiteMoved"));
         }
 
         public ActionResult TransferWebsite(int websiteId)
@@ -653,21 +653,21 @@ namespace BRARENEX.Web.Controllers
                 : PartialView(new TransferWebsiteModel { WebsiteId = site.WebsiteId, DisplayName = site.WebsiteName, OwnerName = site.OwnerName });
         }
 
-        /// <summary>Gives the website to another user of the signed-in owner.</summary>
+        /// <summary>Gives the website to the signed-in user (AddForMe) or to another user of the signed-in owner.</summary>
         [HttpPost]
-        public ActionResult TransferWebsite(TransferWebsiteModel model)
+        public ActionResult TransferWebsite(TransferWebsiteModel model, bool addForMe = false)
         {
             var site = Find(model.WebsiteId);
             var user = BackendStore.List<SessionObjects.SessionUser>("User")
-                .FirstOrDefault(u => u.UserName == model.UserName && OwnerScope.Within(u.UserId));
+                .FirstOrDefault(u => (addForMe ? u.UserId == SessionObjects.ConditionLoginedUserId : u.UserName == model.UserName) && OwnerScope.Within(u.UserId));
             if (site == null || user == null)
             {
-                return Answer(false, Localizer.T("transfer-website", "UserNotFound"), model.WebsiteId);
+                return DatabaseController.Answer(false, Localizer.T("transfer-website", "UserNotFound"));
             }
             site.OwnerId = user.UserId;
             site.OwnerName = user.UserName;
             BackendStore.Save("Website", site);
-            return Answer(true, Localizer.T("transfer-website", "WebsiteTransferred"), site.WebsiteId);
+            return DatabaseController.Answer(true, Localizer.T("transfer-website", "WebsiteTransferred"));
         }
 
         public ActionResult WebsiteBackupSummary(int websiteId)
@@ -705,9 +705,10 @@ namespace BRARENEX.Web.Controllers
             return PartialView(BackendStore.List<FtpUserModel>("FtpUser").Where(f => f.WebsiteId == websiteId && Find(websiteId) != null).ToList());
         }
 
+        /// <summary>The websites screen (ManageWebsites › MyWebsites): the grid with its Add Website and Import Website.</summary>
         public ActionResult Index()
         {
-            return RedirectToAction("ListWebsites");
+            return View(new Models.Shared.TemplateModel());
         }
 
         /// <summary>The dashboard's access permissions tab: the permissions on the website's root folder.</summary>

@@ -56,6 +56,10 @@ var Database = {
     Restore: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('Database/RestoreDatabase', { databaseId: Grid.RowValue(sender, 'DatabaseId') }), Grid.RowValue(sender, 'DatabaseName'));
     },
+    // The drop-down's Import Databases: the owner, then the instance's databases to take into the panel.
+    ImportDatabases: function () {
+        Layout.ModelDialog(Common.MakeUrl('Database/ImportDatabases'), 'Import databases');
+    },
     AddDatabase: function () {
         Layout.ModelDialog(Common.MakeUrl('Database/AddDatabase'), 'Database');
     },

@@ -9,6 +9,9 @@ var MailServer = {
     AddMailDomain: function (btn) {
         Exchange.Dialog('/MailDomain/AddMailDomain', {});
     },
+    ImportMailDomain: function (btn) {
+        Exchange.Dialog('/MailDomain/ImportMailDomain', {});
+    },
     DeleteMailDomain: function (btn) {
         if (confirm('Delete?')) {
             Exchange.Post('/MailDomain/DeleteMailDomain', { mailDomainId: Exchange.RowValue(btn, 'MailDomainId') }, MailServer.Reload);
@@ -53,8 +56,9 @@ var MailServer = {
     ShowError: function (field, message) {
         $('[data-valmsg-for="' + field + '"]').text(message);
     },
+    // The owner box stands beside the "for me" box, hidden while that is ticked.
     ToggleOwnersAC: function (check) {
-        $(check).closest('form').find('#OwnerName').closest('.form-group').toggle(!check.checked);
+        $(check).closest('form').find('#OwnerName').closest('.no-pad').toggle(!check.checked);
     },
     // The owner must be named when the domains are not imported for the signed-in user.
     ValidateUser: function () {

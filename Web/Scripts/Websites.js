@@ -14,6 +14,25 @@ var Websites = {
     ViewDetails: function (sender) {
         location.href = Common.MakeUrl('Websites/WebsiteDashboard', { websiteId: Websites.Id(sender) });
     },
+    // The websites screen's Add Website and Import Website, and the grid's Move and Transfer.
+    AddWebsite: function () {
+        Websites.Dialog('Websites/AddWebsite');
+    },
+    ImportWebsite: function () {
+        Websites.Dialog('Websites/ImportWebsite');
+    },
+    MoveWebsite: function (sender) {
+        Websites.RowDialog(sender, 'Websites/MoveWebsite', 'form#MoveWebsite #WebsiteName');
+    },
+    TransferWebsite: function (sender) {
+        Websites.RowDialog(sender, 'Websites/TransferWebsite', 'form#transferwebsiteform #DisplayName');
+    },
+    // The move and transfer forms show the website's owner and server once a website is chosen in their box (box): the row's website is chosen.
+    RowDialog: function (sender, path, box) {
+        var item = { id: Websites.Id(sender), value: Grid.RowValue(sender, 'WebsiteName') };
+        $(document).one('shown.bs.modal', function () { $(box).trigger('autocompleteselect', { item: item }); });
+        Websites.Dialog(path, { websiteId: item.id });
+    },
     AddSubDomain: function (sender) {
         Websites.Dialog('Websites/AddWebsite', { subDomain: true, websiteId: Websites.Id(sender) });
     },
@@ -124,8 +143,11 @@ var Websites = {
         Websites.Fill('form #ServerRoleId', 'Websites/GetWebServers', { providerName: $('form #ProviderName').val() || '' }, Websites.GetWebServerIps);
         Websites.LoadUserCResources();
     },
+    // The web servers of the chosen provider, but the one the website is on (WebsiteServerRoleId).
     GetMoveWebServers: function () {
-        Websites.Fill('form#Website #ServerRoleId, #ServerRoleId', 'Websites/GetWebServers', { providerName: $('#ProviderName').val() || '' });
+        Websites.Fill('form#Website #ServerRoleId, #ServerRoleId', 'Websites/GetWebServers', { providerName: $('#ProviderName').val() || '' }, function () {
+            $('form#MoveWebsite #ServerRoleId option').filter(function () { return this.value === $('form#MoveWebsite #WebsiteServerRoleId').val(); }).remove();
+        });
     },
     GetImportWebServers: function () {
         Websites.Fill('#ServerRoleId', 'Websites/GetWebServers', { providerName: $('#ProviderName').val() || '' }, Websites.GetWebsites);

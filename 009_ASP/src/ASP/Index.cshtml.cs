@@ -175,6 +175,8 @@ WriteLiteral("</button>\r\n\r\n        <button type=\"button\" class=\"btn btn-p
 Write(Localizer.T(Html, "generic-grid", "ToggleMore"));
 WriteLiteral("\r\n            </span>\r\n        </button>\r\n        <ul class=\"dropdown-menu\" role=\"menu\" style=\"right: 0; left: auto\">\r\n            \r\n            <li><a href=\"javascript:void(0);\" onclick=\"Database.DatabaseUsers(this); \">");
 Write(Localizer.T(Html, "database-users", "Databaseusersbutton"));
+WriteLiteral("</a></li>\r\n            <li><a href=\"javascript:void(0);\" onclick=\"Database.ImportDatabases(this); \">");
+Write(Localizer.T(Html, "importdatabase", "ImportDatabase"));
 WriteLiteral("</a></li>\r\n        </ul>\r\n    </div>\r\n");
     });
 

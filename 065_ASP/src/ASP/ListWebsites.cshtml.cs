@@ -107,6 +107,18 @@ namespace ASP
                 DisplayText = Localizer.T(Html, "list-website", "DeleteWebsite"),
                 Onclick = "Websites.DeleteWebsite(this);"
             });
+            buttons.Add(new ButtonModel
+            {
+                Name = "btnMoveWebsite",
+                DisplayText = Localizer.T(Html, "list-website", "MoveWebsite"),
+                Onclick = "Websites.MoveWebsite(this);"
+            });
+            buttons.Add(new ButtonModel
+            {
+                Name = "btnTransferWebsite",
+                DisplayText = Localizer.T(Html, "list-website", "TransferWebsite"),
+                Onclick = "Websites.TransferWebsite(this);"
+            });
             #line default
             #line hidden
             
