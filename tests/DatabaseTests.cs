@@ -62,14 +62,15 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void DatabasesOfAnInstanceAreImported()
         {
+            Assert.Contains("onclick=\"Database.ImportDatabases(this); \"", Get("Database/Index"));
             Assert.Contains("importdatabases", Get("Database/ImportDatabases"));
             var choice = Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "OwnerId", "1" }, { "CreateForMe", "true" } });
             Assert.Contains("SQL01 (MSSQL, seed-web-01)", choice);
             Assert.Contains("value=\"crmdb\"", choice);
             Assert.Contains("value=\"client2\"", Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "CreateForMe", "false" }, { "UserName", "client2" } }));
-            Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "UserName", "hostadmin" }, { "ServerRoleId", "901" }, { "DatabaseNames", "crmdb" } });
+            Assert.Contains("Layout.CloseModelDialog(); Grid.Reload();", Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "UserName", "hostadmin" }, { "ServerRoleId", "901" }, { "DatabaseNames", "crmdb" } }));
             Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "UserName", "client2" }, { "ServerRoleId", "901" }, { "DatabaseNames", "archivedb" } });
-            var databases = Get("Database/ListDatabases");
+            var databases = Get("Database/Index");
             Assert.Contains("crmdb", databases);
             Assert.Contains("archivedb", databases);
             Assert.Contains("SelectUserAndDatabases", Post("Database/ImportDatabaseDetails", new Dictionary<string, string> { { "CreateForMe", "false" }, { "UserName", "" } }));

@@ -69,10 +69,12 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void MailDomainImportedFromItsServer()
         {
+            Assert.Contains("onclick=\"MailServer.ImportMailDomain(this);\"", Get("MailDomain/Index"));
             Assert.Contains("ImportMailDomain", Get("MailDomain/ImportMailDomain"));
             Assert.Contains("tailspin.test", Get("MailDomain/ListMailDomainForSeletion?serverId=94"));
-            Post("MailDomain/ImportMailDomain", new Dictionary<string, string> { { "ServerId", "94" }, { "AddForMe", "true" }, { "MailDomainNames", "tailspin.test" } });
-            Assert.Contains("tailspin.test", Get("MailDomain/ListMailDomains?MailDomainName=tailspin"));
+            Assert.Contains("Unknown owner", PostForm("MailDomain/ImportMailDomain", "OwnerId", "1", "ServerId", "94", "AddForMe", "false", "OwnerName", "", "MailDomainNames", "tailspin.test"));
+            Assert.Contains("Layout.CloseModelDialog(); Grid.Reload();", PostForm("MailDomain/ImportMailDomain", "OwnerId", "1", "ServerId", "94", "AddForMe", "true", "OwnerName", "", "MailDomainNames", "tailspin.test"));
+            Assert.Contains("tailspin.test", Get("MailDomain/Index"));
         }
     }
 }

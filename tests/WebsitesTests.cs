@@ -10,10 +10,13 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void WebsitesAreListedAndAdded()
         {
-            Assert.Contains("example.com", Get("Websites/ListWebsites"));
+            var screen = Get("Websites/Index");
+            Assert.Contains("onclick=\"Websites.AddWebsite(this);\"", screen);
+            Assert.Contains("example.com", screen);
             Assert.Contains("addwebsiteform", Get("Websites/AddWebsite"));
-            PostForm("Websites/AddWebsite", "WebsiteName", "newsite.org", "ServerRoleId", "1", "IsNameBased", "true");
-            Assert.Contains("newsite.org", Get("Websites/ListWebsites"));
+            Assert.Contains("WebsiteNameRequired", PostForm("Websites/AddWebsite", "AddForMe", "true", "ProviderName", "IIS", "ServerRoleId", "1", "IsNameBased", "true", "WebsiteName", ""));
+            Assert.Contains("Layout.CloseModelDialog(); Grid.Reload();", PostForm("Websites/AddWebsite", "AddForMe", "true", "ProviderName", "IIS", "ServerRoleId", "1", "IsNameBased", "true", "WebsiteName", "newsite.org"));
+            Assert.Contains("newsite.org", Get("Websites/Index"));
         }
 
         [Fact]
@@ -126,10 +129,12 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void WebsiteOfAServerIsImported()
         {
+            Assert.Contains("onclick=\"Websites.ImportWebsite(this);\"", Get("Websites/Index"));
             Assert.Contains("WebsiteNames", Get("Websites/ImportWebsite"));
             Assert.Contains("legacy.org", Get("Websites/ListWebsitesForSeletion"));
-            PostForm("Websites/ImportWebsite", "UserName", "jclient", "ServerRoleId", "1", "WebsiteNames", "legacy.org");
+            Assert.Contains("Layout.CloseModelDialog(); Grid.Reload();", PostForm("Websites/ImportWebsite", "OwnerId", "61", "ProviderName", "IIS", "ServerRoleId", "1", "CreateForMe", "false", "UserName", "jclient", "WebsiteNames", "legacy.org"));
             Assert.DoesNotContain("legacy.org", Get("Websites/ListWebsitesForSeletion"));
+            Assert.Contains("legacy.org", Get("Websites/Index"));
         }
 
         [Fact]
@@ -142,17 +147,25 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void WebsiteIsMovedToAnotherServer()
         {
+            Assert.Contains("onclick=\"Websites.MoveWebsite(this);\"", Get("Websites/Index"));
             Assert.Contains("ServerRoleId", Get("Websites/MoveWebsite?websiteId=1"));
-            Assert.Contains("\"IsSuccess\":true", PostForm("Websites/MoveWebsite", "websiteId", "1", "serverRoleId", "2"));
+            Assert.Contains("Layout.CloseModelDialog(); Grid.Reload();", PostForm("Websites/MoveWebsite", "OwnerId", "1", "WebsiteId", "1", "WebsiteServerRoleId", "1", "WebsiteName", "example.com", "ProviderName", "IIS", "ServerRoleId", "2"));
+            Assert.Contains("WEB02", Get("Websites/ListWebsites?id=1&refreshRow=true"));
             Assert.Contains("SelectAnotherServer", PostForm("Websites/MoveWebsite", "websiteId", "1", "serverRoleId", "2"));
         }
 
         [Fact]
-        public void WebsiteIsTransferredToAUser()
+        public void WebsiteIsTransferredToAUserAndBackToMe()
         {
+            var screen = Get("Websites/Index");
+            Assert.Contains("onclick=\"Websites.TransferWebsite(this);\"", screen);
+            Assert.Contains("id=\"WebsiteTransfer\"", screen);
             Assert.Contains("transfer.me", Get("Websites/TransferWebsite?websiteId=3"));
-            Assert.Contains("\"IsSuccess\":true", PostForm("Websites/TransferWebsite", "WebsiteId", "3", "UserName", "jclient"));
-            Assert.Contains("jclient", Get("Websites/ListWebsites?id=3&refreshRow=true"));
+            Assert.Contains("UserNotFound", PostForm("Websites/TransferWebsite", "OwnerId", "1", "WebsiteId", "3", "DisplayName", "transfer.me", "AddForMe", "false", "UserName", ""));
+            Assert.Contains("Layout.CloseModelDialog(); Grid.Reload();", PostForm("Websites/TransferWebsite", "OwnerId", "61", "WebsiteId", "3", "DisplayName", "transfer.me", "AddForMe", "false", "UserName", "jclient"));
+            Assert.Contains(">jclient</td>", Get("Websites/ListWebsites?id=3&refreshRow=true"));
+            PostForm("Websites/TransferWebsite", "OwnerId", "1", "WebsiteId", "3", "DisplayName", "transfer.me", "AddForMe", "true", "UserName", "");
+            Assert.Contains(">hostadmin</td>", Get("Websites/ListWebsites?id=3&refreshRow=true"));
         }
 
         [Fact]
@@ -261,7 +274,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("moveme.test", found);
             var id = IdOf(found);
             Assert.Contains("\"WebServerName\":\"WEB01\"", Get("Websites/GetWebsiteDetails?websiteId=" + id));
-            Assert.Contains("\"IsSuccess\":true", PostForm("Websites/MoveWebsite", "WebsiteId", id, "WebsiteName", "moveme.test", "ServerRoleId", "2"));
+            Assert.Contains("Layout.CloseModelDialog();", PostForm("Websites/MoveWebsite", "WebsiteId", id, "WebsiteName", "moveme.test", "ServerRoleId", "2"));
             Assert.Contains("WEB02", Get("Websites/WebsiteDashboard?websiteId=" + id));
         }
 
