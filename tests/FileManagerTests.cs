@@ -17,10 +17,14 @@ namespace BRARENEX.Web.Tests
         private string List(string path) => Get("WebsiteIO/FoldersRight?websiteId=1&path=" + path);
 
         [Fact]
-        public void WebsiteDashboardSectionHostsTheRootFolder()
+        public void WebsiteDashboardSectionHostsTheRootFolderAndItsToolbar()
         {
             Assert.Contains("foldermanagersection", Get("Websites/WebsiteDashboard?websiteId=1"));
-            Assert.Contains("/WebsiteIO/FoldersRight?websiteId=1&amp;path=%2F", Get("WebsiteIO/FolderMgr?websiteId=1"));
+            var manager = Get("WebsiteIO/FolderMgr?websiteId=1");
+            Assert.Contains("/WebsiteIO/FoldersRight?websiteId=1&amp;path=%2F", manager);
+            Assert.Contains("onclick=\"WebsideIO.NewItem('Folder');\"", manager);
+            Assert.Contains("onclick=\"WebsideIO.Upload();\"", manager);
+            Assert.Contains("id=\"NewFolderTemplate\"", Get("WebsiteIO/FoldersRight?websiteId=1"));
         }
 
         [Fact]

@@ -31,6 +31,14 @@ var WebsideIO = {
     ReloadRightPan: function () {
         Layout.RefreshWidget(WebsideIO.Pane());
     },
+    // The toolbar's New Folder and New File: the listing's row for the name (Enter saves it, Escape drops it).
+    NewItem: function (objectType) {
+        $('#New' + objectType + 'Template').clone().removeAttr('id').removeClass('hidden').prependTo('#folderright .content-body').find('.file-op-text').focus();
+    },
+    // The toolbar's Upload: the upload form of the listed folder in its own window, which reloads the listing when done.
+    Upload: function () {
+        window.open(Common.MakeUrl('WebsiteIO/Upload', WebsideIO.Query()), 'WebsiteIOUpload', 'width=700,height=600');
+    },
     PreRename: function (span) {
         var $s = $(span);
         if ($s.find('input').length) { return; }
@@ -78,3 +86,5 @@ $(document).on('keyup', '#folderright .file-op-text', function (e) {
     if (op === 'rename') { WebsideIO.Post('Rename', { name: $(this).data('old'), newName: name }); }
     else { WebsideIO.Post('NewItem', { name: name, objectType: op === 'newfolder' ? 'Folder' : 'File' }); }
 });
+// The upload window's "file" boxes (written as text boxes) choose files.
+$(function () { $('form#UpoadWebsiteFilesForm input.file').prop('type', 'file'); });
