@@ -9,6 +9,8 @@ var Grid = {
         // A grid outside a grid container (a dashboard's box or tab) is held by the parent of its own parts.
         $c = $c.length ? $c : $(el).closest('#gt, .RecsPerPage').parent();
         $c = $c.length ? $c : $('.GridContainer').first();
+        // A dialog's answer on a screen without a grid container (a dashboard's tab) reloads the list of the row it was opened from.
+        if (!$c.length && !el && $(Grid.Row).is(':visible')) { return Grid.Container(Grid.Row); }
         // A list asked for directly stands in the main layout's content, without a grid container.
         return $c.length ? $c : $('#MainContent');
     },
@@ -160,7 +162,9 @@ window.addEventListener('scroll', function () { Grid.More(); }, true);
 $(window).on('resize', function () { Grid.More(); });
 $(document).ajaxComplete(function () { Grid.More(); Grid.ClientSearch($('#SimpleSearchOnclick :input')); }).on('shown.bs.modal shown.bs.tab', function () { Grid.More(); });
 
-$(document).on('click', '.GridContainer tr.trow', function () {
+$(document).on('click', 'tr.trow', function () {
+    if (!$(this).closest('.modal').length) { Grid.Row = this; }
+}).on('click', '.GridContainer tr.trow', function () {
     $(this).addClass('active-hc').siblings('tr.trow').removeClass('active-hc');
 }).on('click', '#SearchSubmit', function () {
     if (!Grid.ClientSearch($('#SimpleSearchOnclick :input'))) { Grid.Search(this); }
