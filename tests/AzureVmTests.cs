@@ -10,7 +10,10 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void AzureMachinesScreenListsTheMachines()
         {
-            Assert.Contains("seed-azure-vm", Get("AzureVm/AzureIndex"));
+            Assert.Contains("href=\"/AzureVm/AzureIndex\"", Get(""));
+            var screen = Get("AzureVm/AzureIndex");
+            Assert.Contains("seed-azure-vm", screen);
+            Assert.Contains("AzureVms.AddVM(this,0);", screen);
         }
 
         [Fact]
