@@ -145,10 +145,14 @@ namespace BRARENEX.Web.Tests
         {
             var form = Get("Vm/AddVm");
             Assert.Contains("/Servers/GetVmServersCombo", form);
+            Assert.Contains("VirtualMachine.IncludeVlans(this);", form);
+            Assert.Contains("GetUserAssignedVLansCombo?ownerId=1&vlanTypeCategory=private", form);
+            Assert.Contains("GetUserAssignedVLansCombo?ownerId=3&vlanTypeCategory=public", Get("Vm/IncludeVlans?ownerName=client1"));
             Assert.Contains("seed-win2019-template", Get("Vm/GetOsTemplates?serverId=1"));
-            Assert.Contains("\"ErrorCode\":0", PostForm("Vm/AddVm", "VmName", "added-vm-47", "OwnerName", "client1", "ServerId", "1", "OsTemplateId", "1", "CpuCores", "2", "RamSize", "2048", "HardDriveSize", "40", "OsAdminName", "Administrator", "OsAdminPassword", "Secret1!", "ConfirmPassword", "Secret1!"));
+            Assert.Contains("\"ErrorCode\":0", PostForm("Vm/AddVm", "VmName", "added-vm-47", "OwnerName", "client1", "ServerId", "1", "OsTemplateId", "1", "CpuCores", "2", "RamSize", "2048", "HardDriveSize", "40", "OsAdminName", "Administrator", "OsAdminPassword", "Secret1!", "ConfirmPassword", "Secret1!", "PublicVLanId", "33", "PrivateVLanId", "34"));
             var id = Regex.Match(Get("Vm/ListVms?DisplayName=added-vm-47"), "data-virtualmachineid=\"(\\d+)\"[^>]*><a[^>]*>added-vm-47<").Groups[1].Value;
             Assert.Contains("client1", Get("Vm/VirtualMachineDashboard/" + id));
+            Assert.Contains("data-selvalue=\"34\"", Get("Vm/EditVlans/" + id));
         }
 
         [Fact]

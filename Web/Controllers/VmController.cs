@@ -58,7 +58,7 @@ namespace BRARENEX.Web.Controllers
         {
             var server = ServersController.VmServers().FirstOrDefault(s => s.ServerId == model.ServerId);
             var template = BackendStore.Get<VmOsTemplateModel>("OsTemplate", model.OsTemplateId);
-            var owner = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => u.UserName == model.OwnerName && OwnerScope.Within(u.UserId));
+            var owner = Owner(model.OwnerName);
             var error = string.IsNullOrWhiteSpace(model.VmName) ? "EnterVmName"
                 : string.IsNullOrEmpty(model.OsAdminPassword) || model.OsAdminPassword != model.ConfirmPassword ? "PasswordsDoNotMatch"
                 : owner == null ? "SelectOwner"
@@ -68,6 +68,8 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("add-vm", error) });
             }
+            // The machine is attached to its server's networks, on the VLANs chosen in the form.
+            var role = BackendStore.List<BRARENEX.Web.Models.ServerRoles.VirtualizationServerRole>("VirtualizationServerRole").FirstOrDefault(r => r.ServerId == server.ServerId);
             BackendStore.Save("VirtualMachine", new VmModel
             {
                 VmName = model.VmName,
@@ -86,7 +88,11 @@ namespace BRARENEX.Web.Controllers
                 OsTemplateId = template.OsTemplateId,
                 OsTemplate = template.DisplayName,
                 OsAdminName = model.OsAdminName,
-                OsAdminPassword = model.OsAdminPassword
+                OsAdminPassword = model.OsAdminPassword,
+                ExternalSwitchId = role == null ? null : role.ExternalNetworkName,
+                InternalSwithcId = role == null ? null : role.InternalNetworkName,
+                PublicVLanId = model.PublicVLanId,
+                PrivateVLanId = model.PrivateVLanId
             });
             RecordUpdate.Of("OsTemplate", template.OsTemplateId, new { UsageCount = template.UsageCount + 1 });
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("add-vm", "VmAdded") });
@@ -152,10 +158,17 @@ namespace BRARENEX.Web.Controllers
             return vm == null ? (ActionResult)HttpNotFound() : PartialView(vm);
         }
 
-        public ActionResult IncludeVlans(int id = 0)
+        /// <summary>The VLAN lists of a machine, or of the add form's owner (ownerName) for a new one.</summary>
+        public ActionResult IncludeVlans(int id = 0, string ownerName = null)
         {
-            var vm = Vm(id);
+            var owner = ownerName == null ? null : Owner(ownerName);
+            var vm = ownerName == null ? Vm(id) : new VmModel { OwnerId = owner == null ? 0 : owner.UserId };
             return vm == null ? (ActionResult)HttpNotFound() : PartialView(vm);
+        }
+
+        private static SessionObjects.SessionUser Owner(string userName)
+        {
+            return BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => u.UserName == userName && OwnerScope.Within(u.UserId));
         }
 
         [HttpPost]

@@ -14,6 +14,10 @@ var VirtualMachine = {
             $.each(items, function (i, o) { $templates.append($('<option/>').val(o.Value).text(o.DisplayName)); });
         });
     },
+    // The add form's VLAN lists: those of the owner typed or picked.
+    IncludeVlans: function (box) {
+        $('form#addvmform #VmVlans').load(Common.MakeUrl("Vm/IncludeVlans", { ownerName: $(box).val() }));
+    },
     // A refused machine keeps the form with its message; an added one closes it and reloads the list.
     VmAdded: function (answer) {
         if (answer.ErrorCode != 0) { Layout.ShowPopupStatusMsg(answer.ErrorDescription, false); return; }
