@@ -53,6 +53,9 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void FinancialReportShowsTheOrganizationsOffers()
         {
+            var screen = Get("Report/FinancialReportIndex");
+            Assert.Contains("DynamicReport.ViewFinancialReport(this);", screen);
+            Assert.Contains("<div id=\"ViewFinancialReport\">", screen);
             var token = Token(Get("Report/ViewFinancialReport"));
             Assert.Contains("Archive storage GB", Post("Report/ViewFinancialReport", new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "OrganizationName", "Contoso" } }));
             Assert.Contains("viewfinancialreport", Post("Report/ViewFinancialReport", new Dictionary<string, string> { { "__RequestVerificationToken", token }, { "OrganizationName", "" } }));

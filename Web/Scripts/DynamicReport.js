@@ -15,8 +15,12 @@ var DynamicReport = {
     DownloadReport: function (name) {
         DynamicReport.Download("Report/DownloadReport?dynamicReportName=" + encodeURIComponent(name) + "&filterList=" + ($('#FilterList').val() || 0));
     },
+    // The report shown: the screen's, or that of the organization its organization form chose.
     DownloadFinancialReport: function (form) {
-        DynamicReport.Download("Report/DownloadFinancialReport?form=" + encodeURIComponent(form));
+        DynamicReport.Download("Report/DownloadFinancialReport?form=" + encodeURIComponent(DynamicReport.FinancialOrganization || form));
+    },
+    ViewFinancialReport: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl("Report/ViewFinancialReport"), $(sender).text());
     },
     DownloadInActiveMailboxReport: function (days, organizationName) {
         DynamicReport.Download("Report/DownloadInActiveMailboxReport?days=" + days + "&organizationName=" + encodeURIComponent(organizationName));
@@ -43,3 +47,15 @@ var DynamicReport = {
         });
     }
 };
+// The organization form of the financial report: the report it answers takes the screen's report's place (its target, ViewFinancialReport)
+// and the dialog closes; a refused form stays in the dialog with its message.
+$.ajaxPrefilter(function (s) {
+    var $form = $('.modal.in form#viewfinancialreport'), success = s.success;
+    if (!$form.length || s.url !== $form[0].action) { return; }
+    s.success = function (html) {
+        if (/id="viewfinancialreport"/.test(html)) { $form.replaceWith(html); return; }
+        DynamicReport.FinancialOrganization = $form.find('#OrganizationName').val();
+        success.apply(this, arguments);
+        Layout.CloseModelDialog();
+    };
+});

@@ -126,6 +126,11 @@ WriteLiteral("\r\n\r\n");
             #line 10 "..\..\Views\Report\FinancialReportIndex.cshtml"
  DefineSection("ListButtons", () => {
 
+// The organization form (ViewFinancialReport) shows the report of the organization chosen in this screen's report's place.
+WriteLiteral("\r\n    <button type=\"button\" class=\"btn btn-primary btn-xs\" onclick=\"DynamicReport.ViewFinancialReport(this);\"><i class=\"fa fa-building\"></i>&nbsp;&nbsp;");
+Write(Localizer.T(Html, "dynamic-reports", "OrganizationName"));
+WriteLiteral("</button>");
+
 WriteLiteral("\r\n    <button");
 
 WriteLiteral(" type=\"button\"");
@@ -180,6 +185,9 @@ WriteLiteral("</button>\r\n");
             
             #line default
             #line hidden
+// The target of the organization form's answer (this view without the page), held by the page only.
+var formTarget = !Request.IsAjaxRequest();
+if (formTarget) { WriteLiteral("<div id=\"ViewFinancialReport\">\r\n"); }
 WriteLiteral("<div");
 
 WriteLiteral(" id=\"FinancialReportGridContainer\"");
@@ -199,6 +207,7 @@ Html.RenderAction("ListFinancialReport", "Report", new { form = ViewBag.Financia
             #line hidden
 WriteLiteral("\r\n</div>\r\n\r\n<script>\r\n    DynamicReport.DynamicReportGrid($(\"#FinancialReportGridConta" +
 "iner\"));\r\n</script>\r\n");
+if (formTarget) { WriteLiteral("</div>\r\n"); }
 
         }
     }
