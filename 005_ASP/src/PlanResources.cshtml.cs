@@ -574,7 +574,7 @@ WriteLiteralTo(__razor_helper_writer, "\r\n                                    <
 
 WriteLiteralTo(__razor_helper_writer, " class=\"popup-dialog\"");
 
-WriteLiteralTo(__razor_helper_writer, " onclick=\"Plan.OpenSKUPopUp(\'/Office365Organization/ListSKUs\');\"");
+WriteLiteralTo(__razor_helper_writer, " onclick=\"Plan.OpenSKUPopUp(\'/Office365Organization/ListOffice365Offers\');\"");
 
 WriteLiteralTo(__razor_helper_writer, ">");
 

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.Office365;
+using BRARENEX.Web.Models.Resource;
 using BRARENEX.Web.Models.ServerRoles;
 using BRARENEX.Web.Models.Shared;
 
@@ -12,7 +14,8 @@ namespace BRARENEX.Web.Controllers
     /// <summary>The Office 365 organizations (customers), their creation and the offers taken up as resources.</summary>
     public class Office365OrganizationController : Controller
     {
-        private const string ResourceType = "O365Resource";
+        /// <summary>The Office 365 role (the "Role" records' SystemName), whose resources the offers taken up are.</summary>
+        private const string Role = "msonline";
 
         public ActionResult Index(int userId = 0, string userName = null)
         {
@@ -105,31 +108,45 @@ namespace BRARENEX.Web.Controllers
             return Json(roles.Select(r => new AyncComboboxDataOptionModel { Value = r.Office365ServerRoleId.ToString(), DisplayName = ServerName(r) }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The offers (SKUs) to sell in plans, from the plan's Office 365 resources: those taken up are the Office 365 role's resources named after them.</summary>
         public ActionResult ListOffice365Offers(string region = null)
         {
             region = region ?? BackendStore.List<Office365ServerRole>("Office365ServerRole").Select(r => r.Region).FirstOrDefault();
-            ViewBag.ExisitngResources = new O365ResourcesModel { Resources = BackendStore.List<O365ResourceModel>(ResourceType).Where(r => r.Region == region).ToList() };
+            ViewBag.ExisitngResources = new ResourcesModel { Resources = OfferResources() };
             var offers = BackendStore.List<Office365OfferModel>("O365Offer").Where(o => string.IsNullOrEmpty(o.AddOnOf)).ToList();
             return PartialView(new Office365OffersModel { Region = region, Offers = offers });
         }
 
-        /// <summary>Takes up the checked offers (those posted with a Name) as the region's resources, with the services checked for each.</summary>
+        private static List<ResourceModel> OfferResources()
+        {
+            return BackendStore.List<ResourceModel>("Resource").Where(r => r.ServerRoleTypes == Role && r.ResourcesMetadata != null).ToList();
+        }
+
+        /// <summary>The checked offers (those posted with a Name) become resources with the services checked for each, the others stop being resources;
+        /// the answer names the resources added and removed, for the plan's rows.</summary>
         [HttpPost]
         public ActionResult AddUpdateOffers(Office365OffersModel posted)
         {
-            foreach (var old in BackendStore.List<O365ResourceModel>(ResourceType).Where(r => r.Region == posted.Region))
+            var taken = (posted.Offers ?? new List<Office365OfferModel>()).Where(o => o != null && !string.IsNullOrEmpty(o.Name)).ToList();
+            var existing = OfferResources();
+            var removed = existing.Where(r => taken.All(o => o.Name != r.DisplayName)).Select(r => r.ResourceId).ToList();
+            removed.ForEach(id => BackendStore.Delete("Resource", id));
+            var added = new List<ResourceModel>();
+            foreach (var offer in taken)
             {
-                BackendStore.Delete(ResourceType, old.O365ResourceId);
-            }
-            foreach (var offer in (posted.Offers ?? new System.Collections.Generic.List<Office365OfferModel>()).Where(o => o != null && !string.IsNullOrEmpty(o.Name)))
-            {
-                BackendStore.Save(ResourceType, new O365ResourceModel
+                var services = new O365ResourceMetadataModel { Exchange = new O365ServiceFlagModel { Enabled = offer.IsExchangeEnabled }, Sharepoint = new O365ServiceFlagModel { Enabled = offer.IsSharepointEnabled } };
+                var resource = existing.FirstOrDefault(r => r.DisplayName == offer.Name);
+                if (resource != null)
                 {
-                    Region = posted.Region, DisplayName = offer.Name,
-                    ResourcesMetadata = new O365ResourceMetadataModel { Exchange = new O365ServiceFlagModel { Enabled = offer.IsExchangeEnabled }, Sharepoint = new O365ServiceFlagModel { Enabled = offer.IsSharepointEnabled } }
-                });
+                    RecordUpdate.Of("Resource", resource.ResourceId, new { ResourcesMetadata = services });
+                    continue;
+                }
+                added.Add(BackendStore.Save("Resource", new ResourceModel
+                {
+                    SystemName = offer.OfferId, DisplayName = offer.Name, ResourceType = "system", ServerRoleTypes = Role, SupportedRoleProviders = "office365", ResourceBehaviourType = "limit", ResourcesMetadata = services
+                }));
             }
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-offers", "OffersSaved") });
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("list-offers", "OffersSaved"), Added = added.Select(r => new { r.ResourceId, r.DisplayName }), Removed = removed });
         }
 
         /// <summary>The stats box of the organizations page (the resources of its server role).</summary>

@@ -149,7 +149,7 @@ namespace BRARENEX.Web.Controllers
             { "webserver", "WebServerRoleSettings" }, { "dnsserver", "DnsServerRoleSettings" }, { "mailserver", "MailServerRoleSettings" },
             { "rdsserver", "RdsRoleSettings" }, { "virtualizationserver", "VirtualizationServerRoleSettings" }, { "exchangeserver", "ExchangeServerRoleSettings" },
             { "activedirectoryserver", "ActiveDirectoryRoleSettings" }, { "sharepointserver", "SharePointServerRoleSettings" }, { "skypeserver", "SkypeForBusinessRoleSettings" },
-            { "office365server", "Office365RoleSettings" }, { "amazonserver", "AmazonServerRoleSettings" }, { "mssqlserver", "SqlServerInstance" }, { "mysqlserver", "MySqlInstance" }
+            { "msonline", "Office365RoleSettings" }, { "amazonserver", "AmazonServerRoleSettings" }, { "mssqlserver", "SqlServerInstance" }, { "mysqlserver", "MySqlInstance" }
         };
 
         /// <summary>The server's dialog goes on to the settings screen of its next role, after afterRoleId (0: its first), in the roles' order:

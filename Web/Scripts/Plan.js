@@ -53,6 +53,17 @@ var Plan = {
         Layout.ModelDialog(Common.MakeUrl('Payment/DefaulterPaymentForm'), 'Add Funds');
     }
 };
+// The Office 365 offers dialog of the plan's Office 365 resources (OpenSKUPopUp): saved offers close it, and the section's rows follow them,
+// a new one from the hidden row #trTemplate, before the section's help row.
+$(document).ajaxSuccess(function (e, xhr, settings) {
+    var $form = $('form#addoffers'), r = xhr.responseJSON;
+    if (!r || r.ErrorCode !== 0 || !$form.length || settings.url !== $form[0].action) { return; }
+    Layout.CloseModelDialog();
+    $.each(r.Removed, function (i, id) { $('#restr' + id).remove(); });
+    $.each(r.Added, function (i, res) {
+        $('#msonline tr.helprow').before($('#trTemplate tr').prop('outerHTML').replace(/__RES_ID/g, res.ResourceId).replace(/__RES_NAME/g, $('<div/>').text(res.DisplayName).html()));
+    });
+});
 // The plan form's composite resource: its details under the selector.
 function GetCRDetails(id) {
     if (parseInt(id, 10) > 0) { $('#csdetails').load(Common.MakeUrl('CResource/CResourceDetails', { id: id })); } else { $('#csdetails').empty(); }

@@ -23,5 +23,7 @@ namespace BRARENEX.Web.Models.Resource
         public bool IsComposite { get; set; }
         public List<ResourceComponentModel> ResourceComponents { get; set; }
         public ItemBillingModel BillingDetails { get; set; }
+        /// <summary>The services of an Office 365 offer taken up as a resource.</summary>
+        public Office365.O365ResourceMetadataModel ResourcesMetadata { get; set; }
     }
 }
