@@ -31,7 +31,11 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void AmazonTemplatesAreListedAndAdded()
         {
-            Assert.Contains("Seed Amazon Linux", Get("AmazonOsTemplates/ListOsTemplates"));
+            Assert.Contains("href=\"/AmazonOsTemplates/Index\"", Get(""));
+            var screen = Get("AmazonOsTemplates/Index");
+            Assert.Contains("AmazonOsTemplates.AddOsTemplate(this);", screen);
+            Assert.Contains("Seed Amazon Linux", screen);
+            Assert.Contains("gp3", Get("AmazonOsTemplates/InspectDisk?cloudOsTemplateId=2"));
             Assert.Contains("AddAmazonOsTemplate", Get("AmazonOsTemplates/AddOsTemplate"));
             Post("AmazonOsTemplates/AddOsTemplate", new Dictionary<string, string> { { "DisplayName", "Added AL2" }, { "ServerId", "2" }, { "ResourceComponentPropId", "2" }, { "IaasRefId", "ami-99" }, { "AdminName", "ec2-user" } });
             Assert.Contains("Added AL2", Get("AmazonOsTemplates/ListOsTemplates"));

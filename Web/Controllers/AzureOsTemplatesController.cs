@@ -2,7 +2,6 @@ using System.Linq;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Models.CloudVirtualization;
-using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -17,11 +16,6 @@ namespace BRARENEX.Web.Controllers
             var image = model.AzureTempProperties;
             return image != null && BackendStore.List<AzureTempPropertiesModel>("AzureImage")
                 .Any(i => i.Publisher == image.Publisher && i.Offer == image.Offer && i.Skus == image.Skus && i.Version == image.Version);
-        }
-
-        public ActionResult Index()
-        {
-            return View(new TemplateModel());
         }
 
         /// <summary>The marketplace choices of the server's region narrowed by the choices made so far:

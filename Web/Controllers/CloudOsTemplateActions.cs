@@ -24,6 +24,11 @@ namespace BRARENEX.Web.Controllers
             return BackendStore.List<CloudServerModel>("CloudServer").Where(s => s.ProviderName == Provider).AsQueryable();
         }
 
+        public ActionResult Index()
+        {
+            return View(new Models.Shared.TemplateModel());
+        }
+
         public ActionResult ListOsTemplates(int CurrentPage = 1, string SortBy = "DisplayName", string SortOrder = "asc", string DisplayName = null, int ServerId = 0, int ResourceComponentPropId = 0)
         {
             var model = new CloudOsTemplatesModel();
@@ -33,6 +38,13 @@ namespace BRARENEX.Web.Controllers
                 .Where(t => ResourceComponentPropId == 0 || t.ResourceComponentPropId == ResourceComponentPropId);
             model.CloudOsTemplates = ListPage.Of(model, all, CurrentPage, SortBy, SortOrder);
             return PartialView(ListView, model);
+        }
+
+        /// <summary>The disk of the template's image (its IaasRefId) as the backend read it.</summary>
+        public ActionResult InspectDisk(int cloudOsTemplateId = 0)
+        {
+            var template = BackendStore.Get<CloudOsTemplateModel>(Template, cloudOsTemplateId);
+            return template == null || template.ProviderName != Provider ? (ActionResult)HttpNotFound() : OsTemplatesController.Disk(template.DisplayName, template.IaasRefId);
         }
 
         [HttpGet]

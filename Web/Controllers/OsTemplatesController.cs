@@ -78,10 +78,16 @@ namespace BRARENEX.Web.Controllers
         public ActionResult InspectDisk(int id = 0)
         {
             var template = BackendStore.Get<VmOsTemplateModel>("OsTemplate", id);
-            if (template == null) return HttpNotFound();
-            ViewBag.VmName = template.DisplayName;
-            var details = BackendStore.List<VHDDetailsModel>("VhdDetail").FirstOrDefault(d => d.VHDPath == template.VhdPath) ?? new VHDDetailsModel { VHDPath = template.VhdPath };
-            return PartialView(details);
+            return template == null ? (ActionResult)HttpNotFound() : Disk(template.DisplayName, template.VhdPath);
+        }
+
+        /// <summary>The disk view of a template named name whose disk (a path, or a cloud image id) is path.</summary>
+        internal static ActionResult Disk(string name, string path)
+        {
+            var details = BackendStore.List<VHDDetailsModel>("VhdDetail").FirstOrDefault(d => d.VHDPath == path) ?? new VHDDetailsModel { VHDPath = path };
+            var data = new ViewDataDictionary(details);
+            data["VmName"] = name;
+            return new PartialViewResult { ViewName = "~/Views/OsTemplates/InspectDisk.cshtml", ViewData = data };
         }
 
         /// <summary>The virtualization servers a template can be kept on; the provider is the server's virtualization type where its role names one.</summary>
