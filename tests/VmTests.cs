@@ -204,6 +204,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void KeyValuePairIsAdded()
         {
+            Assert.Contains("VirtualMachine.KeyValuePairs(this);", Get("Vm/ListVms"));
             Post("Vm/CreateKeyValuePair", Form("virtualMachineId", "1", "key", "owner-team-31", "value", "infra"));
             Assert.Contains("owner-team-31", Get("Vm/AddKeyValuePair?virtualMachineId=1"));
         }

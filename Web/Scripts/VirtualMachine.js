@@ -28,6 +28,9 @@ var VirtualMachine = {
     ShowDashboard: function (sender) {
         location.href = Common.MakeUrl("Vm/VirtualMachineDashboard/" + VirtualMachine.Id(sender));
     },
+    KeyValuePairs: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl("Vm/AddKeyValuePair", { virtualMachineId: VirtualMachine.Id(sender) }), $(sender).text());
+    },
     ShowDetail: function (sender) {
         Layout.ModelDialog(Common.MakeUrl("Vm/VmGeneralProperties/" + VirtualMachine.Id(sender)), "");
     },

@@ -64,6 +64,14 @@ namespace ASP {
                      DisplayText = Localizer.T(Html,"list-vm","Dashboard"),
                      Onclick = "VirtualMachine.ShowDashboard(this);"
                  },
+                 // The machine's key/value pairs and their form (Vm/AddKeyValuePair, which takes the machine's id).
+                 new ButtonModel
+                 {
+                     Name="btnKeyValuePairs",
+                     ShowIf="Obj.IsAccessDenied == false",
+                     DisplayText = Localizer.T(Html,"list-vm","KeyValuePairs"),
+                     Onclick = "VirtualMachine.KeyValuePairs(this);"
+                 },
                  new ButtonModel
                  {
                      DisplayText = Localizer.T(Html,"list-vm","Delete"),
