@@ -154,11 +154,15 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
-        public void ListsAddedFromTheDynamicListsForm()
+        public void ListsAddedFromTheListsScreen()
         {
+            var screen = Get("ExchangeDistributionList/Index?organizationId=1");
+            Assert.Contains("DistributionList.AddDistributionList(1);", screen);
+            Assert.Contains("DistributionList.AddDynamicDistributionList(1);", screen);
             Assert.Contains("adddistributionlist", Get("ExchangeDistributionList/AddDistributionList?organizationId=1"));
-            PostForm("ExchangeDistributionList/AddDistributionList", "OrganizationId", "1", "Type", "security", "DisplayName", "Security Officers", "EmailAddress", "secofficers@contoso.test");
-            PostForm("AddDynamicDistributionList/AddDynamicDistributionList", "OrganizationId", "1", "DisplayName", "Dyn Support", "EmailAddress", "dynsupport", "MailDomainName", "contoso.test", "Rules.IsAllRecipients", "true");
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("ExchangeDistributionList/AddDistributionList", "OrganizationId", "1", "Type", "security", "DisplayName", "Security Officers", "EmailAddress", "secofficers@contoso.test"));
+            Assert.Contains("action=\"/ExchangeDynamicDistributionList/AddDynamicDistributionList", Get("ExchangeDynamicDistributionList/AddDynamicDistributionList?organizationId=1"));
+            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("ExchangeDynamicDistributionList/AddDynamicDistributionList", "OrganizationId", "1", "ServerRoleId", "1", "ListType", "dynamicdistribution", "DisplayName", "Dyn Support", "EmailAddress", "dynsupport", "MaildomainName", "contoso.test", "Rules.IsAllRecipients", "true", "AdvProp.InComingMessageSizeLimit", "-1"));
             var lists = Get("ExchangeDistributionList/ListDistributionList?organizationId=1");
             Assert.Contains("secofficers@contoso.test", lists);
             Assert.Contains("dynsupport@contoso.test", lists);
@@ -231,30 +235,38 @@ namespace BRARENEX.Web.Tests
     
 
         [Fact]
-        public void DynamicDistributionListAddedAndItsRuleRemoved()
+        public void DynamicDistributionListMembersRulesSavedAndRemoved()
         {
-            Assert.Contains("contoso.test", Get("ExchangeMailDomains/ListAllMailDomains?organizationId=1"));
-            Get("ExchangeDynamicDistributionList/AddDynamicDistributionList?organizationId=1");
-            Post("ExchangeDynamicDistributionList/AddDynamicDistributionList", new Dictionary<string, string> { { "OrganizationId", "1" }, { "DisplayName", "Dyn Marketing" }, { "EmailAddress", "dynmkt" }, { "MaildomainName", "contoso.test" }, { "Rules.IsAllRecipients", "true" } });
-            Assert.Contains("dynmkt@contoso.test", Get("ExchangeDistributionList/ListDistributionList?organizationId=1"));
-            Assert.Contains("value=\"Sales\"", Get("ExchangeDynamicDistributionList/EditDynamicDistributionListMember?dlid=2"));
+            Assert.Contains("EditDistributionListMember?dlid=2", Get("ExchangeDistributionList/DistributionListDashboard?dlid=2"));
+            var members = Get("ExchangeDistributionList/EditDistributionListMember?dlid=2");
+            Assert.Contains("action=\"/ExchangeDynamicDistributionList/EditDynamicDistributionListMember", members);
+            Assert.Contains("value=\"Sales\"", members);
+            PostForm("ExchangeDynamicDistributionList/EditDynamicDistributionListMember", "OrganizationId", "1", "ServerRoleId", "1", "Id", "2", "IsAllRecipients", "false", "IncludeUsersWithExgMailboxes", "true", "RuleCompany", "Contoso Ltd", "RuleDepartment", "Sales");
+            Assert.Contains("<td>Contoso Ltd</td>", Get("ExchangeDistributionList/EditDistributionListMember?dlid=2"));
             Post("ExchangeDynamicDistributionList/RemoveDynamicDlRule", new Dictionary<string, string> { { "id", "2" }, { "ruleName", "RuleDepartment" } });
-            Assert.DoesNotContain("value=\"Sales\"", Get("ExchangeDynamicDistributionList/EditDynamicDistributionListMember?dlid=2"));
+            Assert.DoesNotContain("value=\"Sales\"", Get("ExchangeDistributionList/EditDistributionListMember?dlid=2"));
         }
 
         [Fact]
         public void DynamicDistributionListWithoutNameIsRefused()
         {
             Assert.Contains("DisplayName is required", Post("ExchangeDynamicDistributionList/AddDynamicDistributionList", new Dictionary<string, string> { { "OrganizationId", "1" }, { "DisplayName", "" } }));
+            Assert.Contains("DisplayName is required", PostForm("ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties", "Id", "2", "DisplayName", "", "InComingMessageSizeLimit", "-1"));
         }
 
         [Fact]
-        public void DynamicDistributionListPropertiesAndSendAs()
+        public void AddedDynamicDistributionListPropertiesAndSendAs()
         {
-            Post("ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties", new Dictionary<string, string> { { "Id", "2" }, { "DisplayName", "All Sales People" }, { "InComingMessageSizeLimit", "-1" } });
-            Assert.Contains("All Sales People", Get("ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties?dlid=2"));
-            Post("ExchangeDistributionList/SaveDynamicDistributionListSendAsPermission", new Dictionary<string, string> { { "ExchangeDistributionListId", "2" }, { "RecipientsAddresses", "bob@contoso.test" } });
-            Assert.Contains("bob@contoso.test", Get("ExchangeDynamicDistributionList/DynamicDlSendAsPermission?dlid=2"));
+            PostForm("ExchangeDynamicDistributionList/AddDynamicDistributionList", "OrganizationId", "1", "DisplayName", "Dyn Props", "EmailAddress", "dynprops", "MaildomainName", "contoso.test", "Rules.IsAllRecipients", "true");
+            var dlid = System.Text.RegularExpressions.Regex.Match(Get("ExchangeDistributionList/ListDistributionList?organizationId=1"), "data-exchangedistributionlistid=\"(\\d+)\"[^>]*>Dyn Props<").Groups[1].Value;
+            Assert.Contains("/ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties", Get("ExchangeDistributionList/DistributionListDashboard?dlid=" + dlid));
+            PostForm("ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties", "Id", dlid, "OrganizationId", "1", "ServerRoleId", "1", "DisplayName", "Dyn Props Renamed", "RequireSenderAuthenticationEnabled", "true", "ReportToOriginator", "rep2O", "CResourceId", "0", "InComingMessageSizeLimit", "-1");
+            Assert.Contains("name=\"RequireSenderAuthenticationEnabled\" type=\"checkbox\" value=\"true\" checked", Get("ExchangeDistributionList/EditAdvanceProperties?dlid=" + dlid));
+            var lists = Get("ExchangeDistributionList/ListDistributionList?organizationId=1");
+            Assert.Contains(">Dyn Props Renamed<", lists);
+            Assert.DoesNotContain(">Dyn Props<", lists);
+            PostForm("ExchangeDistributionList/SaveDynamicDistributionListSendAsPermission", "ExchangeDistributionListId", dlid, "RecipientsAddresses", "bob@contoso.test");
+            Assert.Contains("bob@contoso.test", Get("ExchangeDistributionList/DlSendAsPermission?dlid=" + dlid));
         }
     
 
@@ -353,13 +365,51 @@ namespace BRARENEX.Web.Tests
         }
     
 
+        /// <summary>The bulk edit's form as its page posts it, with the users chosen as the pairs say.</summary>
+        private string BulkEdit(params string[] pairs)
+        {
+            var form = Form("OrganizationId", "1", "MaildomainName", "contoso.test", "isbulkUpdate", "true", "index", "0", "Property", "AdvancedProperties", "CResourceId", "0", "OWA", "false",
+                "MailboxSize", "-1", "MaxIncomingMsgSize", "-1", "MaxOutgoingMsgSize", "-1", "MaximumRecipients", "-1", "ProhibitSend", "-1", "WarnAt", "-1", "RetentionDays", "", "OWAEnabled", "True", "ASyncEnabled", "True");
+            foreach (var pair in Form(pairs))
+            {
+                form[pair.Key] = pair.Value;
+            }
+            return Post("ExgMailbox/EditBulkMailboxes", form);
+        }
+
         [Fact]
         public void BulkEditSetsTheChosenMailboxSize()
         {
-            Assert.Contains("editbulkmailbox", Get("ExgMailbox/EditBulkMailboxes?organizationId=1"));
-            Assert.Contains("Strict devices", Get("ExgMailbox/GetAllActiveSyncPolicies?serverRoleId=1"));
-            Assert.Contains("SelectedMailboxes", Post("ExgMailbox/EditBulkMailboxes", new Dictionary<string, string> { { "OrganizationId", "1" }, { "Property", "AdvancedProperties" }, { "MailboxSize", "4096" }, { "RecipientsAddresses", "bob@contoso.test" } }));
+            Assert.Contains("ExgMailbox.EditBulkMailboxes(1);", Get("ExgMailbox/Index?organizationId=1"));
+            Assert.Contains("id=\"addupdateexgmailboxcontainer\"", Get("ExgMailbox/EditBulkMailboxes?organizationId=1"));
+            Assert.Contains("bob@contoso.test", Get("ExgMailbox/GetMbxUsers?mailboxId=0&organizationId=1"));
+            Assert.Contains("SelectedMailboxes", BulkEdit("SelectUsers", "false", "RecipientsAddresses", "bob@contoso.test", "MailboxSize", "4096"));
             Assert.Contains("4096 MB", Get("ExgMailbox/ListMailboxes?organizationId=1"));
+        }
+
+        [Fact]
+        public void MailboxesAndListsOfAnotherOwnersOrganizationAreNotListed()
+        {
+            SignedInAs("2", () =>
+            {
+                Assert.Contains("wendy@woodgrove.test", Get("ExgMailbox/ListMailboxes?organizationId=6851"));
+                Assert.DoesNotContain("alice@contoso.test", Get("ExgMailbox/ListMailboxes?organizationId=1"));
+                Assert.Contains("staff@woodgrove.test", Get("ExchangeDistributionList/ListDistributionList?organizationId=6851"));
+                Assert.DoesNotContain("sales@contoso.test", Get("ExchangeDistributionList/ListDistributionList?organizationId=1"));
+            });
+        }
+
+        [Fact]
+        public void BulkEditOfFilteredMailboxesAndOfAnEmptiedLimit()
+        {
+            Assert.Contains("FilteredMailboxes", BulkEdit("FilterUsers", "false", "ExchangeRecipientsFilters[0].Field", "MbxMail", "ExchangeRecipientsFilters[0].Operator", "contains", "ExchangeRecipientsFilters[0].Value", "boardroom",
+                "ExchangeRecipientsFilters[1].Field", "Status", "ExchangeRecipientsFilters[1].Operator", "is", "ExchangeRecipientsFilters[1].Value", "", "MailboxSize", "1536"));
+            var list = Get("ExgMailbox/ListMailboxes?organizationId=1");
+            Assert.Contains("boardroom@contoso.test</td><td class=\" text-right\">1536 MB", list);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(list, "1536 MB"));
+            var refused = BulkEdit("SelectUsers", "false", "RecipientsAddresses", "bob@contoso.test", "MailboxSize", "");
+            Assert.Contains("The MailboxSize field is required.", refused);
+            Assert.Contains("id=\"editbulkmailbox\"", refused);
         }
 
         [Fact]

@@ -14,16 +14,19 @@ namespace BRARENEX.Web.Controllers
             return BackendStore.Get<ExchangeDistributionListModel>(Type, dlid) ?? new ExchangeDistributionListModel { ExchangeDistributionListId = dlid };
         }
 
-        /// <summary>The breadcrumbs and the organization list open the distribution list list as ExchangeDistributionList?orgId= (or organizationId=).</summary>
+        /// <summary>The organization's distribution lists screen (its list and the Add buttons); the breadcrumbs and the organization list open it as ExchangeDistributionList?orgId= (or organizationId=).</summary>
         public ActionResult Index(int organizationId = 0, int orgId = 0)
         {
-            return RedirectToAction("ListDistributionList", new { organizationId = organizationId > 0 ? organizationId : orgId });
+            ViewBag.OrganizationId = organizationId > 0 ? organizationId : orgId;
+            ViewBag.OrganizationName = ExchangeRecords.OrganizationName(ViewBag.OrganizationId);
+            return View(new Models.Shared.TemplateModel());
         }
 
         public ActionResult ListDistributionList(int organizationId = 0, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             var model = new ExchangeDistributionListsModel { OrganizationId = organizationId };
-            model.DistributionList = ListPage.Of(model, BackendStore.List<ExchangeDistributionListModel>(Type).Where(d => d.OrganizationId == organizationId), currentPage, sortBy, sortOrder);
+            var mine = OwnerScope.Organization(organizationId) != null;
+            model.DistributionList = ListPage.Of(model, BackendStore.List<ExchangeDistributionListModel>(Type).Where(d => mine && d.OrganizationId == organizationId), currentPage, sortBy, sortOrder);
             return PartialView(model);
         }
 
@@ -157,13 +160,19 @@ namespace BRARENEX.Web.Controllers
                 return PartialView(list);
             }
             list.ExchangeDistributionListId = 0;
-            ViewBag.Message = "Saved";
-            return PartialView(BackendStore.Save(Type, list));
+            BackendStore.Save(Type, list);
+            return Json(new { ErrorDescription = "" });
         }
 
+        /// <summary>The list's members; a dynamic list's are the rules that pick them (its own form, which posts to the controller that renders it).</summary>
         public ActionResult EditDistributionListMember(int dlid)
         {
             var list = List(dlid);
+            if (list.Type == ExchangeDynamicDistributionListController.DynamicType)
+            {
+                RouteData.Values["controller"] = "ExchangeDynamicDistributionList";
+                return PartialView("~/Views/ExchangeDynamicDistributionList/EditDynamicDistributionListMember.cshtml", ExchangeDynamicDistributionListController.List(dlid).Rules);
+            }
             return PartialView(new ExchangeDistributionListMemberModel { ExchangeDistributionListId = dlid, OrganizationId = list.OrganizationId, OrganizationMSOLId = list.OrganizationMSOLId, ExchangeRecipients = Members(dlid) });
         }
 

@@ -9,8 +9,9 @@ namespace BRARENEX.Web.Controllers
     public class ExchangeDynamicDistributionListController : Controller
     {
         private const string Type = "ExchangeDistributionList";
+        public const string DynamicType = "dynamicdistribution";
 
-        private ExchangeDynamicListModel List(int id)
+        internal static ExchangeDynamicListModel List(int id)
         {
             var list = BackendStore.Get<ExchangeDynamicListModel>(Type, id) ?? new ExchangeDynamicListModel { Id = id };
             list.Rules = list.Rules ?? new ExchangeDynamicListRulesModel { IsAllRecipients = true };
@@ -49,10 +50,10 @@ namespace BRARENEX.Web.Controllers
             if (ModelState.IsValid)
             {
                 list.Id = 0;
-                list.Type = "dynamicdistribution";
+                list.Type = DynamicType;
                 list.EmailAddress = list.EmailAddress + "@" + list.MailDomainName;
-                list = BackendStore.Save(Type, list);
-                ViewBag.Message = "Saved";
+                BackendStore.Save(Type, list);
+                return Json(new { ErrorDescription = "" });
             }
             list.OrganizationName = ExchangeRecords.OrganizationName(list.OrganizationId);
             list.Rules = list.Rules ?? new ExchangeDynamicListRulesModel();

@@ -5,6 +5,7 @@ using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Models.Exchange;
 using BRARENEX.Web.Models.Shared;
+using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -17,17 +18,26 @@ namespace BRARENEX.Web.Controllers
             return BackendStore.Get<ExgMailboxModel>(MailboxType, mailboxId) ?? new ExgMailboxModel { MailboxId = mailboxId };
         }
 
-        /// <summary>The breadcrumbs and the organization list open the mailbox list as ExgMailbox?key= (or orgId=, organizationId=).</summary>
+        /// <summary>The organization's mailboxes screen (its list and the bulk edit); the breadcrumbs and the organization list open it as ExgMailbox?key= (or orgId=, organizationId=).</summary>
         public ActionResult Index(int organizationId = 0, int orgId = 0, int key = 0)
         {
-            return RedirectToAction("ListMailboxes", new { organizationId = organizationId > 0 ? organizationId : orgId > 0 ? orgId : key });
+            ViewBag.OrganizationId = organizationId > 0 ? organizationId : orgId > 0 ? orgId : key;
+            ViewBag.OrganizationName = ExchangeRecords.OrganizationName(ViewBag.OrganizationId);
+            return View(new TemplateModel());
+        }
+
+        /// <summary>The mailboxes of an organization of the signed-in owner or of its users.</summary>
+        private static List<ExgMailboxModel> Mailboxes(int organizationId)
+        {
+            var mine = OwnerScope.Organization(organizationId) != null;
+            return BackendStore.List<ExgMailboxModel>(MailboxType).Where(m => mine && m.OrganizationId == organizationId).ToList();
         }
 
         public ActionResult ListMailboxes(int organizationId = 0, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             ViewBag.OrganizationId = organizationId;
             var model = new ExgMailboxesModel();
-            var mailboxes = BackendStore.List<ExgMailboxModel>(MailboxType).Where(m => m.OrganizationId == organizationId);
+            var mailboxes = Mailboxes(organizationId);
             model.Mailboxes = ListPage.Of(model, mailboxes, currentPage, sortBy, sortOrder);
             return PartialView(model);
         }
@@ -223,10 +233,10 @@ namespace BRARENEX.Web.Controllers
             return PartialView("UserMailboxSendOnBehalf", SaveRecipients(mailboxId, "Mailbox.SendOnBehalf", recipientsAddresses, false));
         }
 
-        /// <summary>The other mailboxes of the mailbox's organization, for the user picker.</summary>
-        public ActionResult GetMbxUsers(int mailboxId)
+        /// <summary>The other mailboxes of the mailbox's organization (of the organization, for the bulk edit, which names no mailbox), for the user picker.</summary>
+        public ActionResult GetMbxUsers(int mailboxId, int organizationId = 0)
         {
-            var organizationId = Mailbox(mailboxId).OrganizationId;
+            organizationId = mailboxId > 0 ? Mailbox(mailboxId).OrganizationId : organizationId;
             var users = BackendStore.List<ExgMailboxModel>(MailboxType).Where(m => m.OrganizationId == organizationId && m.MailboxId != mailboxId)
                 .Select(m => new { m.DisplayName, m.EmailAddress });
             return Json(users, JsonRequestBehavior.AllowGet);
@@ -296,11 +306,17 @@ namespace BRARENEX.Web.Controllers
             return Json(new { Items = found.Skip((Math.Max(currentPage, 1) - 1) * pageSize).Take(pageSize).ToList(), PageSize = pageSize, TotalRecords = found.Count }, JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The bulk edit's form, in the container that its answer replaces (the operation's status).</summary>
         public ActionResult EditBulkMailboxes(int organizationId)
         {
-            var mailboxes = BackendStore.List<ExgMailboxModel>(MailboxType).Where(m => m.OrganizationId == organizationId).ToList();
+            return PartialView("EditBulkMailboxesContainer", BulkForm(organizationId));
+        }
+
+        private ExgEditBulkMailboxModel BulkForm(int organizationId)
+        {
+            var mailboxes = Mailboxes(organizationId);
             ViewBag.IsEnable = true;
-            return PartialView(new ExgEditBulkMailboxModel
+            return new ExgEditBulkMailboxModel
             {
                 OrganizationId = organizationId,
                 OwnerId = Common.SessionObjects.LoginedUserId,
@@ -308,31 +324,44 @@ namespace BRARENEX.Web.Controllers
                 MailDomainName = mailboxes.Select(m => (m.EmailAddress ?? "").Split('@').Last()).FirstOrDefault(),
                 ExchangeRecipients = new List<RecipientModel>(),
                 MailboxSize = -1, MaxIncomingMsgSize = -1, MaxOutgoingMsgSize = -1, MaximumRecipients = -1, ProhibitSend = -1, WarnAt = -1, IsRetentionDefault = true
-            });
+            };
         }
 
-        /// <summary>Applies the chosen settings to the chosen mailboxes (all of the organization's when none is chosen) and records the bulk operation.</summary>
+        /// <summary>The mailbox fields that each choice of the bulk edit's Property list sets.</summary>
+        private static readonly Dictionary<string, string[]> BulkFields = new Dictionary<string, string[]>
+        {
+            { "AdvancedProperties", new[] { "HideFromAddressBook", "IMAP", "POP", "OWA", "MAPI", "MailboxSize", "MaxIncomingMsgSize", "MaxOutgoingMsgSize", "MaximumRecipients", "ProhibitSend", "WarnAt" } },
+            { "deleteditemretentionsettings", new[] { "IsRetentionDefault", "RetentionDays", "IsPermanentDelete" } },
+            { "defaultpublicfolder", new[] { "DefaultPublicFolderMailbox" } },
+            { "owapolicy", new[] { "OWA", "OWAPolicyName" } },
+            { "activesyncpolicy", new[] { "ActiveSync", "ASPolicyName" } }
+        };
+
+        /// <summary>
+        /// Applies the chosen property's settings to the organization's mailboxes: all of them, the selected users (SelectUsers) or those
+        /// that match every filter row with a value (FilterUsers; a removed row has none), and records the bulk operation.
+        /// A setting left empty or not a number (a limit whose Unlimited is unticked) refuses it: the form comes back with why.
+        /// </summary>
         [HttpPost]
-        public ActionResult EditBulkMailboxes(ExgEditBulkMailboxModel bulk, string property, bool owaEnabled = true, bool aSyncEnabled = true)
+        public ActionResult EditBulkMailboxes(ExgEditBulkMailboxModel bulk, string property, string selectUsers = null, string filterUsers = null, bool owaEnabled = true, bool aSyncEnabled = true, string[] aSPolicyName = null)
         {
             var chosen = (bulk.RecipientsAddresses ?? new string[0]).Where(a => !string.IsNullOrWhiteSpace(a)).ToList();
-            var mailboxes = BackendStore.List<ExgMailboxModel>(MailboxType).Where(m => m.OrganizationId == bulk.OrganizationId && (chosen.Count == 0 || chosen.Contains(m.EmailAddress))).ToList();
+            var filters = (bulk.ExchangeRecipientsFilters ?? new List<ExchangeRecipientsFilterModel>()).Where(f => !string.IsNullOrEmpty(f.Value)).ToList();
+            var mailboxes = Mailboxes(bulk.OrganizationId).Select(m => BackendStore.Get<JObject>(MailboxType, m.MailboxId))
+                .Where(m => selectUsers != null ? chosen.Contains((string)m["EmailAddress"]) : filterUsers == null || filters.All(f => Matches(m, f))).ToList();
+            var settings = JObject.FromObject(bulk);
+            settings["OWA"] = property == "owapolicy" ? owaEnabled : bulk.OWA;
+            settings["ActiveSync"] = aSyncEnabled;
+            settings["ASPolicyName"] = (aSPolicyName ?? new string[0]).LastOrDefault(n => !string.IsNullOrEmpty(n));
+            string[] fields;
+            fields = BulkFields.TryGetValue(property ?? "", out fields) ? fields : BulkFields["AdvancedProperties"];
+            if (fields.Any(f => ModelState.ContainsKey(f) && ModelState[f].Errors.Any()))
+            {
+                return PartialView("EditBulkMailboxesContainer", BulkForm(bulk.OrganizationId));
+            }
             foreach (var mailbox in mailboxes)
             {
-                if (property == "AdvancedProperties")
-                {
-                    mailbox.MailboxSize = bulk.MailboxSize;
-                    mailbox.OWA = bulk.OWA;
-                }
-                else if (property == "owapolicy")
-                {
-                    mailbox.OWA = owaEnabled;
-                }
-                else if (property == "activesyncpolicy")
-                {
-                    mailbox.ActiveSync = aSyncEnabled;
-                }
-                MailboxWidgets.Save(mailbox, "MailboxSize", "OWA", "ActiveSync");
+                RecordUpdate.Of(MailboxType, (int)mailbox["MailboxId"], new JObject(fields.Select(f => new JProperty(f, settings[f]))));
             }
             var operation = BackendStore.Save("BulkOperation", new BulkOperationModel
             {
@@ -340,7 +369,7 @@ namespace BRARENEX.Web.Controllers
                 OrganizationName = ExchangeRecords.OrganizationName(bulk.OrganizationId),
                 OperationName = "UpdateBulkMailbox",
                 TriggeredAt = "Organization",
-                UpdateCriteria = chosen.Count == 0 ? "AllMailboxes" : "SelectedMailboxes",
+                UpdateCriteria = selectUsers != null ? "SelectedMailboxes" : filterUsers != null ? "FilteredMailboxes" : "AllMailboxes",
                 Status = "COMPLETED",
                 StartTime = DateTime.Now,
                 LastUpdateTime = DateTime.Now,
@@ -348,6 +377,25 @@ namespace BRARENEX.Web.Controllers
                 SuccessCount = mailboxes.Count
             });
             return PartialView("GetBulkOperationStatus", operation);
+        }
+
+        /// <summary>Whether the mailbox record matches a filter row of the bulk edit: its field (an on/off feature reads "Enabled" or "Disabled"), the operator and the value.</summary>
+        private static bool Matches(JObject mailbox, ExchangeRecipientsFilterModel filter)
+        {
+            var names = new Dictionary<string, string> { { "MbxMail", "EmailAddress" }, { "MbxSize", "MailboxSize" }, { "MbxType", "MailboxType" }, { "CResource", "CResourceId" } };
+            var value = names.ContainsKey(filter.Field ?? "") ? (string)mailbox[names[filter.Field]] ?? ""
+                : filter.Field == "Status" ? ((bool?)mailbox["IsDisabled"] == true ? "Disabled" : "Enabled")
+                : (bool?)mailbox[filter.Field ?? ""] == true ? "Enabled" : "Disabled";
+            decimal number, limit;
+            var numbers = decimal.TryParse(value, out number) & decimal.TryParse(filter.Value, out limit);
+            switch (filter.Operator)
+            {
+                case "notequalto": return !string.Equals(value, filter.Value, StringComparison.OrdinalIgnoreCase);
+                case "contains": return value.IndexOf(filter.Value, StringComparison.OrdinalIgnoreCase) >= 0;
+                case "greaterthan": return numbers && number > limit;
+                case "lessthan": return numbers && number < limit;
+                default: return string.Equals(value, filter.Value, StringComparison.OrdinalIgnoreCase);
+            }
         }
 
         /// <summary>The Exchange service offerings ("ExchangeCResource" records) and the mailbox limits each sets.</summary>

@@ -106,10 +106,14 @@ var Common = {
         }).always(function () { Layout.Loading(false); });
     },
     // A dialog's form that names no success handler: an answer that saved(answer) accepts closes the dialog and reloads the grid (container(): the screen's grid).
+    // The form is looked for when it is sent: an answer that its update target takes in removes it.
     CloseDialogOnSave: function (forms, saved, container) {
-        $(document).ajaxSuccess(function (e, xhr, settings) {
+        var sent;
+        $(document).ajaxSend(function (e, xhr, settings) {
             var $form = $(forms);
-            if (xhr.responseJSON && saved(xhr.responseJSON) && $form.length && settings.url === $form[0].action) { Layout.CloseModelDialog(); Grid.Reload(container && container()); }
+            if ($form.length && settings.url === $form[0].action) { sent = xhr; }
+        }).ajaxSuccess(function (e, xhr) {
+            if (xhr === sent && xhr.responseJSON && saved(xhr.responseJSON)) { Layout.CloseModelDialog(); Grid.Reload(container && container()); }
         });
     }
 };

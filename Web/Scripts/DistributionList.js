@@ -7,9 +7,12 @@ var DistributionList = {
             Exchange.Post('/ExchangeDistributionList/DeleteDistributionList', { exchangeDistributionListId: Exchange.RowValue(btn, 'ExchangeDistributionListId') }, function () { location.reload(); });
         }
     },
-    // The dynamic list's add form switches to the distribution or security list's form.
+    // The lists screen's Add, and the dynamic list's add form when the distribution or security type is chosen.
     AddDistributionList: function (organizationId) {
         Exchange.Dialog('/ExchangeDistributionList/AddDistributionList', { organizationId: organizationId });
+    },
+    AddDynamicDistributionList: function (organizationId) {
+        Exchange.Dialog('/ExchangeDynamicDistributionList/AddDynamicDistributionList', { organizationId: organizationId });
     },
     GetMbxUsers: function (btn, dlid, formId) {
         Exchange.PickRecipients(btn, '/ExchangeDistributionList/GetMbxUsers', { dlid: dlid }, $('#' + formId + ' #divSelectedItems ul'));
@@ -41,3 +44,12 @@ var DistributionList = {
         });
     }
 };
+// The add forms name no success handler.
+Common.CloseDialogOnSave('form#AddDynamicDistributionList, form#adddistributionlist', function (answer) { return answer.ErrorDescription === ''; });
+// The dynamic list's add form holds its rule editor, a modal, in the dialog: the editor's buttons close it alone, not the dialog.
+$(document).on('show.bs.modal', '#LayoutModal .modal', function () {
+    $(this).find('[data-dismiss="modal"]').off('click.rules').on('click.rules', function (e) {
+        e.stopPropagation();
+        $(this).closest('.modal').modal('hide');
+    });
+});

@@ -31,9 +31,13 @@ var ExgMailbox = {
     ChangeDashboardStates: function () {
         ExgMailbox.Reload();
     },
+    // The mailboxes screen's bulk edit.
+    EditBulkMailboxes: function (organizationId) {
+        Exchange.Dialog('/ExgMailbox/EditBulkMailboxes', { organizationId: organizationId });
+    },
+    // The bulk edit's answer, the operation's status, stands in its dialog (in place of the form): the list shows the changed mailboxes.
     GetBulkOperationDetails: function (organizationId) {
-        var id = $('#BulkOperationId').val();
-        if (id) Exchange.Dialog('/ExgMailbox/GetBulkOperationStatus', { bulkOperationId: id });
+        if ($('#addupdateexgmailboxcontainer #BulkOperationId').length) Grid.Reload();
     },
     RefreshBulkDetails: function (organizationId, bulkOperationId) {
         Exchange.Dialog('/ExgMailbox/GetBulkOperationStatus', { bulkOperationId: bulkOperationId });

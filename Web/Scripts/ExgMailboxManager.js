@@ -1,6 +1,7 @@
 var ExgMailboxManager = {
-    GetMbxUsers: function (btn, mailboxId, type, formId, provider) {
-        Exchange.PickRecipients(btn, '/ExgMailbox/GetMbxUsers', { mailboxId: mailboxId }, $('#' + formId + ' #divSelectedItems ul'));
+    // The bulk edit names no mailbox, but its organization.
+    GetMbxUsers: function (btn, mailboxId, organizationId, formId, provider) {
+        Exchange.PickRecipients(btn, '/ExgMailbox/GetMbxUsers', { mailboxId: mailboxId, organizationId: organizationId }, $('#' + formId + ' #divSelectedItems ul'));
     },
     // Picks one mailbox of the organization as the forwarding address.
     GetMbxUser: function (btn, mailboxId) {

@@ -7,6 +7,8 @@ namespace BRARENEX.Web.Models.Exchange
     {
         public int ExchangeDistributionListId { get; set; }
 
+        /// <summary>The key under the name the forms use; not stored, so that it can't stand over the key.</summary>
+        [Newtonsoft.Json.JsonIgnore]
         public int Id
         {
             get { return ExchangeDistributionListId; }

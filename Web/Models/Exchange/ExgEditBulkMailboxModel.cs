@@ -27,5 +27,8 @@ namespace BRARENEX.Web.Models.Exchange
         public bool IsRetentionDefault { get; set; }
         public int RetentionDays { get; set; }
         public bool IsPermanentDelete { get; set; }
+        public string DefaultPublicFolderMailbox { get; set; }
+        public string OWAPolicyName { get; set; }
+        public List<ExchangeRecipientsFilterModel> ExchangeRecipientsFilters { get; set; }
     }
 }
