@@ -191,11 +191,12 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void OffersAreTakenUpAsThePlansOffice365Resources()
         {
-            Assert.Contains("Plan.OpenSKUPopUp('/Office365Organization/ListOffice365Offers');", Get("Plan/PlanResources?planId=1"));
+            Assert.Contains("onclick=\"Plan.EditPlan(this);\"", Get("Plan/ListPlans"));
+            Assert.Contains("Plan.OpenSKUPopUp('/Office365Organization/ListOffice365Offers');", Get("Plan/EditPlan/1"));
             Assert.Contains("checked id=\"Offers[0].Name\"", Get("Office365Organization/ListOffice365Offers"));
             var answer = Post("Office365Organization/AddUpdateOffers", Form("Region", "US", "Offers[0].OfferId", "OFR-E1", "Offers[1].OfferId", "OFR-E3", "Offers[1].Name", "Office 365 E3", "Offers[1].IsSharepointEnabled", "true"));
             Assert.Contains("\"DisplayName\":\"Office 365 E3\"}],\"Removed\":[7700]", answer);
-            var plan = Get("Plan/PlanResources?planId=1");
+            var plan = Get("Plan/EditPlan/1");
             Assert.Contains("Office 365 E3", plan);
             Assert.DoesNotContain("Office 365 E1", plan);
             Assert.Contains("checked id=\"sp1\"", Get("Office365Organization/ListOffice365Offers"));

@@ -9,6 +9,7 @@ using BRARENEX.Web.Models.Plan;
 using BRARENEX.Web.Models.Resource;
 using BRARENEX.Web.Models.Roles;
 using BRARENEX.Web.Models.Shared;
+using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -135,9 +136,10 @@ namespace BRARENEX.Web.Controllers
             return plan == null ? (ActionResult)HttpNotFound() : PartialView(plan);
         }
 
-        /// <summary>Saves the name, description and availability that the edit plan dialog posts.</summary>
+        /// <summary>Saves the name, description and availability that the edit plan dialog posts, and the resources of its resource panel
+        /// (the rows posted with a quantity; 0 is excluded, -1 unlimited).</summary>
         [HttpPost]
-        public ActionResult SavePlan(int planId, string displayName, string description, bool isAvailable = false)
+        public ActionResult SavePlan(int planId, string displayName, string description, bool isAvailable = false, List<PlanResourceModel> resources = null)
         {
             var plan = Owned(planId);
             if (plan == null)
@@ -148,11 +150,29 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorDescription = Localizer.T("add-plan", "EnterPlanName") });
             }
-            plan.DisplayName = displayName.Trim();
-            plan.Description = description;
-            plan.IsAvailable = isAvailable;
-            BackendStore.Save("Plan", plan);
+            var fields = JObject.FromObject(new { DisplayName = displayName.Trim(), Description = description, IsAvailable = isAvailable });
+            if (resources != null)
+            {
+                fields["Resources"] = JArray.FromObject(Included(plan, resources));
+            }
+            RecordUpdate.Of("Plan", planId, fields);
             return Json(new { ErrorDescription = "" });
+        }
+
+        /// <summary>The posted resources that the plan includes, named as the catalog names them; one the panel gives no provider keeps the plan's.</summary>
+        private static List<PlanResourceModel> Included(PlanModel plan, List<PlanResourceModel> resources)
+        {
+            var catalog = BackendStore.List<ResourceModel>("Resource");
+            var composites = BackendStore.List<CResourceModel>("CompositeResource");
+            var included = resources.Where(r => r != null && r.Quantity != 0).ToList();
+            foreach (var res in included)
+            {
+                var old = (plan.Resources ?? new List<PlanResourceModel>()).FirstOrDefault(r => r.IsComposite == res.IsComposite && r.ResourceId == res.ResourceId);
+                res.ProviderName = string.IsNullOrEmpty(res.ProviderName) && old != null ? old.ProviderName : res.ProviderName;
+                res.DisplayName = res.IsComposite ? composites.Where(c => c.CompositeResourceId == res.ResourceId).Select(c => c.DisplayName).FirstOrDefault()
+                    : catalog.Where(c => c.ResourceId == res.ResourceId).Select(c => c.DisplayName).FirstOrDefault();
+            }
+            return included;
         }
 
         /// <summary>Adds a copy of the plan (its resources and prices), not yet sold, named as a copy.</summary>

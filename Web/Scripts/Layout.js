@@ -29,10 +29,11 @@ var Layout = {
         $('.popup-status-msg').hide();
     },
 
-    ModelDialog: function (url, title) {
-        var $d = $('#LayoutModal');
+    // id: a dialog of its own (opened above the one open), for a dialog opened from a dialog's form.
+    ModelDialog: function (url, title, id) {
+        var $d = $('#' + (id || 'LayoutModal'));
         if (!$d.length) {
-            $d = $('<div id="LayoutModal" class="modal fade" tabindex="-1" role="dialog"><div class="modal-dialog modal-lg"><div class="modal-content">' +
+            $d = $('<div id="' + (id || 'LayoutModal') + '" class="modal fade" tabindex="-1" role="dialog"><div class="modal-dialog modal-lg"><div class="modal-content">' +
                 '<div class="modal-header"><button type="button" class="close" data-dismiss="modal">&times;</button><h4 class="modal-title"></h4></div>' +
                 '<div class="modal-body"></div></div></div></div>').appendTo('body');
         }
@@ -50,8 +51,9 @@ var Layout = {
         }).always(function () { Layout.Loading(false); });
     },
 
+    // The dialog on top (the last one opened) closes.
     CloseModelDialog: function () {
-        $('.modal.in').modal('hide');
+        $('.modal.in').last().modal('hide');
     },
 
     // With a target: put the answer of url into it. Without: open url as the page.
@@ -143,6 +145,8 @@ var Layout = {
     }
 };
 
+// A dialog closed above another leaves the other scrolling (Bootstrap takes modal-open off the page at any dialog's close).
+$(document).on('hidden.bs.modal', '.modal', function () { $('body').toggleClass('modal-open', $('.modal.in').length > 0); });
 // Sections marked ibox-content-async load their content from their data-url, also inside loaded content.
 Layout.LoadAsyncContent = function (root) {
     $('.ibox-content-async[data-url]', root).each(function () {

@@ -18,8 +18,22 @@ var Plan = {
     },
     // The edit and import plan dialogs' save: on success the dialog closes and the plans grid reloads.
     SavePlan: function (form) {
-        SoldPlan.Post(form.action, $(form).serialize(), function () { Layout.CloseModelDialog(); Grid.Reload(); });
+        SoldPlan.Post(form.action, $(form).serialize() + Plan.PostedResources(form), function () { Layout.CloseModelDialog(); Grid.Reload(); });
         return false;
+    },
+    // The resource panel's rows (PlanResources) as the plan's Resources: a row of an unticked section, or one its section's provider hides,
+    // is excluded (0); an unlimited one is -1.
+    PostedResources: function (form) {
+        var posted = {};
+        $('.res-section tr.res-tr', form).not('.res-comp').each(function (i) {
+            var $tr = $(this), $section = $tr.closest('.res-section'), $qty = $tr.find('input[name=Qty]'), key = 'Resources[' + i + '].';
+            var on = $section.find('input.res-selected').is(':checked') && $tr.css('display') !== 'none';
+            posted[key + 'ResourceId'] = $qty.data('resid');
+            posted[key + 'IsComposite'] = $tr.data('iscomposite') == 1;
+            posted[key + 'Quantity'] = !on ? 0 : $tr.find('input.unl').is(':checked') ? -1 : parseInt($qty.val(), 10) || 0;
+            posted[key + 'ProviderName'] = $section.find('select[id^=Providers]').val() || '';
+        });
+        return $.isEmptyObject(posted) ? '' : '&' + $.param(posted);
     },
     // The plans screen's Import Plans: the owner's plans to tick; the import adds them to the list.
     ImportPlans: function (sender) {
@@ -46,8 +60,9 @@ var Plan = {
         $row.toggle();
         $row.attr('data-visible', $row.is(':visible'));
     },
+    // The offers dialog opens above the plan's dialog, whose Office 365 section its save changes.
     OpenSKUPopUp: function (url) {
-        Layout.ModelDialog(url);
+        Layout.ModelDialog(url, 'Office 365 Offers', 'SKUModal');
     },
     EnableDisablePurchaseButton: function (disable) {
         $('#divPurchaseButton button[type=submit]').prop('disabled', !!disable);
