@@ -11,17 +11,19 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void HostPanelAccessListGrowsAndShrinks()
         {
-            Assert.Contains("203.0.113.5", Get("Configuration/AllowedIpAddresses"));
-            PostForm("Configuration/PermitHostPanelAccess", "AccessType", "allow", "IpAddress", "198.51.100.20", "Limit", "50");
-            Assert.Contains("198.51.100.20", Get("Configuration/WhiteListIpAddresses"));
-            PostForm("Configuration/DeleteHostPanelAccess", "ipAddress", "198.51.100.20", "accessType", "allow");
-            Assert.DoesNotContain("198.51.100.20", Get("Configuration/WhiteListIpAddresses"));
+            var screen = Get("Configuration/AllowedIpAddresses");
+            Assert.Contains("203.0.113.5", screen);
+            Assert.Contains("HostPanelAccess.WhiteList(this);", screen);
+            Assert.Contains("\"ErrorCode\":0", PostForm("Configuration/PermitHostPanelAccess?Length=13", "AccessType", "fullgranted", "IpAddress", "198.51.100.20", "Limit", "30"));
+            Assert.Contains("198.51.100.20-30", Get("Configuration/WhiteListIpAddresses"));
+            PostForm("Configuration/DeleteHostPanelAccess", "ipAddress", "198.51.100.20-30", "accessType", "allow");
+            Assert.DoesNotContain("198.51.100.20", Get("Configuration/AllowedIpAddresses"));
         }
 
         [Fact]
         public void HostPanelAccessRefusesWhatIsNoAddress()
         {
-            Assert.Contains("InvalidIpAddress", PostForm("Configuration/PermitHostPanelAccess", "AccessType", "allow", "IpAddress", "not-an-ip"));
+            Assert.Contains("\"ErrorCode\":1", PostForm("Configuration/PermitHostPanelAccess", "AccessType", "allow", "IpAddress", "not-an-ip"));
         }
 
         [Fact]

@@ -47,27 +47,33 @@ namespace BRARENEX.Web.Controllers
             return Page("WhiteListIpAddresses", Access());
         }
 
-        /// <summary>Adds an address to the list; the list's access type is set by its first address.</summary>
+        /// <summary>Adds an address, or the range from it "To" a last number (limit), to the list; the list's access type is set by its first address.</summary>
         [HttpPost]
-        public ActionResult PermitHostPanelAccess(string accessType, string ipAddress)
+        public ActionResult PermitHostPanelAccess(string accessType, string ipAddress, string limit)
         {
             var access = Access();
             System.Net.IPAddress parsed;
             if (string.IsNullOrWhiteSpace(ipAddress) || !System.Net.IPAddress.TryParse(ipAddress.Trim(), out parsed))
             {
-                return Json(new { ErrorDescription = Localizer.T("host-panel-access", "InvalidIpAddress") });
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("host-panel-access", "InvalidIpAddress") });
             }
             if (access.IpAddresses.Count >= access.Limit)
             {
-                return Json(new { ErrorDescription = Localizer.T("host-panel-access", "LimitReached") });
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("host-panel-access", "LimitReached") });
             }
             access.AccessType = string.IsNullOrEmpty(access.AccessType) ? accessType : access.AccessType;
-            if (!access.IpAddresses.Contains(ipAddress.Trim()))
+            var entry = ipAddress.Trim();
+            int last;
+            if (int.TryParse(limit, out last) && last <= 255 && last > parsed.GetAddressBytes().Last())
             {
-                access.IpAddresses.Add(ipAddress.Trim());
+                entry += "-" + last;
+            }
+            if (!access.IpAddresses.Contains(entry))
+            {
+                access.IpAddresses.Add(entry);
             }
             Save(access);
-            return Json(new { ErrorDescription = "" });
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("host-panel-access", "IpAddressAdded") });
         }
 
         [HttpPost]
@@ -87,7 +93,7 @@ namespace BRARENEX.Web.Controllers
             access.IpAddresses.Clear();
             access.AccessType = null;
             Save(access);
-            return Json(new { ErrorDescription = "" });
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("host-panel-access", "IpAddressesRemoved") });
         }
 
         // ---- sign-in methods and second factor ----

@@ -38,6 +38,12 @@ namespace ASP
     
     Model.Title = @Localizer.T(Html, "host-panel-access", "TH-HostPanelAcccess");
     Model.BredCrums = new List<string>() { Localizer.T(Html, "host-panel-access", "Quick-Link1-Configuration"), Localizer.T(Html, "host-panel-access", "Quick-Link1-HostPanelAcccess") };
+    // The white-listed (denied access) addresses, the other view of the same list, open in a dialog.
+    DefineSection("ListButtons", () => {
+        WriteLiteral("\r\n    <div class=\"btn-group \">\r\n        <button type=\"button\" class=\"btn btn-primary btn-xs\" onclick=\"HostPanelAccess.WhiteList(this);\"><i class=\"fa fa-list\"></i>&nbsp;&nbsp;");
+        Write(Localizer.T(Html, "host-panel-access", "WhiteListIpAddresses"));
+        WriteLiteral("</button>\r\n    </div>\r\n");
+    });
     AjaxOptions options = new AjaxOptions()
     {
         HttpMethod = "Post",
