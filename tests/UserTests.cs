@@ -111,9 +111,9 @@ namespace BRARENEX.Web.Tests
         {
             SignedInAs("2", () =>
             {
-                var organizations = Get("User/GetOrganizations");
-                Assert.Contains("\"Woodgrove\"", organizations);
-                Assert.Contains("\"Adatum\"", organizations);
+                var organizations = Get("Shared/ListOrganizations");
+                Assert.Contains("data-org=\"woodgrove\"", organizations);
+                Assert.Contains("data-org=\"adatum\"", organizations);
                 Assert.DoesNotContain("Contoso", organizations);
             });
         }
@@ -123,7 +123,8 @@ namespace BRARENEX.Web.Tests
         {
             SignedInAs("2", () =>
             {
-                var assigned = PostForm("User/AssignExgOrganizations", "userId", "3", "OrganizationData[0]", "1 | ", "OrganizationData[1]", "6852 | ");
+                PostForm("User/AssignExgOrganizations", "userId", "3", "OrganizationData[0]", "1 | ", "OrganizationData[1]", "6852 | ");
+                var assigned = Get("User/AssignOrganizations?userId=3");
                 Assert.Contains("data-name=\"adatum\"", assigned);
                 Assert.DoesNotContain("data-name=\"Contoso\"", assigned);
             });
@@ -132,9 +133,12 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void OrganizationsAreAssigned()
         {
+            Assert.Contains("User.AssignOrganizations(this);", Get("User/ListUsers"));
             Assert.Contains("data-name=\"north\"", Get("User/AssignOrganizations?userId=2"));
-            Assert.Contains("Contoso", Get("User/GetOrganizations"));
-            Assert.Contains("Sales", PostForm("User/AssignExgOrganizations", "userId", "2", "OrganizationData", "1 | Sales"));
+            Assert.Contains("Fabrikam/_SUBOU ()}11", Get("Shared/ListOrganizations?isAssignProfileTemplate=false"));
+            Assert.Contains("\"Name\":\"Sales\"", Get("ActiveDirectory/OrganizationSubOUList?organizationId=11&role="));
+            Assert.Contains("\"ErrorCode\":0", PostForm("User/AssignExgOrganizations?Length=4", "UserId", "2", "OrganizationData", "11 | Sales"));
+            Assert.Contains("Fabrikam/Sales", Get("User/AssignOrganizations?userId=2"));
         }
 
         [Fact]

@@ -359,6 +359,16 @@ if (showAllMenus)
                                       Onclick = "User.EditUser(this);"
                                   });
 
+                              // The organizations the user is given (User/AssignOrganizations, which takes its userId).
+                              buttons.Add(
+                                  new ButtonModel()
+                                  {
+                                      Name = "btnAssignOrganizations",
+                                      DisplayText = Localizer.T(Html, "add-exgdomain", "AssignOrganizations"),
+                                      Onclick = "User.AssignOrganizations(this);",
+                                      ShowIf = "Obj.IsDisabled  == 0"
+                                  });
+
                               buttons.Add(
                                   new ButtonModel()
                                   {

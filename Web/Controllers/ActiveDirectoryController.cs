@@ -104,6 +104,13 @@ namespace BRARENEX.Web.Controllers
             return PartialView(SubOuList(organizationId).Select(o => o.Name).ToList());
         }
 
+        /// <summary>The sub OUs of one of the signed-in owner's and its users' organizations, for the organization picker's sub-OU lists.</summary>
+        public ActionResult OrganizationSubOUList(int organizationId, string role = null)
+        {
+            var found = OwnerScope.Organization(organizationId) != null;
+            return Json(new { IsSuccess = found, OrganizationalUnits = found ? SubOuList(organizationId) : null }, JsonRequestBehavior.AllowGet);
+        }
+
         public ActionResult AdObjectsTreeviewRight(int organizationId, string subOuName = null, int serverRoleId = 0)
         {
             ViewBag.ServerRoleId = serverRoleId;

@@ -15,10 +15,13 @@ namespace BRARENEX.Web.Controllers
     /// <summary>The shared views that no screen of its own renders, each on its own action, from the backend's records.</summary>
     public class SharedController : Controller
     {
+        /// <summary>The organizations to tick, which a form's Select (User.GetMbxOrginizations) opens; an organization with no system name shows its name.</summary>
         public ActionResult ListOrganizations(int currentPage = 1, bool isAssignProfileTemplate = false)
         {
             var model = new OrganizationsModel { IsAssignProfileTemplate = isAssignProfileTemplate };
-            model.Organizations = ListPage.Of(model, OwnerScope.Organizations<OrganizationModel>(), currentPage, "SystemName", "asc");
+            var organizations = OwnerScope.Organizations<OrganizationModel>();
+            organizations.ForEach(o => o.SystemName = o.SystemName ?? o.OrganizationName);
+            model.Organizations = ListPage.Of(model, organizations, currentPage, "SystemName", "asc");
             return PartialView(model);
         }
 

@@ -482,20 +482,13 @@ namespace BRARENEX.Web.Controllers
             return Json(user == null ? (object)new { InvalidUser = 1 } : new { user.UserId }, JsonRequestBehavior.AllowGet);
         }
 
-        /// <summary>The organizations that can be assigned, for the picker.</summary>
-        public ActionResult GetOrganizations()
-        {
-            var organizations = OwnerScope.Organizations<JObject>().Select(o => new { OrganizationId = (int)o["OrganizationId"], SystemName = (string)(o["SystemName"] ?? o["OrganizationName"]), DisplayName = (string)(o["DisplayName"] ?? o["OrganizationName"] ?? o["SystemName"]) });
-            return Json(organizations.ToList(), JsonRequestBehavior.AllowGet);
-        }
-
-        /// <summary>Replaces the user's organizations with the posted "id | sub-OU" pairs.</summary>
+        /// <summary>Replaces the user's organizations with the posted "id | sub-OU" pairs of the signed-in owner's and its users' organizations.</summary>
         [HttpPost]
         public ActionResult AssignExgOrganizations(int userId, string[] organizationData)
         {
             if (Child(userId) == null)
             {
-                return HttpNotFound();
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("user-manager", "NoSuchUser") });
             }
             var organizations = OwnerScope.Organizations<JObject>();
             foreach (var old in BackendStore.List<UserOrganizationModel>("UserOrganization").Where(o => o.UserId == userId))
@@ -515,7 +508,7 @@ namespace BRARENEX.Web.Controllers
                     });
                 }
             }
-            return AssignOrganizations(userId);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("add-exgdomain", "OrganizationsAssigned") });
         }
     }
 }

@@ -68,17 +68,34 @@ var User = {
     DedicatedServerSettings: function (userId) {
         Layout.ModelDialog(Common.MakeUrl('User/ListUsersForServerDedication'), 'Servers');
     },
-    GetMbxOrginizations: function (sender, userId, formId) {
-        $.getJSON(Common.MakeUrl('User/GetOrganizations'), function (organizations) {
-            var list = $('#' + formId).find('#divSelectedItems ul, #divSelectedOrg').first();
-            $.each(organizations, function (i, o) {
-                if (list.find('li[data-id="' + o.OrganizationId + '"]').length) return;
-                var li = $('<li class="control-item iterator"/>').attr({ 'data-id': o.OrganizationId, 'data-name': o.SystemName });
-                li.append($('<p/>').text(o.DisplayName + ' (' + o.SystemName + ')'), '<span class="item-cross">&times;</span>',
-                    $('<input type="hidden" name="OrganizationData"/>').val(o.OrganizationId + ' | '));
-                list.append(li);
-            });
+    // The users grid's Assign Organizations: the organizations (with a sub-OU each) the user is given.
+    AssignOrganizations: function (sender) {
+        Layout.ModelDialog(Common.MakeUrl('User/AssignOrganizations', { userId: User.Id(sender) }), $.trim($(sender).text()));
+    },
+    // A form's Select: the organizations to tick (Shared/ListOrganizations; with a sub-OU each, unless for a profile template)
+    // open under the button, and its Add puts the ticked ones in the form's list.
+    GetMbxOrginizations: function (sender, userId, formId, isAssignProfileTemplate) {
+        var $form = $('#' + formId), $picker = $form.find('#OrganizationPicker');
+        if (!$picker.length) {
+            $picker = $('<div id="OrganizationPicker"><div></div><button type="button" class="btn btn-primary btn-xs"></button></div>').insertAfter($(sender).parent());
+            $picker.children('button').text($.trim($(sender).text())).click(function () { User.AddOrganizations($form, $picker); });
+        }
+        User.Picker = { list: $picker.children('div'), url: Common.MakeUrl('Shared/ListOrganizations', { isAssignProfileTemplate: !!isAssignProfileTemplate }) };
+        LoadPage(1);
+    },
+    // A ticked box's value is "SystemName/_SUBOU (MailServerType)}OrganizationId", _SUBOU standing for the sub-OU chosen in its row.
+    AddOrganizations: function ($form, $picker) {
+        var list = $form.find('#divSelectedItems ul, #divSelectedOrg').first(), subOus = !$picker.find('#subOusDropdown').length ? null : {};
+        $picker.find('#RecList input[name=OrganizationIds]:checked').each(function () {
+            var v = this.value, id = v.substr(v.lastIndexOf('}') + 1), name = v.substr(0, v.indexOf('/'));
+            var subOu = subOus && ($(this).closest('tr').find('#subOusDropdown').val() || '');
+            var data = subOus ? id + ' | ' + subOu : id;
+            if (list.find('input[name=OrganizationData]').filter(function () { return this.value.replace(/ /g, '') === data.replace(/ /g, ''); }).length) return;
+            var li = $('<li class="control-item iterator"/>').attr({ id: name, 'data-id': id, 'data-name': name });
+            li.append($('<p/>').text(name + (subOu ? '/' + subOu : '') + (subOus ? ' (' + name + ')' : '')), '<span class="item-cross">&times;</span>', $('<input type="hidden" name="OrganizationData"/>').val(data));
+            list.append(li);
         });
+        $picker.remove();
     },
     // The family tree: a user's children open under it, a page at a time.
     GetChildren: function (sender, id) {
@@ -102,6 +119,12 @@ var User = {
         });
     }
 };
+// The page links of the organizations to tick (Shared/ListOrganizations) load that page of them.
+function LoadPage(page) {
+    User.Picker.list.load(User.Picker.url + '&' + $.param({ currentPage: page }));
+}
+// The assign organizations dialog's save (its answer shown as the status): once saved, the dialog closes.
+Common.CloseDialogOnSave('form#advancedpropertiesUpdate', function (answer) { return answer.ErrorCode === 0; }, function () { return User.Container; });
 $(document).on('click', '#divSelectedItems .item-cross, #divSelectedOrg .item-cross', function () {
     $(this).closest('li').remove();
 });
