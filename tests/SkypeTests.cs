@@ -73,7 +73,10 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void PolicyProfilesAreListedAndRenamed()
         {
-            Assert.Contains("Sales profile", Get("SkypeServer/ListAllSkypePolicyProfiles?serverRoleId=1"));
+            Assert.Contains("href=\"/SkypeServer/ManageSkypePolicyProfilesIndex\"", Get(""));
+            var screen = Get("SkypeServer/ManageSkypePolicyProfilesIndex");
+            Assert.Contains("Sales profile", screen);
+            Assert.Contains("SkypePolicyProfile.EditPolicyProfile(this);", screen);
             Post("SkypeServer/RenameSkypePolicyProfile", Form("skypePolicyProfileId", "1", "profileName", "Support profile"));
             Assert.Contains("Support profile", Get("SkypeServer/ListAllSkypePolicyProfiles?serverRoleId=1"));
         }

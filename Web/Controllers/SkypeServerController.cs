@@ -214,6 +214,13 @@ namespace BRARENEX.Web.Controllers
             return Json(services.Select(s => new AyncComboboxDataOptionModel { Value = s, DisplayName = s }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>The policy profiles screen (User Policies › Policy Profiles): a server's profiles, which a Skype user's settings pick.</summary>
+        public ActionResult ManageSkypePolicyProfilesIndex()
+        {
+            ViewBag.SkypeServers = ServerOptions();
+            return View(new TemplateModel());
+        }
+
         public ActionResult ListAllSkypePolicyProfiles(int serverRoleId = 0, int currentPage = 1, string sortBy = null, string sortOrder = null)
         {
             var model = new SkypePolicyProfileListModel { ServerRoleId = serverRoleId };
