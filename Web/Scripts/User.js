@@ -66,7 +66,8 @@ var User = {
         Layout.ModelDialog(Common.MakeUrl('User/NewAdUsers', { userId: userId }), userName);
     },
     DedicatedServerSettings: function (userId) {
-        Layout.ModelDialog(Common.MakeUrl('User/ListUsersForServerDedication'), 'Servers');
+        User.Picker = { list: '#LayoutModal .modal-body', url: 'User/ListUsersForServerDedication' };
+        Layout.ModelDialog(Common.MakeUrl(User.Picker.url), 'Servers');
     },
     // The users grid's Assign Organizations: the organizations (with a sub-OU each) the user is given.
     AssignOrganizations: function (sender) {
@@ -119,9 +120,9 @@ var User = {
         });
     }
 };
-// The page links of the organizations to tick (Shared/ListOrganizations) load that page of them.
+// The page links of the list last opened to pick from (the organizations to tick, the users for server dedication) load that page of it.
 function LoadPage(page) {
-    User.Picker.list.load(User.Picker.url + '&' + $.param({ currentPage: page }));
+    $(User.Picker.list).load(Common.MakeUrl(User.Picker.url, { currentPage: page }));
 }
 // The assign organizations dialog's save (its answer shown as the status): once saved, the dialog closes.
 Common.CloseDialogOnSave('form#advancedpropertiesUpdate', function (answer) { return answer.ErrorCode === 0; }, function () { return User.Container; });
