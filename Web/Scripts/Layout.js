@@ -18,6 +18,8 @@ var Layout = {
     },
 
     ShowPopupStatusMsg: function (msg, isSuccess) {
+        // An empty answer (a save that has nothing to say, e.g. a removed row) shows no box.
+        if (!msg) { Layout.HidePopupStatusMsg(); return; }
         var $body = $('.modal.in .modal-body').first();
         if (!$body.length) { Layout.ShowMainStatusMsg(isSuccess ? 1 : 0, msg); return; }
         var $m = $body.find('.popup-status-msg');
