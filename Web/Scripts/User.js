@@ -84,11 +84,11 @@ var User = {
         User.Picker = { list: $picker.children('div'), url: Common.MakeUrl('Shared/ListOrganizations', { isAssignProfileTemplate: !!isAssignProfileTemplate }) };
         LoadPage(1);
     },
-    // A ticked box's value is "SystemName/_SUBOU (MailServerType)}OrganizationId", _SUBOU standing for the sub-OU chosen in its row.
+    // A ticked box's value is the organization's system name, "/_SUBOU" (for the sub-OU chosen in its row), its type and, last, its id.
     AddOrganizations: function ($form, $picker) {
         var list = $form.find('#divSelectedItems ul, #divSelectedOrg').first(), subOus = !$picker.find('#subOusDropdown').length ? null : {};
         $picker.find('#RecList input[name=OrganizationIds]:checked').each(function () {
-            var v = this.value, id = v.substr(v.lastIndexOf('}') + 1), name = v.substr(0, v.indexOf('/'));
+            var v = this.value, id = v.match(/\d+$/)[0], name = v.substr(0, v.indexOf('/'));
             var subOu = subOus && ($(this).closest('tr').find('#subOusDropdown').val() || '');
             var data = subOus ? id + ' | ' + subOu : id;
             if (list.find('input[name=OrganizationData]').filter(function () { return this.value.replace(/ /g, '') === data.replace(/ /g, ''); }).length) return;
