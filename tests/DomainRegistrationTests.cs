@@ -8,10 +8,39 @@ namespace BRARENEX.Web.Tests
         public DomainRegistrationTests(PanelFixture panel) : base(panel) { }
 
         [Fact]
-        public void RegistrationFormNamesTheDomainAndTheRegistrarRefuses()
+        public void RegisteredDomainsScreenOffersTheDomainsDialogsAndListsTheOwnersDomains()
         {
+            Assert.Contains("href=\"/DomainRegistration/Index\"", Get(""));
+            var screen = Get("DomainRegistration/Index");
+            Assert.Contains("RegisterDomain.RegisterDomain();", screen);
+            foreach (var dialog in new[] { "ChangeNameServers', 'registrationId", "ChangePassword', 'registrationId", "GetWhoIsDetails', 'registrationId", "RegistrantContact', 'registrationId", "AdministrativeContact', 'registrationId", "TechnicalContact', 'registrationId", "VerifyAuthInfo', 'domainId" })
+            {
+                Assert.Contains("RegisterDomain.OpenDialog(this, &#39;" + dialog.Replace("'", "&#39;") + "&#39;);", screen);
+            }
+            Assert.Contains("data-registrationid=\"1\"", screen);
+            SignedInAs("2", () =>
+            {
+                var list = Get("DomainRegistration/ListRegisteredDomains");
+                Assert.Contains("reseller-one.org", list);
+                Assert.Contains("client-one.org", list);
+                Assert.DoesNotContain("seed-domain.com", list);
+            });
+        }
+
+        [Fact]
+        public void RegistrationFormNamesTheDomainAndTheRegistrarRefusesOrRegistersIt()
+        {
+            Assert.Contains("<option value=\"7400\">.org (Enom)</option>", Get("DomainRegistration/Index"));
             Assert.Contains("newsite.com", Get("DomainRegistration/RegisterDomain?tldId=1&secondLevelDomain=newsite"));
-            Assert.Contains("RefusedByRegistrar", Post("DomainRegistration/RegisterDomain", new Dictionary<string, string> { { "TldId", "1" }, { "SecondLevelDomain", "newsite" }, { "Password", "Pa55word!" }, { "ConfirmPassword", "Pa55word!" }, { "FirstName", "Ann" }, { "Email", "ann@newsite.com" } }));
+            var form = Form("RegistrantName", "Enom", "RegistrantId", "1", "TldId", "1", "SecondLevelDomain", "newsite", "RegisterDuration", "1", "Password", "Pa55word!", "ConfirmPassword", "Pa55word!", "FirstName", "Ann", "Email", "ann@newsite.com", "PNameServer", "ns1.seed-host.test", "SNameServer", "ns2.seed-host.test");
+            Assert.Contains("RefusedByRegistrar", Post("DomainRegistration/RegisterDomain", form));
+            form["TldId"] = "7400";
+            form["RegistrantId"] = "2701";
+            form["SecondLevelDomain"] = "";
+            Assert.Contains("EnterDomainName", Post("DomainRegistration/RegisterDomain", form));
+            form["SecondLevelDomain"] = "newsite";
+            Assert.Contains("DomainRegistered", Post("DomainRegistration/RegisterDomain", form));
+            Assert.Contains("newsite.org", Get("DomainRegistration/ListRegisteredDomains"));
         }
 
         [Fact]
@@ -53,11 +82,21 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
-        public void RegistrarContactsAreListedAndCopyGoesToTheRegistrar()
+        public void RegistrarContactsAreListedCopiedAndDeleted()
         {
-            Assert.Contains("GA123-GANDI", Get("DomainRegistration/ListGandiContacts?registrantName=Gandi&tldId=2"));
+            var tlds = Get("DomainTLD/Index?DomainRegId=2");
+            Assert.Contains("data-registrantname=\"Gandi\"", tlds);
+            Assert.Contains("DomainTLD.ShowContacts(this);", tlds);
+            Assert.Contains("GA123-GANDI", Get("DomainRegistration/Contacts?registrantName=Gandi&tldId=2"));
             Assert.Contains("copycontact", Get("DomainRegistration/CopyContact?contactId=1&registrantName=Gandi"));
             Assert.Contains("SelectTld", Post("DomainRegistration/CopyContact", new Dictionary<string, string> { { "ContactId", "1" }, { "RegistrantName", "Gandi" }, { "NewTldId", "0" } }));
+            // The contact's registrar is the one selling its TLD (2701, which accepts), not the first registrar of its name.
+            Assert.Contains("RegisterDomain.CopyContact(this, &quot;Enom&quot;);", Get("DomainRegistration/Contacts?registrantName=Enom&tldId=7400"));
+            Assert.Contains("<option value=\"7401\">.biz</option>", Get("DomainRegistration/CopyContact?contactId=7401&registrantName=Enom"));
+            Assert.Contains("ContactCopied", PostForm("DomainRegistration/CopyContact", "ContactId", "7401", "ExistingTldId", "7400", "RegistrantName", "Enom", "NewTldId", "7401"));
+            Assert.Contains("ed@client-one.org", Get("DomainRegistration/ListGandiContacts?registrantName=Enom&tldId=7401"));
+            Assert.Contains("ContactDeleted", PostForm("DomainRegistration/DeleteGandiContact", "contactId", "1", "registrantName", "Gandi"));
+            Assert.DoesNotContain("GA123-GANDI", Get("DomainRegistration/ListGandiContacts?registrantName=Gandi&tldId=2"));
         }
 
         [Fact]

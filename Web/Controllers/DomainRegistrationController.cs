@@ -7,6 +7,7 @@ using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.DomainRegistrant;
 using BRARENEX.Web.Models.DomainTLDs;
 using BRARENEX.Web.Models.RegisteredDomains;
+using BRARENEX.Web.Models.Shared;
 using Newtonsoft.Json.Linq;
 
 namespace BRARENEX.Web.Controllers
@@ -30,10 +31,31 @@ namespace BRARENEX.Web.Controllers
             return registrar == null ? 0 : registrar.DomainRegId;
         }
 
-        /// <summary>The status line the forms put in place of their target.</summary>
+        /// <summary>The registrar of a contact: the one selling its TLD (two registrars may bear the same name).</summary>
+        private static int RegistrarOf(DomainContactModel contact)
+        {
+            var tld = BackendStore.Get<DomainTLDModel>("TLD", contact.TldId);
+            return tld == null ? RegistrarId(contact.RegistrantName) : tld.DomainRegId;
+        }
+
+        /// <summary>A form's answer: its message, and on success the dialog closed and the list read again.</summary>
         internal static ActionResult Answer(bool ok, string key)
         {
-            return AlertAnswer.Of(ok, "domain-registration", key);
+            return DatabaseController.Answer(ok, Localizer.T("domain-registration", key));
+        }
+
+        public ActionResult Index()
+        {
+            ViewBag.Tlds = BackendStore.List<DomainTLDModel>("TLD").Select(t => new { t.TLDId, t.TLDName, Registrar = BackendStore.Get<DomainRegistrantModel>("DomainReg", t.DomainRegId) })
+                .Where(t => t.Registrar != null && t.Registrar.Activated).Select(t => new SelectListItem { Value = t.TLDId.ToString(), Text = t.TLDName + " (" + t.Registrar.RegistrantName + ")" }).ToList();
+            return View(new TemplateModel());
+        }
+
+        public ActionResult ListRegisteredDomains(int CurrentPage = 1, string SortBy = "DomainName", string SortOrder = "asc")
+        {
+            var model = new RegisteredDomainsModel();
+            model.RegisteredDomains = ListPage.Of(model, BackendStore.List<RegisteredDomainModel>(Registration).Where(d => OwnerScope.Within(d.OwnerId)), CurrentPage, SortBy, SortOrder);
+            return PartialView(model);
         }
 
         private RegisteredDomainModel Domain(int registrationId)
@@ -249,6 +271,14 @@ namespace BRARENEX.Web.Controllers
             return Answer(ok, ok ? "AuthInfoVerified" : "AuthInfoWrong");
         }
 
+        /// <summary>The contacts screen of a registrar's TLD (the TLD grid's Contacts).</summary>
+        public ActionResult Contacts(string registrantName, int tldId)
+        {
+            ViewBag.RegistrantName = registrantName;
+            ViewBag.TldId = tldId;
+            return View(new TemplateModel());
+        }
+
         public ActionResult ListGandiContacts(string registrantName, int tldId = 0, int CurrentPage = 1, string SortBy = "Handle", string SortOrder = "asc")
         {
             ViewBag.RegistrantName = registrantName;
@@ -276,7 +306,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return HttpNotFound();
             }
-            var tlds = BackendStore.List<DomainTLDModel>("TLD").Where(t => t.DomainRegId == RegistrarId(registrantName) && t.TLDId != contact.TldId);
+            var tlds = BackendStore.List<DomainTLDModel>("TLD").Where(t => t.DomainRegId == RegistrarOf(contact) && t.TLDId != contact.TldId);
             var current = BackendStore.Get<DomainTLDModel>("TLD", contact.TldId);
             ViewBag.AllTlds = new SelectList(tlds.ToList(), "TLDId", "TLDName");
             ViewBag.CurrTldName = current == null ? "" : current.TLDName;
@@ -291,7 +321,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return Answer(false, "SelectTld");
             }
-            if (!RegistrarAccepts(RegistrarId(model.RegistrantName)))
+            if (!RegistrarAccepts(RegistrarOf(contact)))
             {
                 return Answer(false, "RefusedByRegistrar");
             }
@@ -317,7 +347,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return Answer(false, "EnterContactDetails");
             }
-            if (!RegistrarAccepts(RegistrarId(contact.RegistrantName)))
+            if (!RegistrarAccepts(RegistrarOf(contact)))
             {
                 return Answer(false, "RefusedByRegistrar");
             }
@@ -331,13 +361,14 @@ namespace BRARENEX.Web.Controllers
             contact.Phone = model.Phone;
             contact.EmailAddress = model.EmailAddress;
             BackendStore.Save(Contact, contact);
-            return AlertAnswer.Of(true, "domain-registration", "ContactChanged", "<script>Grid.Reload();</script>");
+            return Answer(true, "ContactChanged");
         }
 
         [HttpPost]
         public ActionResult DeleteGandiContact(int contactId, string registrantName)
         {
-            if (!RegistrarAccepts(RegistrarId(registrantName)))
+            var contact = BackendStore.Get<DomainContactModel>(Contact, contactId);
+            if (!RegistrarAccepts(contact == null ? RegistrarId(registrantName) : RegistrarOf(contact)))
             {
                 return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("domain-registration", "RefusedByRegistrar") });
             }

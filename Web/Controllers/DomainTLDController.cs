@@ -9,6 +9,7 @@ using BRARENEX.Web.Common;
 using BRARENEX.Web.Models.DomainRegistrant;
 using BRARENEX.Web.Models.DomainTLDs;
 using BRARENEX.Web.Models.RegisteredDomains;
+using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Controllers
 {
@@ -16,6 +17,19 @@ namespace BRARENEX.Web.Controllers
     public class DomainTLDController : Controller
     {
         private const string Tld = "TLD";
+
+        /// <summary>The TLDs screen of a registrar (its row's ManageTlds).</summary>
+        public ActionResult Index(int DomainRegId)
+        {
+            var registrar = BackendStore.Get<DomainRegistrantModel>("DomainReg", DomainRegId);
+            if (registrar == null)
+            {
+                return HttpNotFound();
+            }
+            ViewBag.DomainRegId = DomainRegId;
+            ViewBag.RegistrantName = registrar.RegistrantName;
+            return View(new TemplateModel());
+        }
 
         public ActionResult ListDomainTLDs(int? DomainRegId, int CurrentPage = 1, string SortBy = "TLDName", string SortOrder = "asc")
         {

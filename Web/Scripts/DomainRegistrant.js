@@ -15,7 +15,7 @@ var DomainRegistrant = {
         Layout.ModelDialog(Common.MakeUrl('DomainRegistrant/AddDomainRegistrantPrivacy', { domainRegId: Grid.RowValue(sender, 'DomainRegId') }), '');
     },
     ShowRegistrarTLDs: function (sender) {
-        Layout.LoadContent(Common.MakeUrl('DomainTLD/ListDomainTLDs', { DomainRegId: Grid.RowValue(sender, 'DomainRegId') }));
+        Layout.LoadContent(Common.MakeUrl('DomainTLD/Index', { DomainRegId: Grid.RowValue(sender, 'DomainRegId') }));
     },
     ActivatDeactivateRegistrant: function (sender) {
         Layout.Loading(true);

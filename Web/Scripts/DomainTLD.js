@@ -1,5 +1,15 @@
-// The TLD screens: the grid's buttons, the price rows of the add/edit form and the registration form's periods.
+// The TLD screens: the screen's and the grid's buttons, the price rows of the add/edit form and the registration form's periods.
 var DomainTLD = {
+    AddTLD: function (domainRegId) {
+        Layout.ModelDialog(Common.MakeUrl('DomainTLD/AddTLD', { domainRegId: domainRegId }), '');
+    },
+    ImportTlds: function (domainRegId) {
+        Layout.ModelDialog(Common.MakeUrl('DomainTLD/ImportTlds', { registrantId: domainRegId }), '');
+    },
+    // The registrar's contacts for the row's TLD; the registrar is the one whose TLDs the screen shows.
+    ShowContacts: function (sender) {
+        Layout.LoadContent(Common.MakeUrl('DomainRegistration/Contacts', { registrantName: $(sender).closest('[data-registrantname]').attr('data-registrantname'), tldId: Grid.RowValue(sender, 'TLDId') }));
+    },
     EditTLD: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('DomainTLD/AddTLD', { tldId: Grid.RowValue(sender, 'TLDId') }), '');
     },

@@ -1,5 +1,15 @@
-// Domain registration forms: the registrar's contact handles, and the registrar contacts grid's buttons.
+// Domain registration forms: the registered domains screen's buttons, the registrar's contact handles, and the registrar contacts grid's buttons.
 var RegisterDomain = {
+    // The registration form of the name and TLD given beside the screen's button.
+    RegisterDomain: function () {
+        Layout.ModelDialog(Common.MakeUrl('DomainRegistration/RegisterDomain', { tldId: $('#RegisterTldId').val(), secondLevelDomain: $('#RegisterSecondLevelDomain').val() }), '');
+    },
+    // A registered domain's dialog (action), given the row's registration id as idName.
+    OpenDialog: function (sender, action, idName) {
+        var args = {};
+        args[idName] = Grid.RowValue(sender, 'RegistrationId');
+        Layout.ModelDialog(Common.MakeUrl('DomainRegistration/' + action, args), '');
+    },
     FillContacts: function ($selects, registrant, tldId) {
         $.getJSON(Common.MakeUrl('DomainRegistration/GetContacts', { registrantName: registrant, tldId: tldId }), function (list) {
             $selects.each(function () {

@@ -101,6 +101,7 @@ Write(Html.Partial(partialView, new BRARENEX.Web.Models.Shared.GridModel
        {
             new BRARENEX.Web.Models.Shared.ButtonModel { Name = "btnEdit", DisplayText = BRARENEX.Web.Common.Localizer.T(Html, "domain-tlds", "Edit"), Onclick = "DomainTLD.EditTLD(this);", Image = "" },
             new BRARENEX.Web.Models.Shared.ButtonModel { Name = "btnDelete", DisplayText = BRARENEX.Web.Common.Localizer.T(Html, "domain-tlds", "Delete"), Onclick = "DomainTLD.DeleteTLD(this);", Image = "", ShowIf = "Obj.UserId == " + SessionObjects.LoginedUserId },
+            new BRARENEX.Web.Models.Shared.ButtonModel { Name = "btnContacts", DisplayText = BRARENEX.Web.Common.Localizer.T(Html, "domain-tlds", "Contacts"), Onclick = "DomainTLD.ShowContacts(this);", Image = "" },
        },
    }));
 
