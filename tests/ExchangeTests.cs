@@ -302,13 +302,30 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
-        public void MailboxLitigationHoldAndArchive()
+        public void MailboxLitigationHold()
         {
             Post("ExgMailbox/EditLitigationHold", new Dictionary<string, string> { { "MailboxId", "2" }, { "LitigationHoldEnabled", "true" }, { "RetentionComment", "Case 42" }, { "Duration", "-1" } });
             Assert.Contains("Case 42", Get("ExgMailbox/EditLitigationHold?mailboxId=2"));
-            Assert.Contains("Alice Smith Archive", Get("ExgMailbox/ArchvieMbxSettings?mailboxId=1"));
-            Post("ExgMailbox/AddArchiveMailbox", new Dictionary<string, string> { { "MailboxId", "2" }, { "ArchiveName", "Bob Archive" }, { "ArchiveQuota", "500" } });
-            Assert.Contains("Bob Archive", Get("ExgMailbox/ListArchvieMbxSettings?mailboxId=2"));
+        }
+
+        [Fact]
+        public void MailboxesRowOpensItsArchiveScreenWhoseSaveAndDisableItLists()
+        {
+            Assert.Matches("data-mailboxid=\"2\".*ExgMailbox.ArchiveMailboxes\\(this\\);", Get("ExgMailbox/ListMailboxes?organizationId=1"));
+            Assert.Contains("ExgArchiveMailbox.AddArchiveMailbox(this, 2);", Get("ExgMailbox/ArchvieMbxSettings?mailboxId=2"));
+            Assert.Contains("ArchiveName is required", PostForm("ExgMailbox/AddArchiveMailbox", "MailboxId", "2", "ArchiveName", "", "ArchiveQuota", "500", "ArchiveWarningQuota", "400"));
+            PostForm("ExgMailbox/AddArchiveMailbox", "MailboxId", "2", "ArchiveName", "Bob Archive", "ArchiveQuota", "500", "ArchiveWarningQuota", "400");
+            PostForm("ExgMailbox/EnDisableArchiveMailbox", "mailboxId", "2");
+            var screen = Get("ExgMailbox/ArchvieMbxSettings?mailboxId=2");
+            Assert.Contains("data-isdisabledarchivemailbox=\"True\" data-status=\"disabled.png\">Bob Archive</td><td class=\"\">500</td>", screen);
+            Assert.Contains("title=\"Enable\"", screen);
+            Assert.DoesNotContain("AddArchiveMailbox(this, 2)", screen);
+            SignedInAs("2", () =>
+            {
+                Assert.Contains("ExgArchiveMailbox.AddArchiveMailbox(this, 7601);", Get("ExgMailbox/ArchvieMbxSettings?mailboxId=7601"));
+                Get("ExgMailbox/ArchvieMbxSettings?mailboxId=2", System.Net.HttpStatusCode.NotFound);
+                Assert.Contains("Mailbox not found", PostForm("ExgMailbox/AddArchiveMailbox", "MailboxId", "2", "ArchiveName", "Taken"));
+            });
         }
 
         [Fact]

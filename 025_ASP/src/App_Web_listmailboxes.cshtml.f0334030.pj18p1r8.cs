@@ -158,6 +158,9 @@ namespace ASP {
                         new ButtonModel(){ Name = "btnEnDisable",   
                             DisplayText= "Obj.IsDisabled  == true ?  \"" + Html.T("list-exgmailboxes", "Enable") + "\"  : \"" + Html.T("list-exgmailboxes", "Disable") + "\"",
                             EvalDisplayText = true , Onclick="ExgMailbox.EnDisableMailbox(this);" , Image = "DisableIcon.png"},
+                        // The mailbox's archive screen (ExgMailbox/ArchvieMbxSettings, which takes its id), for the mailboxes whose dashboard has the archive tab.
+                        new ButtonModel(){ Name = "btnArchive",   ShowIf="Obj.IsAccessDenied == false && string.IsNullOrEmpty(Obj.OrganizationMSOLId) && Obj.IsRemoteMailbox == false",
+                            DisplayText= Html.T("list-exgarchivemailboxes", "ArchiveMailboxes"), Onclick="ExgMailbox.ArchiveMailboxes(this);", Image = "" },
 
                         new ButtonModel(){ Name = "btnDel",   
                             DisplayText= Html.T("list-exgmailboxes", "Delete"), Onclick="ExgMailbox.DeleteMailbox(this);",  Image = "delete.png"}

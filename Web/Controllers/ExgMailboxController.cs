@@ -242,8 +242,13 @@ namespace BRARENEX.Web.Controllers
             return Json(users, JsonRequestBehavior.AllowGet);
         }
 
+        /// <summary>A mailbox's archive screen (the mailboxes grid's row Archive Mailboxes), for the signed-in owner's and its users' mailboxes.</summary>
         public ActionResult ArchvieMbxSettings(int mailboxId)
         {
+            if (MailboxWidgets.Mine(mailboxId) == null)
+            {
+                return HttpNotFound();
+            }
             MailboxWidgets.Archive(ViewData, mailboxId);
             return View(new TemplateModel());
         }
@@ -253,12 +258,17 @@ namespace BRARENEX.Web.Controllers
             ViewBag.MailboxId = mailboxId;
             ViewBag.IsEnabled = true;
             var model = new ArchiveMailboxesModel();
-            model.ArchiveMailboxes = ListPage.Of(model, BackendStore.List<ArchiveMailboxModel>("ArchiveMailbox").Where(a => a.MailboxId == mailboxId), currentPage, sortBy, sortOrder);
+            var mine = MailboxWidgets.Mine(mailboxId) != null;
+            model.ArchiveMailboxes = ListPage.Of(model, BackendStore.List<ArchiveMailboxModel>("ArchiveMailbox").Where(a => mine && a.MailboxId == mailboxId), currentPage, sortBy, sortOrder);
             return PartialView(model);
         }
 
         public ActionResult AddArchiveMailbox(int mailboxId)
         {
+            if (MailboxWidgets.Mine(mailboxId) == null)
+            {
+                return HttpNotFound();
+            }
             return PartialView(BackendStore.Get<ArchiveMailboxModel>("ArchiveMailbox", mailboxId) ?? new ArchiveMailboxModel { MailboxId = mailboxId, ArchiveName = Mailbox(mailboxId).DisplayName + " Archive" });
         }
 
@@ -269,6 +279,10 @@ namespace BRARENEX.Web.Controllers
             if (string.IsNullOrWhiteSpace(archive.ArchiveName))
             {
                 return Json(new { ErrorDescription = "ArchiveName is required" });
+            }
+            if (MailboxWidgets.Mine(archive.MailboxId) == null)
+            {
+                return Json(new { ErrorDescription = "Mailbox not found" });
             }
             var saved = BackendStore.Get<ArchiveMailboxModel>("ArchiveMailbox", archive.MailboxId);
             archive.ArchiveMailboxId = archive.MailboxId;
@@ -281,7 +295,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult EnDisableArchiveMailbox(int mailboxId)
         {
             var archive = BackendStore.Get<ArchiveMailboxModel>("ArchiveMailbox", mailboxId);
-            if (archive == null)
+            if (archive == null || MailboxWidgets.Mine(mailboxId) == null)
             {
                 return Json(new { ErrorDescription = "Archive mailbox not found" });
             }

@@ -29,6 +29,13 @@ namespace BRARENEX.Web.Controllers
             RecordUpdate.Of("Mailbox", mailbox.MailboxId, new JObject(fields.Select(f => edited.Property(f)).Where(p => p != null)));
         }
 
+        /// <summary>The mailbox, where its organization is the signed-in owner's or one of its users'; else null.</summary>
+        public static ExgMailboxModel Mine(int mailboxId)
+        {
+            var mailbox = BackendStore.Get<ExgMailboxModel>("Mailbox", mailboxId);
+            return mailbox != null && OwnerScope.Organization(mailbox.OrganizationId) != null ? mailbox : null;
+        }
+
         /// <summary>What the archive settings view reads: the mailbox, its organization, and whether it has its archive already.</summary>
         public static void Archive(ViewDataDictionary viewData, int mailboxId)
         {

@@ -7,6 +7,9 @@ var ExgMailbox = {
     ShowDashboard: function (btn) {
         location.href = '/ExgMailbox/MailboxDashboard?mailboxId=' + Exchange.RowValue(btn, 'MailboxId');
     },
+    ArchiveMailboxes: function (btn) {
+        location.href = '/ExgMailbox/ArchvieMbxSettings?mailboxId=' + Exchange.RowValue(btn, 'MailboxId');
+    },
     EnDisableMailbox: function (btn) {
         Exchange.Post('/ExgMailbox/EnDisableMailbox', { mailboxId: Exchange.RowValue(btn, 'MailboxId') }, ExgMailbox.Reload);
     },

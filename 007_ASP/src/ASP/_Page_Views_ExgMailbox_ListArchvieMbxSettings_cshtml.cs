@@ -56,7 +56,7 @@ namespace ASP
             ButtonModel button = new ButtonModel
             {
                 Name = "btnEnDisable",
-                DisplayText = string.Format("Obj.IsDisabledArchiveMailbox  == \"False\" ?  \"{0}\"  : \"{1}\"", Localizer.T(Html, "list-exgmailboxes", "Enable"), Localizer.T(Html, "list-exgmailboxes", "Disable")),
+                DisplayText = string.Format("Obj.IsDisabledArchiveMailbox  == \"True\" ?  \"{0}\"  : \"{1}\"", Localizer.T(Html, "list-exgmailboxes", "Enable"), Localizer.T(Html, "list-exgmailboxes", "Disable")),
                 // if there is eval in js script
                 EvalDisplayText = true,
                 Onclick = "ExgArchiveMailbox.EnDisableMailbox(this);",
