@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Models.RegisteredDomains
@@ -7,7 +8,9 @@ namespace BRARENEX.Web.Models.RegisteredDomains
     {
         public int RegistrationId { get; set; }
         public string DomainName { get; set; }
+        [DataType(DataType.Password)]
         public string Password { get; set; }
+        [DataType(DataType.Password)]
         public string ConfirmPassword { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using BRARENEX.Web.Models.Shared;
 
 namespace BRARENEX.Web.Models.RegisteredDomains
@@ -13,7 +14,9 @@ namespace BRARENEX.Web.Models.RegisteredDomains
         public string SecondLevelDomain { get; set; }
         public string TopLevelDomain { get; set; }
         public string DomainName { get; set; }
+        [DataType(DataType.Password)]
         public string Password { get; set; }
+        [DataType(DataType.Password)]
         public string ConfirmPassword { get; set; }
         public string Organization { get; set; }
         public string PNameServer { get; set; }
