@@ -53,7 +53,9 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void PasswordChangeNeedsMatchingPasswords()
         {
-            Assert.Contains("seed-domain.com", Get("DomainRegistration/ChangePassword?registrationId=1"));
+            var form = Get("DomainRegistration/ChangePassword?registrationId=1");
+            Assert.Contains("seed-domain.com", form);
+            Assert.Contains("name=\"ConfirmPassword\" onkeyup=\"void(0);\" placeholder=\"\" type=\"password\"", form);
             Assert.Contains("PasswordsDoNotMatch", Post("DomainRegistration/ChangePassword", new Dictionary<string, string> { { "RegistrationId", "1" }, { "Password", "a1" }, { "ConfirmPassword", "b2" } }));
         }
 
@@ -111,8 +113,13 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void ContactsStreetAddressIsSavedWhenTheRegistrarAccepts()
         {
-            Assert.Contains("2 Old Road", Get("DomainRegistration/RegistrantContact?registrationId=2701"));
+            var form = Get("DomainRegistration/RegistrantContact?registrationId=2701");
+            Assert.Contains("2 Old Road", form);
+            // A contact without a state gives its state box no "0" to show and save.
+            Assert.Contains("id=\"hiddenState\" value=\"\"", form);
             Assert.Contains("ContactChanged", Post("DomainRegistration/RegistrantContact", new Dictionary<string, string> { { "RegistrationId", "2701" }, { "FName", "Ada" }, { "LName", "Accept" }, { "EmailAddress", "ada@accepted-contacts.test" }, { "Address1", "9 New Street" }, { "City", "York" }, { "Country", "GB" } }));
+            // The registrar's handle, which the form doesn't post, stays the contact's.
+            Assert.Contains(">ACC-1</label>", Get("DomainRegistration/RegistrantContact?registrationId=2701"));
             Assert.Contains("ContactChanged", Post("DomainRegistration/AdministrativeContact", new Dictionary<string, string> { { "RegistrationId", "2701" }, { "FName", "Abe" }, { "EmailAddress", "abe@accepted-contacts.test" }, { "Address1", "5 Admin Lane" }, { "Country", "GB" } }));
             var whois = Get("DomainRegistration/GetWhoIsDetails?registrationId=2701");
             Assert.Contains("9 New Street", whois);

@@ -187,19 +187,19 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult RegistrantContact(DomainContactModel model)
         {
-            return SaveContact(model, (d, c) => d.RegistrantContact = c);
+            return SaveContact(model, d => d.RegistrantContact, (d, c) => d.RegistrantContact = c);
         }
 
         [HttpPost]
         public ActionResult AdministrativeContact(DomainContactModel model)
         {
-            return SaveContact(model, (d, c) => d.AdministrativeContact = c);
+            return SaveContact(model, d => d.AdministrativeContact, (d, c) => d.AdministrativeContact = c);
         }
 
         [HttpPost]
         public ActionResult TechnicalContact(DomainContactModel model)
         {
-            return SaveContact(model, (d, c) => d.TechnicalContact = c);
+            return SaveContact(model, d => d.TechnicalContact, (d, c) => d.TechnicalContact = c);
         }
 
         private ActionResult ContactForm(int registrationId, Func<RegisteredDomainModel, DomainContactModel> which)
@@ -216,10 +216,12 @@ namespace BRARENEX.Web.Controllers
             contact.Address = contact.Address ?? contact.Address1;
             contact.Country = contact.Country ?? contact.CountryAbbrevation;
             contact.State = contact.State ?? contact.StateProvince;
+            // The forms write a missing state as "0", which their state box would show and save.
+            contact.StateProvince = contact.StateProvince ?? "";
             return PartialView(contact);
         }
 
-        private ActionResult SaveContact(DomainContactModel model, Action<RegisteredDomainModel, DomainContactModel> set)
+        private ActionResult SaveContact(DomainContactModel model, Func<RegisteredDomainModel, DomainContactModel> which, Action<RegisteredDomainModel, DomainContactModel> set)
         {
             var domain = BackendStore.Get<RegisteredDomainModel>(Registration, model.RegistrationId);
             if (domain == null || string.IsNullOrWhiteSpace(model.FName) || string.IsNullOrWhiteSpace(model.EmailAddress))
@@ -232,6 +234,8 @@ namespace BRARENEX.Web.Controllers
             }
             model.CountryAbbrevation = model.Country;
             model.StateProvince = string.IsNullOrEmpty(model.NewState) ? model.ExistingState : model.NewState;
+            // The registrar's handle of the contact is not a field of the form (only a registrar's handle list posts one).
+            model.Handle = model.Handle ?? (which(domain) ?? new DomainContactModel()).Handle;
             set(domain, model);
             BackendStore.Save(Registration, domain);
             return Answer(true, "ContactChanged");
