@@ -21,12 +21,24 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void UsersAreListedAddedAndEdited()
         {
+            Assert.Contains("ActiveDirectoryOrganization.Users(this)", Get("ActiveDirectory/Organizations"));
             Assert.Contains("carl", Get("ActiveDirectoryUsers/Index?organizationId=11"));
             Assert.Contains("dora", Get("ActiveDirectoryUsers/ListActiveDirectoryUsers?organizationId=11&subOuName=Sales"));
             Post("ActiveDirectoryUsers/AddUser", Form("OrganizationId", "11", "SystemName", "erin", "LoginName", "FABRIKAM\\erin"));
             Assert.Contains("erin", Get("ActiveDirectoryUsers/ListActiveDirectoryUsers?organizationId=11"));
-            Assert.Contains("Carl Jones", Get("ActiveDirectoryUsers/UserDashboard?id=1"));
-            Post("ActiveDirectoryUsers/ActiveDirectoryUserGeneralProfile", Form("ActiveDirectoryObjectId", "1", "DisplayName", "Carl J. Jones"));
+            var dashboard = Get("ActiveDirectoryUsers/UserDashboard?id=1");
+            Assert.Contains("Carl Jones", dashboard);
+            Assert.Contains("name=\"GeneralProfile.JobTitle\"", dashboard);
+            Assert.Contains("ActiveDirectoryOrganization.GetManager(this, '11'", dashboard);
+            Assert.Contains("alert-success", PostForm("ActiveDirectoryUsers/ActiveDirectoryUserGeneralProfile", "GeneralProfile.UserId", "1", "GeneralProfile.OrganizationId", "11", "GeneralProfile.FirstName", "Carl",
+                "GeneralProfile.DisplayName", "Carl J. Jones", "GeneralProfile.City", "Austin", "Country", "US", "GeneralProfile.ExistingState", "TX", "GeneralProfile.JobTitle", "Buyer", "GeneralProfile.UserManager.Email", "dora"));
+            var profile = Get("ActiveDirectoryUsers/ActiveDirectoryUserGeneralProfile?id=1");
+            foreach (var shown in new[] { "value=\"Carl J. Jones\"", "value=\"Austin\"", "data-selvalue=\"US\"", "name=\"hiddenState\" value=\"TX\"", "value=\"Buyer\"", "value=\"dora\"" })
+            {
+                Assert.Contains(shown, profile);
+            }
+            Assert.Contains("validation-summary-errors", PostForm("ActiveDirectoryUsers/ActiveDirectoryUserGeneralProfile", "GeneralProfile.UserId", "1", "GeneralProfile.DisplayName", ""));
+            Assert.Contains("Carl J. Jones", Get("ActiveDirectoryUsers/UserDashboard?id=1"));
             Post("ActiveDirectoryUsers/UpdatedUserAccountSettings", Form("ActiveDirectoryObjectId", "1", "Upn", "carl.jones@fabrikam.test"));
             Assert.Contains("carl.jones@fabrikam.test", Get("ActiveDirectoryUsers/UserDashboard?id=1"));
             Assert.Contains("\"Status\":false", Post("ActiveDirectoryUsers/ChangePassword", Form("UserId", "1", "newPassword", "short")));
@@ -115,6 +127,7 @@ namespace BRARENEX.Web.Tests
             {
                 Assert.Contains("OrganizationNotFound", PostForm("ActiveDirectory/DeleteOrganization", "organizationId", "6853"));
                 Get("ActiveDirectory/OrganizationDashboard?organizationId=6853", System.Net.HttpStatusCode.NotFound);
+                Post("ActiveDirectoryUsers/ActiveDirectoryUserGeneralProfile", Form("GeneralProfile.UserId", "1", "GeneralProfile.DisplayName", "Not mine"), System.Net.HttpStatusCode.NotFound);
             });
             Assert.Contains("data-systemname=\"Litware\"", Get("ActiveDirectory/ListOrganizations?SystemName=Litware"));
         }

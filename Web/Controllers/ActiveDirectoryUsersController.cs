@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Web.Mvc;
 using Newtonsoft.Json.Linq;
 using BRARENEX.Web.Backend;
@@ -65,22 +66,60 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult UserDashboard(int id)
         {
-            var user = BackendStore.Get<ActiveDirectoryUserModel>(ActiveDirectoryRecords.Type, id);
+            var user = Mine(id).ToObject<ActiveDirectoryUserModel>();
             user.OrganizationName = ExchangeRecords.OrganizationName(user.OrganizationId);
             ViewBag.Upn = user.Upn;
             ViewBag.UserName = user.LoginName;
             return View(user);
         }
 
+        /// <summary>The General Profile tab: the user's general profile (the ActiveDirectoryGeneralProfile editor template) from its record, its manager picked among its organization's users.</summary>
         public ActionResult ActiveDirectoryUserGeneralProfile(int id)
         {
-            return PartialView(BackendStore.Get<ActiveDirectoryUserModel>(ActiveDirectoryRecords.Type, id));
+            var profile = Mine(id).ToObject<ActiveDirectoryGeneralProfileModel>();
+            profile.UserId = id;
+            return GeneralProfile(profile);
         }
 
+        /// <summary>Saves the fields the profile form edits (the country box posts as Country, the state is the listed or the typed one); an empty display name keeps the form with why.</summary>
         [HttpPost]
-        public ActionResult ActiveDirectoryUserGeneralProfile(int activeDirectoryObjectId, string displayName)
+        public ActionResult ActiveDirectoryUserGeneralProfile([Bind(Prefix = "GeneralProfile")] ActiveDirectoryGeneralProfileModel profile, string country = null)
         {
-            return Save(activeDirectoryObjectId, "DisplayName", displayName, "ActiveDirectoryUserGeneralProfile");
+            profile.OrganizationId = (int)Mine(profile.UserId)["OrganizationId"];
+            profile.CountryId = country ?? "";
+            profile.State = string.IsNullOrWhiteSpace(profile.NewState) ? profile.ExistingState : profile.NewState.Trim();
+            if (string.IsNullOrWhiteSpace(profile.DisplayName))
+            {
+                ModelState.AddModelError("GeneralProfile.DisplayName", Localizer.T("active-directory-dashboard", "DisplayNameRequired"));
+            }
+            else
+            {
+                profile.DisplayName = profile.DisplayName.Trim();
+                var posted = JObject.FromObject(profile);
+                RecordUpdate.Of(ActiveDirectoryRecords.Type, profile.UserId, new JObject(ProfileFields.Select(f => posted.Property(f))));
+                ViewBag.Message = Localizer.T("active-directory-dashboard", "ProfileSaved");
+            }
+            return GeneralProfile(profile);
+        }
+
+        private static readonly string[] ProfileFields = { "FirstName", "LastName", "DisplayName", "Initials", "OfficeLocation", "StreetAddress", "City", "ZipCode", "CountryId", "State",
+            "JobTitle", "Company", "Department", "UserManager", "BusinessPhone", "Fax", "HomePhone", "MobilePhone", "Pager", "WebPage", "Notes" };
+
+        private ActionResult GeneralProfile(ActiveDirectoryGeneralProfileModel profile)
+        {
+            ViewBag.showManagedBy = true;
+            return PartialView("ActiveDirectoryUserGeneralProfile", profile);
+        }
+
+        /// <summary>The directory user's record, where its organization is the signed-in owner's or one of its users'.</summary>
+        private static JObject Mine(int id)
+        {
+            var user = BackendStore.Get<JObject>(ActiveDirectoryRecords.Type, id);
+            if (user == null || OwnerScope.Organization((int?)user["OrganizationId"] ?? 0) == null)
+            {
+                throw new System.Web.HttpException(404, "No such user");
+            }
+            return user;
         }
 
         public ActionResult UpdatedUserAccountSettings(int id)

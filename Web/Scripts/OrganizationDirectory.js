@@ -129,6 +129,9 @@ var ActiveDirectoryOrganization = {
     SubOus: function (btn) {
         location.href = '/ActiveDirectory/SubOus?organizationId=' + Directory.RowValue(btn, 'OrganizationId');
     },
+    Users: function (btn) {
+        location.href = '/ActiveDirectoryUsers/Index?organizationId=' + Directory.RowValue(btn, 'OrganizationId');
+    },
     DeleteOrganization: function (btn) {
         if (confirm('Delete?')) Directory.Post('/ActiveDirectory/DeleteOrganization', { organizationId: Directory.RowValue(btn, 'OrganizationId') }, ActiveDirectoryOrganization.Refresh);
     },

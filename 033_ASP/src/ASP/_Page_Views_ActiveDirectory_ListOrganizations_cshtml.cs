@@ -63,6 +63,8 @@ namespace ASP {
     customButtons.Add(dashboard);
     // The organization's sub OUs (the SubOus screen, whose breadcrumbs lead back here).
     customButtons.Add(new ButtonModel { Name = "btnSubOus", DisplayText = Localizer.T(Html, "active-directory-organizations", "ActiveDirectoryOUs"), Onclick = "ActiveDirectoryOrganization.SubOus(this);", Image = "" });
+    // The users of the organization itself, outside its sub OUs (the users screen, whose breadcrumbs lead back here).
+    customButtons.Add(new ButtonModel { Name = "btnUsers", DisplayText = Localizer.T(Html, "active-directory-organizations", "ActiveDirectoryUsers"), Onclick = "ActiveDirectoryOrganization.Users(this);", Image = "" });
     
     var deleteOrganization = new ButtonModel
     {
