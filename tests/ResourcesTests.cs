@@ -34,6 +34,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("AddOn.SellResources(this)", screen);
             Assert.Contains("href=\"/AddOn\"", screen);
             Assert.Contains("DNS Zones", Get("Resources/SellResources?addons=3"));
+            Assert.Contains("\"ErrorCode\":1", Post("Resources/SellAddOn", new Dictionary<string, string> { { "Model.SoldPlanId", "1" }, { "Model.AddOns[0].ResourceId", "3" }, { "Model.AddOns[0].Quantity", "" } }));
             Post("Resources/SellAddOn", new Dictionary<string, string> { { "Model.SoldPlanId", "1" }, { "Model.AddOns[0].ResourceId", "3" }, { "Model.AddOns[0].Quantity", "2" } });
             Assert.Contains("DNS Zones", Get("AddOn"));
         }

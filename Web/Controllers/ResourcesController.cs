@@ -68,7 +68,8 @@ namespace BRARENEX.Web.Controllers
             var addons = (model.AddOns ?? new List<SoldAddOnModel>()).Where(a => a != null && a.Quantity > 0).ToList();
             if (soldPlan == null || soldPlan.OwnerId != SessionObjects.ConditionLoginedUserId || !addons.Any())
             {
-                return Content("<div class=\"alert alert-danger\">" + Localizer.T("resource-manager", "SelectPlanAndQuantity") + "</div>");
+                // A refusal keeps the form (an HTML answer would take its place) and shows why.
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("resource-manager", "SelectPlanAndQuantity") });
             }
             foreach (var addon in addons)
             {
