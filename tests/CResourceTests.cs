@@ -22,6 +22,15 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void CompositeResourceIsEditedKeepingItsCategory()
+        {
+            Assert.Contains("CResource.Edit(this);", Get("CResource/Index"));
+            Assert.Contains("\"ErrorDescription\":\"\"", Post("CResource/SaveCResource", new Dictionary<string, string>
+                { { "CompositeResourceId", "1" }, { "DisplayName", "Web Starter Pack" }, { "IaasRefId", "" }, { "Resources[0].ResourceId", "7301" }, { "Resources[0].Quantity", "1" } }));
+            Assert.Contains("Web Starter Pack</td><td class=\" hidden-xs\">Web Hosting<", Get("CResource/Index"));
+        }
+
+        [Fact]
         public void CompositeResourceWithoutNameIsRefused()
         {
             Assert.Contains("NameAndCategoryRequired", Post("CResource/SaveCResource", new Dictionary<string, string> { { "DisplayName", "" }, { "CategoryName", "webserver" } }));

@@ -78,7 +78,7 @@ namespace BRARENEX.Web.Controllers
             saved.DisplayName = model.DisplayName;
             saved.ServerRoleTypes = saved.CategoryName;
             var role = Role(saved.CategoryName);
-            saved.CategoryDisplayName = role == null ? saved.CategoryName : role.DisplayName;
+            saved.CategoryDisplayName = saved.CategoryDisplayName ?? (role == null ? saved.CategoryName : role.DisplayName);
             saved.ProviderName = Request.Form["Provider" + saved.CategoryName] ?? saved.ProviderName;
             if (saved.SoldInstances == 0 && model.Resources != null)
             {
