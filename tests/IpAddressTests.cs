@@ -57,6 +57,13 @@ namespace BRARENEX.Web.Tests
                 Assert.Contains("\"IsSuccess\":true", PostForm("IpAddress/UnassignUserIpAddress", "ipAddressId", "7502"));
                 Assert.Contains("Assigned</span> reseller1", Get("IpAddress/ListPrivateIpAddresses?IpAddress=192.168.20.9"));
                 Assert.Contains("\"IsSuccess\":false", PostForm("IpAddress/UnassignUserIpAddress", "ipAddressId", "78"));
+                Assert.Contains("\"IsSuccess\":false", PostForm("IpAddress/DeleteIpAddress", "ipAddressId", "7500"));
+            });
+            Assert.Contains("192.168.20.7", Get("IpAddress/ListPrivateIpAddresses?IpAddress=192.168.20.7"));
+            SignedInAs("3", () =>
+            {
+                Assert.DoesNotContain("IpAddress.AddPrivateIpAddress()", Get("IpAddress/PrivateIpAddressesIndex"));
+                Assert.Contains("EnterServerAndValidIps", PostForm("IpAddress/SaveIpAddress", "IpType", "privateip", "ServerClusterId", "1", "IpAddress", "192.168.42.1", "SubnetMask", "255.255.255.0", "Gateway", "192.168.42.254", "PreferredDns", "192.168.42.253"));
             });
         }
     }

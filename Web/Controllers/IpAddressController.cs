@@ -79,13 +79,13 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new IpAddressModel { IpType = "privateip" });
         }
 
-        /// <summary>Adds the range to the server's pool, public or private as IpType says.</summary>
+        /// <summary>Adds the range to the server's pool, public or private as IpType says; the pool is the host's.</summary>
         [HttpPost]
         public ActionResult SaveIpAddress(IpAddressModel model)
         {
             var server = BackendStore.Get<ServerModel>("Server", model.ServerClusterId);
             var range = Range(model.IpAddress, model.Limit);
-            if (server == null || range == null || !IsIPv4(model.SubnetMask) || !IsIPv4(model.Gateway) || !IsIPv4(model.PreferredDns)
+            if (!SessionObjects.IsHost || server == null || range == null || !IsIPv4(model.SubnetMask) || !IsIPv4(model.Gateway) || !IsIPv4(model.PreferredDns)
                 || (!string.IsNullOrEmpty(model.AlternateDns) && !IsIPv4(model.AlternateDns)) || (!string.IsNullOrEmpty(model.NATAddress) && !IsIPv4(model.NATAddress)))
             {
                 return Answer(false, "EnterServerAndValidIps");
@@ -155,7 +155,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult DeleteIpAddress(int ipAddressId)
         {
             var ip = BackendStore.Get<IpAddressModel>(Ip, ipAddressId);
-            if (ip == null || ip.VirtualMachineId > 0 || !Managed(ip))
+            if (ip == null || ip.VirtualMachineId > 0 || !SessionObjects.IsHost)
             {
                 return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("ip-address", "IpInUse") });
             }
