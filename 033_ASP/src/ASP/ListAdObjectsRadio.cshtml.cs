@@ -175,8 +175,9 @@ WriteLiteral("</td>\r\n                </tr>\r\n");
                  foreach (var o in Model.OrganizationObjects)
                 {
                     // The id is reset at the start of every row, so each row writes its own value
-                    // rather than one left over from the previous row.
-                    id = "";
+                    // rather than one left over from the previous row. Null writes no placeholder,
+                    // which the script would read as a class ("/", a selector error).
+                    id = null;
 
             
             #line default
