@@ -120,7 +120,8 @@ var ActiveDirectoryGroup = {
 var ActiveDirectoryOrganization = {
     container: null,
     BindActiveDirectoryOrganizationGrid: function (container) { ActiveDirectoryOrganization.container = $(container); },
-    Refresh: function () { location.reload(); },
+    // The list read again (not the page, which would take the answer's message away).
+    Refresh: function () { Grid.Reload(ActiveDirectoryOrganization.container); },
     Save: function (form) { return Directory.Save(form, ActiveDirectoryOrganization.Refresh); },
     AddOrganization: function () { Layout.ModelDialog('/ActiveDirectory/AddOrganization', 'Organization'); },
     OrganizationDashboard: function (btn) {
