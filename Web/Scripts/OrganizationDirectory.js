@@ -207,7 +207,7 @@ var ActiveDirectory = window.ActiveDirectory || {};
 ActiveDirectory.ListOrganizations = function (btn) { location.href = '/ActiveDirectory/Organizations'; };
 ActiveDirectory.Edit = function (btn) {
     var controller = prompt('Domain controller', $(btn).closest('tr').find('td').eq(0).text().trim());
-    if (controller) Directory.Post('/ActiveDirectory/UpdateActiveDirectoryTrust', { activeDirectoryTrustId: Directory.RowValue(btn, 'ActiveDirectoryTrustId'), domainController: controller }, function () { location.reload(); });
+    if (controller) Directory.Post('/ActiveDirectory/UpdateActiveDirectoryTrust', { activeDirectoryTrustId: Directory.RowValue(btn, 'ActiveDirectoryTrustId'), domainController: controller }, function () { Grid.Reload(btn); });
 };
 ActiveDirectory.Delete = function (btn) {
     if (confirm('Delete?')) Directory.Post('/ActiveDirectory/DeleteActiveDirectoryTrust', { activeDirectoryTrustId: Directory.RowValue(btn, 'ActiveDirectoryTrustId') }, function () { $(btn).closest('tr').remove(); });
