@@ -7,7 +7,7 @@ var RdsOrganization = {
         location.href = Common.MakeUrl("Rds/Index?OrganizationId=" + Servers.RowValue(sender, "OrganizationId"));
     },
     DeleteOrganization: function (sender) {
-        Alert.Confirm('Delete this RDS organization?', function () { Servers.Post("RdsOrganization/DeleteOrganization", { organizationId: Servers.RowValue(sender, "OrganizationId") }, true); }, 'del');
+        Alert.Confirm('Delete this RDS organization?', function () { Servers.Post("RdsOrganization/DeleteOrganization", { organizationId: Servers.RowValue(sender, "OrganizationId") }, sender); }, 'del');
     },
     ToggleOwnersAC: function (checkbox) {
         $(checkbox).closest('.col-sm-8').find('.no-pad').toggle(!checkbox.checked);
