@@ -163,7 +163,9 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("orgusercount", Get("ActiveDirectory/OrganizationDashboard?organizationId=11"));
             Assert.Contains("adtreeviewright", Get("ActiveDirectory/AdTreeview?organizationId=11&serverRoleId=1"));
             Assert.Contains("data-name=\"carl\"", Get("ActiveDirectory/AdObjectsTreeviewRight?organizationId=11"));
-            Assert.Contains("carl", Get("ActiveDirectory/ListAdObjectsRadio?organizationId=11&displayType=user"));
+            var picker = Get("ActiveDirectory/ListAdObjectsRadio?organizationId=11&displayType=user");
+            Assert.Contains("carl", picker);
+            Assert.DoesNotContain("placeholder=", picker);
             Post("ActiveDirectory/MoveObject", Form("objectDn", "CN=Vendor Desk,OU=Fabrikam,DC=corp,DC=test", "subOuName", "Sales"));
             Assert.Contains("Vendor Desk", Get("ActiveDirectory/AdObjectsTreeviewRight?organizationId=11&subOuName=Sales"));
             SignedInAs("2", () =>
