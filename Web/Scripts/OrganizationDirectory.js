@@ -120,7 +120,8 @@ var ActiveDirectoryGroup = {
 var ActiveDirectoryOrganization = {
     container: null,
     BindActiveDirectoryOrganizationGrid: function (container) { ActiveDirectoryOrganization.container = $(container); },
-    Refresh: function () { location.reload(); },
+    // The list read again (not the page, which would take the answer's message away).
+    Refresh: function () { Grid.Reload(ActiveDirectoryOrganization.container); },
     Save: function (form) { return Directory.Save(form, ActiveDirectoryOrganization.Refresh); },
     AddOrganization: function () { Layout.ModelDialog('/ActiveDirectory/AddOrganization', 'Organization'); },
     OrganizationDashboard: function (btn) {
@@ -209,7 +210,7 @@ var ActiveDirectory = window.ActiveDirectory || {};
 ActiveDirectory.ListOrganizations = function (btn) { location.href = '/ActiveDirectory/Organizations'; };
 ActiveDirectory.Edit = function (btn) {
     var controller = prompt('Domain controller', $(btn).closest('tr').find('td').eq(0).text().trim());
-    if (controller) Directory.Post('/ActiveDirectory/UpdateActiveDirectoryTrust', { activeDirectoryTrustId: Directory.RowValue(btn, 'ActiveDirectoryTrustId'), domainController: controller }, function () { location.reload(); });
+    if (controller) Directory.Post('/ActiveDirectory/UpdateActiveDirectoryTrust', { activeDirectoryTrustId: Directory.RowValue(btn, 'ActiveDirectoryTrustId'), domainController: controller }, function () { Grid.Reload(btn); });
 };
 ActiveDirectory.Delete = function (btn) {
     if (confirm('Delete?')) Directory.Post('/ActiveDirectory/DeleteActiveDirectoryTrust', { activeDirectoryTrustId: Directory.RowValue(btn, 'ActiveDirectoryTrustId') }, function () { $(btn).closest('tr').remove(); });
