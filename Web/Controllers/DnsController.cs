@@ -97,7 +97,9 @@ namespace BRARENEX.Web.Controllers
                 model.DnsZoneName = website.WebsiteName;
                 model.WebServerIp = website.IpAddress;
                 model.WebsiteType = website.IsNameBased ? 1 : 0;
+                // A website's zone is its owner's, whom the form shows in place of the "for me" box.
                 SelectedOwner = website.OwnerId;
+                CreateForMe = false;
             }
             if (string.IsNullOrWhiteSpace(model.DnsZoneName) || string.IsNullOrWhiteSpace(model.WebServerIp))
             {
