@@ -85,6 +85,7 @@ namespace BRARENEX.Web.Tests
         public void ResellerNameServersAreSaved()
         {
             Assert.Contains("href=\"/Dns/AddResellerDns\"", Get(""));
+            Assert.Contains("Quick-Link1-ConfigureServices", Get("Dns/AddResellerDns"));
             Assert.Contains("Name servers saved", Post("Dns/SetResellerDns", new Dictionary<string, string> { { "IsResellerEnable", "true" }, { "PNameServer", "ns1.reseller.test" }, { "SNameServer", "ns2.reseller.test" }, { "EmailAddress", "dns@reseller.test" } }));
             Assert.Contains("ns1.reseller.test", Get("Dns/AddResellerDns"));
         }

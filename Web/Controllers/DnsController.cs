@@ -268,7 +268,8 @@ namespace BRARENEX.Web.Controllers
         {
             var model = BackendStore.List<ResellerDnsModel>("ResellerDns").FirstOrDefault(r => r.OwnerId == SessionObjects.LoginedUserId)
                 ?? new ResellerDnsModel { OwnerId = SessionObjects.LoginedUserId };
-            return PartialView(model);
+            // The side menu opens it as a screen, with its title and breadcrumbs.
+            return Request.IsAjaxRequest() ? (ActionResult)PartialView(model) : View(model);
         }
 
         [HttpPost]
