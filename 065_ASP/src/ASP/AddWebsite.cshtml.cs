@@ -1343,7 +1343,8 @@ WriteLiteral("    <script");
 
 WriteLiteral(" type=\"text/javascript\"");
 
-WriteLiteral(">\r\n        $.validator.unobtrusive.parse(\'#addwebsiteform\');\r\n        if(");
+// A refused form for another owner comes back with "for me" cleared: its owner box, with its message, shows again.
+WriteLiteral(">\r\n        $.validator.unobtrusive.parse(\'#addwebsiteform\');\r\n        $(\'form#addwebsiteform #AddForMe:not(:checked)\').each(function () { Websites.ToggleOwnersAC(this); });\r\n        if(");
 
     // Json.Encode writes real JavaScript literals, for example "true && false". A missing ViewData
     // entry becomes null, which is falsy, so the DNS provider block then stays visible.
