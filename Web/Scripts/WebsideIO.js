@@ -18,14 +18,15 @@ var WebsideIO = {
     Names: function (sender, single) {
         return single ? [WebsideIO.Name(sender)] : $('#folderright .content-body input:checkbox:checked').map(function () { return this.value; }).get();
     },
-    // Posts to WebsiteIO/action (data: an object, or a form's serialized fields), shows the answer, reloads the listing.
-    Post: function (action, data) {
+    // Posts to WebsiteIO/action (data: an object, or a form's serialized fields), shows the answer, reloads the listing
+    // (with keep, only when saved: a refused name stays in its box).
+    Post: function (action, data, keep) {
         Layout.Loading(true);
         $.post(Common.MakeUrl('WebsiteIO/' + action), typeof data === 'string' ? data : $.param(WebsideIO.Query(data), true), function (answer) {
             Layout.Loading(false);
             Layout.ShowMainStatusMsg(answer.IsSuccess ? 1 : 0, answer.ErrorDescription);
             if (answer.IsSuccess) { Layout.CloseModelDialog(); }
-            WebsideIO.ReloadRightPan();
+            if (answer.IsSuccess || !keep) { WebsideIO.ReloadRightPan(); }
         });
     },
     ReloadRightPan: function () {
@@ -83,8 +84,8 @@ $(document).on('keyup', '#folderright .file-op-text', function (e) {
     var op = $(this).data('op'), name = $.trim(this.value);
     if (e.which === 27) { WebsideIO.ReloadRightPan(); }
     if (e.which !== 13) { return; }
-    if (op === 'rename') { WebsideIO.Post('Rename', { name: $(this).data('old'), newName: name }); }
-    else { WebsideIO.Post('NewItem', { name: name, objectType: op === 'newfolder' ? 'Folder' : 'File' }); }
+    if (op === 'rename') { WebsideIO.Post('Rename', { name: $(this).data('old'), newName: name }, true); }
+    else { WebsideIO.Post('NewItem', { name: name, objectType: op === 'newfolder' ? 'Folder' : 'File' }, true); }
 });
 // The upload window's "file" boxes (written as text boxes) choose files.
 $(function () { $('form#UpoadWebsiteFilesForm input.file').prop('type', 'file'); });
