@@ -79,6 +79,9 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("SkypePolicyProfile.EditPolicyProfile(this);", screen);
             Post("SkypeServer/RenameSkypePolicyProfile", Form("skypePolicyProfileId", "1", "profileName", "Support profile"));
             Assert.Contains("Support profile", Get("SkypeServer/ListAllSkypePolicyProfiles?serverRoleId=1"));
+            // A rename keeps the profile's policies (the name is all its Edit sends).
+            Post("SkypeServer/RenameSkypePolicyProfile", Form("skypePolicyProfileId", "2", "profileName", "Branch profile"));
+            Assert.Contains("VoiceStandard", Get("SkypeUsers/GetSkypePolicyProfileDetails?profileId=2"));
         }
 
         [Fact]

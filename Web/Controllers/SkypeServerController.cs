@@ -237,8 +237,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("skypepolicyprofile", "ProfileNameRequired") });
             }
-            profile.ProfileName = profileName.Trim();
-            BackendStore.Save("SkypePolicyProfile", profile);
+            RecordUpdate.Of("SkypePolicyProfile", skypePolicyProfileId, new { ProfileName = profileName.Trim() });
             return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("skypepolicyprofile", "ProfileSaved") });
         }
 
