@@ -1343,7 +1343,9 @@ WriteLiteral("    <script");
 
 WriteLiteral(" type=\"text/javascript\"");
 
-WriteLiteral(">\r\n        $.validator.unobtrusive.parse(\'#addwebsiteform\');\r\n        if(");
+// A refused save comes back with ForMe cleared: its owner box, and the box's message, show again.
+WriteLiteral(">\r\n        $.validator.unobtrusive.parse(\'#addwebsiteform\');\r\n" +
+"        $(\'form#addwebsiteform #AddForMe:checkbox:not(:checked)\').each(function () { Websites.ToggleOwnersAC(this); });\r\n        if(");
 
     // Json.Encode writes real JavaScript literals, for example "true && false". A missing ViewData
     // entry becomes null, which is falsy, so the DNS provider block then stays visible.
