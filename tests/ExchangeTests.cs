@@ -394,6 +394,7 @@ namespace BRARENEX.Web.Tests
             {
                 Assert.Contains("wendy@woodgrove.test", Get("ExgMailbox/ListMailboxes?organizationId=6851"));
                 Assert.DoesNotContain("alice@contoso.test", Get("ExgMailbox/ListMailboxes?organizationId=1"));
+                Assert.DoesNotContain("alice@contoso.test", Get("ExgMailbox/GetMbxUsers?mailboxId=0&organizationId=1"));
                 Assert.Contains("staff@woodgrove.test", Get("ExchangeDistributionList/ListDistributionList?organizationId=6851"));
                 Assert.DoesNotContain("sales@contoso.test", Get("ExchangeDistributionList/ListDistributionList?organizationId=1"));
             });

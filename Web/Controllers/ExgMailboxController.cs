@@ -237,7 +237,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult GetMbxUsers(int mailboxId, int organizationId = 0)
         {
             organizationId = mailboxId > 0 ? Mailbox(mailboxId).OrganizationId : organizationId;
-            var users = BackendStore.List<ExgMailboxModel>(MailboxType).Where(m => m.OrganizationId == organizationId && m.MailboxId != mailboxId)
+            var users = Mailboxes(organizationId).Where(m => m.MailboxId != mailboxId)
                 .Select(m => new { m.DisplayName, m.EmailAddress });
             return Json(users, JsonRequestBehavior.AllowGet);
         }
