@@ -31,9 +31,15 @@ var ExgMailbox = {
     ChangeDashboardStates: function () {
         ExgMailbox.Reload();
     },
-    // The mailboxes screen's bulk edit.
+    // The mailboxes screen's bulk edit. A setting shown empty or not a number is refused before the form is sent,
+    // so the form stays as chosen (the users picked, the filter rows), which the form sent back after a refusal would not.
     EditBulkMailboxes: function (organizationId) {
         Exchange.Dialog('/ExgMailbox/EditBulkMailboxes', { organizationId: organizationId });
+        $('#LayoutModal').off('submit.bulk').on('submit.bulk', 'form#editbulkmailbox', function (e) {
+            Layout.HidePopupStatusMsg();
+            var bad = $(this).find('input[data-val-number]:visible:enabled').filter(function () { return !/^-?\d+$/.test($.trim(this.value)); }).first();
+            if (bad.length) { e.preventDefault(); e.stopPropagation(); Layout.Loading(false); Layout.ShowPopupStatusMsg(bad.attr($.trim(bad.val()) ? 'data-val-number' : 'data-val-required'), false); }
+        });
     },
     // The bulk edit's answer, the operation's status, stands in its dialog (in place of the form): the list shows the changed mailboxes.
     GetBulkOperationDetails: function (organizationId) {
