@@ -51,7 +51,10 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void MachineWithMismatchedPasswordsIsRefused()
         {
-            Assert.Contains("PasswordsDoNotMatch", Post("AzureVm/CreateVm", new Dictionary<string, string> { { "AddForMe", "true" }, { "ServerRoleId", "31" }, { "OsTemplateId", "1" }, { "CResourceId", "87" }, { "DisplayName", "bad-vm" }, { "OsAdminName", "adm" }, { "OsAdminPassword", "a1" }, { "ConfirmPassword", "b2" } }));
+            // The form stays: the refusal is shown in the dialog, not put in the form's place.
+            Assert.Contains("Layout.ShowPopupStatusMsg(\"PasswordsDoNotMatch\"", Post("AzureVm/CreateVm", new Dictionary<string, string> { { "AddForMe", "true" }, { "ServerRoleId", "31" }, { "OsTemplateId", "1" }, { "CResourceId", "87" }, { "DisplayName", "bad-vm" }, { "OsAdminName", "adm" }, { "OsAdminPassword", "a1" }, { "ConfirmPassword", "b2" } }));
+            // A reseller orders only for itself and its users, not for the host's user client2.
+            SignedInAs("2", () => Assert.Contains("SelectOwner", Post("AzureVm/CreateVm", new Dictionary<string, string> { { "AddForMe", "false" }, { "OwnerId", "4" }, { "ServerRoleId", "31" }, { "OsTemplateId", "1" }, { "CResourceId", "87" }, { "DisplayName", "other-vm" }, { "OsAdminName", "adm" }, { "OsAdminPassword", "a1" }, { "ConfirmPassword", "a1" } })));
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Web;
 using System.Web.Mvc;
 using BRARENEX.Web.Backend;
 using BRARENEX.Web.Common;
@@ -104,10 +103,11 @@ namespace BRARENEX.Web.Controllers
                 : string.IsNullOrEmpty(model.OsAdminPassword) || model.OsAdminPassword != model.ConfirmPassword ? "PasswordsDoNotMatch"
                 : template == null || template.ProviderName != Provider || template.ServerRoleId != model.ServerRoleId ? "SelectServerAndTemplate"
                 : size == null && (model.CpuCores <= 0 || model.RamSize <= 0 || model.HardDriveSize <= 0) ? "SelectVmSize"
-                : owner == null ? "SelectOwner" : null;
+                : owner == null || !OwnerScope.Within((int)owner["UserId"]) ? "SelectOwner" : null;
             if (error != null)
             {
-                return Content(string.Format("<div class=\"alert alert-danger\">{0}</div>", HttpUtility.HtmlEncode(Localizer.T("add-vm", error))));
+                // The form stays as filled, with why in the dialog.
+                return JavaScript("Layout.ShowPopupStatusMsg(" + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T("add-vm", error)) + ", false);");
             }
             model.OwnerId = (int)owner["UserId"];
             model.OwnerName = (string)owner["UserName"];
