@@ -183,12 +183,12 @@ var ActiveDirectoryOrganization = {
     DeleteObject: function (btn) {
         if (confirm('Delete?')) Directory.Post('/ActiveDirectory/DeleteObject', { objectDn: ActiveDirectoryOrganization.Dn(btn) }, function () { ActiveDirectoryOrganization.CurrentOu(); });
     },
-    // The organization's objects of the type in the list to tick (one to choose where not multi); each ticked one, "name}dn", becomes an item.
+    // The organization's objects of the type in the list to tick (one to choose where not multi); each ticked one, by its name, becomes an item.
     GetMembers: function (btn, organizationId, formId, divId, name, objectType, multi) {
         var single = multi === false || multi === 'false';
         $.get('/ActiveDirectory/ListAdObjectsRadio?' + $.param({ organizationId: organizationId, displayType: objectType || 'user', isMultiSelect: !single }), function (html) {
             var picker = $('<div class="directory-picker"/>').html(html).append($('<button type="button" class="btn btn-primary btn-xs">OK</button>').click(function () {
-                Directory.AddItems(picker.find('input:checked').map(function () { return this.value.split('}')[0]; }).get(), divId || 'divRecipientsList', formId, name, single);
+                Directory.AddItems(picker.find('input:checked').map(function () { return ActiveDirectoryOrganization.ObjectName(this.value); }).get(), divId || 'divRecipientsList', formId, name, single);
                 picker.remove();
             }));
             $(btn).siblings('.directory-picker').remove();
@@ -204,6 +204,8 @@ var ActiveDirectoryOrganization = {
         Directory.AddItems((values || '').split('*'), divId, formId, name, false);
     }
 };
+// A picked object's name: its value is "name}dn".
+ActiveDirectoryOrganization.ObjectName = function (value) { return value.split('}')[0]; };
 
 // The trusted directories list (ExchangeOrganization.js starts the ActiveDirectory object).
 var ActiveDirectory = window.ActiveDirectory || {};
