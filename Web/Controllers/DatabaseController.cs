@@ -209,7 +209,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult ImportDatabaseDetails(string userName, bool createForMe = false, int serverRoleId = 0, string[] databaseNames = null)
         {
-            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => (createForMe ? u.UserId == SessionObjects.ConditionLoginedUserId : u.UserName == userName) && OwnerScope.Within(u.UserId));
+            var user = OwnerScope.User(userName, createForMe);
             var role = BackendStore.Get<JObject>("DatabaseServerRole", serverRoleId);
             var known = BackendStore.List<DatabaseModel>("Database").Select(d => d.DatabaseName).ToList();
             if (user != null && serverRoleId == 0)

@@ -40,6 +40,12 @@ namespace BRARENEX.Web.Controllers
             return organization != null && Within((int?)organization["OwnerId"] ?? 0) ? organization : null;
         }
 
+        /// <summary>The signed-in owner (forMe) or the user of that name, where it is the signed-in owner or below it; else null.</summary>
+        public static SessionObjects.SessionUser User(string userName, bool forMe = false)
+        {
+            return BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => (forMe ? u.UserId == SessionObjects.ConditionLoginedUserId : u.UserName == userName) && Within(u.UserId));
+        }
+
         private static bool Below(int userId, int ownerId)
         {
             var user = BackendStore.Get<SessionObjects.SessionUser>("User", userId);

@@ -58,7 +58,7 @@ namespace BRARENEX.Web.Controllers
         {
             var server = ServersController.VmServers().FirstOrDefault(s => s.ServerId == model.ServerId);
             var template = BackendStore.Get<VmOsTemplateModel>("OsTemplate", model.OsTemplateId);
-            var owner = Owner(model.OwnerName);
+            var owner = OwnerScope.User(model.OwnerName);
             var error = string.IsNullOrWhiteSpace(model.VmName) ? "EnterVmName"
                 : string.IsNullOrEmpty(model.OsAdminPassword) || model.OsAdminPassword != model.ConfirmPassword ? "PasswordsDoNotMatch"
                 : owner == null ? "SelectOwner"
@@ -161,14 +161,9 @@ namespace BRARENEX.Web.Controllers
         /// <summary>The VLAN lists of a machine, or of the add form's owner (ownerName) for a new one.</summary>
         public ActionResult IncludeVlans(int id = 0, string ownerName = null)
         {
-            var owner = ownerName == null ? null : Owner(ownerName);
+            var owner = ownerName == null ? null : OwnerScope.User(ownerName);
             var vm = ownerName == null ? Vm(id) : new VmModel { OwnerId = owner == null ? 0 : owner.UserId };
             return vm == null ? (ActionResult)HttpNotFound() : PartialView(vm);
-        }
-
-        private static SessionObjects.SessionUser Owner(string userName)
-        {
-            return BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => u.UserName == userName && OwnerScope.Within(u.UserId));
         }
 
         [HttpPost]

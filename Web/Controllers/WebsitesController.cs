@@ -566,7 +566,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult ImportWebsite(string userName, int serverRoleId = 0, string[] websiteNames = null, bool createForMe = false)
         {
-            var user = BackendStore.List<SessionObjects.SessionUser>("User").FirstOrDefault(u => (createForMe ? u.UserId == SessionObjects.ConditionLoginedUserId : u.UserName == userName) && OwnerScope.Within(u.UserId));
+            var user = OwnerScope.User(userName, createForMe);
             var names = (websiteNames ?? new string[0]).Select(n => n.Trim()).Where(n => n.Length > 0).ToList();
             if (user == null || !names.Any())
             {
@@ -659,8 +659,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult TransferWebsite(TransferWebsiteModel model, bool addForMe = false)
         {
             var site = Find(model.WebsiteId);
-            var user = BackendStore.List<SessionObjects.SessionUser>("User")
-                .FirstOrDefault(u => (addForMe ? u.UserId == SessionObjects.ConditionLoginedUserId : u.UserName == model.UserName) && OwnerScope.Within(u.UserId));
+            var user = OwnerScope.User(model.UserName, addForMe);
             if (site == null || user == null)
             {
                 return DatabaseController.Answer(false, Localizer.T("transfer-website", "UserNotFound"));
