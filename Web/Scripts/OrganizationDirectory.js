@@ -37,17 +37,21 @@ var Directory = {
             list.append(item);
         });
     },
+    // Shows content under the button with an OK that makes the values picked(picker) returns items of the form's list.
+    Picker: function (btn, content, picked, formId, divId, name, single) {
+        var picker = $('<div class="directory-picker"/>').append(content).append($('<button type="button" class="btn btn-primary btn-xs">OK</button>').click(function () {
+            Directory.AddItems(picked(picker), divId, formId, name, single);
+            picker.remove();
+        }));
+        $(btn).siblings('.directory-picker').remove();
+        $(btn).after(picker);
+    },
     // Lets the user pick from a JSON option list; the chosen values become items of the form's list.
     Pick: function (btn, url, formId, divId, name, single) {
         $.getJSON(url, function (options) {
             var select = $('<select class="form-control"/>').prop('multiple', !single);
             $.each(options, function (i, o) { select.append($('<option/>').val(o.Value).text(o.DisplayName)); });
-            var picker = $('<div class="directory-picker"/>').append(select).append($('<button type="button" class="btn btn-primary btn-xs">OK</button>').click(function () {
-                Directory.AddItems([].concat(select.val() || []), divId, formId, name, single);
-                picker.remove();
-            }));
-            $(btn).siblings('.directory-picker').remove();
-            $(btn).after(picker);
+            Directory.Picker(btn, select, function () { return [].concat(select.val() || []); }, formId, divId, name, single);
         });
     }
 };
@@ -187,12 +191,9 @@ var ActiveDirectoryOrganization = {
     GetMembers: function (btn, organizationId, formId, divId, name, objectType, multi) {
         var single = multi === false || multi === 'false';
         $.get('/ActiveDirectory/ListAdObjectsRadio?' + $.param({ organizationId: organizationId, displayType: objectType || 'user', isMultiSelect: !single }), function (html) {
-            var picker = $('<div class="directory-picker"/>').html(html).append($('<button type="button" class="btn btn-primary btn-xs">OK</button>').click(function () {
-                Directory.AddItems(picker.find('input:checked').map(function () { return ActiveDirectoryOrganization.ObjectName(this.value); }).get(), divId || 'divRecipientsList', formId, name, single);
-                picker.remove();
-            }));
-            $(btn).siblings('.directory-picker').remove();
-            $(btn).after(picker);
+            Directory.Picker(btn, html, function (picker) {
+                return picker.find('input:checked').map(function () { return ActiveDirectoryOrganization.ObjectName(this.value); }).get();
+            }, formId, divId || 'divRecipientsList', name, single);
         });
     },
     // The directory profile's manager: one object of the organization, posted as GeneralProfile.UserManager.Email.
