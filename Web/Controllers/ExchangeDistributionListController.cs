@@ -145,7 +145,7 @@ namespace BRARENEX.Web.Controllers
             return DlSendAsPermission(exchangeDistributionListId);
         }
 
-        /// <summary>The add form of a distribution or security list, which the dynamic list's form opens when that group type is chosen.</summary>
+        /// <summary>The add form of a distribution or security list, which the lists screen's Add opens, and the dynamic list's form when that group type is chosen.</summary>
         public ActionResult AddDistributionList(int organizationId = 0)
         {
             return PartialView(new ExchangeDistributionListModel { OrganizationId = organizationId, Type = "distribution" });
