@@ -44,6 +44,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("SwitchPlan.SwitchPlan('5','4');", Get("SoldPlan/SwitchPlans?soldPlanId=4"));
             Assert.Contains("\"ErrorDescription\":\"\"", Post("SoldPlan/SwitchPlan", new Dictionary<string, string> { { "planId", "5" }, { "soldPlanId", "4" } }));
             Assert.Contains("Premium Hosting (2026-11-20)", Get("SoldPlan/ListSoldPlans"));
+            Assert.Contains("data-displayname=\"Basic Hosting\">Basic Hosting</td><td class=\" hidden-xs text-center\">$1.00<", Get("Plan/ListPlans"));
             Assert.Contains("SwitchPlan.SwitchPlan('1','4');", Get("SoldPlan/SwitchPlans?soldPlanId=4"));
         }
 
