@@ -23,6 +23,16 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void MailDomainWithAddDnsGetsItsZoneUnderItsOwner()
+        {
+            Assert.Contains("seed-web-01", Get("MailDomain/GetDnsServers?provider=MSDNS"));
+            Assert.Contains("ShowMainStatusMsg(0", PostForm("MailDomain/SetMailDomain", "MailDomainName", "dnsmail.test", "ProviderName", "HMAIL", "CreateForMe", "false", "UserName", "client1", "AddDns", "true", "MailServerIp", "", "DnsProviderName", "MSDNS", "DnsServerRoleId", "1"));
+            Assert.DoesNotContain("dnsmail.test", Get("MailDomain/ListMailDomains?MailDomainName=dnsmail"));
+            PostForm("MailDomain/SetMailDomain", "MailDomainName", "dnsmail.test", "ProviderName", "HMAIL", "CreateForMe", "false", "UserName", "client1", "AddDns", "true", "MailServerIp", "10.0.0.40", "DnsProviderName", "MSDNS", "DnsServerRoleId", "1");
+            SignedInAs("3", () => Assert.Contains("dnsmail.test", Get("Dns/ListDnsZones")));
+        }
+
+        [Fact]
         public void MailBoxesAndDistributionListOfADomain()
         {
             Assert.Contains("ann@northwind.test", Get("MailDomain/ListMailBoxes?mailDomainId=1"));

@@ -244,6 +244,14 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ImportedWebsitesZoneIsAddedOnItsDashboard()
+        {
+            PostForm("Websites/ImportWebsite", "CreateForMe", "true", "ServerRoleId", "1", "WebsiteNames", "zoned-import.test");
+            var id = IdOf(Get("Websites/GetAllWebsites?term=zoned-import.test"));
+            Assert.StartsWith("{\"IsSuccess\":true", PostForm("Dns/SetDnsZone", "WebsiteId", id, "WebSiteDashBoard", "true", "ProviderName", "MSDNS", "ServerRoleId", "1", "CreateForMe", "true"));
+        }
+
+        [Fact]
         public void TickedWebsitesAreAllImported()
         {
             var form = new System.Net.Http.FormUrlEncodedContent(new[]

@@ -75,9 +75,10 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>Adds the domain on a mail server of the chosen provider, for the signed-in user or the named one. The add form names no success handler
-        /// or target: its answer is a script that shows the message and, when saved, closes the dialog and reloads the list.</summary>
+        /// or target: its answer is a script that shows the message and, when saved, closes the dialog and reloads the list. With Add DNS ticked (the form
+        /// shows it while the domain is none of the owner's websites) the domain's zone is made first, as Add Website makes it; a refused zone saves nothing.</summary>
         [HttpPost]
-        public ActionResult SetMailDomain(MailDomainModel domain, bool createForMe = false)
+        public ActionResult SetMailDomain(MailDomainModel domain, bool createForMe = false, bool addDns = false)
         {
             var server = MailServers().FirstOrDefault(s => domain.ServerRoleId != 0 ? (int?)s["ServerRoleId"] == domain.ServerRoleId : string.Equals((string)s["SelectedmailserverType"], domain.ProviderName, StringComparison.OrdinalIgnoreCase));
             var owner = createForMe ? BackendStore.Get<JObject>("User", SessionObjects.ConditionLoginedUserId)
@@ -104,6 +105,12 @@ namespace BRARENEX.Web.Controllers
             }
             else if (ModelState.IsValid)
             {
+                var zone = addDns && domain.WebsiteId == 0 ? JObject.FromObject(((JsonResult)new DnsController().SetDnsZone(new Models.Dns.DnsZoneModel { DnsZoneName = domain.MailDomainName, WebServerIp = domain.MailServerIp,
+                    MailServerIp = domain.MailServerIp, ProviderName = domain.DnsProviderName, ServerRoleId = domain.DnsServerRoleId, WebSiteDashBoard = true }, (int)owner["UserId"], false)).Data) : null;
+                if (zone != null && !(bool)zone["IsSuccess"])
+                {
+                    return DatabaseController.Answer(false, (string)zone["ErrorDescription"]);
+                }
                 domain.OwnerId = (int)owner["UserId"];
                 domain.OwnerName = (string)owner["UserName"];
                 domain.ServerRoleId = (int)server["ServerRoleId"];
@@ -224,11 +231,10 @@ namespace BRARENEX.Web.Controllers
             return Json(MailServers().Where(s => string.IsNullOrEmpty(provider) || string.Equals((string)s["SelectedmailserverType"], provider, StringComparison.OrdinalIgnoreCase)).Select(s => new AyncComboboxDataOptionModel { Value = (string)s["ServerRoleId"], DisplayName = (string)s["ServerName"] }).ToList(), JsonRequestBehavior.AllowGet);
         }
 
-        /// <summary>The DNS servers of a provider ("DnsServerRole" records), for the add form.</summary>
+        /// <summary>The DNS servers of a provider, for the add form, as the DNS zone form lists them.</summary>
         public ActionResult GetDnsServers(string provider = null)
         {
-            var servers = BackendStore.List<JObject>("DnsServerRole").Where(s => string.IsNullOrEmpty(provider) || string.Equals((string)s["SelecteddnsserverType"], provider, StringComparison.OrdinalIgnoreCase));
-            return Json(servers.Select(s => new AyncComboboxDataOptionModel { Value = (string)s["ServerRoleId"], DisplayName = (string)s["ServerName"] }).ToList(), JsonRequestBehavior.AllowGet);
+            return new DnsController().GetDnsServers(provider);
         }
 
         /// <summary>The domains a mail server holds ("ServerMailDomain" records) that the panel does not have yet.</summary>

@@ -562,7 +562,8 @@ namespace BRARENEX.Web.Controllers
             return PartialView(new ImportWebsiteModel());
         }
 
-        /// <summary>Takes the websites found on a web server (the ticked WebsiteNames) into the panel for the signed-in user (CreateForMe) or the named one.</summary>
+        /// <summary>Takes the websites found on a web server (the ticked WebsiteNames) into the panel for the signed-in user (CreateForMe) or the named one,
+        /// each on the first of the server's addresses (as Add Website offers them first).</summary>
         [HttpPost]
         public ActionResult ImportWebsite(string userName, int serverRoleId = 0, string[] websiteNames = null, bool createForMe = false)
         {
@@ -578,7 +579,8 @@ namespace BRARENEX.Web.Controllers
                 BackendStore.Save("Website", new WebsiteModel
                 {
                     WebsiteName = name, OwnerId = user.UserId, OwnerName = user.UserName, ServerRoleId = serverRoleId, ServerName = server.ServerName,
-                    ServerType = server.ServerType, ProviderName = server.ProviderName, WebsiteState = "RUNNING", IsNameBased = true, DateAdded = DateTime.Now.ToHCDateString()
+                    ServerType = server.ServerType, ProviderName = server.ProviderName, WebsiteState = "RUNNING", IsNameBased = true, DateAdded = DateTime.Now.ToHCDateString(),
+                    IpAddress = (server.IpAddresses ?? new List<string>()).FirstOrDefault()
                 });
             }
             return DatabaseController.Answer(true, Localizer.T("import-website", "WebsitesImported"));
