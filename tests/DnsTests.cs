@@ -33,7 +33,6 @@ namespace BRARENEX.Web.Tests
             Assert.StartsWith("{\"IsSuccess\":true", PostForm("Dns/SetDnsZone", "OwnerId", "1", "WebsiteId", "1", "WebSiteDashBoard", "true", "SelectedOwner", "1", "ProviderName", "MSDNS", "ServerRoleId", "1", "CreateForMe", "true"));
             Assert.Contains("example.com", Get("Dns/ListWebsiteDnsZones?dnsZoneName=example.com&websiteId=1"));
             // A user's website's zone is the website owner's, whom the form shows in place of its "for me" box.
-            PostForm("Websites/UpdateIPAddress", "websiteId", "26001", "ipAddress", "10.0.0.10");
             SignedInAs("2", () => Assert.StartsWith("{\"IsSuccess\":true", PostForm("Dns/SetDnsZone", "WebsiteId", "26001", "WebSiteDashBoard", "true", "ProviderName", "MSDNS", "ServerRoleId", "1", "CreateForMe", "true")));
             SignedInAs("3", () => Assert.Contains("client1-shop.test", Get("Dns/ListDnsZones")));
         }
