@@ -34,11 +34,11 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
-        public void InstallerSettingsAreSavedAndOpenTheInstallerAdmin()
+        public void InstallerSettingsAreSaved()
         {
             Assert.Contains("clickandinstallapps", Get("ThirdPartyAppsConf/Index"));
             Post("ThirdPartyAppsConf/SaveSettings", new Dictionary<string, string> { { "SelectedAppType", "ClickAndInstall" }, { "IsSoftaculus", "false" }, { "HcAppUrl", "http://installer.example.com" } });
-            Assert.Contains("action=\"http://installer.example.com/admin\"", Get("ClickandInstallApps/Admin"));
+            Assert.Contains("value=\"http://installer.example.com\"", Get("ThirdPartyAppsConf/Index"));
         }
 
         [Fact]

@@ -66,12 +66,6 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
-        public void TemplateListIsReopenedAfterASave()
-        {
-            Assert.Contains("Standard mailbox", Get("Configuration/ListUserProfileTemplates"));
-        }
-
-        [Fact]
         public void SecondFactorMethodsAndTheirFieldsAreKeptUntilAValidPost()
         {
             Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "15", "EMAIL", "true", "SMS", "true", "SMS-SenderId", "NEWSND"));

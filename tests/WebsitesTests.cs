@@ -112,6 +112,21 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void InstallerLinkOpensTheRelayThatPostsTheUserItsTokenAndTheApiPath()
+        {
+            SignedInAs("3", () =>
+            {
+                var tab = Get(System.Text.RegularExpressions.Regex.Match(Get("Websites/WebsiteDashboard?websiteId=26001"), "data-url=\"/(Websites/Applications[^\"]+)\"").Groups[1].Value.Replace("&amp;", "&"));
+                var link = System.Text.RegularExpressions.Regex.Match(tab, "Websites.SoftaculousHome\\(this, 26001, 3, '([^']+)', '([^']+)'");
+                var relay = Get("ClickandInstallApps/Admin?path=" + System.Uri.EscapeDataString(link.Groups[2].Value));
+                Assert.Contains("action=\"http://softaculous.example.com/wordpress\"", relay);
+                Assert.Contains("name=\"userId\" type=\"hidden\" value=\"3\"", relay);
+                Assert.Contains("name=\"token\" type=\"hidden\" value=\"" + link.Groups[1].Value + "\"", relay);
+                Assert.Contains("name=\"baseApiUrl\" type=\"hidden\" value=\"http://127.0.0.1/api/\"", relay);
+            });
+        }
+
+        [Fact]
         public void WebsiteIpAndStatisticsAreChangedOnItsDashboard()
         {
             PostForm("Websites/UpdateIPAddress", "websiteId", "3", "ipAddress", "10.0.0.11");

@@ -2,13 +2,12 @@ using System.Web.Mvc;
 
 namespace BRARENEX.Web.Controllers
 {
-    /// <summary>Signs the user into the installer's administration page (the owner's installer address).</summary>
+    /// <summary>The relay the website's installer links open: it posts the signed-in user, its token and the API path to the link's address (path).</summary>
     public class ClickandInstallAppsController : Controller
     {
-        public ActionResult Admin()
+        public ActionResult Admin(string path)
         {
-            var url = ThirdPartyAppsConfController.Settings().HcAppUrl;
-            return string.IsNullOrEmpty(url) ? (ActionResult)HttpNotFound() : View("Admin", (object)(url.TrimEnd('/') + "/admin"));
+            return string.IsNullOrEmpty(path) ? (ActionResult)HttpNotFound() : View("Admin", (object)path);
         }
     }
 }

@@ -330,12 +330,6 @@ namespace BRARENEX.Web.Controllers
             return Page(TemplateToOrganizationsView, Template(template));
         }
 
-        /// <summary>The owner's profile templates and their organizations, which the assignment dialog reopens after a save.</summary>
-        public ActionResult ListUserProfileTemplates()
-        {
-            return PartialView(BackendStore.List<JObject>("ProfileTemplate").Where(t => (int?)t["OwnerId"] == Me).Select(Template).ToList());
-        }
-
         [HttpPost]
         public ActionResult AssignTemplateToOrganizations(int templateId, bool isAssignedToAll, string[] organizationData)
         {

@@ -189,6 +189,12 @@ namespace BRARENEX.Web.Controllers
             ViewBag.IsIpAddressesShow = ViewBag.IsDedicatedIPAddressEnabled = server.DedicatedIpEnabled;
             ViewBag.IsDedicatedSslEnabled = model.IsDedicatedSslEnabled;
             ViewBag.IsSSLEnabled = BackendStore.List<Models.ServerRoles.WebServerRole>("WebServerRole").Any(r => r.ServerId == model.ServerRoleId && r.SharedSslenabled);
+            // The Applications tab offers the installer whose address the web server role's settings name.
+            var softaculous = BackendStore.List<Models.ServerRoles.WebServerRole>("WebServerRole").FirstOrDefault(r => r.ServerId == model.ServerRoleId && r.SoftaculousEnabled);
+            if (softaculous != null)
+            {
+                model.SoftaculousPath = softaculous.SoftaculousPath;
+            }
             model.IsDedicated = !model.IsNameBased;
             ViewBag.SniEnabled = ViewBag.AutomatedSSLEnabled = true;
             ViewBag.IsStatsEnabled = server.StatsEnabled;

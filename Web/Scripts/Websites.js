@@ -67,12 +67,12 @@ var Websites = {
         $('#dotnetversionsUninstall').hide();
         $('#dotnetversionsInstall, #dotnetversionsNoFound').show().find('select').val('');
     },
-    // The dashboard's application installers open at the application's page.
+    // The dashboard's application installers open through the relay, which posts the user, its token and the API path to the application's page.
     SoftaculousHome: function (sender, websiteId, ownerId, token, path) {
-        window.open(path, '_blank');
+        window.open(Common.MakeUrl('ClickandInstallApps/Admin', { path: path }), '_blank');
     },
     HCCandIHome: function (sender, websiteId, ownerId, token, path) {
-        window.open(path, '_blank');
+        window.open(Common.MakeUrl('ClickandInstallApps/Admin', { path: path }), '_blank');
     },
     ACLPermssions: function (sender, websiteId, folderPath) {
         Websites.Dialog('Websites/ACLPermissions', { websiteId: websiteId, folderPath: decodeURI(folderPath) });
