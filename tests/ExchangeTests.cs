@@ -250,8 +250,12 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void DynamicDistributionListWithoutNameIsRefused()
         {
-            Assert.Contains("DisplayName is required", Post("ExchangeDynamicDistributionList/AddDynamicDistributionList", new Dictionary<string, string> { { "OrganizationId", "1" }, { "DisplayName", "" } }));
-            Assert.Contains("DisplayName is required", PostForm("ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties", "Id", "2", "DisplayName", "", "InComingMessageSizeLimit", "-1"));
+            var add = PostForm("ExchangeDynamicDistributionList/AddDynamicDistributionList", "OrganizationId", "1", "DisplayName", "", "Rules.IsAllRecipients", "false");
+            Assert.Contains("DisplayName is required", add);
+            Assert.Contains("id=\"OtherRecipients\" value=\"false\" checked=\"checked\"", add);
+            var properties = PostForm("ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties", "Id", "2", "DisplayName", "", "InComingMessageSizeLimit", "-1", "ReportToManager", "rep2M");
+            Assert.Contains("DisplayName is required", properties);
+            Assert.Contains("value=\"rep2M\" checked", properties);
         }
 
         [Fact]

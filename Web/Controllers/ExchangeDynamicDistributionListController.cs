@@ -100,13 +100,13 @@ namespace BRARENEX.Web.Controllers
         public ActionResult EditDynamicDlAdvanceProperties(ExchangeDynamicListAdvPropModel properties, string reportToManager = null, string reportToOriginator = null)
         {
             var list = List(properties.Id);
+            properties.ReportToManagerEnabled = reportToManager != null;
+            properties.ReportToOriginatorEnabled = reportToManager == null && reportToOriginator != null;
             if (string.IsNullOrWhiteSpace(properties.DisplayName))
             {
                 ModelState.AddModelError("DisplayName", "DisplayName is required");
                 return PartialView(properties);
             }
-            properties.ReportToManagerEnabled = reportToManager != null;
-            properties.ReportToOriginatorEnabled = reportToManager == null && reportToOriginator != null;
             list.DisplayName = properties.DisplayName;
             list.AdvProp = properties;
             BackendStore.Save(Type, list);

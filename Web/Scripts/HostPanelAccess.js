@@ -8,11 +8,11 @@ var HostPanelAccess = {
         Layout.ModelDialog(Common.MakeUrl('Configuration/WhiteListIpAddresses'), $.trim($(sender).text()));
     }
 };
-// An address added or all removed, on the screen or in its dialog: the answer is shown; once saved, the dialog closes and
+// An address added or removed, or all removed, on the screen or in its dialog: the answer is shown; once saved, the dialog closes and
 // the screen lists the addresses again.
 $(document).ajaxSuccess(function (e, xhr, settings) {
     var r = xhr.responseJSON;
-    if (!/\/Configuration\/(PermitHostPanelAccess|DeleteAllHostPanelAccess)(\?|$)/.test(settings.url) || !r) return;
+    if (!/\/Configuration\/(Permit|Delete|DeleteAll)HostPanelAccess(\?|$)/.test(settings.url) || !r) return;
     Layout.ShowMainStatusMsg(r.ErrorCode ? 0 : 1, r.ErrorDescription);
     if (r.ErrorCode) return;
     Layout.CloseModelDialog();
