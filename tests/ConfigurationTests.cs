@@ -30,7 +30,7 @@ namespace BRARENEX.Web.Tests
         public void SignInMethodIsChosenWithItsSettings()
         {
             Assert.Contains("placeholder=\"DomainController\"", Get("Configuration/AuthenticationSettings"));
-            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/SaveAuthenticationSettings", "AuthType", "ADUser", "DomainController", "dc1.example.com"));
+            Assert.Contains("Authentication settings saved", PostForm("Configuration/SaveAuthenticationSettings", "AuthType", "ADUser", "DomainController", "dc1.example.com"));
             Assert.Contains("dc1.example.com", Get("Configuration/AuthenticationSettings"));
         }
 
@@ -38,11 +38,11 @@ namespace BRARENEX.Web.Tests
         public void SecondFactorIsSetForUsersAndForMe()
         {
             Assert.Contains("Text message code", Get("Configuration/TwoFactorAuthSetting"));
-            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "true", "ExpiryTime", "15", "EMAIL", "true"));
+            Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "true", "ExpiryTime", "15", "EMAIL", "true"));
             Assert.Matches("selected=\"selected\"\\s*>15<", Get("Configuration/TwoFactorAuthSetting"));
             Assert.Contains("E-mail code", Get("Configuration/UserTwoFactorAuthSetting"));
             Assert.Contains("InvalidCode", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "EMAIL", "VerificationOtp", "000000"));
-            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "EMAIL", "VerificationOtp", "482913"));
+            Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "EMAIL", "VerificationOtp", "482913"));
         }
 
         [Fact]
@@ -53,8 +53,8 @@ namespace BRARENEX.Web.Tests
             var token = Token(page);
             var saved = PostForm("Configuration/SaveModuleNotificationSettings", "__RequestVerificationToken", token,
                 "EventNotifications[0].EventNotificationId", "2", "EventNotifications[0].EventName", "WebsiteDeleted", "EventNotifications[0].IsEnabled", "true");
-            Assert.Matches("<input checked=\"checked\"[^>]*id=\"EventNotifications_1__IsEnabled\"", saved);
-            Assert.Contains("data-ajax-mode=\"replace-with\" data-ajax-update=\"#ModuleNotificationsdiv\"", saved);
+            Assert.Contains("Notification settings saved", saved);
+            Assert.Matches("<input checked=\"checked\"[^>]*id=\"EventNotifications_1__IsEnabled\"", Get("Configuration/ListModuleNotificationSettings"));
         }
 
         [Fact]
@@ -74,7 +74,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void SecondFactorMethodsAndTheirFieldsAreKeptUntilAValidPost()
         {
-            Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "15", "EMAIL", "true", "SMS", "true", "SMS-SenderId", "NEWSND"));
+            Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "15", "EMAIL", "true", "SMS", "true", "SMS-SenderId", "NEWSND"));
             Assert.Contains("SelectAuthMethod", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "", "SMS-SenderId", "OTHER"));
             var page = Get("Configuration/TwoFactorAuthSetting");
             Assert.Contains("value=\"NEWSND\"", page);
@@ -87,7 +87,7 @@ namespace BRARENEX.Web.Tests
             SignedInAs("2", () =>
             {
                 Assert.Contains(">30</option>", Get("Configuration/TwoFactorAuthSetting"));
-                Assert.Contains("\"ErrorDescription\":\"\"", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "30", "SMS", "true", "SMS-SenderId", "RESELL"));
+                Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "30", "SMS", "true", "SMS-SenderId", "RESELL"));
                 var page = Get("Configuration/TwoFactorAuthSetting");
                 Assert.Matches("selected=\"selected\"\\s*>30<", page);
                 Assert.Contains("value=\"RESELL\"", page);

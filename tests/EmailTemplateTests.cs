@@ -19,7 +19,7 @@ namespace BRARENEX.Web.Tests
         public void SavedMailSettingsShowOnTheScreen()
         {
             var saved = Post("EmailTemplate/SaveMailSettings", new Dictionary<string, string> { { "MailSettings[0].TemplateId", "2" }, { "MailSettings[0].TemplateSystemName", "InvoiceGenerated" }, { "MailSettings[0].TemplateName", "Invoice generated" }, { "MailSettings[0].SendMailToAllUsers", "true" }, { "MailSettings[0].SendMailToMe", "true" }, { "MailSettings[0].CCTo", "billing@example.com" } });
-            Assert.Contains("data-ajax-mode=\"replace-with\" data-ajax-update=\"#mailsettingsdiv\"", saved);
+            Assert.Contains("Mail settings saved", saved);
             Assert.Contains("billing@example.com", Get("EmailTemplate/ListTemplateForMailSettings"));
         }
 
@@ -27,7 +27,7 @@ namespace BRARENEX.Web.Tests
         public void SavedDeliverySettingsShowOnTheScreen()
         {
             var saved = Post("EmailTemplate/SaveMailDeliverySettings", new Dictionary<string, string> { { "UserId", "1" }, { "MailDeliveryType", "SMTP_DELIVERY" }, { "SmtpServer", "smtp.example.com" }, { "SmtpPort", "587" }, { "DisplayName", "Panel" }, { "FromAddress", "panel@example.com" } });
-            Assert.Contains("data-ajax-mode=\"replace-with\" data-ajax-update=\"#maildeliverysettingsdiv\"", saved);
+            Assert.Contains("Mail delivery settings saved", saved);
             Assert.Contains("smtp.example.com", Get("EmailTemplate/MailDeliverySettings"));
         }
 

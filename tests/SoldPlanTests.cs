@@ -33,7 +33,7 @@ namespace BRARENEX.Web.Tests
         public void SoldPlansBillingIsEdited()
         {
             Assert.Contains("jclient", Get("SoldPlan/EditSoldPlan/1"));
-            Post("SoldPlan/UpdateSoldPlansBillingDetails", new Dictionary<string, string> { { "SoldPlanId", "1" }, { "BillingDetails.RecurringDiscount", "7.5" }, { "NextInvoiceDate", "2027-01-01" } });
+            Assert.Contains("Billing details saved", Post("SoldPlan/UpdateSoldPlansBillingDetails", new Dictionary<string, string> { { "SoldPlanId", "1" }, { "BillingDetails.RecurringDiscount", "7.5" }, { "NextInvoiceDate", "2027-01-01" } }));
             Assert.Contains("7.5", Get("SoldPlan/EditSoldPlan/1"));
         }
 

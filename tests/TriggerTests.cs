@@ -31,7 +31,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void AddedTriggerIsListed()
         {
-            Assert.Contains("\"ErrorCode\":0", Post("Trigger/AddTrigger", Form("Archive on mailbox deletion", "1")));
+            Assert.Contains("{\"ErrorCode\":0,\"ErrorDescription\":\"Trigger added\"}", Post("Trigger/AddTrigger", Form("Archive on mailbox deletion", "1")));
             Assert.Contains("Archive on mailbox deletion", Get("Trigger/ListTriggers"));
         }
 

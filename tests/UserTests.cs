@@ -49,7 +49,7 @@ namespace BRARENEX.Web.Tests
         public void ProfileIsShownAndSaved()
         {
             Assert.Contains("value=\"Leith\"", Get("User/UserProfile?userId=2"));
-            PostForm("User/SetUserProfile", "UserId", "2", "FirstName", "Reseller", "LastName", "One", "EmailAddress", "reseller1@example.com", "City", "Dundee", "Country", "GB", "NewState", "Fife", "IsExisting", "0");
+            Assert.Contains("Profile saved", PostForm("User/SetUserProfile", "UserId", "2", "FirstName", "Reseller", "LastName", "One", "EmailAddress", "reseller1@example.com", "City", "Dundee", "Country", "GB", "NewState", "Fife", "IsExisting", "0"));
             var profile = Get("User/UserProfile?userId=2");
             Assert.Contains("value=\"Dundee\"", profile);
             Assert.Contains("id=\"hiddenState\" value=\"Fife\"", profile);

@@ -158,7 +158,7 @@ namespace BRARENEX.Web.Controllers
             var chosen = settings.FirstOrDefault(a => a.SystemName == authType);
             if (chosen == null)
             {
-                return Json(new { ErrorDescription = Localizer.T("auth-settings", "UnknownAuthType") });
+                return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("auth-settings", "UnknownAuthType") });
             }
             var fields = JArray.Parse(string.IsNullOrEmpty(chosen.AuthSettings) ? "[]" : chosen.AuthSettings);
             // The sign-in screen reads the values as one object of field name to value.
@@ -166,7 +166,7 @@ namespace BRARENEX.Web.Controllers
             var missing = fields.FirstOrDefault(f => (bool?)f["IsRequired"] == true && string.IsNullOrWhiteSpace(form[(string)f["Name"]]));
             if (missing != null)
             {
-                return Json(new { ErrorDescription = (string)missing["ValidationMessage"] ?? Localizer.T("auth-settings", "RequiredFieldsMissing") });
+                return Json(new { IsSuccess = false, ErrorDescription = (string)missing["ValidationMessage"] ?? Localizer.T("auth-settings", "RequiredFieldsMissing") });
             }
             foreach (var setting in settings)
             {
@@ -174,7 +174,7 @@ namespace BRARENEX.Web.Controllers
                 setting.SettingValues = setting == chosen ? values.ToString(Formatting.None) : setting.SettingValues;
                 Save(setting);
             }
-            return Json(new { ErrorDescription = "" });
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("auth-settings", "SettingsSaved") });
         }
 
         public ActionResult TwoFactorAuthSetting()
@@ -219,7 +219,7 @@ namespace BRARENEX.Web.Controllers
             SetItem("IsEnforced", isEnforced.ToString());
             SetItem("ExpireTime", minutes.ToString());
             SetItem("ExemptedUsers", string.Join(",", exemptedUserIds ?? new string[0]));
-            return Json(new { ErrorDescription = "" });
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("2fa-settings", "SettingsSaved") });
         }
 
         private static TwoFASettingModel UserTwoFactor()
@@ -259,13 +259,13 @@ namespace BRARENEX.Web.Controllers
                 var code = BackendStore.List<JObject>("VerificationCode").LastOrDefault(c => (int)c["UserId"] == setting.UserId && (string)c["AuthType"] == authType);
                 if (code == null || string.IsNullOrEmpty((string)code["Code"]) || (string)code["Code"] != verificationOtp)
                 {
-                    return Json(new { ErrorDescription = Localizer.T("2fa-settings", "InvalidCode") });
+                    return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("2fa-settings", "InvalidCode") });
                 }
             }
             setting.IsEnabled = isEnabled;
             setting.AuthType = isEnabled ? authType : setting.AuthType;
             BackendStore.Save("UserTwoFactor", new { setting.UserTwoFactorId, setting.UserId, setting.IsEnabled, setting.AuthType, setting.AuthKey });
-            return Json(new { ErrorDescription = "" });
+            return Json(new { IsSuccess = true, ErrorDescription = Localizer.T("2fa-settings", "SettingsSaved") });
         }
 
         // ---- module notifications ----
@@ -294,7 +294,7 @@ namespace BRARENEX.Web.Controllers
                     BackendStore.Save("EventNotification", notification);
                 }
             }
-            return PartialView("ListModuleNotificationSettings", new EventNotificationsModel { EventNotifications = Notifications() });
+            return DatabaseController.Answer(true, Localizer.T("module-notifuication-settings", "SettingsSaved"));
         }
 
         // ---- a profile template's organizations ----

@@ -328,7 +328,7 @@ namespace BRARENEX.Web.Controllers
             return Content("<div class=\"alert alert-danger\">" + Localizer.T("test-connection", "ServerUnreachable") + "</div>");
         }
 
-        /// <summary>The answer to a dialog's form: the message, and on success the dialog closed and the list read again.</summary>
+        /// <summary>The answer to a dialog's form, or a page's (which has neither): the message, and on success the dialog closed and the list read again.</summary>
         internal static JavaScriptResult Answer(bool ok, string message)
         {
             return new JavaScriptResult { Script = "Layout.ShowMainStatusMsg(" + (ok ? 1 : 0) + ", " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + ");" + (ok ? " Layout.CloseModelDialog(); Grid.Reload();" : "") };

@@ -51,7 +51,7 @@ namespace BRARENEX.Web.Controllers
                         BackendStore.Save("EmailTemplate", template);
                     }
                 }
-                model = MailSettings();
+                return DatabaseController.Answer(true, Localizer.T("email-templates", "MailSettingsSaved"));
             }
             return PartialView("ListTemplateForMailSettings", model);
         }
@@ -115,7 +115,7 @@ namespace BRARENEX.Web.Controllers
             {
                 model.ConfirmPassword = null;
                 BackendStore.Save("MailDeliverySettings", model);
-                model.ConfirmPassword = model.AuthPassword;
+                return DatabaseController.Answer(true, Localizer.T("email-templates", "DeliverySettingsSaved"));
             }
             return PartialView("MailDeliverySettings", model);
         }

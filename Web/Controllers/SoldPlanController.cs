@@ -104,7 +104,7 @@ namespace BRARENEX.Web.Controllers
                 model.PaidTillDateString = nextInvoiceDate.Value.ToHCDateString();
             }
             BackendStore.Save("SoldPlan", model);
-            return PartialView("EditSoldPlan", model);
+            return DatabaseController.Answer(true, Localizer.T("sold-plans", "BillingDetailsSaved"));
         }
 
         [HttpPost]

@@ -253,6 +253,7 @@ namespace BRARENEX.Web.Controllers
                 model.UserProfileId = stored == null ? 0 : stored.UserProfileId;
                 model = BackendStore.Save("UserProfile", model);
                 RecordUpdate.Of("User", model.UserId, new { model.FirstName, model.LastName, model.EmailAddress });
+                return DatabaseController.Answer(true, Localizer.T("add-profile", "ProfileSaved"));
             }
             model.UserName = user.UserName;
             model.RoleName = user.RoleName;

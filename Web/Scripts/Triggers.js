@@ -50,3 +50,5 @@ $(document).on('click', '#taglist .move', function () {
     var tr = $(this).closest('tr');
     if ($(this).hasClass('up')) tr.prev('tr').before(tr); else tr.next('tr:not(#tagtemplate)').after(tr);
 });
+// The add/edit form names no success handler.
+Common.CloseDialogOnSave('form#addtrigger', function (answer) { return answer.ErrorCode === 0; });
