@@ -91,7 +91,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void TemplateMailUsersAreChosenInTheAdvancedSetting()
         {
-            Post("EmailTemplate/ListUsersForMailSettings", new Dictionary<string, string> { { "templateName", "InvoiceGenerated" }, { "userIds", "4" } });
+            Assert.Contains("\"ErrorCode\":0", Post("EmailTemplate/ListUsersForMailSettings", new Dictionary<string, string> { { "templateName", "InvoiceGenerated" }, { "userIds", "4" } }));
             Assert.Contains("value=\"4\" checked", Get("EmailTemplate/ListUsersForMailSettings?templateName=InvoiceGenerated&gridPrefix=EmailTemplate"));
         }
 

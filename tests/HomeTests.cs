@@ -67,9 +67,9 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("value=\"Host\"", Get("User/Profile/1"));
             Assert.Contains("value=\"Host\"", Get("User/Edit/1"));
             Assert.Contains("name=\"RecordsPerPage\"", Get("DisplaySettings/Index"));
-            Assert.Contains("alert-success", PostForm("DisplaySettings/Save", "RecordsPerPage", "20", "ThemeColor", "teal"));
+            Assert.Contains("\"ErrorCode\":0", PostForm("DisplaySettings/Save", "RecordsPerPage", "20", "ThemeColor", "teal"));
             Assert.Contains("value=\"teal\"", Get("DisplaySettings/Index"));
-            Assert.Contains("alert-danger", PostForm("DisplaySettings/Save", "RecordsPerPage", "", "ThemeColor", "teal"));
+            Assert.Contains("\"ErrorCode\":1", PostForm("DisplaySettings/Save", "RecordsPerPage", "", "ThemeColor", "teal"));
         }
 
         [Fact]

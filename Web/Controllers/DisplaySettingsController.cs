@@ -12,7 +12,7 @@ namespace BRARENEX.Web.Controllers
         public ActionResult Index()
         {
             var user = BackendStore.Get<SessionObjects.SessionUser>("User", SessionObjects.LoginedUserId);
-            return View(new DisplaySettingsModel { RecordsPerPage = SessionObjects.RecordsPerPage, ThemeColor = user == null ? "" : user.ThemeColor });
+            return PartialView(new DisplaySettingsModel { RecordsPerPage = SessionObjects.RecordsPerPage, ThemeColor = user == null ? "" : user.ThemeColor });
         }
 
         [HttpPost]
@@ -20,14 +20,14 @@ namespace BRARENEX.Web.Controllers
         {
             if (model.RecordsPerPage < 1 || model.RecordsPerPage > 500)
             {
-                return AlertAnswer.Of(false, "display-settings", "InvalidRecordsPerPage");
+                return Json(new { ErrorCode = 1, ErrorDescription = Localizer.T("display-settings", "InvalidRecordsPerPage") });
             }
             var user = BackendStore.Get<JObject>("User", SessionObjects.LoginedUserId);
             user["ThemeColor"] = model.ThemeColor ?? "";
             BackendStore.Save("User", user);
             SessionObjects.SignIn(SessionObjects.LoginedUserId);
             SessionObjects.RecordsPerPage = model.RecordsPerPage;
-            return AlertAnswer.Of(true, "display-settings", "SettingsSaved");
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("display-settings", "SettingsSaved") });
         }
     }
 }

@@ -78,8 +78,7 @@ namespace BRARENEX.Web.Controllers
                 template["MailToUserIds"] = new JArray(userIds ?? new string[0]);
                 BackendStore.Save("EmailTemplate", template);
             }
-            ViewBag.Message = Localizer.T("email-templates", "MailSettingsSaved");
-            return ListUsersForMailSettings(templateName);
+            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("email-templates", "MailSettingsSaved") });
         }
 
         /// <summary>The mail settings of the default language's templates.</summary>

@@ -147,6 +147,13 @@ var Layout = {
     }
 };
 
+// A link marked popup-dialog opens its address in the dialog, titled with its text; one with an onclick of its own keeps that.
+$(document).on('click', 'a.popup-dialog[href]:not([onclick])', function (e) {
+    e.preventDefault();
+    Layout.ModelDialog(this.href, $.trim($(this).text()));
+});
+// Their dialogs' forms (Display Settings, Mail Settings' advanced setting) close on a saved answer, which the page's status shows.
+Common.CloseDialogOnSave('form#displaysettings, #mailsettingusers form', function (answer) { return answer.ErrorCode === 0; });
 // A dialog closed above another leaves the other scrolling (Bootstrap takes modal-open off the page at any dialog's close).
 $(document).on('hidden.bs.modal', '.modal', function () { $('body').toggleClass('modal-open', $('.modal.in').length > 0); });
 // Sections marked ibox-content-async load their content from their data-url, also inside loaded content.
