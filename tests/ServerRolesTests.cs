@@ -31,7 +31,7 @@ namespace BRARENEX.Web.Tests
         public void DnsSettingsShowSeedAndSaveChanges()
         {
             Assert.Contains("ns1.seed-host.test", Get("ServerRoles/DnsServerRoleSettings?serverId=1&roleId=2"));
-            Post("ServerRoles/SaveDnsSettings", new Dictionary<string, string> { { "serverId", "1" }, { "roleId", "2" }, { "SelectedDnsServerType", "BIND" },
+            Post("ServerRoles/SaveDnsSettings", new Dictionary<string, string> { { "serverId", "1" }, { "roleId", "2" }, { "SelectedDnsServerType", "MSDNS" },
                 { "NameServer1", "ns1.changed.test" }, { "NameServer2", "ns2.changed.test" }, { "Ttl", "600" },
                 { "DnsRecords[0].Type", "A" }, { "DnsRecords[0].Name", "mail" }, { "DnsRecords[0].Data", "10.0.0.9" } });
             var form = Get("ServerRoles/DnsServerRoleSettings?serverId=1&roleId=2");
