@@ -261,8 +261,10 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void AddedDynamicDistributionListPropertiesAndSendAs()
         {
-            PostForm("ExchangeDynamicDistributionList/AddDynamicDistributionList", "OrganizationId", "1", "DisplayName", "Dyn Props", "EmailAddress", "dynprops", "MaildomainName", "contoso.test", "Rules.IsAllRecipients", "true");
+            PostForm("ExchangeDynamicDistributionList/AddDynamicDistributionList", "OrganizationId", "1", "DisplayName", "Dyn Props", "EmailAddress", "dynprops", "MaildomainName", "contoso.test", "Rules.IsAllRecipients", "true", "RecipientName", "alice@contoso.test", "CResourceId", "1");
             var dlid = System.Text.RegularExpressions.Regex.Match(Get("ExchangeDistributionList/ListDistributionList?organizationId=1"), "data-exchangedistributionlistid=\"(\\d+)\"[^>]*>Dyn Props<").Groups[1].Value;
+            Assert.Contains("alice@contoso.test", Get("ExchangeDistributionList/EditDistributionListAdministrator?dlid=" + dlid));
+            Assert.Contains("LoadExchangeCResources(null, '1'", Get("ExchangeDistributionList/EditAdvanceProperties?dlid=" + dlid));
             Assert.Contains("/ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties", Get("ExchangeDistributionList/DistributionListDashboard?dlid=" + dlid));
             PostForm("ExchangeDynamicDistributionList/EditDynamicDlAdvanceProperties", "Id", dlid, "OrganizationId", "1", "ServerRoleId", "1", "DisplayName", "Dyn Props Renamed", "RequireSenderAuthenticationEnabled", "true", "ReportToOriginator", "rep2O", "CResourceId", "0", "InComingMessageSizeLimit", "-1");
             Assert.Contains("name=\"RequireSenderAuthenticationEnabled\" type=\"checkbox\" value=\"true\" checked", Get("ExchangeDistributionList/EditAdvanceProperties?dlid=" + dlid));

@@ -20,6 +20,7 @@ namespace BRARENEX.Web.Controllers
             list.Rules.OrganizationId = list.AdvProp.OrganizationId = list.OrganizationId;
             list.Rules.ServerRoleId = list.AdvProp.ServerRoleId = list.ServerRoleId;
             list.AdvProp.DisplayName = list.DisplayName;
+            list.AdvProp.CResourceId = list.CResourceId;
             return list;
         }
 
@@ -52,7 +53,7 @@ namespace BRARENEX.Web.Controllers
                 list.Id = 0;
                 list.Type = DynamicType;
                 list.EmailAddress = list.EmailAddress + "@" + list.MailDomainName;
-                BackendStore.Save(Type, list);
+                ExchangeRecords.SaveRecipients("DistributionList.Administrators", BackendStore.Save(Type, list).Id, new[] { list.RecipientName });
                 return Json(new { ErrorDescription = "" });
             }
             list.OrganizationName = ExchangeRecords.OrganizationName(list.OrganizationId);
@@ -108,6 +109,7 @@ namespace BRARENEX.Web.Controllers
                 return PartialView(properties);
             }
             list.DisplayName = properties.DisplayName;
+            list.CResourceId = properties.CResourceId;
             list.AdvProp = properties;
             BackendStore.Save(Type, list);
             return PartialView(List(properties.Id).AdvProp);
