@@ -83,7 +83,7 @@ namespace BRARENEX.Web.Controllers
             access.IpAddresses.Remove(ipAddress);
             access.AccessType = access.IpAddresses.Count == 0 ? null : access.AccessType;
             Save(access);
-            return Json(new { ErrorCode = 0, ErrorDescription = Localizer.T("host-panel-access", "IpAddressRemoved") });
+            return Json(new { ErrorDescription = "" });
         }
 
         [HttpPost]

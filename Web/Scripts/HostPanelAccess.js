@@ -8,13 +8,15 @@ var HostPanelAccess = {
         Layout.ModelDialog(Common.MakeUrl('Configuration/WhiteListIpAddresses'), $.trim($(sender).text()));
     }
 };
-// An address added or removed, or all removed, on the screen or in its dialog: the answer is shown; once saved, the dialog closes and
-// the screen lists the addresses again.
+// An address added, or all removed, on the screen or in its dialog: the answer is shown; once saved, the dialog closes. After these and
+// a single removal (whose row the page's own script takes out, leaving the dialog open) the screen lists the addresses again.
 $(document).ajaxSuccess(function (e, xhr, settings) {
-    var r = xhr.responseJSON;
-    if (!/\/Configuration\/(Permit|Delete|DeleteAll)HostPanelAccess(\?|$)/.test(settings.url) || !r) return;
-    Layout.ShowMainStatusMsg(r.ErrorCode ? 0 : 1, r.ErrorDescription);
-    if (r.ErrorCode) return;
-    Layout.CloseModelDialog();
+    var r = xhr.responseJSON, sent = /\/Configuration\/(Permit|Delete|DeleteAll)HostPanelAccess(\?|$)/.exec(settings.url);
+    if (!sent || !r) return;
+    if (sent[1] !== 'Delete') {
+        Layout.ShowMainStatusMsg(r.ErrorCode ? 0 : 1, r.ErrorDescription);
+        if (r.ErrorCode) return;
+        Layout.CloseModelDialog();
+    }
     $('#ipaddressmanagertab').first().load(Common.MakeUrl('Configuration/AllowedIpAddresses') + ' #ipaddressmanagertab > *');
 });
