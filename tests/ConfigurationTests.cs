@@ -69,7 +69,7 @@ namespace BRARENEX.Web.Tests
         public void SecondFactorMethodsAndTheirFieldsAreKeptUntilAValidPost()
         {
             Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "15", "EMAIL", "true", "SMS", "true", "SMS-SenderId", "NEWSND"));
-            Assert.Contains("SelectAuthMethod", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "", "SMS-SenderId", "OTHER"));
+            Assert.Contains("Layout.ShowMainStatusMsg(0, \"SelectAuthMethod\")", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "", "SMS-SenderId", "OTHER"));
             var page = Get("Configuration/TwoFactorAuthSetting");
             Assert.Contains("value=\"NEWSND\"", page);
             Assert.Matches("checked=[^>]*id=\"SMSradio\"", page);

@@ -199,11 +199,11 @@ namespace BRARENEX.Web.Controllers
             }
             if (isEnabled && !settings.Any(s => s.IsActive))
             {
-                return Json(new { ErrorDescription = Localizer.T("2fa-settings", "SelectAuthMethod") });
+                return DatabaseController.Answer(false, Localizer.T("2fa-settings", "SelectAuthMethod"));
             }
             if (!int.TryParse(expiryTime, out minutes) || minutes < 1)
             {
-                return Json(new { ErrorDescription = Localizer.T("2fa-settings", "InvalidExpiryTime") });
+                return DatabaseController.Answer(false, Localizer.T("2fa-settings", "InvalidExpiryTime"));
             }
             foreach (var setting in settings)
             {

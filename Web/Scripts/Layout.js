@@ -13,6 +13,8 @@ var Layout = {
         var $m = $('#MainStatusMsg');
         if (!$m.length) { $m = $('<div id="MainStatusMsg" class="alert status-msg"></div>').prependTo('body'); }
         var ok = status == 1 || status === true || status === 'True';
+        // A success with nothing to say (e.g. after a refusal that its answer's script showed, as in Save2FASetting) leaves the bar as it is.
+        if (ok && !msg) { return; }
         $m.removeClass('alert-success alert-danger').addClass(ok ? 'alert-success' : 'alert-danger')
           .text(msg == null ? '' : msg).finish().show().delay(ok ? 5000 : 10000).fadeOut();
     },
