@@ -188,13 +188,10 @@ namespace BRARENEX.Web.Controllers
             ViewBag.StatsServerType = server.ServerType;
             ViewBag.IsIpAddressesShow = ViewBag.IsDedicatedIPAddressEnabled = server.DedicatedIpEnabled;
             ViewBag.IsDedicatedSslEnabled = model.IsDedicatedSslEnabled;
-            ViewBag.IsSSLEnabled = BackendStore.List<Models.ServerRoles.WebServerRole>("WebServerRole").Any(r => r.ServerId == model.ServerRoleId && r.SharedSslenabled);
+            var roles = BackendStore.List<Models.ServerRoles.WebServerRole>("WebServerRole").Where(r => r.ServerId == model.ServerRoleId).ToList();
+            ViewBag.IsSSLEnabled = roles.Any(r => r.SharedSslenabled);
             // The Applications tab offers the installer whose address the web server role's settings name.
-            var softaculous = BackendStore.List<Models.ServerRoles.WebServerRole>("WebServerRole").FirstOrDefault(r => r.ServerId == model.ServerRoleId && r.SoftaculousEnabled);
-            if (softaculous != null)
-            {
-                model.SoftaculousPath = softaculous.SoftaculousPath;
-            }
+            model.SoftaculousPath = roles.Where(r => r.SoftaculousEnabled).Select(r => r.SoftaculousPath).FirstOrDefault() ?? model.SoftaculousPath;
             model.IsDedicated = !model.IsNameBased;
             ViewBag.SniEnabled = ViewBag.AutomatedSSLEnabled = true;
             ViewBag.IsStatsEnabled = server.StatsEnabled;
