@@ -22,7 +22,11 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void InvoiceDetailsShowTheItems()
         {
-            Assert.Contains("Business Mail plan", Get("Invoice/InvoiceDetails?invoiceId=1"));
+            var page = Get("Invoice/InvoiceDetails?invoiceId=1");
+            Assert.Contains("Business Mail plan", page);
+            // The PDF button prints the block of the wrapper's class, without its rmvInPdf parts.
+            Assert.Contains("class=\"pdfcontent\"", page);
+            Assert.Contains("Common.GeneratePDF(&#39;INV-1001&#39;, &#39;pdfcontent&#39;, &#39;rmvInPdf&#39;)", page);
         }
 
         [Fact]

@@ -3,17 +3,13 @@ using System.Web.Mvc;
 
 namespace BRARENEX.Web.Common.Helpers
 {
-    /// <summary>A button that prints the element with id contentId (to PDF by the browser), leaving out elements of class removeClass.</summary>
+    /// <summary>A button that prints the block of class contentClass (to PDF by the browser), leaving out elements of class removeClass.</summary>
     public static class GeneratePdfButtonHelper
     {
-        public static MvcHtmlString GeneratePdfButton(string fileName, string contentId, string removeClass)
+        public static MvcHtmlString GeneratePdfButton(string fileName, string contentClass, string removeClass)
         {
-            string script = string.Format(
-                "var c=document.getElementById('{1}').cloneNode(true);" +
-                "Array.prototype.slice.call(c.getElementsByClassName('{2}')).forEach(function(e){{e.parentNode.removeChild(e);}});" +
-                "var w=window.open('','_blank');w.document.write('<html><head><title>{0}</title></head><body>'+c.innerHTML+'</body></html>');" +
-                "w.document.close();w.focus();w.print();return false;",
-                HttpUtility.JavaScriptStringEncode(fileName), HttpUtility.JavaScriptStringEncode(contentId), HttpUtility.JavaScriptStringEncode(removeClass));
+            string script = string.Format("Common.GeneratePDF('{0}', '{1}', '{2}');return false;",
+                HttpUtility.JavaScriptStringEncode(fileName), HttpUtility.JavaScriptStringEncode(contentClass), HttpUtility.JavaScriptStringEncode(removeClass));
             var tag = new TagBuilder("button");
             tag.MergeAttribute("type", "button");
             tag.AddCssClass("btn btn-white btn-sm " + removeClass);
