@@ -29,7 +29,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void SignInMethodIsChosenWithItsSettings()
         {
-            Assert.Contains("placeholder=\"DomainController\"", Get("Configuration/AuthenticationSettings"));
+            Assert.Contains("ShowDc('AuthSettingsFormADUser')", Get("Configuration/AuthenticationSettings"));
             Assert.Contains("Authentication settings saved", PostForm("Configuration/SaveAuthenticationSettings", "AuthType", "ADUser", "DomainController", "dc1.example.com"));
             Assert.Contains("dc1.example.com", Get("Configuration/AuthenticationSettings"));
         }
