@@ -129,8 +129,8 @@ namespace BRARENEX.Web.Tests
         public void UserIsCreatedWithLicenceAndListed()
         {
             Assert.Contains("Office 365 E1", Get("Office365User/AddUser?organizationId=1440"));
-            Post("Office365User/AddOffice365User", Form("OrganizationId", "1440", "IsUpdate", "False", "DisplayName", "Alex Wilber", "UserName", "alex", "MaildomainName", "fabrikam365.test",
-                "Password", "Secret-123", "ConfirmPassword", "Secret-123", "FirstName", "Alex", "LastName", "Wilber", "UserSubscriptions", "1"));
+            Assert.Contains("User saved\"); Layout.CloseModelDialog(); Grid.Reload();", Post("Office365User/AddOffice365User", Form("OrganizationId", "1440", "IsUpdate", "False", "DisplayName", "Alex Wilber", "UserName", "alex", "MaildomainName", "fabrikam365.test",
+                "Password", "Secret-123", "ConfirmPassword", "Secret-123", "FirstName", "Alex", "LastName", "Wilber", "UserSubscriptions", "1")));
             Assert.Contains("Alex Wilber", Get("Office365User/ListUsers?organizationId=1440"));
             Assert.Contains("Alex Wilber", Get("Office365User/GetSubscriptionUsersList?subscriptionId=1"));
             var id = Regex.Match(Get("Office365User/ListUsers?organizationId=1440"), "data-o365userid=\"(\\d+)\"[^>]*>Alex Wilber").Groups[1].Value;

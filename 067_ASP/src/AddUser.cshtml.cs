@@ -50,8 +50,8 @@ WriteLiteral(" ");
             #line 9 "..\..\Views\Office365User\AddUser.cshtml"
   
                 // The response replaces the element with id "adduser", which is this form itself,
-                // so the action has to return the whole form markup again, whether it is a success
-                // or validation errors.
+                // so the action returns the whole form markup again with its validation errors; a
+                // saved user is answered with a script, which the form runs and does not insert.
                 var ajaxOptions = new AjaxOptions
                 {
                     HttpMethod = "Post",

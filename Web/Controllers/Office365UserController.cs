@@ -112,9 +112,7 @@ namespace BRARENEX.Web.Controllers
                 subscription.IsSelected = false;
                 BackendStore.Save(SubscriptionType, subscription);
             }
-            user.IsUpdate = true;
-            ModelState.Clear();
-            return Form(user);
+            return DatabaseController.Answer(true, Localizer.T("add-office365user", "UserSaved"));
         }
 
         public ActionResult GetCountries()

@@ -25,9 +25,10 @@ var AddOn = {
     EditSoldAddOn: function (sender) {
         Layout.ModelDialog(Common.MakeUrl('AddOn/EditSoldAddOn', { id: Grid.RowValue(sender, 'SoldAddOnId') }), 'Edit add-on');
     },
-    // The resource and sold add-on dialogs' save: on success the dialog closes and the grid reloads.
+    // The resource and sold add-on dialogs' save: on success the dialog closes and the grid reloads (after an add, with the custom resources, where the new one is).
     Save: function (form) {
-        SoldPlan.Post(form.action, $(form).serialize(), function () { Layout.CloseModelDialog(); Grid.Reload(AddOn.Container); });
+        var added = form.ResourceId && form.ResourceId.value == 0;
+        SoldPlan.Post(form.action, $(form).serialize(), function () { Layout.CloseModelDialog(); added ? AddOn.ListResourceServerChange($('#ResourceType').val('custom'), 'custom') : Grid.Reload(AddOn.Container); });
         return false;
     },
     DeleteResource: function (sender) {
