@@ -204,7 +204,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("selectedAdmin.push(\"dora\")", Get("ActiveDirectory/GroupAdministrator?objectDn=CN%3DAccounting%2COU%3DFabrikam%2CDC%3Dcorp%2CDC%3Dtest"));
             Assert.Contains("Layout.CloseModelDialog()", Post("ActiveDirectory/UpdateMemberOf", Form("ObjectDN", "CN=carl,OU=Fabrikam,DC=corp,DC=test", "RecipientsAddresses", "Accounting")));
             Assert.Contains("Accounting", Get("ActiveDirectory/AdObjectMemberOf?objectDn=" + CarlDn));
-            Post("ActiveDirectory/UpdateObjectDetails", Form("objectDn", "CN=carl,OU=Fabrikam,DC=corp,DC=test", "CanonicalName", "corp.test/Fabrikam/carl", "Protection", "true"));
+            Assert.Contains("Layout.CloseModelDialog()", Post("ActiveDirectory/UpdateObjectDetails", Form("objectDn", "CN=carl,OU=Fabrikam,DC=corp,DC=test", "CanonicalName", "corp.test/Fabrikam/carl", "Protection", "true")));
             Assert.Contains("corp.test/Fabrikam/carl", Get("ActiveDirectory/GetObjectDetails?objectDn=" + CarlDn));
             Assert.Contains("\"ErrorCode\":1", Post("ActiveDirectory/DeleteObject", Form("objectDn", "CN=carl,OU=Fabrikam,DC=corp,DC=test")));
         }

@@ -50,7 +50,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void MailBoxRenamedAndGivenAddresses()
         {
-            PostForm("MailDomain/EditMailBox", "MailBoxId", "2501", "MailBoxDisplayName", "Joe Miller");
+            Assert.Contains("The mailbox is saved.\"); Exchange.Dialog('/MailDomain/ListMailBoxes', { mailDomainId: 1 })", PostForm("MailDomain/EditMailBox", "MailBoxId", "2501", "MailBoxDisplayName", "Joe Miller"));
             Assert.Contains("Joe Miller", Get("MailDomain/ListMailBoxes?mailDomainId=1"));
             PostForm("MailDomain/ListEmailAddresses", "MailBoxId", "2501", "EmailAddresses", "j.miller@northwind.test, sales@northwind.test");
             Assert.Contains("<li>sales@northwind.test</li>", Get("MailDomain/ListEmailAddresses?mailBoxId=2501"));

@@ -116,7 +116,7 @@ namespace BRARENEX.Web.Tests
             var added = System.Text.RegularExpressions.Regex.Match(Get("SkypeWorkflows/ListWorkflows?organizationId=11"), "data-workflowid=\"(\\d+)\"[^>]*>Sales line").Groups[1].Value;
             Assert.Contains("GetUserLineURIs?OwnerId=1", Get("SkypeWorkflows/EditGeneralProperties?workflowId=" + added));
             Assert.Contains("generalpropertiesUpdate", Get("SkypeWorkflows/EditGeneralProperties?workflowId=1"));
-            Post("SkypeWorkflows/SaveSkypeWorkflowGeneraSettings", Form("WorkflowId", "1", "serverRoleId", "1", "LineURIId", "0", "DisplayNumber", "101", "Description", "Helpdesk after hours"));
+            Assert.Contains("SkypeWorkflows/Dashboard?workflowId=1", Post("SkypeWorkflows/SaveSkypeWorkflowGeneraSettings", Form("WorkflowId", "1", "serverRoleId", "1", "LineURIId", "0", "DisplayNumber", "101", "Description", "Helpdesk after hours")));
             Assert.Contains("Helpdesk after hours", Get("SkypeWorkflows/Dashboard?workflowId=1"));
         }
 

@@ -218,7 +218,7 @@ namespace BRARENEX.Web.Controllers
             return Saved("MembershipSaved");
         }
 
-        /// <summary>The answer of the tree's dialog forms (members, member of, administrator): shows the message and closes the dialog.</summary>
+        /// <summary>The answer of the tree's dialog forms (members, member of, administrator, properties): shows the message and closes the dialog.</summary>
         private static JavaScriptResult Saved(string key)
         {
             return DatabaseController.Answer(true, Localizer.T("ad-org-dashboard", key));
@@ -254,7 +254,7 @@ namespace BRARENEX.Web.Controllers
             record["CanonicalName"] = canonicalName;
             record["Protection"] = protection;
             BackendStore.Save(Type, record);
-            return GetObjectDetails(objectDn);
+            return Saved("ObjectSaved");
         }
 
         [HttpPost]

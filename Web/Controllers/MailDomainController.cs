@@ -168,6 +168,7 @@ namespace BRARENEX.Web.Controllers
             return PartialView(MailBox(mailBoxId));
         }
 
+        /// <summary>A refused save keeps the form with its message; a saved one shows the message and the domain's mailboxes again in the dialog.</summary>
         [HttpPost]
         public ActionResult EditMailBox(int mailBoxId, string mailBoxDisplayName)
         {
@@ -178,7 +179,8 @@ namespace BRARENEX.Web.Controllers
                 return PartialView(mailBox);
             }
             mailBox.MailBoxDisplayName = mailBoxDisplayName.Trim();
-            return PartialView(BackendStore.Save("DomainMailBox", mailBox));
+            BackendStore.Save("DomainMailBox", mailBox);
+            return JavaScript("Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T("list-mailboxes", "MailBoxSaved")) + "); Exchange.Dialog('/MailDomain/ListMailBoxes', { mailDomainId: " + mailBox.MailDomainId + " });");
         }
 
         /// <summary>The mailbox's other addresses, comma separated.</summary>

@@ -73,6 +73,7 @@ namespace BRARENEX.Web.Controllers
             return PartialView(BackendStore.Get<SkypeWorkflowModel>(Type, workflowId));
         }
 
+        /// <summary>A refused save keeps the form with its message; a saved one shows the message, the list's row and the dashboard again, as after a response is added.</summary>
         [HttpPost]
         public ActionResult SaveSkypeWorkflowGeneraSettings(int workflowId, string displayNumber, string description, string timeZone, string languageName, int lineURIId = 0)
         {
@@ -89,7 +90,7 @@ namespace BRARENEX.Web.Controllers
             workflow.TimeZone = timeZone;
             workflow.LanguageName = languageName;
             BackendStore.Save(Type, workflow);
-            return PartialView("EditGeneralProperties", workflow);
+            return JavaScript("Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T("skype-generalsettings", "SettingsSaved")) + "); SkypeWorkflows.Refresh(); Layout.ModelDialog('/SkypeWorkflows/Dashboard?workflowId=" + workflowId + "', 'Workflow');");
         }
 
         public ActionResult AddIVR(int workflowId)
