@@ -38,11 +38,12 @@ namespace BRARENEX.Web.Tests
         public void SecondFactorIsSetForUsersAndForMe()
         {
             Assert.Contains("Text message code", Get("Configuration/TwoFactorAuthSetting"));
-            Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "true", "ExpiryTime", "15", "EMAIL", "true"));
+            Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "true", "ExpiryTime", "15", "Email", "true"));
             Assert.Matches("selected=\"selected\"\\s*>15<", Get("Configuration/TwoFactorAuthSetting"));
-            Assert.Contains("E-mail code", Get("Configuration/UserTwoFactorAuthSetting"));
-            Assert.Contains("InvalidCode", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "EMAIL", "VerificationOtp", "000000"));
-            Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "EMAIL", "VerificationOtp", "482913"));
+            Assert.Contains("value=\"Email\"", Get("Configuration/UserTwoFactorAuthSetting"));
+            Assert.Contains("The verification code was sent", PostForm("Configuration/SendVerificationCode", "authType", "Email"));
+            Assert.Contains("InvalidCode", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "Email", "VerificationOtp", "000000"));
+            Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "Email", "VerificationOtp", "482913"));
         }
 
         [Fact]
@@ -68,7 +69,7 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void SecondFactorMethodsAndTheirFieldsAreKeptUntilAValidPost()
         {
-            Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "15", "EMAIL", "true", "SMS", "true", "SMS-SenderId", "NEWSND"));
+            Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "15", "Email", "true", "SMS", "true", "SMS-SenderId", "NEWSND"));
             Assert.Contains("Layout.ShowMainStatusMsg(0, \"SelectAuthMethod\")", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "false", "ExpiryTime", "", "SMS-SenderId", "OTHER"));
             var page = Get("Configuration/TwoFactorAuthSetting");
             Assert.Contains("value=\"NEWSND\"", page);

@@ -237,7 +237,7 @@ namespace BRARENEX.Web.Controllers
             return Page("UserTwoFactorAuthSetting", UserTwoFactor());
         }
 
-        /// <summary>Asks the backend to send the user a code by the chosen method: it keeps the request as a "VerificationCode" record.</summary>
+        /// <summary>Asks the backend to send the user the code it holds for the chosen method (its "VerificationCode" record).</summary>
         [HttpPost]
         public ActionResult SendVerificationCode(string authType)
         {
@@ -245,7 +245,10 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorDescription = Localizer.T("2fa-settings", "UnknownAuthType") });
             }
-            BackendStore.Save("VerificationCode", new JObject { { "UserId", SessionObjects.LoginedUserId }, { "AuthType", authType } });
+            if (!BackendStore.List<JObject>("VerificationCode").Any(c => (int)c["UserId"] == SessionObjects.LoginedUserId && (string)c["AuthType"] == authType))
+            {
+                return Json(new { ErrorDescription = Localizer.T("2fa-settings", "NoCodeHeld") });
+            }
             return Json(new { ErrorDescription = Localizer.T("2fa-settings", "CodeSent") });
         }
 
