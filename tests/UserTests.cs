@@ -64,14 +64,27 @@ namespace BRARENEX.Web.Tests
         [Fact]
         public void BillingProfileIsShownAndSaved()
         {
-            Assert.Contains("billing@north.example.com", Get("User/BillingProfile?userId=2&billingProfileId=101"));
-            var saved = PostForm("User/SetBillingProfile", "UserId", "4", "BillingProfileId", "0", "FirstName", "Client", "LastName", "Two", "BillingEmail", "pay@law.example.com", "CreditCardNo", "5500000000000004", "CreditCardTypeId", "2", "Month", "1", "Year", "2030", "Country", "US", "ExistingState", "NY", "IsExisting", "1");
-            var id = Regex.Match(saved, "name=\"BillingProfileId\" type=\"hidden\" value=\"(\\d+)\"").Groups[1].Value;
+            // The users grid's Billing Profile names the user alone: its profile opens, else a new one's form.
+            Assert.Contains("billing@north.example.com", Get("User/BillingProfile?userId=2"));
+            Assert.Contains("Profile saved", PostForm("User/SetBillingProfile", "UserId", "4", "BillingProfileId", "0", "FirstName", "Client", "LastName", "Two", "BillingEmail", "pay@law.example.com", "CreditCardNo", "5500000000000004", "CreditCardTypeId", "2", "Month", "1", "Year", "2030", "Country", "US", "ExistingState", "NY", "IsExisting", "1"));
+            var id = Regex.Match(Get("User/BillingProfile?userId=4"), "name=\"BillingProfileId\" type=\"hidden\" value=\"(\\d+)\"").Groups[1].Value;
             Assert.NotEqual("0", id);
-            Assert.Contains("id=\"hiddenState\" value=\"NY\"", Get("User/BillingProfile?userId=4&billingProfileId=" + id));
-            var cards = Get("User/ListUsersCreditCard");
-            Assert.Contains("XXXXXXXXXXXX0004", cards);
+            Assert.Contains("Profile saved", PostForm("User/SetBillingProfile", "UserId", "4", "BillingProfileId", id, "FirstName", "Client", "LastName", "Two", "BillingEmail", "pay@law.example.com", "Month", "1", "Year", "2030", "Country", "US", "ExistingState", "NJ", "IsExisting", "1"));
+            Assert.Contains("id=\"hiddenState\" value=\"NJ\"", Get("User/BillingProfile?userId=4"));
+            var cards = Get("User/ListUsersCreditCard?userName=client2");
+            Assert.Single(Regex.Matches(cards, "XXXXXXXXXXXX0004"));
             Assert.Contains("MasterCard", cards);
+        }
+
+        [Fact]
+        public void DashboardDedicatesAServerToItsUser()
+        {
+            // The dashboard's Dedicated Server lists the servers; a row's Dedicate Server gives that server to the dashboard's user.
+            Assert.Contains("User.DedicatedServerSettings('4')", Get("User/UserDashboard/4"));
+            PostForm("Servers/AddServer", "DisplayName", "dedicated-remote-81", "Platform", "Remote", "OnPremises", "true", "RolesType", "2");
+            var id = Regex.Match(Get("Servers/ListServers?SystemName=dedicated-remote-81"), "data-serverid=\"(\\d+)\"").Groups[1].Value;
+            Assert.Contains("ServerDedicated", PostForm("Servers/DedicateServer", "serverId", id, "userId", "4"));
+            SignedInAs("4", () => Assert.Contains("dedicated-remote-81", Get("Servers/ListServers")));
         }
 
         [Fact]

@@ -269,7 +269,9 @@ namespace BRARENEX.Web.Controllers
         public ActionResult BillingProfile(int userId, int billingProfileId = 0)
         {
             var user = userId == SessionObjects.LoginedUserId ? BackendStore.Get<UserModel>("User", userId) : Child(userId);
-            var model = billingProfileId > 0 ? BackendStore.Get<BillingProfileModel>("BillingProfile", billingProfileId) : new BillingProfileModel { UserId = userId, Country = "", State = "" };
+            // Without an id: the user's profile, or a new one where it has none.
+            var model = billingProfileId > 0 ? BackendStore.Get<BillingProfileModel>("BillingProfile", billingProfileId)
+                : BackendStore.List<BillingProfileModel>("BillingProfile").FirstOrDefault(p => p.UserId == userId) ?? new BillingProfileModel { UserId = userId, Country = "", State = "" };
             if (user == null || model == null || model.UserId != userId)
             {
                 return HttpNotFound();
@@ -325,6 +327,7 @@ namespace BRARENEX.Web.Controllers
                 model.CreditCardNo = stored.CreditCardNo;
                 model.CreditCardTypeId = stored.CreditCardTypeId;
                 model.IsEnabled = stored.IsEnabled;
+                model.IsHtml = stored.IsHtml;
             }
             else
             {
@@ -335,10 +338,8 @@ namespace BRARENEX.Web.Controllers
             model.UserName = user.UserName;
             model.FullName = (model.FirstName + " " + model.LastName).Trim();
             model.CreditCardType = BackendStore.List<JObject>("CreditCardType").Where(t => (int)t["CreditCardTypeId"] == model.CreditCardTypeId).Select(t => (string)t["CreditCardType"]).FirstOrDefault();
-            model = BackendStore.Save("BillingProfile", model);
-            // The form shows the saved profile: its id, not the posted 0, goes in the hidden BillingProfileId.
-            ModelState.Clear();
-            return BillingProfileView(model, user);
+            BackendStore.Save("BillingProfile", model);
+            return DatabaseController.Answer(true, Localizer.T("add-profile", "ProfileSaved"));
         }
 
         public ActionResult UsersCreditCard()

@@ -11,8 +11,9 @@ var Grid = {
         $c = $c.length ? $c : $('.GridContainer').first();
         // A dialog's answer on a screen without a grid container (a dashboard's tab) reloads the list of the row it was opened from.
         if (!$c.length && !el && $(Grid.Row).is(':visible')) { return Grid.Container(Grid.Row); }
-        // A list asked for directly stands in the main layout's content, without a grid container.
-        return $c.length ? $c : $('#MainContent');
+        // A list asked for directly stands in the main layout's content, without a grid container; a screen of several
+        // lists (a dashboard's tabs) has no one list to read again.
+        return $c.length ? $c : $('#MainContent #HdnGridDiv').length === 1 ? $('#MainContent') : $();
     },
 
     // The value the row of sender (the row itself or an element in it) carries as data-<name>.

@@ -27,9 +27,10 @@ var Servers = {
     ViewDetails: function (sender) {
         location.href = Common.MakeUrl("Servers/ServerDashboard?serverId=" + Servers.RowValue(sender, "ServerId"));
     },
+    // To the user whose dashboard listed the servers (User.DedicatedServerSettings), else to the user id asked for.
     DedicateServer: function (sender) {
-        var userId = prompt("User id");
-        if (userId) Servers.Post("Servers/DedicateServer", { serverId: Servers.RowValue(sender, "ServerId"), userId: userId }, true);
+        var userId = Servers.UserId || prompt("User id");
+        if (userId) Servers.Post("Servers/DedicateServer", { serverId: Servers.RowValue(sender, "ServerId"), userId: userId }, Servers.UserId ? sender : true);
     },
     ActivateLicense: function (sender) {
         Servers.Post("Servers/ActivateLicense", { serverId: Servers.RowValue(sender, "ServerId") }, false);

@@ -65,9 +65,10 @@ var User = {
     ShowAdMembers: function (userName, userId) {
         Layout.ModelDialog(Common.MakeUrl('User/NewAdUsers', { userId: userId }), userName);
     },
+    // The dashboard's Dedicated Server: the servers, whose Dedicate Server dedicates the row's server to this user.
     DedicatedServerSettings: function (userId) {
-        User.Picker = { list: '#LayoutModal .modal-body', url: 'User/ListUsersForServerDedication' };
-        Layout.ModelDialog(Common.MakeUrl(User.Picker.url), 'Servers');
+        Servers.UserId = userId;
+        Layout.ModelDialog(Common.MakeUrl('Servers/ListServers'), 'Servers');
     },
     // The users grid's Assign Organizations: the organizations (with a sub-OU each) the user is given.
     AssignOrganizations: function (sender) {
@@ -120,7 +121,7 @@ var User = {
         });
     }
 };
-// The page links of the list last opened to pick from (the organizations to tick, the users for server dedication) load that page of it.
+// The page links of the list last opened to pick from (the organizations to tick) load that page of it.
 function LoadPage(page) {
     $(User.Picker.list).load(Common.MakeUrl(User.Picker.url, { currentPage: page }));
 }
