@@ -44,6 +44,7 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("The verification code was sent", PostForm("Configuration/SendVerificationCode", "authType", "Email"));
             Assert.Contains("InvalidCode", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "Email", "VerificationOtp", "000000"));
             Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "Email", "VerificationOtp", "482913"));
+            Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "Email", "VerificationOtp", ""));
         }
 
         [Fact]

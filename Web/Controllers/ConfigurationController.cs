@@ -252,12 +252,12 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorDescription = Localizer.T("2fa-settings", "CodeSent") });
         }
 
-        /// <summary>Turns the user's second factor on (with a code the backend sent it) or off.</summary>
+        /// <summary>Turns the user's second factor on (with a code the backend sent it; the method already on asks none, as the view shows no code box for it) or off.</summary>
         [HttpPost]
         public ActionResult UserTwoFactorAuthSetting(bool isEnabled, string authType, string verificationOtp)
         {
             var setting = UserTwoFactor();
-            if (isEnabled)
+            if (isEnabled && !(setting.IsEnabled && setting.AuthType == authType))
             {
                 var code = BackendStore.List<JObject>("VerificationCode").LastOrDefault(c => (int)c["UserId"] == setting.UserId && (string)c["AuthType"] == authType);
                 if (code == null || string.IsNullOrEmpty((string)code["Code"]) || (string)code["Code"] != verificationOtp)
