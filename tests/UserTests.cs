@@ -77,6 +77,31 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void BillingProfileWithoutFirstNameIsRefused()
+        {
+            // The form checks the first name before it posts (its save then reloads the screen); a post without it gets the form back.
+            Assert.Contains("data-val-required=\"The FirstName field is required.\" id=\"FirstName\"", Get("User/BillingProfile?userId=4"));
+            Assert.Contains("field-validation-error", PostForm("User/SetBillingProfile", "UserId", "4", "BillingProfileId", "0", "FirstName", "", "BillingEmail", "pay@law.example.com"));
+        }
+
+        [Fact]
+        public void ResellersBillingProfileSaveEndsOnTheUsersProfiles()
+        {
+            SignedInAs("2", () =>
+            {
+                // reseller1 bills its users: its users grid has Billing Profile, whose save opens the user's profiles as a page.
+                Assert.Contains("User.BillingProfiles(this);", Get("User/ListUsers"));
+                Assert.Contains("/User/BillingProfiles?userId=3", Get("User/BillingProfile?userId=3"));
+                Assert.Contains("Profile saved", PostForm("User/SetBillingProfile", "UserId", "3", "BillingProfileId", "0", "FirstName", "Client", "LastName", "One", "BillingEmail", "pay@shop.example.com", "CreditCardNo", "4111111111111111", "CreditCardTypeId", "1", "Month", "5", "Year", "2030", "Country", "US", "ExistingState", "NY", "IsExisting", "1"));
+                Assert.Contains("XXXXXXXXXXXX1111", Get("User/BillingProfiles?userId=3"));
+            });
+            var profiles = Get("User/BillingProfiles?userId=3");
+            Assert.Contains("UserGridContainer", profiles);
+            Assert.Contains("XXXXXXXXXXXX1111", profiles);
+            Assert.DoesNotContain("XXXXXXXXXXXX4242", profiles);
+        }
+
+        [Fact]
         public void DashboardDedicatesAServerToItsUser()
         {
             // The dashboard's Dedicated Server lists the servers; a row's Dedicate Server gives that server to the dashboard's user.

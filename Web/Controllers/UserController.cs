@@ -286,6 +286,11 @@ namespace BRARENEX.Web.Controllers
             {
                 return HttpNotFound();
             }
+            if (!Request.IsAjaxRequest())
+            {
+                // As a page (where the host does not bill the user, the billing profile form goes here after its post): the credit cards screen, listing this user's.
+                return View("UsersCreditCard", new TemplateModel());
+            }
             var model = new BillingProfilesModel();
             model.BillingProfiles = ListPage.Of(model, BackendStore.List<BillingProfileModel>("BillingProfile").Where(p => p.UserId == userId), currentPage, sortBy, sortOrder);
             return PartialView("ListUsersCreditCard", model);
@@ -347,9 +352,10 @@ namespace BRARENEX.Web.Controllers
             return View(new TemplateModel());
         }
 
-        public ActionResult ListUsersCreditCard(int? id, string userName, int currentPage = 1, string sortBy = "UserName", string sortOrder = "asc", int creditCardTypeId = 0)
+        public ActionResult ListUsersCreditCard(int? id, string userName, int currentPage = 1, string sortBy = "UserName", string sortOrder = "asc", int creditCardTypeId = 0, int userId = 0)
         {
-            var users = Children(Me).Select(u => u.UserId).ToList();
+            // One user's (User/BillingProfiles as a page), else the owner's users'.
+            var users = userId > 0 && (userId == SessionObjects.LoginedUserId || IsBelow(userId)) ? new List<int> { userId } : Children(Me).Select(u => u.UserId).ToList();
             var profiles = BackendStore.List<BillingProfileModel>("BillingProfile").Where(p => users.Contains(p.UserId) && (id == null || p.BillingProfileId == id) && (creditCardTypeId == 0 || p.CreditCardTypeId == creditCardTypeId)
                 && (string.IsNullOrEmpty(userName) || (p.UserName ?? "").IndexOf(userName, StringComparison.OrdinalIgnoreCase) >= 0));
             var model = new BillingProfilesModel();

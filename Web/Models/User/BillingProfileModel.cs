@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using BRARENEX.Web.Models.CustomField;
 using BRARENEX.Web.Models.Shared;
 
@@ -10,11 +11,14 @@ namespace BRARENEX.Web.Models.User
         public int BillingProfileId { get; set; }
         public int UserId { get; set; }
         public string UserName { get; set; }
+        // Checked in the form before it posts too: where the host does not bill the user, the form leaves the screen after any post.
+        [Required]
         public string FirstName { get; set; }
         public string LastName { get; set; }
         public string FullName { get; set; }
         public string BillingAddress { get; set; }
         public string BillingCity { get; set; }
+        [Required]
         public string BillingEmail { get; set; }
         public string BillingPhone { get; set; }
         public string BillingFax { get; set; }
