@@ -228,6 +228,12 @@ namespace BRARENEX.Web.Controllers
                 ?? new TwoFASettingModel { UserId = SessionObjects.LoginedUserId };
         }
 
+        /// <summary>The code the backend holds for the user and method (its newest "VerificationCode" record), or null.</summary>
+        private static JObject VerificationCode(int userId, string authType)
+        {
+            return BackendStore.List<JObject>("VerificationCode").LastOrDefault(c => (int)c["UserId"] == userId && (string)c["AuthType"] == authType);
+        }
+
         public ActionResult UserTwoFactorAuthSetting()
         {
             var profile = BackendStore.List<UserProfileModel>("UserProfile").FirstOrDefault(p => p.UserId == SessionObjects.LoginedUserId);
@@ -245,7 +251,7 @@ namespace BRARENEX.Web.Controllers
             {
                 return Json(new { ErrorDescription = Localizer.T("2fa-settings", "UnknownAuthType") });
             }
-            if (!BackendStore.List<JObject>("VerificationCode").Any(c => (int)c["UserId"] == SessionObjects.LoginedUserId && (string)c["AuthType"] == authType))
+            if (VerificationCode(SessionObjects.LoginedUserId, authType) == null)
             {
                 return Json(new { ErrorDescription = Localizer.T("2fa-settings", "NoCodeHeld") });
             }
@@ -259,7 +265,7 @@ namespace BRARENEX.Web.Controllers
             var setting = UserTwoFactor();
             if (isEnabled && !(setting.IsEnabled && setting.AuthType == authType))
             {
-                var code = BackendStore.List<JObject>("VerificationCode").LastOrDefault(c => (int)c["UserId"] == setting.UserId && (string)c["AuthType"] == authType);
+                var code = VerificationCode(setting.UserId, authType);
                 if (code == null || string.IsNullOrEmpty((string)code["Code"]) || (string)code["Code"] != verificationOtp)
                 {
                     return Json(new { IsSuccess = false, ErrorDescription = Localizer.T("2fa-settings", "InvalidCode") });

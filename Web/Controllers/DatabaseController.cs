@@ -328,10 +328,10 @@ namespace BRARENEX.Web.Controllers
             return Content("<div class=\"alert alert-danger\">" + Localizer.T("test-connection", "ServerUnreachable") + "</div>");
         }
 
-        /// <summary>The answer to a dialog's form, or a page's (which has neither): the message, and on success the dialog closed and the list read again.</summary>
-        internal static JavaScriptResult Answer(bool ok, string message)
+        /// <summary>The answer to a dialog's form, or a page's (which has neither): the message, and on success the dialog closed and the list read again (or the script then, where the screen goes on otherwise).</summary>
+        internal static JavaScriptResult Answer(bool ok, string message, string then = " Layout.CloseModelDialog(); Grid.Reload();")
         {
-            return new JavaScriptResult { Script = "Layout.ShowMainStatusMsg(" + (ok ? 1 : 0) + ", " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + ");" + (ok ? " Layout.CloseModelDialog(); Grid.Reload();" : "") };
+            return new JavaScriptResult { Script = "Layout.ShowMainStatusMsg(" + (ok ? 1 : 0) + ", " + Newtonsoft.Json.JsonConvert.SerializeObject(message) + ");" + (ok ? then : "") };
         }
 
         /// <summary>The database server roles by id, as "instance (type, server)".</summary>

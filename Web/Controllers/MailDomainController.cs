@@ -180,7 +180,7 @@ namespace BRARENEX.Web.Controllers
             }
             mailBox.MailBoxDisplayName = mailBoxDisplayName.Trim();
             BackendStore.Save("DomainMailBox", mailBox);
-            return JavaScript("Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T("list-mailboxes", "MailBoxSaved")) + "); Exchange.Dialog('/MailDomain/ListMailBoxes', { mailDomainId: " + mailBox.MailDomainId + " });");
+            return DatabaseController.Answer(true, Localizer.T("list-mailboxes", "MailBoxSaved"), " Exchange.Dialog('/MailDomain/ListMailBoxes', { mailDomainId: " + mailBox.MailDomainId + " });");
         }
 
         /// <summary>The mailbox's other addresses, comma separated.</summary>

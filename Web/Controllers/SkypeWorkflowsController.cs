@@ -90,7 +90,7 @@ namespace BRARENEX.Web.Controllers
             workflow.TimeZone = timeZone;
             workflow.LanguageName = languageName;
             BackendStore.Save(Type, workflow);
-            return JavaScript("Layout.ShowMainStatusMsg(1, " + Newtonsoft.Json.JsonConvert.SerializeObject(Localizer.T("skype-generalsettings", "SettingsSaved")) + "); SkypeWorkflows.Refresh(); Layout.ModelDialog('/SkypeWorkflows/Dashboard?workflowId=" + workflowId + "', 'Workflow');");
+            return DatabaseController.Answer(true, Localizer.T("skype-generalsettings", "SettingsSaved"), " SkypeWorkflows.Refresh(); Layout.ModelDialog('/SkypeWorkflows/Dashboard?workflowId=" + workflowId + "', 'Workflow');");
         }
 
         public ActionResult AddIVR(int workflowId)
