@@ -40,7 +40,10 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("Text message code", Get("Configuration/TwoFactorAuthSetting"));
             Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/TwoFactorAuthSetting", "IsEnabled", "true", "IsEnforced", "true", "ExpiryTime", "15", "Email", "true"));
             Assert.Matches("selected=\"selected\"\\s*>15<", Get("Configuration/TwoFactorAuthSetting"));
-            Assert.Contains("value=\"Email\"", Get("Configuration/UserTwoFactorAuthSetting"));
+            var mine = Get("Configuration/UserTwoFactorAuthSetting");
+            Assert.Contains("value=\"Email\"", mine);
+            // The address is the one My Profile shows: hostadmin has no profile record, only its user record's e-mail.
+            Assert.Contains("<b>\"hostadmin@example.com\"</b>", mine);
             Assert.Contains("The verification code was sent", PostForm("Configuration/SendVerificationCode", "authType", "Email"));
             Assert.Contains("InvalidCode", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "Email", "VerificationOtp", "000000"));
             Assert.Contains("Two-factor authentication settings saved", PostForm("Configuration/UserTwoFactorAuthSetting", "IsEnabled", "true", "AuthType", "Email", "VerificationOtp", "482913"));

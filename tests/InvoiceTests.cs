@@ -27,6 +27,8 @@ namespace BRARENEX.Web.Tests
             // The PDF button prints the block of the wrapper's class, without its rmvInPdf parts.
             Assert.Contains("class=\"pdfcontent\"", page);
             Assert.Contains("Common.GeneratePDF(&#39;INV-1001&#39;, &#39;pdfcontent&#39;, &#39;rmvInPdf&#39;)", page);
+            // The e-mail button's popover is filled from the form the script loads into this host.
+            Assert.Contains("<div id=\"invoice-email-content\">", page);
         }
 
         [Fact]

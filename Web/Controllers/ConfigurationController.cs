@@ -236,10 +236,10 @@ namespace BRARENEX.Web.Controllers
 
         public ActionResult UserTwoFactorAuthSetting()
         {
-            var profile = BackendStore.List<UserProfileModel>("UserProfile").FirstOrDefault(p => p.UserId == SessionObjects.LoginedUserId);
+            var profile = UserController.Profile(BackendStore.Get<UserModel>("User", SessionObjects.LoginedUserId));
             ViewBag.AuthType = new AuthSettingsModel { AuthSettings = AuthSettings("2fa").Where(a => a.IsActive).ToList() };
-            ViewBag.Email = profile == null ? "" : profile.EmailAddress;
-            ViewBag.PhoneNumber = profile == null ? "" : profile.PhoneNo;
+            ViewBag.Email = profile.EmailAddress ?? "";
+            ViewBag.PhoneNumber = profile.PhoneNo ?? "";
             return Page("UserTwoFactorAuthSetting", UserTwoFactor());
         }
 

@@ -201,7 +201,8 @@ namespace BRARENEX.Web.Controllers
             return Json(new { ErrorDescription = "" });
         }
 
-        private static UserProfileModel Profile(UserModel user)
+        /// <summary>The user's profile as My Profile shows it: its UserProfile record, else the user record's own name and e-mail.</summary>
+        internal static UserProfileModel Profile(UserModel user)
         {
             var profile = BackendStore.List<UserProfileModel>("UserProfile").FirstOrDefault(p => p.UserId == user.UserId)
                 ?? new UserProfileModel { UserId = user.UserId, FirstName = user.FirstName, LastName = user.LastName, EmailAddress = user.EmailAddress, Country = "", State = "" };

@@ -76,10 +76,10 @@ var Common = {
         }));
     },
 
-    // The markup of .contentClass without its .removeClass parts.
+    // The markup of .contentClass without its .removeClass parts and its scripts (the copy runs where jQuery is not).
     ContentHtml: function (contentClass, removeClass) {
         var $c = $('.' + contentClass).first().clone();
-        $c.find('.' + removeClass).remove();
+        $c.find('.' + removeClass + ', script').remove();
         return $c.html();
     },
 

@@ -1578,6 +1578,8 @@ WriteLiteral("\r\n");
 
 WriteLiteral("\r\n");
 
+WriteLiteral("    <div id=\"invoice-email-content\">\r\n\r\n    </div>\r\n");
+
 WriteLiteral("\r\n    </div>\r\n<script>\r\n    var sendInvoiceShow = \'");
 
             
