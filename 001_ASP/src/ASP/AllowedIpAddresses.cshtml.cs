@@ -278,7 +278,7 @@ namespace ASP
 #line 78 "..\..\Views\Configuration\AllowedIpAddresses.cshtml"
             using (Ajax.BeginForm("PermitHostPanelAccess", "Configuration", options, new { @class = "form-horizontal", id = "AllowedHostPanelAccess", name = "AllowedHostPanelAccess" }))
             {
-                @Html.AntiForgeryToken();
+                Write(Html.AntiForgeryToken());
 
 #line default
 #line hidden
@@ -495,7 +495,7 @@ namespace ASP
 ";\r\n                $.ajax({\r\n                    url: Common.MakeUrl(\"Confi" +
 "guration/DeleteAllHostPanelAccess\"),\r\n                    type: \"POST\",\r\n      " +
 "              success: function (json) {\r\n                        Layout.Loadin" +
-"g(false);\r\n                        //Layout.ShowPopupStatusMsg(json.ErrorDescri" +
+"g(false);\r\n                        $(\'tr.maintr\').remove();\r\n                        //Layout.ShowPopupStatusMsg(json.ErrorDescri" +
 "ption, false);\r\n                    },\r\n                    error: function " +
 "(data) {\r\n                        Layout.Loading(false);\r\n                    " +
 "    //Layout.ShowPopupStatusMsg(data.ErrorDescription, false);\r\n               " +
