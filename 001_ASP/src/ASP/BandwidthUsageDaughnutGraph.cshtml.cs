@@ -471,13 +471,11 @@ WriteLiteral("\r\n        }\r\n    };\r\n");
             
             #line 121 "..\..\Views\Configuration\BandwidthUsageDaughnutGraph.cshtml"
 
-    // Labels are wrapped in double quotes but not escaped, and the result is written raw into the
-    // script, so a label containing a quote or backslash breaks the array. A null report throws
-    // here even though the empty branch above already ran.
-    var dataString = string.Join(",", Model.BandwidthReport.Select(x => "\"" + x.Label + "\"").ToList());
-    // Values are joined with their default string form. If that form uses a comma decimal
-    // separator, the numbers split into extra array entries.
-    var valueString = string.Join(",", Model.BandwidthReport.Select(x => x.Value));
+    // Labels are encoded as quoted JavaScript strings, as the result is written raw into the
+    // script. A null report yields empty arrays.
+    var dataString = Model.BandwidthReport == null ? "" : string.Join(",", Model.BandwidthReport.Select(x => HttpUtility.JavaScriptStringEncode(x.Label, true)).ToList());
+    // Values are written in the invariant culture, so a decimal comma cannot split an entry.
+    var valueString = Model.BandwidthReport == null ? "" : string.Join(",", Model.BandwidthReport.Select(x => x.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
     // Eleven colours cover at most eleven slices; any further slices get no colour from this list.
     string colorString = "\"rgba(26,179,148,1)\",\"rgba(28,132,198,1)\",\"rgba(248,172,89,1)\",\"rgba(209,209,209,1)\", \"rgba(147,153,200,1)\",\"rgba(111,236,209,1)\", \"rgba(69,154,208,1)\", \"rgba(237,85,101,1)\", \"rgba(248,172,89,1)\",\"rgba(72,195,170,1)\", \"rgba(251,190,123,1)\"";
 
