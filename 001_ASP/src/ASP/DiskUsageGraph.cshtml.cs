@@ -550,12 +550,11 @@ WriteLiteral("\r\n        }\r\n    };\r\n\r\n");
 
             
             #line 116 "..\..\Configuration\DiskUsageGraph.cshtml"
-    // Each label is wrapped in double quotes without escaping and later written through Html.Raw.
-    // A quote or backslash in a label would therefore break the JavaScript array literal.
-    string id = string.Join(",", Model.DiskReport.Select(x => "\"" + x.Label + "\""));
-    // The values are joined with their default ToString. Under a culture that uses a comma as the
-    // decimal separator, a decimal value would split into two array items.
-    string values = string.Join(",", Model.DiskReport.Select(x => x.Value));
+    // Each label is encoded as a quoted JavaScript string and later written through Html.Raw.
+    // A null list gives empty arrays.
+    string id = Model.DiskReport == null ? "" : string.Join(",", Model.DiskReport.Select(x => HttpUtility.JavaScriptStringEncode(x.Label, true)));
+    // The values are written in the invariant culture, so a decimal comma cannot split an item.
+    string values = Model.DiskReport == null ? "" : string.Join(",", Model.DiskReport.Select(x => x.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
     // Eleven slice colours, used in order. Datasets with more than eleven entries are left for
     // Chart.js to colour.
     var colors = "\"rgba(26,179,148,1)\",\"rgba(28,132,198,1)\",\"rgba(248,172,89,1)\",\"rgba(209,209,209,1)\", \"rgba(147,153,200,1)\",\"rgba(111,236,209,1)\", \"rgba(69,154,208,1)\", \"rgba(237,85,101,1)\", \"rgba(248,172,89,1)\",\"rgba(72,195,170,1)\", \"rgba(251,190,123,1)\"";
