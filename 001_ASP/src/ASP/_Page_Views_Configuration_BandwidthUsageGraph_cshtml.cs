@@ -171,9 +171,9 @@ WriteLiteral("></canvas>\r\n        </div>\r\n    </div>\r\n\r\n<script>\r\n");
             #line 29 "..\..\Views\Configuration\BandwidthUsageGraph.cshtml"
   
                 var MaxValue = Model.BandwidthReport.Select(item => item.Value).Concat(new double[] { 0 }).Max();
-                var labels = string.Join(",", Model.BandwidthReport.Select(x => "\"" + x.Label + "\""));
+                var labels = string.Join(",", Model.BandwidthReport.Select(x => HttpUtility.JavaScriptStringEncode(x.Label, true)));
                 var fill = " label: \"{0}\", backgroundColor: 'rgba(26,179,148,0.5)',borderColor: \"rgba(26,179,148,0.7)\",pointBackgroundColor: \"#rgba(26,179,148,1)\",data: [{1}] ";
-                var data = string.Join(",", Model.BandwidthReport.Select(x => x.Value));
+                var data = string.Join(",", Model.BandwidthReport.Select(x => x.Value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
                 var ds = "{" + string.Format(fill, "Total Consumed", data) + "}";
             
 
