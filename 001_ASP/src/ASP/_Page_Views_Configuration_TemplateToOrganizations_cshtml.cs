@@ -347,7 +347,7 @@ WriteLiteral(" (");
 
             
             #line 66 "..\..\_Views\Configuration\TemplateToOrganizations.cshtml"
-                                                           Write(Html.Raw(data.ServerName));
+                                                           Write(data.ServerName);
 
             
             #line default
