@@ -289,7 +289,7 @@ WriteLiteral("\r\n\r\n        <div id=\"addPermissiondiv\">\r\n");
             #line hidden
             
             #line 81 "..\..\Views\Configuration\WhiteListIpAddresses.cshtml"
-           Html.AntiForgeryToken();
+           Write(Html.AntiForgeryToken());
 
             
             #line default
@@ -427,8 +427,8 @@ WriteLiteral("</button>\r\n            </div>\r\n        </div>\r\n    </div>\r\
 // capitals. The change handler copies the hidden select's value into the AccessType input of the
 // lower-case "permithostpanelaccess" form, so that input is what gets posted. A single delete
 // first marks its row "active-hc". On success it removes the row, and on error it removes the mark
-// again. Clear-all posts without data and leaves the table rows as they are on both success and
-// error. Both deletions run only after Alert.Confirm calls the OK callback.
+// again. Clear-all posts without data. On success it removes the listed rows, and on error it
+// leaves them. Both deletions run only after Alert.Confirm calls the OK callback.
 WriteLiteral("\r\n<script type=\"text/javascript\">\r\n    $.validator.unobtrusive.parse(\'#PermitHost" +
 "PanelAccess\');\r\n\r\n    $(document).ready(function () {\r\n        $(\'select#Acce" +
 "ssType\').change(function () {\r\n            $(\'form#permithostpanelaccess inp" +
@@ -450,7 +450,7 @@ WriteLiteral("\r\n<script type=\"text/javascript\">\r\n    $.validator.unobtrusi
 "= function () {\r\n            Layout.Loading(true);\r\n            $.ajax({\r\n    " +
 "            url: Common.MakeUrl(\"Configuration/DeleteAllHostPanelAccess\"),\r\n  " +
 "              type: \"POST\",\r\n                success: function (json) {\r\n   " +
-"                 Layout.Loading(false);\r\n                    //Layout.ShowPo" +
+"                 Layout.Loading(false);\r\n                    $(\'tr.maintr\').remove();\r\n                    //Layout.ShowPo" +
 "pupStatusMsg(json.ErrorDescription, false);\r\n                },\r\n              " +
 "  error: function (data) {\r\n                    Layout.Loading(false);\r\n     " +
 "               //Layout.ShowPopupStatusMsg(data.ErrorDescription, false);\r\n    " +
