@@ -183,7 +183,7 @@ WriteLiteral("><a");
 
 WriteAttribute("onclick", Tuple.Create(" onclick=\"", 901), Tuple.Create("\"", 952)
 , Tuple.Create(Tuple.Create("", 911), Tuple.Create("AddAdRecord(this,\'", 911), true)
-, Tuple.Create(Tuple.Create("", 929), Tuple.Create<System.Object, System.Int32>(m.DistinguishedName
+, Tuple.Create(Tuple.Create("", 929), Tuple.Create<System.Object, System.Int32>(HttpUtility.JavaScriptStringEncode(m.DistinguishedName)
 , 929), false)
 , Tuple.Create(Tuple.Create("", 950), Tuple.Create("\')", 950), true));
 
