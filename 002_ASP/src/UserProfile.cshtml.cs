@@ -77,7 +77,7 @@ namespace ASP
 #line 35 "..\..\Views\User\UserProfile.cshtml"
 using (Ajax.BeginForm("SetUserProfile", "User", null, ajaxOptions, new { @class = "form-horizontal", id = "userprofile", name = "userprofile" }))
 {
-    Html.AntiForgeryToken();
+    Write(Html.AntiForgeryToken());
 
 #line default
 #line hidden
@@ -332,7 +332,7 @@ Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "add-pro
             WriteLiteral("                        ");
 
 #line 116 "..\..\Views\User\UserProfile.cshtml"
-Write(Html.TextBoxFor(model => model.NewState,
+Write(Html.TextBox("NewState", stateValue,
                             new
                             {
                                 @class = "form-control mandatory",
