@@ -162,7 +162,7 @@ WriteLiteral(">\r\n");
             #line hidden
             
             #line 31 "..\..\Views\User\BillingProfile.cshtml"
-                                                                                                                           Html.AntiForgeryToken();
+                                                                                                                           Write(Html.AntiForgeryToken());
 
             
             #line default
