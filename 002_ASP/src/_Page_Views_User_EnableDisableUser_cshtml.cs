@@ -57,7 +57,7 @@ string save;
 
 save = @Localizer.T(Html, "user-manager", "DisableUser");
 
-Html.AntiForgeryToken();
+Write(Html.AntiForgeryToken());
 
 Write(Html.HiddenFor(model => model.UserId));
 
