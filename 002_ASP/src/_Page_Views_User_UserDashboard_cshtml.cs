@@ -243,8 +243,8 @@ WriteLiteral("                            <a");
 
 WriteLiteral(" href=\"javascript:void(0);\"");
 
-// The user name is placed inside single quotes in a JavaScript call, so a name containing a quote
-// would end the string early.
+// The user name is placed inside single quotes in a JavaScript call, so it is JavaScript-encoded
+// before being written into the attribute.
 WriteAttribute("onclick", Tuple.Create(" onclick=\"", 3551), Tuple.Create("\"", 3619)
             
             #line 71 "..\..\Views\User\UserDashboard.cshtml"
@@ -254,7 +254,7 @@ WriteAttribute("onclick", Tuple.Create(" onclick=\"", 3551), Tuple.Create("\"", 
 , Tuple.Create(Tuple.Create(" ", 3590), Tuple.Create("\'", 3591), true)
             
             #line 71 "..\..\Views\User\UserDashboard.cshtml"
-, Tuple.Create(Tuple.Create("", 3592), Tuple.Create<System.Object, System.Int32>(Model.UserInfo.UserName
+, Tuple.Create(Tuple.Create("", 3592), Tuple.Create<System.Object, System.Int32>(System.Web.HttpUtility.JavaScriptStringEncode(Model.UserInfo.UserName)
             
             #line 71 "..\..\Views\User\UserDashboard.cshtml"
 , 3592), false)
@@ -329,7 +329,7 @@ WriteAttribute("onclick", Tuple.Create(" onclick=\"", 4209), Tuple.Create("\"", 
 , Tuple.Create(Tuple.Create("", 4219), Tuple.Create("User.ShowAdMembers(\'", 4219), true)
             
             #line 75 "..\..\Views\User\UserDashboard.cshtml"
-, Tuple.Create(Tuple.Create("", 4239), Tuple.Create<System.Object, System.Int32>(Model.UserInfo.UserName
+, Tuple.Create(Tuple.Create("", 4239), Tuple.Create<System.Object, System.Int32>(System.Web.HttpUtility.JavaScriptStringEncode(Model.UserInfo.UserName)
             
             #line 75 "..\..\Views\User\UserDashboard.cshtml"
 , 4239), false)
