@@ -98,7 +98,7 @@ WriteAttribute("onclick", Tuple.Create(" onclick=\"", 654), Tuple.Create("\"", 7
 , Tuple.Create(Tuple.Create("", 722), Tuple.Create("\',\'", 722), true)
             
             #line 19 "..\..\Areas\Report\Views\Report\InActiveMailboxReportIndex.cshtml"
-                                       , Tuple.Create(Tuple.Create("", 725), Tuple.Create<System.Object, System.Int32>(@ViewBag.OrganizationName
+                                       , Tuple.Create(Tuple.Create("", 725), Tuple.Create<System.Object, System.Int32>(HttpUtility.JavaScriptStringEncode(Convert.ToString((object)@ViewBag.OrganizationName))
             
             #line default
             #line hidden
