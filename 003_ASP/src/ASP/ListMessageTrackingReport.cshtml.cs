@@ -68,8 +68,8 @@ Write(Html.Partial(partialView, new GridModel {
                            new GridColumns() { DisplayName = Localizer.T(Html, "dynamic-reports", "Sender"), ColName = "FromAddress"},
                            new GridColumns() { DisplayName = Localizer.T(Html, "dynamic-reports", "Recipients"), ColName = "RecipientsToShow"  },
                            new GridColumns() { DisplayName = Localizer.T(Html, "dynamic-reports", "Subject"), ColName = "Subject"},
-                           new GridColumns() { DisplayName = Localizer.T(Html, "dynamic-reports", "SentTime"), ColName = "SubmittedDateTime"},
-                           new GridColumns() { DisplayName = Localizer.T(Html, "dynamic-reports", "Status"), ColName = "Status", ColumnType = ColumnTypes.Time  }
+                           new GridColumns() { DisplayName = Localizer.T(Html, "dynamic-reports", "SentTime"), ColName = "SubmittedDateTime", ColumnType = ColumnTypes.Time },
+                           new GridColumns() { DisplayName = Localizer.T(Html, "dynamic-reports", "Status"), ColName = "Status"  }
                        },
             Data = new List<object>(Model.MessageTrackingList),
             PostbackUrl = Url.Action("ListMessageTrackingReport", "Report") + "?reportModel=" + Model,
