@@ -179,10 +179,10 @@ namespace ASP
                 WriteLiteral(" class=\"btn btn-primary btn-xs norec-hidden\"");
                 WriteLiteral(" id=\"downloadreport\"");
                 // The report name sits inside a single-quoted JavaScript string within the onclick
-                // attribute. A quote in the name would end that string.
+                // attribute, so the name is JavaScript-encoded to keep a quote from ending that string.
                 WriteAttribute("onclick", Tuple.Create(" onclick=\"", 1646), Tuple.Create("\"", 1715)
 , Tuple.Create(Tuple.Create("", 1656), Tuple.Create("DynamicReport.DownloadReport(\'", 1656), true)
-, Tuple.Create(Tuple.Create("", 1686), Tuple.Create<System.Object, System.Int32>(ViewBag.DynamicReportName
+, Tuple.Create(Tuple.Create("", 1686), Tuple.Create<System.Object, System.Int32>(HttpUtility.JavaScriptStringEncode(Convert.ToString(ViewBag.DynamicReportName))
 , 1686), false)
 , Tuple.Create(Tuple.Create("", 1712), Tuple.Create("\');", 1712), true)
 );
@@ -250,7 +250,7 @@ namespace ASP
                                       Name = "FilterList",
                                       Url = Url.Action("GetAllReportFilters", "Report", new { ReportId = Convert.ToInt32(ViewBag.DynamicReportId) }),
                                       SelValue = "",
-                                      OnChange = "DynamicReport.ListFilterChange(this,'" + url + "','" + ViewBag.DynamicReportName + "'," + ViewBag.DynamicReportId + ")",
+                                      OnChange = "DynamicReport.ListFilterChange(this,'" + url + "','" + HttpUtility.JavaScriptStringEncode(Convert.ToString(ViewBag.DynamicReportName)) + "'," + ViewBag.DynamicReportId + ")",
                                       ParentId= "DynamicReportFilter",
                                       OnComplete = "",
                                       IsDisabled = false,
