@@ -740,6 +740,7 @@ var tempRoleTypes = compositeResources.Where(record => !String.IsNullOrEmpty(rec
 if (serverTypes != null)
 {
     serverTypes.AddRange(tempRoleTypes);
+    serverTypes = serverTypes.Distinct().ToList();
 }
 else
 {
