@@ -85,6 +85,22 @@ namespace ASP
     bool archiveMailboxSettingsTab = ViewBag.ShowArchiveMailboxSettingsTab;
     bool pstImportTab = ViewBag.ShowPstQueuedOpTab;
     bool accountExpiryDateTab = ViewBag.ShowAccountExpiryDateTab;
+    string firstNavTab = generalPropertiesTab ? "GeneralProperties"
+        : advancedPropertiesTab ? "SAdvancedProperties123456"
+        : retentionPolicySettingsTab ? "SRetentionPolicy123456"
+        : emailsignatureTab ? "MailboxSignature"
+        : exgMailboxDetailsTab ? "PEmailAddress123456"
+        : sendonBehalfUsersTab ? "SendOnBehalf"
+        : fullAccessPermissionTab ? "FullAccessPermission"
+        : sendAsPermissionTab ? "SendAsPermission"
+        : acceptedSendersTab ? "AcceptedSenders"
+        : rejectedSendersTab ? "RejectedSenders"
+        : forwardingAddressTab ? "Forwarding"
+        : autoReplyConfigurationTab && string.IsNullOrEmpty(Model.MailboxDetails.OrganizationMSOLId) ? "OutOfOffice"
+        : archiveMailboxSettingsTab ? "ArchiveMailbox"
+        : pstImportTab ? "MailboxExportPst"
+        : accountExpiryDateTab ? "MailboxAccountExpiry"
+        : "";
 
     var generalTabActiveCss = "active";
     var liActiveCss = "tab-pane active";
@@ -2270,6 +2286,8 @@ WriteLiteral("                                        ");
             #line hidden
 WriteLiteral("                                            <div");
 
+footerisActive = firstNavTab == "PEmailAddress123456";
+liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
 WriteLiteral(" id=\"PEmailAddress123456\"");
 
 WriteAttribute("class", Tuple.Create(" class=\"", 31279), Tuple.Create("\"", 31302)
@@ -2358,6 +2376,8 @@ WriteLiteral("                                        ");
             #line hidden
 WriteLiteral("                                            <div");
 
+footerisActive = firstNavTab == "ArchiveMailbox";
+liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
 WriteLiteral(" id=\"ArchiveMailbox\"");
 
 WriteAttribute("class", Tuple.Create(" class=\"", 32772), Tuple.Create("\"", 32795)
@@ -2429,6 +2449,8 @@ WriteLiteral("\r\n");
             #line hidden
 WriteLiteral("                                            <div");
 
+footerisActive = firstNavTab == "SendOnBehalf";
+liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
 WriteLiteral(" id=\"SendOnBehalf\"");
 
 WriteAttribute("class", Tuple.Create(" class=\"", 33837), Tuple.Create("\"", 33860)
@@ -2494,6 +2516,8 @@ WriteLiteral("                                        ");
             #line hidden
 WriteLiteral("                                            <div");
 
+footerisActive = firstNavTab == "Forwarding";
+liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
 WriteLiteral(" id=\"Forwarding\"");
 
 WriteAttribute("class", Tuple.Create(" class=\"", 34895), Tuple.Create("\"", 34918)
@@ -2559,6 +2583,8 @@ WriteLiteral("                                        ");
             #line hidden
 WriteLiteral("                                            <div");
 
+footerisActive = firstNavTab == "OutOfOffice";
+liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
 WriteLiteral(" id=\"OutOfOffice\"");
 
 WriteAttribute("class", Tuple.Create(" class=\"", 35965), Tuple.Create("\"", 35988)
@@ -2630,6 +2656,8 @@ WriteLiteral("\r\n");
             #line hidden
 WriteLiteral("                                            <div");
 
+footerisActive = firstNavTab == "FullAccessPermission";
+liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
 WriteLiteral(" id=\"FullAccessPermission\"");
 
 WriteAttribute("class", Tuple.Create(" class=\"", 37046), Tuple.Create("\"", 37069)
@@ -2695,6 +2723,8 @@ WriteLiteral("                                        ");
             #line hidden
 WriteLiteral("                                            <div");
 
+footerisActive = firstNavTab == "SendAsPermission";
+liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
 WriteLiteral(" id=\"SendAsPermission\"");
 
 WriteAttribute("class", Tuple.Create(" class=\"", 38127), Tuple.Create("\"", 38150)
@@ -2760,6 +2790,8 @@ WriteLiteral("                                        ");
             #line hidden
 WriteLiteral("                                            <div");
 
+footerisActive = firstNavTab == "AcceptedSenders";
+liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
 WriteLiteral(" id=\"AcceptedSenders\"");
 
 WriteAttribute("class", Tuple.Create(" class=\"", 39196), Tuple.Create("\"", 39219)
@@ -2819,6 +2851,8 @@ WriteLiteral("                                        ");
             #line 553 "..\..\Views\ExgMailbox\MailboxDashboard.cshtml"
                                          if (rejectedSendersTab)
                                         {
+                                            footerisActive = firstNavTab == "RejectedSenders";
+                                            liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
                                             string isActiveTab = "tab-pane fade";
 
                                             if (liActiveCss == "tab-pane active")
@@ -2890,6 +2924,8 @@ WriteLiteral("                                        ");
             #line 569 "..\..\Views\ExgMailbox\MailboxDashboard.cshtml"
                                          if (pstImportTab)
                                         {
+                                            footerisActive = firstNavTab == "MailboxExportPst";
+                                            liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
                                             string isActiveTab = "tab-pane fade";
 
                                             if (liActiveCss == "tab-pane active")
@@ -3000,6 +3036,8 @@ WriteLiteral("\r\n");
             #line 589 "..\..\Views\ExgMailbox\MailboxDashboard.cshtml"
                                          if (emailsignatureTab)
                                         {
+                                            footerisActive = firstNavTab == "MailboxSignature";
+                                            liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
                                             string isActiveTab = "tab-pane fade";
 
                                             if (liActiveCss == "tab-pane active")
@@ -3078,6 +3116,8 @@ WriteLiteral("                                        ");
             #line 605 "..\..\Views\ExgMailbox\MailboxDashboard.cshtml"
                                          if (accountExpiryDateTab)
                                         {
+                                            footerisActive = firstNavTab == "MailboxAccountExpiry";
+                                            liActiveCss = footerisActive ? "tab-pane active" : "tab-pane";
                                             string isActiveTab = "tab-pane fade";
 
                                             if (liActiveCss == "tab-pane active")
