@@ -63,7 +63,7 @@ WriteLiteral("\r\n\r\n");
 #line 18 "..\..\..\views\database\assigndatabasestouser.cshtml"
  using (Ajax.BeginForm("AssignDatabases2User", "Database", ajaxOpts, new { @class = "form-horizontal", id = "assigndatabase2user", name = "assigndatabase2user" }))
    {
-       Html.AntiForgeryToken();
+       Write(Html.AntiForgeryToken());
 
 #line default
 #line hidden
