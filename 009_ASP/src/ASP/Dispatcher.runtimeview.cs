@@ -92,7 +92,7 @@ WriteLiteral("\r\n\r\n");
             
             #line 31 "..\..\Database\AddDatabaseUser.cshtml"
     // The anti-forgery token has to be inside the form so it is posted with it.
-    Html.AntiForgeryToken();
+    Write(Html.AntiForgeryToken());
 
             
             #line default
@@ -685,7 +685,7 @@ WriteLiteral(");\r\n    $(\"form#adddatabaseuser :checkbox#CreateForMe\").change
 "er div#usernamediv\").attr(\'hidden\', \'hidden\');\r\n            $(\"form#adddatab" +
 "aseuser #OwnerId\").text();\r\n            $(\"form#adddatabaseuser #OwnerId\").v" +
 "al(0);\r\n            $(\'form#adddatabaseuser #dbUserPrefix\').text(ownerName + \"" +
-"_\");\r\n            Database.GetListDetails();\r\n        } else {\r\n            " +
+"_\");\r\n            Database.GetDatabaseUserServers();\r\n            Database.GetListDetails();\r\n        } else {\r\n            " +
 "$(\"form#adddatabaseuser div#usernamediv\").removeAttr(\'hidden\');\r\n            " +
 "$(\"form#adddatabaseuser #UserName\").val(\"\");\r\n            $(\'form#adddatabase" +
 "user #dbUserPrefix\').text(ownerName + \"_\");\r\n        }\r\n\r\n    });\r\n\r\n    $" +
