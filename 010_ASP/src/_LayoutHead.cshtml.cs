@@ -252,15 +252,14 @@ WriteLiteral("\r\n                                </div>\r\n\r\n                
                     var topLevelItems = menuItems.Where(x => x.ParentMenuItemId == -1).ToList();
                     if (topLevelItems.Any())
                     {
-                        // First throws InvalidOperationException when no top-level item has
-                        // SystemName "PanelConfigHeading". Any top-level item at all therefore
-                        // requires that heading to exist in the list, or the whole header fails.
-                        var parentConfId = (topLevelItems.First(i => i.SystemName == "PanelConfigHeading")).MenuItemId;
+                        // When no top-level item has SystemName "PanelConfigHeading", there are no
+                        // configuration children and the mega-menu is left out.
+                        var parentConf = topLevelItems.FirstOrDefault(i => i.SystemName == "PanelConfigHeading");
 
                         // Only direct children of the configuration heading decide whether the
                         // mega-menu is shown. The loop below still walks the children of every
                         // top-level item.
-                        var confItems = menuItems.Where(x => x.ParentMenuItemId == parentConfId).ToList();
+                        var confItems = menuItems.Where(x => parentConf != null && x.ParentMenuItemId == parentConf.MenuItemId).ToList();
 
                         // With no configuration children the whole mega-menu li is left out, so
                         // there is never an empty dropdown.
@@ -674,12 +673,11 @@ WriteLiteral("></li>\r\n\r\n");
                                     // CssClasses must hold at least two space-separated tokens: a
                                     // link class first, then a Font Awesome icon name. For
                                     // example, "profile-link fa-user" gives class "profile-link"
-                                    // and icon "fa fa-user". A single token makes result[1] throw
-                                    // IndexOutOfRangeException, and a doubled space gives an empty
-                                    // token.
+                                    // and icon "fa fa-user". A single token leaves the icon name
+                                    // empty, and a doubled space gives an empty token.
                                     var result = menuItem.CssClasses.Split(' ');
                                     _class = result[0];
-                                    _iconclass = result[1];
+                                    _iconclass = result.Length > 1 ? result[1] : "";
 
             
             #line default
