@@ -257,7 +257,11 @@ WriteLiteral("></canvas>\r\n            </div>\r\n        </div>\r\n    </div>\r
             // The x-axis labels come only from the first resource's Usage list, so every other
             // resource's Usage is expected to hold the same dates in the same order; a longer or
             // shorter list pairs counts with the wrong dates or leaves them unlabelled.
-            datelabels = string.Join(",", mongoResultListforGraph.FirstOrDefault().Usage.Select(x => "\"" + x.DateText + "\""));
+            var firstUsage = mongoResultListforGraph.FirstOrDefault().Usage;
+            if (firstUsage != null)
+            {
+                datelabels = string.Join(",", firstUsage.Select(x => "\"" + x.DateText + "\""));
+            }
         };
         string[] backgroundColor = new[] { "rgba(26,179,148,1)", "rgba(42,102,161,1)", "rgba(11,141,37,1)" , "rgba(248,172,89,1)", "rgba(209,209,209,1)"
             ,"rgba(147,153,200,1)" ,"rgba(111,236,209,1)","rgba(69,154,208,1)", "rgba(237,85,101,1)" , "rgba(248,172,89,1)", "rgba(72,195,170,1)","rgba(251,190,123,1)"};
@@ -266,8 +270,8 @@ WriteLiteral("></canvas>\r\n            </div>\r\n        </div>\r\n    </div>\r
 
 
         // Format slots: {0} the resource name, {1} the fill colour, {2} the border and point
-        // border colour, {3} the comma-separated counts. Values go into the script unescaped, so a
-        // name containing a double quote breaks the generated JavaScript.
+        // border colour, {3} the comma-separated counts. The name is JavaScript-string encoded
+        // before it is placed in the script; the other values go in as they are.
         string datasetformat = " label: \"{0}\", backgroundColor: \'{1}\',borderColor: \"{2}\",pointBackgroundColor: \"#fff\", pointBorderColor: \"{2}\",data: [{3}] ";
         string lineData = "";
         int colorCounter = 0;
@@ -281,8 +285,8 @@ WriteLiteral("></canvas>\r\n            </div>\r\n        </div>\r\n    </div>\r
             {
                 // Counts are joined in the same order as the dates, so the n-th count is plotted
                 // against the n-th label of the first resource.
-                target = string.Join(",", item.Usage.Select(x => x.Count));
-                datasetname = item.ResourceDisplayName;
+                target = item.Usage == null ? "" : string.Join(",", item.Usage.Select(x => x.Count));
+                datasetname = HttpUtility.JavaScriptStringEncode(item.ResourceDisplayName);
                 // The .6 line colour is passed as the backgroundColor argument and the opaque
                 // colour as borderColor, so the fill is translucent and the border and point
                 // outlines are solid.
