@@ -407,8 +407,8 @@ WriteLiteral(">\r\n        $.validator.unobtrusive.parse('#CreateSkypeLocationPo
 "                $('#PstnUsage').autocomplete({\r\n" +
 "                    source: function (request, response) {\r\n" +
 "                        $.ajax({\r\n" +
-"                            url: \"SkypeServer/GetPSTNUsage\",\r\n" +
-"                            data: { serverRoleId: serverId, pre: request.term },\r\n" +
+"                            url: Common.MakeUrl(\"SkypeServer/GetPSTNUsage\"),\r\n" +
+"                            data: { serverRoleId: parseInt($('form#CreateSkypeLocationPolicy #SkypeServerRoleId').val()), pre: request.term },\r\n" +
 "                            dataType: \"json\",\r\n" +
 "                            type: \"GET\",\r\n" +
 "                            contentType: \"application/json; charset=utf-8\",\r\n" +
