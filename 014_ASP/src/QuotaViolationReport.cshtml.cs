@@ -757,13 +757,13 @@ WriteLiteral("                                                <td>");
 
             
             #line 131 "..\..\Views\Shared\QuotaViolationReport.cshtml"
-                                               // This remaining value subtracts the parent
-                                               // resource's SoldQty from the user's AllocatedQty.
+                                               // This remaining value subtracts the user's own
+                                               // SoldQty from the user's AllocatedQty.
                                                // It is written without the negative or -1 checks
                                                // used in the other tables. For example, a user with
-                                               // 20 allocated under a resource with 5 sold prints
+                                               // 20 allocated and 5 sold prints
                                                // 15.
-                                               Write(affactee.AllocatedQty - resourceQty.SoldQty);
+                                               Write(affactee.AllocatedQty - affactee.SoldQty);
 
             
             #line default
