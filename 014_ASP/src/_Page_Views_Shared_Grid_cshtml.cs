@@ -61,9 +61,12 @@ WriteLiteral("<!-- Table -->\r\n");
 // These are the only page sizes the pickers offer. A stored size outside this list still drives
 // the counts, but no option is marked selected.
 ArrayList recPerPage = new System.Collections.ArrayList(){ 10, 20, 30, 50, 100};
-// Model.Pages is dereferenced here, before the null check that creates a default GridPages further
-// down. A null Pages therefore fails at this line, and the later check only matters when Pages is
-// set to null in between.
+// Model.Pages is read here, so a null Pages is replaced with a default GridPages first. The later
+// check only matters when Pages is set to null in between.
+if(Model.Pages == null)
+{
+	Model.Pages = new GridPages();
+}
 int curPage = Model.Pages.CurPage;
 int recCount = SessionObjects.RecordsPerPage;
 // One-based index of the first record on the current page. For example, page 3 with 20 per page
