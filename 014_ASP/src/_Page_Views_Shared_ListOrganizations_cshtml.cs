@@ -538,12 +538,17 @@ WriteLiteral(">\r\n                                »\r\n                       
 "                },\r\n                error: function () {\r\n" +
 "                    $(\'#RecList #\' + orgId + \' #subOusDropdown\').removeClass(\'spinnerbg\');\r\n" +
 "                }\r\n            });\r\n        }\r\n        else {\r\n" +
-"            var values = $(\'#RecList #\' + orgId + \' #OrganizationIds\').val();\r\n" +
+"            var values = $(\'#RecList #\' + orgId + \' #OrganizationIds\').data(\'subOuTemplate\');\r\n" +
+"            if (values == null) {\r\n" +
+"                values = $(\'#RecList #\' + orgId + \' #OrganizationIds\').val();\r\n" +
+"                $(\'#RecList #\' + orgId + \' #OrganizationIds\').data(\'subOuTemplate\', values);\r\n" +
+"            }\r\n" +
 "            var selectedSubOu = $(\'#RecList #\' + orgId + \' #subOusDropdown :selected\').val();\r\n" +
 "            if (selectedSubOu != null && selectedSubOu != \"\") {\r\n" +
 "                values = values.replace(\'_SUBOU\', selectedSubOu);\r\n" +
-"                $(\'#RecList #\' + orgId + \' #OrganizationIds\').val(values);\r\n" +
-"            }\r\n            \r\n        }\r\n\r\n\r\n    });\r\n\r\n</script>");
+"            }\r\n" +
+"            $(\'#RecList #\' + orgId + \' #OrganizationIds\').val(values);\r\n" +
+"            \r\n        }\r\n\r\n\r\n    });\r\n\r\n</script>");
 
         }
     }
