@@ -157,7 +157,7 @@ WriteLiteral("</label>\r\n                    <div class=\"col-sm-8\">\r\n      
 #line 20 "..\..\Views\ServerRoles\AmazonServerRoleSettings.cshtml"
                    // The buttonStateChanger class is what the script's input handler listens on.
                    // Removing it lets changed keys be saved without validating them again.
-                   Write(Html.EditorFor(model => model.AccessKeyId, new { @class = "buttonStateChanger" }));
+                   Write(Html.EditorFor(model => model.AccessKeyId, new { htmlAttributes = new { @class = "buttonStateChanger" } }));
 
 #line default
 #line hidden
@@ -184,7 +184,7 @@ WriteLiteral("</label>\r\n                    <div class=\"col-sm-8\">\r\n      
 
 
 #line 29 "..\..\Views\ServerRoles\AmazonServerRoleSettings.cshtml"
-                   Write(Html.EditorFor(model => model.SecretAccessKey, new { @class = "buttonStateChanger" }));
+                   Write(Html.EditorFor(model => model.SecretAccessKey, new { htmlAttributes = new { @class = "buttonStateChanger" } }));
 
 #line default
 #line hidden
