@@ -190,7 +190,7 @@ WriteLiteral("        ");
             
             #line 52 "..\..\Views\ServerRoles\SkypeForBusinessRoleSettings.cshtml"
    Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "AdministratorPassword"), 
-        Html.EditorFor(model => model.AdministratorPassword, new { cssClass = "buttonStateChanger" }), 
+        Html.EditorFor(model => model.AdministratorPassword, new { htmlAttributes = new { @class = "buttonStateChanger" } }), 
         Html.ValidationMessageFor(model => model.AdministratorPassword), true));
 
             
@@ -514,7 +514,7 @@ WriteLiteral(">\r\n\r\n");
                             if (lst != null)
                             {
                                 spheader = lst[0];
-                                sipDomain = lst[1];
+                                sipDomain = string.Join(".", lst, 1, lst.Length - 1);
                             }
                         }
                     }
@@ -975,7 +975,7 @@ WriteLiteral("            ");
             
             #line 219 "..\..\Views\ServerRoles\SkypeForBusinessRoleSettings.cshtml"
        Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "skype-server", "AdministratorPassword"),
-                                   Html.EditorFor(model => model.ADAdminPassword, new { cssClass = "ADbuttonStateChanger" }), Html.ValidationMessageFor(model => model.ADAdminPassword), true));
+                                   Html.EditorFor(model => model.ADAdminPassword, new { htmlAttributes = new { @class = "ADbuttonStateChanger" } }), Html.ValidationMessageFor(model => model.ADAdminPassword), true));
 
             
             #line default
@@ -1159,8 +1159,8 @@ WriteLiteral(">\r\n                .popover {\r\n                    -moz-min-wi
 " return false;\r\n        $(\"form#SkypeServer #verify\").addClass(\"spinnerbg\");\r\n     " +
 "   var serverType = $(\'form#SkypeServer #SelectedSkypeServerType\').val();\r\n        " +
 "var hostName = $(\'form#SkypeServer #HostName\').val();\r\n        var userName = $(\'fo" +
-"rm#SkypeServer #AdminUserName\').val();\r\n        var userPassword = $(\'form#SkypeSer" +
-"ver #AdminUserPassword\').val();\r\n        var domainController = $(\'form#SkypeServer" +
+"rm#SkypeServer #AdministratorLogin\').val();\r\n        var userPassword = $(\'form#SkypeSer" +
+"ver #AdministratorPassword\').val();\r\n        var domainController = $(\'form#SkypeServer" +
 " #DomainController\').val();\r\n        if (domainController == null || domainControll" +
 "er == \"\") {\r\n            domainController = $(\'form#SkypeServer input:text[name=Dom" +
 "ainController]\').val();\r\n        }\r\n        var dcAdminLogin = $(\'form#SkypeServer" +
@@ -1175,13 +1175,13 @@ WriteLiteral(">\r\n                .popover {\r\n                    -moz-min-wi
 "        var template = $(\'form#SkypeServer #dctemplate\').html();\r\n            templ" +
 "ate = \'<tr id=dc\' + count + \'>\' + template.replace(/__DCNAME/g, this) + \'</tr>\'\r\n     " +
 "       $(\'form#SkypeServer #dclist\').append(template);\r\n            removerow = tru" +
-"e;\r\n            $(\'form#SkypeServer #dc\' + count + \' #dc\').prop(\'checked\', true);\r\n   " +
+"e;\r\n            selectedDCCount = 1;\r\n            $(\'form#SkypeServer #dc\' + count + \' #dc\').prop(\'checked\', true);\r\n   " +
 "         $(\'form#SkypeServer #dc\' + count + \' #dc\').val(comsep);\r\n        }\r\n        " +
 "$(\"#DomainController\").val(comsep);\r\n       $(\'input[name=\"dc\"]:checked\').each(funct" +
 "ion () {\r\n            domainController = this.value;\r\n                var row = $(" +
 "this).closest(\'tr\');\r\n                row.find(\".status\").addClass(\"spinnerbg\");\r\n\r\n   " +
 "         var url = Common.MakeUrl(\"ExchangeServer/CheckAdConnectivity\");\r\n          " +
-"  $.ajax({\r\n                type: \"GET\",\r\n                url: url,\r\n                " +
+"  $.ajax({\r\n                type: \"POST\",\r\n                url: url,\r\n                " +
 "data: { serverIp: \'");
 
             
