@@ -652,7 +652,7 @@ Write(BRARENEX.Web.Common.Localizer.T(Html, "web-server", Model.SelectedFtpServe
 
 WriteLiteral("\r\n        </h3>\r\n");
 
-Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "ConfFilePath"), Html.EditorFor(model => model.FtpServerConfigFile, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.FtpServerConfigFile, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.Webspace)));
+Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "ConfFilePath"), Html.EditorFor(model => model.FtpServerConfigFile, "Browse", new { browseModel = new BRARENEX.Web.Models.Shared.BrowseModel { SelectedValue = Model.FtpServerConfigFile, Ip = serverIP, ServerType = platform, SkipFiles = false }, cssClass = "mandatory" }), Html.ValidationMessageFor(model => model.FtpServerConfigFile)));
                 }
 
                 if (Model.SoftaculousConfEnabled)
