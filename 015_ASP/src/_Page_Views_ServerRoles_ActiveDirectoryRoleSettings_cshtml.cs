@@ -274,7 +274,7 @@ WriteLiteral("                ");
             
             #line 68 "..\..\Views\ServerRoles\ActiveDirectoryRoleSettings.cshtml"
             Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "active-directory", "AdministratorPassword"),
-                                                Html.EditorFor(model => model.ADAdminPassword, new { htmlAttributes = "ADbuttonStateChanger" }),
+                                                Html.EditorFor(model => model.ADAdminPassword, new { htmlAttributes = new { @class = "ADbuttonStateChanger" } }),
                                                 Html.ValidationMessageFor(model => model.ADAdminPassword), true));
 
             
@@ -446,7 +446,7 @@ WriteLiteral(@"
         var isConnected = """";
         var errorCode = """";
         var url = Common.MakeUrl(""ExchangeServer/CheckAdConnectivity"");
-        $.getJSON(url, {
+        $.post(url, {
             serverIp: '");
             
             #line 134 "..\..\Views\ServerRoles\ActiveDirectoryRoleSettings.cshtml"
