@@ -407,7 +407,7 @@ WriteLiteral("                ");
 
             
             #line 110 "..\..\Views\ServerRoles\SharePointServerRoleSettings.cshtml"
-           Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "AdministratorPassword"), Html.EditorFor(model => model.ADAdminPassword, new { @class = "ADbuttonStateChanger" }), Html.ValidationMessageFor(model => model.ADAdminPassword), true));
+           Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "AdministratorPassword"), Html.EditorFor(model => model.ADAdminPassword, new { htmlAttributes = new { @class = "ADbuttonStateChanger" } }), Html.ValidationMessageFor(model => model.ADAdminPassword), true));
 
             
             #line default
@@ -619,13 +619,13 @@ WriteLiteral("\r\n<script>\r\n\r\n    $.validator.unobtrusive.parse(\'form#Share
 "form#SharepointServer #dctemplate\').html();\r\n            template = \'<tr id=dc\'" +
 " + count + \'>\' + template.replace(/__DCNAME/g, this) + \'</tr>\'\r\n            $(\'" +
 "form#SharepointServer #dclist\').append(template);\r\n            removerow = true" +
-";\r\n            $(\'form#SharepointServer #dc\' + count + \' #dc\').prop(\'checked\', tr" +
+";\r\n            selectedDCCount++;\r\n            $(\'form#SharepointServer #dc\' + count + \' #dc\').prop(\'checked\', tr" +
 "ue);\r\n            $(\'form#SharepointServer #dc\' + count + \' #dc\').val(comsep);\r" +
 "\n        }\r\n        $(\"#DomainController\").val(comsep);\r\n        $(\'input[name" +
 "=\"dc\"]:checked\').each(function () {\r\n            domainController = this.value;" +
 "\r\n                var row = $(this).closest(\'tr\');\r\n                row.find(\"." +
 "status\").addClass(\"spinnerbg\");\r\n        var url = Common.MakeUrl(\"ExchangeServ" +
-"er/CheckAdConnectivity\");\r\n         $.ajax({\r\n                type: \"GET\",\r\n    " +
+"er/CheckAdConnectivity\");\r\n         $.ajax({\r\n                type: \"POST\",\r\n    " +
 "            url: url,\r\n                data: { serverIp: \'");
 
             
