@@ -66,10 +66,10 @@ WriteLiteral("\r\n\r\n");
                 Write(Html.Hidden("internalNetworkEnabled", Model.internalNetworkEnabled));
                 Write(Html.Hidden("ipHidden", ip));
                 Write(Html.Hidden("serverTypeHidden", Model.internalNetworkEnabled));
-                // The hidden field always starts at "false". The BandwidthManagement and
+                // The hidden field starts at the stored value. The BandwidthManagement and
                 // BandwidthTools change handlers in the script set it to "true" only when
                 // third-party metering is selected and bandwidth management is checked.
-                Write(Html.Hidden("thirdPartyBandwidthTool", (Model.ThirdPartyBandwidthTool = false)));
+                Write(Html.Hidden("thirdPartyBandwidthTool", Model.ThirdPartyBandwidthTool));
 
 				Localizer.T(Html, "virtualization-server", "SaveSettings");
 
@@ -218,8 +218,7 @@ WriteLiteral("\r\n\r\n");
                             false, "", "", "", "", false));
                 WriteLiteral("\r\n            ");
                         Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "virtualization-server", "AdministratorPassword"),
-                            Html.EditorFor(model => model.AdministratorPassword, new {@class = "form-control mandatory" ,
-                                cssClassName = "buttonStateChanger"}),
+                            Html.EditorFor(model => model.AdministratorPassword, new { htmlAttributes = new { @class = "form-control mandatory buttonStateChanger" } }),
                             Html.ValidationMessageFor(model => model.AdministratorPassword),
                             false, "", "", "", "", false));
                 // Connect is type="button" so it never submits the form. It only runs VirConnect.
@@ -446,7 +445,7 @@ WriteLiteral("\r\n<script>\r\n\r\n" +
     "        var code = e.keyCode || e.which;\r\n" +
     "        if (code == 13) {\r\n" +
     "            var isConnectDisabled = $(\"form#VirtualizationServer #vir_connect\").is(':disabled');\r\n" +
-    "            var isSaverDisabled = $(\"form#VirtualizationServer #SaveSettings\").is(':disabled');\r\n" +
+    "            var isSaverDisabled = $(\"form#VirtualizationServer #btnSave\").is(':disabled');\r\n" +
     "            if (!isConnectDisabled) {\r\n" +
     "                $(\"form#VirtualizationServer #vir_connect\").trigger(\"click\");\r\n" +
     "                e.preventDefault();\r\n" +
@@ -460,7 +459,7 @@ WriteLiteral("\r\n<script>\r\n\r\n" +
     "        }\r\n" +
     "    });\r\n" +
     "    $('form#VirtualizationServer .buttonStateChanger').on('input', function (e) {\r\n" +
-    "        $(\"form#VirtualizationServer #SaveSettings\").attr('disabled', 'disabled');\r\n" +
+    "        $(\"form#VirtualizationServer #btnSave\").attr('disabled', 'disabled');\r\n" +
     "        $(\"form#VirtualizationServer #vir_connect\").removeAttr('disabled');\r\n" +
     "    });\r\n" +
     "    $('form#VirtualizationServer .failoverButtonStateChanger').on('input', function (e) {\r\n" +
@@ -551,7 +550,7 @@ WriteLiteral("',\r\n" +
     "            if (isConnected != null && isConnected != \"\" && isConnected == \"true\") {\r\n" +
     "                Layout.HidePopupStatusMsg();\r\n" +
     "                $('form#VirtualizationServer .connected_successfully').show();\r\n" +
-    "                $(\"form#VirtualizationServer #SaveSettings\").removeAttr('disabled');\r\n" +
+    "                $(\"form#VirtualizationServer #btnSave\").removeAttr('disabled');\r\n" +
     "                $(\"form#VirtualizationServer #vir_connect\").attr('disabled', 'disabled');\r\n" +
     "\r\n" +
     "                var dataStores = Common.MakeUrl(\"VirtualizationServer/GetDataStores\");\r\n" +
