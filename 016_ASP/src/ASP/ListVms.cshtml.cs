@@ -231,11 +231,13 @@ namespace ASP {
 
             #line default
             #line hidden
-            // Clears every pending progress timer before new rows are rendered, because each call
+            // Clears every pending progress timer before a full grid is rendered, because each call
             // to ProgressTask pushes a timer. If they were not cleared, a re-render would leave
             // earlier timers polling for rows that were replaced. The injected pageSize sets how
             // many rows the loop below checks.
-            WriteLiteral(";\r\n    \r\n    // clear all existing timers.\r\n    for (var i = 0; i < Layout.VmProgressTimers.length; i++)\r\n    {\r\n        clearTimeout(Layout.VmProgressTimers[i]);\r\n    }\r\n    Layout.VmProgressTimers = Array();\r\n    \r\n    ProgressTask = function (sender) {\r\n        var params = $(sender).GetGridSelectedRec();\r\n        var recordId = params[\"virtualmachineid\"];\r\n        var status = params[\"vmstatus\"];\r\n        var module = \"");
+            WriteLiteral(";\r\n    \r\n    // clear all existing timers when the whole grid is rendered.\r\n    if (\"");
+            Write(target);
+            WriteLiteral("\" == \"Grid\") {\r\n    for (var i = 0; i < Layout.VmProgressTimers.length; i++)\r\n    {\r\n        clearTimeout(Layout.VmProgressTimers[i]);\r\n    }\r\n    Layout.VmProgressTimers = Array();\r\n    }\r\n    \r\n    ProgressTask = function (sender) {\r\n        var params = $(sender).GetGridSelectedRec();\r\n        var recordId = params[\"virtualmachineid\"];\r\n        var status = params[\"vmstatus\"];\r\n        var module = \"");
             
             #line 129 "..\..\Vm\ListVms.cshtml"
    // The module string "VMS" is passed to Layout.StatusBar with each progress request.
