@@ -64,9 +64,9 @@ namespace ASP {
             #line hidden
             
             #line 20 "..\..\Views\Vm\VmGeneralProperties.cshtml"
-       // The return value is discarded, so no anti-forgery hidden field is written into this form.
-       // A [ValidateAntiForgeryToken] check on UpdateVm would reject these posts.
-       Html.AntiForgeryToken();
+       // The anti-forgery hidden field is written into this form.
+       // A [ValidateAntiForgeryToken] check on UpdateVm can validate these posts.
+       Write(Html.AntiForgeryToken());
 
             
             #line default
