@@ -65,7 +65,7 @@ namespace ASP {
             #line hidden
             
             #line 6 "..\..\Views\Vm\EditVlans.cshtml"
-           Html.AntiForgeryToken();
+           Write(Html.AntiForgeryToken());
             
             #line default
             #line hidden
