@@ -49,7 +49,7 @@ namespace ASP {
             #line 4 ".\Views\Shared\EditorTemplates\AutoComplete.cshtml"
   
     string url = ViewData["source"].ToString();
-    var id = ViewData.TemplateInfo.HtmlFieldPrefix;
+    var id = ViewData.TemplateInfo.GetFullHtmlFieldId("");
 
     
             
