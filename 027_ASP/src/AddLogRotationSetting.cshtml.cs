@@ -62,7 +62,7 @@ WriteLiteral("\r\n\r\n");
 #line 10 "..\..\LogRotationSetting\AddLogRotationSetting.cshtml"
      using (Ajax.BeginForm("SetLogRotationSetting", "LogRotationSetting", ajaxOpts, new { @class = "form-horizontal" ,@id="addlogrotationsetting", @name ="addlogrotationsetting"}))
     {
-        Html.AntiForgeryToken();
+        Write(Html.AntiForgeryToken());
 
         string HiddenNameSerDiv = "";
         string HiddenLinuxNameSerDiv = "";
