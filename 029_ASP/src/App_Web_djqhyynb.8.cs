@@ -49,7 +49,7 @@ WriteLiteral(">\r\n");
 
       using (Ajax.BeginForm("AddDomainRegistrantPrivacy", "DomainRegistrant", ajaxOptions, new { @class = "form-horizontal", id = "domainprivacy", name = "domainprivacy" })) {
            
-         Html.AntiForgeryToken();
+         Write(Html.AntiForgeryToken());
 
       // The id is posted back with the form, which lets the save action tell an add from an edit.
       Write(Html.HiddenFor(model => model.RegistrantPrivacyId));
