@@ -88,7 +88,7 @@ Write(Html.Partial(tableName, new GridModel()
        new GridColumns() { DisplayName = Localizer.T(Html, "list-object", "Status"),ColName="ListObjectStatus", ColumnType= ColumnTypes.GridIcon},
     },
     Data = new List<object>(Model.ListObjectDetails),
-    PostbackUrl = Url.Action("ListObjectDetails", "Organizations", new { Id = Model.ListObjectDetails.FirstOrDefault().OrganizationId }),
+    PostbackUrl = Url.Action("ListObjectDetails", "Organizations", new { Id = Model.ListObjectDetails.Select(o => o.OrganizationId).FirstOrDefault() }),
     NoRecordMessage = Localizer.T(Html, "list-object", "NoRecordFound"),
     Pages = new GridPages()
     {
