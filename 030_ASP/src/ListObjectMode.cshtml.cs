@@ -124,7 +124,7 @@ WriteLiteral(">\r\n");
             
             #line 31 "..\..\Views\Organizations\ListObjectMode.cshtml"
 // The child action's output is written straight into the container div at this point.
-Html.RenderAction("ListObjectDetails", "Organizations", organizationId);
+Html.RenderAction("ListObjectDetails", "Organizations", new { organizationId = organizationId });
 
             
             #line default
