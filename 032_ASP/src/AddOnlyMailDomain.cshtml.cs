@@ -132,7 +132,7 @@ WriteLiteral("\r\n\r\n\r\n");
 
             using (Ajax.BeginForm("AddNewMailDomain", "ExchangeMailDomains", null, ajaxOptions, new { @class = "form-horizontal", id = "adddomainonly", name = "adddomainonly" }))
             {
-                Html.AntiForgeryToken();
+                Write(Html.AntiForgeryToken());
                 Write(Html.Hidden("OwnerId", Model.OwnerId));
                 Write(Html.Hidden("IsMaildomainGrid", Model.IsMaildomainGrid));
                 Write(Html.Hidden("OrganizationId", Model.OrganizationId));
