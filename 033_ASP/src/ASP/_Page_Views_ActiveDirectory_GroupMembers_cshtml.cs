@@ -183,7 +183,7 @@ WriteAttribute("onclick", Tuple.Create(" onclick=\"", 1535), Tuple.Create("\"", 
 , Tuple.Create(Tuple.Create("", 1612), Tuple.Create("\',\'updatemembers\',\'\',\'\',\'user\',true,false,", 1612), true)
 , Tuple.Create(Tuple.Create(" ", 1654), Tuple.Create("true,", 1655), true)
 , Tuple.Create(Tuple.Create(" ", 1660), Tuple.Create("\'", 1661), true)
-, Tuple.Create(Tuple.Create("", 1662), Tuple.Create<System.Object, System.Int32>(Model.UserName, 1662), false)
+, Tuple.Create(Tuple.Create("", 1662), Tuple.Create<System.Object, System.Int32>(HttpUtility.JavaScriptStringEncode(Model.UserName), 1662), false)
 , Tuple.Create(Tuple.Create("", 1677), Tuple.Create("\')", 1677), true)
 );
 
@@ -333,7 +333,7 @@ WriteLiteral("        ActiveDirectoryOrganization.SetValuesFromString(\"");
 
             
             #line 84 "..\..\ActiveDirectory\GroupMembers.cshtml"
-                                                  Write(members_values);
+                                                  Write(Html.Raw(HttpUtility.JavaScriptStringEncode(members_values)));
 
             
             #line default
