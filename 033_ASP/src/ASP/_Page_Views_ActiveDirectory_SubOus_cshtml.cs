@@ -90,7 +90,7 @@ WriteAttribute("onclick", Tuple.Create(" onclick=\"", 861), Tuple.Create("\"", 9
 , Tuple.Create(Tuple.Create(" ", 938), Tuple.Create("'", 939), true)
             
             #line 22 "..\..\Views\ActiveDirectory\SubOus.cshtml"
-, Tuple.Create(Tuple.Create("", 940), Tuple.Create<System.Object, System.Int32>(organizationName
+, Tuple.Create(Tuple.Create("", 940), Tuple.Create<System.Object, System.Int32>(HttpUtility.JavaScriptStringEncode((string)organizationName)
             
             #line default
             #line hidden
@@ -99,7 +99,7 @@ WriteAttribute("onclick", Tuple.Create(" onclick=\"", 861), Tuple.Create("\"", 9
 , Tuple.Create(Tuple.Create(" ", 959), Tuple.Create("'", 960), true)
             
             #line 22 "..\..\Views\ActiveDirectory\SubOus.cshtml"
-, Tuple.Create(Tuple.Create("", 961), Tuple.Create<System.Object, System.Int32>(ViewBag.DistinguishedName
+, Tuple.Create(Tuple.Create("", 961), Tuple.Create<System.Object, System.Int32>(HttpUtility.JavaScriptStringEncode((string)ViewBag.DistinguishedName)
             
             #line default
             #line hidden
