@@ -101,7 +101,7 @@ WriteLiteralTo(__razor_helper_writer, ">\r\n");
 
 
 
-if (string.IsNullOrEmpty(customClasses))
+if (!string.IsNullOrEmpty(customClasses))
 {
 
 WriteLiteralTo(__razor_helper_writer, "                    <div");
@@ -534,7 +534,7 @@ else
             percent = 0;
             break;
         default:
-            percent = (usedQantity * 100) / allocatedQantity;
+            percent = allocatedQantity == 0 ? 100 : (usedQantity * 100) / allocatedQantity;
             break;
     }
 }
