@@ -314,12 +314,12 @@ WriteLiteral("</td>\r\n                                    <input");
 
 WriteLiteral(" type=\"hidden\"");
 
-// The recurring price is written as it is here, while the setup and promotional prices go through
-// ToHCDecimalFormat. The script reads this raw value.
+// The recurring price goes through ToHCDecimalFormat, like the setup and promotional prices. The
+// script reads this value.
 WriteAttribute("value", Tuple.Create(" value=\"", 3145), Tuple.Create("\"", 3190)
             
             #line 45 "..\..\Views\SoldPlan\SellPlan.Partial.cshtml"
-                                                                                            , Tuple.Create(Tuple.Create("", 3153), Tuple.Create<System.Object, System.Int32>(RecurringDuration.RecurringPrice
+                                                                                            , Tuple.Create(Tuple.Create("", 3153), Tuple.Create<System.Object, System.Int32>(RecurringDuration.RecurringPrice?.ToHCDecimalFormat()
             
             #line default
             #line hidden
