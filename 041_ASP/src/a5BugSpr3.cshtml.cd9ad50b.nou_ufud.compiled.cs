@@ -115,7 +115,7 @@ WriteLiteral("\r\n<div id=\"soldaddondetailstab\">\r\n");
 #line default
 #line hidden
 #line 27 "..\..\Views\SoldPlan\EditSoldPlan.cshtml"
-   Html.AntiForgeryToken();
+   Write(Html.AntiForgeryToken());
 
 #line default
 #line hidden
