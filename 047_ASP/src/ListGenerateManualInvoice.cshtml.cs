@@ -147,7 +147,7 @@ WriteLiteral(">\r\n\r\n");
             #line hidden
             
             #line 38 "..\..\Areas\Iaas\Views\Iaas\ListGenerateManualInvoice.cshtml"
-        Html.AntiForgeryToken();
+        Write(Html.AntiForgeryToken());
 
             
             #line default
