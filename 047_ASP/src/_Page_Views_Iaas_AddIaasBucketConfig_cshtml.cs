@@ -131,9 +131,9 @@ WriteLiteral(">\r\n\r\n");
 #line hidden
             
             #line 25 "..\..\Views\Iaas\AddIaasBucketConfig.cshtml"
-        // The result of AntiForgeryToken is not written, so no token field is emitted into the
+        // The result of AntiForgeryToken is written, so a token field is emitted into the
         // form.
-        Html.AntiForgeryToken();
+        Write(Html.AntiForgeryToken());
 
 #line default
 #line hidden
