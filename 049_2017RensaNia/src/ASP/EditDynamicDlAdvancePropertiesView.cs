@@ -72,7 +72,7 @@ namespace ASP
             WriteLiteral("\r\n<div id=\"distrbutionListEdit\">\r\n");
             // The form id "AdvancedProperties" is the scope that every selector in the trailing
             // script uses. Renaming it would break the radio handlers and validation parsing.
-            using (Ajax.BeginForm("EditDynamicDlAdvanceProperties", (object)"ExchangeDynamicDistributionList", viewSettingOption, new { area = "AdvancedProperties", id = "AdvancedProperties", @class = "form-horizontal", role = "form" }))
+            using (Ajax.BeginForm("EditDynamicDlAdvanceProperties", "ExchangeDynamicDistributionList", (object)null, viewSettingOption, new { area = "AdvancedProperties", id = "AdvancedProperties", @class = "form-horizontal", role = "form" }))
             {
                 // Id, OrganizationId and ServerRoleId travel as hidden fields so the post
                 // identifies which list, organization and server role to update.
