@@ -63,7 +63,7 @@ WriteAttribute("onclick", Tuple.Create(" onclick=\"", 664), Tuple.Create("\"", 8
 , Tuple.Create(Tuple.Create("", 755), Tuple.Create<System.Object, System.Int32>((@ViewBag.o365OrganizationId)
 , 755), false)
 , Tuple.Create(Tuple.Create("", 782), Tuple.Create(",'", 782), true)
-, Tuple.Create(Tuple.Create("", 784), Tuple.Create<System.Object, System.Int32>((@ViewBag.EndpointName)
+, Tuple.Create(Tuple.Create("", 784), Tuple.Create<System.Object, System.Int32>((HttpUtility.JavaScriptStringEncode(Convert.ToString(@ViewBag.EndpointName)))
 , 784), false)
 , Tuple.Create(Tuple.Create("", 805), Tuple.Create("\')", 805), true));
 
