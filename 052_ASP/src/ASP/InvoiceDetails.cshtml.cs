@@ -628,9 +628,8 @@ WriteLiteral("                                </strong>\r\n                     
                                    // A group gets a single label only when all of its items share
                                    // that status, compared case-insensitively. Any mix, such as
                                    // due with cancelled, falls to the "partiallypaid" label. A
-                                   // null item status throws here, unlike the per-item check
-                                   // further down.
-                                   if (invoiceItemGroupedById.All(a => a.InvoiceItemStatus.ToLowerInvariant() == "due"))
+                                   // null item status matches none of the single labels.
+                                   if (invoiceItemGroupedById.All(a => (a.InvoiceItemStatus ?? "").ToLowerInvariant() == "due"))
                                     {
 
 #line default
@@ -654,7 +653,7 @@ WriteLiteral("</span>\r\n");
             
             #line 136 "..\..\Views\Invoice\InvoiceDetails.cshtml"
                                     }
-                                    else if(invoiceItemGroupedById.All(a => a.InvoiceItemStatus.ToLowerInvariant() == "paid"))
+                                    else if(invoiceItemGroupedById.All(a => (a.InvoiceItemStatus ?? "").ToLowerInvariant() == "paid"))
                                     {
 
 #line default
@@ -678,7 +677,7 @@ WriteLiteral("</span>\r\n");
             
             #line 139 "..\..\Views\Invoice\InvoiceDetails.cshtml"
                                     }
-                                    else if(invoiceItemGroupedById.All(a => a.InvoiceItemStatus.ToLowerInvariant() == "cancelled"))
+                                    else if(invoiceItemGroupedById.All(a => (a.InvoiceItemStatus ?? "").ToLowerInvariant() == "cancelled"))
                                     {
 
 #line default
