@@ -142,7 +142,7 @@ WriteLiteral("\r\n\r\n<div id=\"configGateway\">\r\n\r\n");
             #line hidden
             
             #line 49 "..\..\Views\Gateway\CustomizeGateway.cshtml"
-     Html.AntiForgeryToken();
+     Write(Html.AntiForgeryToken());
 
             
             #line default
