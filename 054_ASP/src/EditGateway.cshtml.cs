@@ -100,7 +100,7 @@ using (Ajax.BeginForm("SetGatewaySettings", "Gateway", options, new { @class = "
     #line hidden
     
     #line 21 "..\..\Views\Gateway\EditGateway.cshtml"
-    Html.AntiForgeryToken();
+    Write(Html.AntiForgeryToken());
     string nextText = Localizer.T(Html, "edit-gateway", "Next");
 
     
