@@ -297,7 +297,7 @@ WriteLiteral("                            ");
             #line 40 "..\..\Views\DomainRegistration\TechnicalContact.cshtml"
                        // NewState sits inside otherSpan, which starts hidden. ExistingState is the
                        // visible choice until the "Other" button toggles the two spans.
-                       Write(Html.TextBoxFor(model => model.NewState, new { @class = "form-control mandatory", size = "25", @disabled = "false", value = state }));
+                       Write(Html.TextBox("NewState", state, new { @class = "form-control mandatory", size = "25", @disabled = "false", value = state }));
 
 #line default
 #line hidden
