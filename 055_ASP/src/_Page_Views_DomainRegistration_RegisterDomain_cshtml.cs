@@ -70,7 +70,7 @@ WriteLiteral(">\r\n");
                               new {@class = "form-horizontal", id = "registerdomain", name = "registerdomain"}))
  {
      
-Html.AntiForgeryToken();
+Write(Html.AntiForgeryToken());
 
      
 Write(Html.HiddenFor(m => m.RegistrantName));
