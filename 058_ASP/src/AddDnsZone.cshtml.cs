@@ -98,7 +98,7 @@ namespace ASP
             #line hidden
             
             #line 12 "..\..\Views\Dns\AddDnsZone.cshtml"
-           Html.AntiForgeryToken();
+           Write(Html.AntiForgeryToken());
             
             #line default
             #line hidden
