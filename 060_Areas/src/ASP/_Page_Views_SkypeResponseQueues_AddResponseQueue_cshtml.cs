@@ -91,7 +91,7 @@ WriteLiteral("\r\n");
             #line hidden
             
             #line 22 "..\..\Views\SkypeResponseQueues\AddResponseQueue.cshtml"
-           Html.AntiForgeryToken();
+           Write(Html.AntiForgeryToken());
             
             #line default
             #line hidden
