@@ -159,7 +159,7 @@ WriteLiteral(">\r\n");
 
 WriteLiteral("                        ");
 
-Write(Html.EditorFor(model => model.UserPassword, new {@class = "buttonStateChanger"}));
+Write(Html.EditorFor(model => model.UserPassword, new { htmlAttributes = new {@class = "buttonStateChanger"} }));
 
 WriteLiteral("\r\n                    </span>\r\n");
 
