@@ -93,7 +93,7 @@ namespace ASP {
                     WriteLiteral("\r\n                <div class=\"form-group\">\r\n                    <label class=\"col-sm-4 control-label\">");
                     Write(Localizer.T(Html, "edit-server", "UserPassword"));
                     WriteLiteral("</label>\r\n                    <div class=\"col-sm-8\">\r\n                        <span class=\"control-container\">\r\n                            ");
-                    Write(Html.EditorFor(model => model.UserPassword, new { cssClass = "buttonStateChanger" }));
+                    Write(Html.EditorFor(model => model.UserPassword, new { htmlAttributes = new { @class = "buttonStateChanger" } }));
                     WriteLiteral("\r\n                        </span>\r\n                        ");
                     Write(Html.ValidationMessageFor(model => model.UserPassword));
                     WriteLiteral("\r\n                        <span valign=\"top\" style=\"border: 0px; line-height: 16px!important\">\r\n" +
@@ -227,7 +227,7 @@ namespace ASP {
             WriteLiteral(HttpUtility.JavaScriptStringEncode(Model.Platform));
             WriteLiteral("\" + '&userName=' + $(\"form#EditServer #UserName\").val() + '&userPassword=' + $(\"form#EditServer #UserPassword\").val();\r\n" +
                          "\r\n" +
-                         "        $.getJSON(\"");
+                         "        $.post(\"");
             Write(Url.Action("GetServerInfo", "Servers"));
             WriteLiteral("\", {\r\n" +
                          "            serverIp: \"");
@@ -260,7 +260,7 @@ namespace ASP {
             WriteLiteral("?success=false&errorCode=\" + errorCode + \"&closeDialog=false&hideMsg=true\", function () { });\r\n" +
                          "            }\r\n" +
                          "            $(\"form#EditServer #btnConnect\").removeClass(\"spinnerbg\");\r\n" +
-                         "        });\r\n" +
+                         "        }, \"json\");\r\n" +
                          "    }\r\n" +
                          "\r\n" +
                          "    function UpdateHiddenFields() {\r\n" +
