@@ -49,7 +49,7 @@ WriteLiteral("\r\n\r\n");
      // in-place update and all the toggles.
      using (Ajax.BeginForm("AddWebsite", "Websites", options, new { id = "addwebsiteform", name = "addwebsiteform", @class = "form-horizontal" }))
     {
-   Html.AntiForgeryToken();
+   Write(Html.AntiForgeryToken());
 
 WriteLiteral("    <h3");
 
