@@ -173,25 +173,25 @@ WriteLiteral(" class=\"btn-white btn btn-xs\"");
 
 WriteLiteral(" href=\"javascript:void(0);\"");
 
-// FolderPath goes inside a single-quoted JavaScript string, so each backslash is doubled to
-// survive the JS parser. For example, C:\site\logs becomes C:\\site\\logs in the markup and is
-// read back as C:\site\logs. The arguments must stay in the order website id, path, user, applyto,
-// permission.
+// The path, user, applyto and permission go inside single-quoted JavaScript strings, so each is
+// encoded for them: a quote becomes \u0027 and each backslash is doubled. For example,
+// C:\site\logs becomes C:\\site\\logs in the markup and is read back as C:\site\logs. The
+// arguments must stay in the order website id, path, user, applyto, permission.
 WriteAttribute("onclick", Tuple.Create(" onclick=\"", 2368), Tuple.Create("\"", 2520)
 , Tuple.Create(Tuple.Create("", 2378), Tuple.Create("Websites.RemoveACLPermission(this,\'", 2378), true)
 , Tuple.Create(Tuple.Create("", 2413), Tuple.Create<System.Object, System.Int32>(Model.WebsiteId
 , 2413), false)
 , Tuple.Create(Tuple.Create("", 2429), Tuple.Create("\',encodeURI(\'", 2429), true)
-, Tuple.Create(Tuple.Create("", 2442), Tuple.Create<System.Object, System.Int32>(Model.FolderPath.Replace("\\", "\\\\")
+, Tuple.Create(Tuple.Create("", 2442), Tuple.Create<System.Object, System.Int32>(System.Web.HttpUtility.JavaScriptStringEncode(Model.FolderPath)
 , 2442), false)
 , Tuple.Create(Tuple.Create("", 2479), Tuple.Create("\'),\'", 2479), true)
-, Tuple.Create(Tuple.Create("", 2483), Tuple.Create<System.Object, System.Int32>(value
+, Tuple.Create(Tuple.Create("", 2483), Tuple.Create<System.Object, System.Int32>(System.Web.HttpUtility.JavaScriptStringEncode(value)
 , 2483), false)
 , Tuple.Create(Tuple.Create("", 2492), Tuple.Create("\',\'", 2492), true)
-, Tuple.Create(Tuple.Create("", 2495), Tuple.Create<System.Object, System.Int32>(applyto
+, Tuple.Create(Tuple.Create("", 2495), Tuple.Create<System.Object, System.Int32>(System.Web.HttpUtility.JavaScriptStringEncode(applyto)
 , 2495), false)
 , Tuple.Create(Tuple.Create("", 2503), Tuple.Create("\',\'", 2503), true)
-, Tuple.Create(Tuple.Create("", 2506), Tuple.Create<System.Object, System.Int32>(permission
+, Tuple.Create(Tuple.Create("", 2506), Tuple.Create<System.Object, System.Int32>(System.Web.HttpUtility.JavaScriptStringEncode(permission)
 , 2506), false)
 , Tuple.Create(Tuple.Create("", 2517), Tuple.Create("\');", 2517), true)
 );
@@ -832,9 +832,8 @@ WriteLiteral("\r\n        \r\n        $(\"form#setaclpermissions #permissionInpu
             
             #line 172 "..\..\Websites\ACLPermissions.cshtml"
                                                     // The value is written into a double-quoted
-                                                    // JavaScript string, so the serialized entries must
-                                                    // not contain a double quote or a line break.
-                                                    Write(oldusers);
+                                                    // JavaScript string, encoded for it.
+                                                    WriteLiteral(System.Web.HttpUtility.JavaScriptStringEncode(oldusers));
 
             
             #line default
@@ -852,6 +851,7 @@ WriteLiteral("\");\r\n" +
 "        var userName = trustee;\r\n" +
 "        var data = $(\"form#setaclpermissions #permissionInput\").val();\r\n" +
 "        var checkApplied = false;\r\n" +
+"        $(\"form#setaclpermissions .permissions input[type=checkbox]\").prop(\'checked\', false);\r\n" +
 "        if (data) {\r\n" +
 "            var dataArray = data.split(\":\");\r\n" +
 "            if (dataArray.length > 0) {\r\n" +
