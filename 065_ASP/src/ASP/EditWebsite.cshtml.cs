@@ -47,7 +47,7 @@ WriteLiteral("\r\n\r\n");
   
         using (Ajax.BeginForm("EditWebsite", "Websites", ajaxOpts, new { @class = "form-horizontal", id = "editwebsiteform", name = "editwebsiteform" }))
         {
-            Html.AntiForgeryToken();
+            Write(Html.AntiForgeryToken());
             
        Write(Html.HiddenFor(model => model.WebsiteId));
 
