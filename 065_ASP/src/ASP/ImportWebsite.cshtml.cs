@@ -115,7 +115,7 @@ WriteLiteral(">\r\n");
             #line hidden
             
             #line 22 "..\..\Views\Websites\ImportWebsite.cshtml"
-   Html.AntiForgeryToken();
+   Write(Html.AntiForgeryToken());
 
             
             #line default
