@@ -699,6 +699,10 @@ namespace BRARENEX.Web.Controllers
             {
                 return Content("<div class=\"alert alert-danger\">" + Localizer.T("website-backup", "WebDirectoryNotFound") + "</div>");
             }
+            if (model.IgnoreWeb)
+            {
+                return Content("<div class=\"alert alert-danger\">" + Localizer.T("website-backup", "NothingToRestore") + "</div>");
+            }
             site.WebsiteState = "RUNNING";
             BackendStore.Save("Website", site);
             return Content("<div class=\"alert alert-success\">" + Localizer.T("website-backup", "WebsiteRebuilt") + "</div>");

@@ -61,6 +61,8 @@ namespace ASP
                     
                     Write(System.Web.Mvc.Html.InputExtensions.HiddenFor<BRARENEX.Web.Models.Website.WebsiteRestoreModel, string>(Html, m => m.WebsiteName));
 
+                    Write(System.Web.Mvc.Html.InputExtensions.HiddenFor<BRARENEX.Web.Models.Website.WebsiteRestoreModel, bool>(Html, m => m.IgnoreWeb));
+
 
 
                     // The checkbox starts disabled and unchecked with the "NotConfigured" message.
@@ -368,8 +370,8 @@ namespace ASP
 
                 // SubmitValues runs from the submit button's onclick, before the Ajax form posts.
                 // It sets #IgnoreWeb to true when the web role checkbox is unchecked or disabled,
-                // and to false otherwise. No element with id IgnoreWeb is written by this view, so
-                // these jQuery calls only take effect if such an element is present in the page.
+                // and to false otherwise. The hidden IgnoreWeb field written inside the form
+                // carries this value to the action.
                 // Re-parsing the form with unobtrusive validation is needed because this markup
                 // arrives through Ajax, after the initial page-level parse.
                 WriteLiteral("    </div>\r\n<script>\r\n    function SubmitValues() {\r\n        $(\'form#BackupS" +

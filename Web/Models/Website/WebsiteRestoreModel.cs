@@ -10,5 +10,6 @@ namespace BRARENEX.Web.Models.Website
         public string BackupPath { get; set; }
         public bool WebRoleConfigured { get; set; }
         public bool WebDirectoryFound { get; set; }
+        public bool IgnoreWeb { get; set; }
     }
 }
