@@ -87,11 +87,11 @@ WriteLiteral(" ");
                     var divHeight = Model.SelectedSubscriptions.Count > 6 ? 6 : Model.SelectedSubscriptions.Count;
 
                     paddingTop = (divHeight*30) + "px";
-                    // Seeds the client-side app counter. Only active subscriptions count, and
-                    // within them only plans that are not disabled. For example, two active
-                    // subscriptions with 3 and 2 enabled plans give 5. The script then adds and
+                    // Seeds the client-side app counter. Only active, selected subscriptions count,
+                    // and within them only plans that are not disabled. For example, two active
+                    // selected subscriptions with 3 and 2 enabled plans give 5. The script then adds and
                     // subtracts from this value.
-                    subscriptionsCount = Model.SelectedSubscriptions.Where(ss => ss.IsActive).Sum(ss => ss.ServicePlans.Where(sp => !sp.IsDisabled).Count());
+                    subscriptionsCount = Model.SelectedSubscriptions.Where(ss => ss.IsActive && ss.IsSelected && ss.ServicePlans != null).Sum(ss => ss.ServicePlans.Where(sp => !sp.IsDisabled).Count());
                 }
                 
             
