@@ -874,9 +874,9 @@ WriteLiteral(" type=\"button\"");
 
 WriteLiteral(" id=\"\"");
 
-// This call passes 'ClientPolicy', while the select above has the id and name 'ClientPolicies'.
+// This call passes 'ClientPolicies', the id and name of the select above.
 // Whatever UpdatePolicy does with its argument sees this exact string.
-WriteLiteral(" onclick=\"Office365Users.UpdatePolicy(\'ClientPolicy\');\"");
+WriteLiteral(" onclick=\"Office365Users.UpdatePolicy(\'ClientPolicies\');\"");
 
 WriteLiteral("> Update </button>\r\n                </div>\r\n            </div>\r\n");
 
