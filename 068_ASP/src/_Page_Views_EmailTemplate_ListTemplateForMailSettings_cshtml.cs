@@ -39,7 +39,7 @@ namespace ASP
             // The id and name "MailSettings" are the root of every selector in the script.
             using (Ajax.BeginForm("SaveMailSettings", "EmailTemplate", ajaxOptions, new { @class = "form-horizontal", id = "MailSettings", name = "MailSettings" }))
             {
-                Html.AntiForgeryToken();
+                Write(Html.AntiForgeryToken());
                 WriteLiteral("        <table class=\"table table-striped\">\r\n            <thead>\r\n                <tr>\r\n                    <th>\r\n                        <label class=\"m-t-xs-3\">  ");
                 Write(Localizer.T(Html, "email-templates", "TemplateName"));
                 WriteLiteral(" </label>\r\n                    </th>\r\n                    <th>\r\n                        <label >\r\n                            <input type=\"checkbox\" name=\"Sendallmailstoallusers\" id=\"Sendallmailstoallusers\" value=\"\">&nbsp;");
