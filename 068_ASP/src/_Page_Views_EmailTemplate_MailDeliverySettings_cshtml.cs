@@ -108,7 +108,7 @@ WriteLiteral(">\r\n");
             #line hidden
             
             #line 24 "..\..\Views\EmailTemplate\MailDeliverySettings.cshtml"
-        Html.AntiForgeryToken();
+        Write(Html.AntiForgeryToken());
             
             #line default
             #line hidden
@@ -312,7 +312,7 @@ WriteLiteral("            ");
 
             
             #line 59 "..\..\Views\EmailTemplate\MailDeliverySettings.cshtml"
-       Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "email-templates", "Password"), Html.EditorFor(model => model.AuthPassword, new { @class = "form-control mandatory" }), Html.ValidationMessageFor(model => model.AuthPassword), isNumeric: true));
+       Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "email-templates", "Password"), Html.EditorFor(model => model.AuthPassword, new { @class = "form-control mandatory" }), Html.ValidationMessageFor(model => model.AuthPassword), isNumeric: false));
 
             
             #line default
@@ -323,7 +323,7 @@ WriteLiteral("            ");
 
             
             #line 60 "..\..\Views\EmailTemplate\MailDeliverySettings.cshtml"
-       Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "email-templates", "ConfirmPassword"), Html.EditorFor(model => model.ConfirmPassword, new { @class = "form-control mandatory" }), Html.ValidationMessageFor(model => model.ConfirmPassword), isNumeric: true));
+       Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "email-templates", "ConfirmPassword"), Html.EditorFor(model => model.ConfirmPassword, new { @class = "form-control mandatory" }), Html.ValidationMessageFor(model => model.ConfirmPassword), isNumeric: false));
 
             
             #line default
