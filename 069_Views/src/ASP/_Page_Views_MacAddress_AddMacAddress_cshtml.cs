@@ -53,7 +53,7 @@ namespace ASP
 		
 		Write(Html.HiddenFor(model => model.MacAddressId));
 		
-		Html.AntiForgeryToken();
+		Write(Html.AntiForgeryToken());
 		
 		// This value is always posted as "publicip". Nothing on the form lets the user change it.
 		WriteLiteral("        <input type=\"hidden\" id=\"IpType\" name=\"IpType\" value=\"publicip\" />\r\n");
