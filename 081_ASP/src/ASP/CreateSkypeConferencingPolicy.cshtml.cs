@@ -736,72 +736,72 @@ WriteLiteral("    <script");
 WriteLiteral(" type=\"text/javascript\"");
 
 WriteLiteral(">\r\n        $.validator.unobtrusive.parse(\'#CreateSkypeConferencingPolicy\');\r\n       " +
-" $(document).ready(function() {\r\n            if ($(\'form#EditSkypeConferencingPol" +
-"icy #AllowParticipantControl\').is(\':checked\')) {\r\n                $(\'form#EditSky" +
+" $(document).ready(function() {\r\n            if ($(\'form#CreateSkypeConferencingPol" +
+"icy #AllowParticipantControl\').is(\':checked\')) {\r\n                $(\'form#CreateSky" +
 "peConferencingPolicy #AllowExternalUserControl\').Enable();\r\n            } else {" +
-"\r\n                $(\'form#EditSkypeConferencingPolicy #AllowExternalUserControl" +
-"\').Disable();\r\n            }\r\n\r\n            if ($(\'form#EditSkypeConferencingP" +
-"olicy #AllowAnnotations\').is(\':checked\')) {\r\n                $(\'form#EditSkypeCon" +
+"\r\n                $(\'form#CreateSkypeConferencingPolicy #AllowExternalUserControl" +
+"\').Disable();\r\n            }\r\n\r\n            if ($(\'form#CreateSkypeConferencingP" +
+"olicy #AllowAnnotations\').is(\':checked\')) {\r\n                $(\'form#CreateSkypeCon" +
 "ferencingPolicy #DisablePowerPointAnnotations\').Enable();\r\n            } else {" +
-"\r\n                $(\'form#EditSkypeConferencingPolicy #DisablePowerPointAnnotat" +
-"ions\').Disable();\r\n            }\r\n\r\n            if ($(\'form#EditSkypeConferen" +
+"\r\n                $(\'form#CreateSkypeConferencingPolicy #DisablePowerPointAnnotat" +
+"ions\').Disable();\r\n            }\r\n\r\n            if ($(\'form#CreateSkypeConferen" +
 "cingPolicy #EnableDialInConferencing\').is(\':checked\')) {\r\n                $(\'f" +
-"orm#EditSkypeConferencingPolicy #AllowAnonymousUsersToDialOut\').Enable();\r\n     " +
-"       } else {\r\n                $(\'form#EditSkypeConferencingPolicy #AllowAnony" +
-"mousUsersToDialOut\').Disable();\r\n            }\r\n\r\n            $(\'form#EditSkype" +
+"orm#CreateSkypeConferencingPolicy #AllowAnonymousUsersToDialOut\').Enable();\r\n     " +
+"       } else {\r\n                $(\'form#CreateSkypeConferencingPolicy #AllowAnony" +
+"mousUsersToDialOut\').Disable();\r\n            }\r\n\r\n            $(\'form#CreateSkype" +
 "ConferencingPolicy #AllowParticipantControl\').change(function () {\r\n            " +
-"    if ($(\'form#EditSkypeConferencingPolicy #AllowParticipantControl\').is(\':che" +
-"cked\')) {\r\n                    $(\'form#EditSkypeConferencingPolicy #AllowExterna" +
-"lUserControl\').Enable();\r\n                } else {\r\n                    $(\'form#E" +
-"ditSkypeConferencingPolicy #AllowExternalUserControl\').Disable();\r\n              " +
-"  }\r\n            });\r\n\r\n            $(\'form#EditSkypeConferencingPolicy #Allow" +
-"Annotations\').change(function () {\r\n                if ($(\'form#EditSkypeConfere" +
-"ncingPolicy #AllowAnnotations\').is(\':checked\')) {\r\n                    $(\'form#E" +
-"ditSkypeConferencingPolicy #DisablePowerPointAnnotations\').Enable();\r\n          " +
-"      } else {\r\n                    $(\'form#EditSkypeConferencingPolicy #Disable" +
+"    if ($(\'form#CreateSkypeConferencingPolicy #AllowParticipantControl\').is(\':che" +
+"cked\')) {\r\n                    $(\'form#CreateSkypeConferencingPolicy #AllowExterna" +
+"lUserControl\').Enable();\r\n                } else {\r\n                    $(\'form#C" +
+"reateSkypeConferencingPolicy #AllowExternalUserControl\').Disable();\r\n              " +
+"  }\r\n            });\r\n\r\n            $(\'form#CreateSkypeConferencingPolicy #Allow" +
+"Annotations\').change(function () {\r\n                if ($(\'form#CreateSkypeConfere" +
+"ncingPolicy #AllowAnnotations\').is(\':checked\')) {\r\n                    $(\'form#C" +
+"reateSkypeConferencingPolicy #DisablePowerPointAnnotations\').Enable();\r\n          " +
+"      } else {\r\n                    $(\'form#CreateSkypeConferencingPolicy #Disable" +
 "PowerPointAnnotations\').Disable();\r\n                }\r\n            });\r\n\r\n     " +
-"       $(\'form#EditSkypeConferencingPolicy #EnableDialInConferencing\').change(fu" +
-"nction () {\r\n                if ($(\'form#EditSkypeConferencingPolicy #EnableDia" +
-"lInConferencing\').is(\':checked\')) {\r\n                    $(\'form#EditSkypeConf" +
+"       $(\'form#CreateSkypeConferencingPolicy #EnableDialInConferencing\').change(fu" +
+"nction () {\r\n                if ($(\'form#CreateSkypeConferencingPolicy #EnableDia" +
+"lInConferencing\').is(\':checked\')) {\r\n                    $(\'form#CreateSkypeConf" +
 "erencingPolicy #AllowAnonymousUsersToDialOut\').Enable();\r\n                } els" +
-"e {\r\n                    $(\'form#EditSkypeConferencingPolicy #AllowAnonymousUser" +
+"e {\r\n                    $(\'form#CreateSkypeConferencingPolicy #AllowAnonymousUser" +
 "sToDialOut\').Disable();\r\n                }\r\n            });\r\n\r\n            $(" +
-"\'form#EditSkypeConferencingPolicy #AllowIPAudioVideo\').change(function () {\r\n   " +
-"             if ($(\'form#EditSkypeConferencingPolicy #AllowIPAudioVideo\').val() =" +
-"== \'none\') {\r\n                    $(\'form#EditSkypeConferencingPolicy #ipaudio" +
-"video-options\').addClass(\'hidden\');\r\n                    $(\'form#EditSkypeConf" +
-"erencingPolicy #EnableDialInConferencing\').val(\'false\');\r\n                    $" +
-"(\'form#EditSkypeConferencingPolicy #AllowAnonymousUsersToDialOut\').val(\'false\');" +
-"\r\n                    $(\'form#EditSkypeConferencingPolicy #AllowNonEnterpriseVo" +
-"iceUsersToDialOut\').val(\'false\');\r\n                    $(\'form#EditSkypeConfere" +
-"ncingPolicy #AllowMultiView\').val(\'false\');\r\n                }\r\n               " +
-" else if ($(\'form#EditSkypeConferencingPolicy #AllowIPAudioVideo\').val() === \'en" +
-"able-ip-audio\') {\r\n                    $(\'form#EditSkypeConferencingPolicy #allow" +
+"\'form#CreateSkypeConferencingPolicy #AllowIPAudioVideo\').change(function () {\r\n   " +
+"             if ($(\'form#CreateSkypeConferencingPolicy #AllowIPAudioVideo\').val() =" +
+"== \'none\') {\r\n                    $(\'form#CreateSkypeConferencingPolicy #ipaudio" +
+"video-options\').addClass(\'hidden\');\r\n                    $(\'form#CreateSkypeConf" +
+"erencingPolicy #EnableDialInConferencing\').prop(\'checked\', false);\r\n                    $" +
+"(\'form#CreateSkypeConferencingPolicy #AllowAnonymousUsersToDialOut\').prop(\'checked\', false);" +
+"\r\n                    $(\'form#CreateSkypeConferencingPolicy #AllowNonEnterpriseVo" +
+"iceUsersToDialOut\').prop(\'checked\', false);\r\n                    $(\'form#CreateSkypeConfere" +
+"ncingPolicy #AllowMultiView\').prop(\'checked\', false);\r\n                }\r\n               " +
+" else if ($(\'form#CreateSkypeConferencingPolicy #AllowIPAudioVideo\').val() === \'en" +
+"able-ip-audio\') {\r\n                    $(\'form#CreateSkypeConferencingPolicy #ipaudiovideo-options\').removeClass(\'hidden\');\r\n                    $(\'form#CreateSkypeConferencingPolicy #allow" +
 "-multiview\').addClass(\'hidden\');\r\n                }\r\n                else {\r\n      " +
-"              $(\'form#EditSkypeConferencingPolicy #ipaudiovideo-options\').removeC" +
-"lass(\'hidden\');\r\n                    $(\'form#EditSkypeConferencingPolicy #allow-m" +
+"              $(\'form#CreateSkypeConferencingPolicy #ipaudiovideo-options\').removeC" +
+"lass(\'hidden\');\r\n                    $(\'form#CreateSkypeConferencingPolicy #allow-m" +
 "ultiview\').removeClass(\'hidden\');\r\n                }\r\n            });\r\n\r\n        " +
-"    $(\'form#EditSkypeConferencingPolicy #EnableDataCollaboration\').change(functi" +
-"on () {\r\n                if ($(\'form#EditSkypeConferencingPolicy #EnableDataCol" +
-"laboration\').val() === \'false\') {\r\n                    $(\'form#EditSkypeConfere" +
+"    $(\'form#CreateSkypeConferencingPolicy #EnableDataCollaboration\').change(functi" +
+"on () {\r\n                if ($(\'form#CreateSkypeConferencingPolicy #EnableDataCol" +
+"laboration\').val() === \'false\') {\r\n                    $(\'form#CreateSkypeConfere" +
 "ncingPolicy #EnableDataCollaboration-option\').addClass(\'hidden\');\r\n             " +
-"       $(\'form#EditSkypeConferencingPolicy #AllowExternalUsersToSaveContent\').val" +
-"(\'false\');\r\n                    $(\'form#EditSkypeConferencingPolicy #EnableFileTr" +
-"ansfer\').val(\'false\');\r\n                    $(\'form#EditSkypeConferencingPolicy" +
-" #AllowAnnotations\').val(\'false\');\r\n                    $(\'form#EditSkypeConfe" +
-"rencingPolicy #DisablePowerPointAnnotations\').val(\'false\');\r\n                   " +
-" $(\'form#EditSkypeConferencingPolicy #AllowPolls\').val(\'false\');\r\n                 " +
-"   $(\'form#EditSkypeConferencingPolicy #AllowQandA\').val(\'false\');\r\n               " +
-" } else {\r\n                    $(\'form#EditSkypeConferencingPolicy #EnableDataCol" +
+"       $(\'form#CreateSkypeConferencingPolicy #AllowExternalUsersToSaveContent\').prop" +
+"(\'checked\', false);\r\n                    $(\'form#CreateSkypeConferencingPolicy #EnableFileTr" +
+"ansfer\').prop(\'checked\', false);\r\n                    $(\'form#CreateSkypeConferencingPolicy" +
+" #AllowAnnotations\').prop(\'checked\', false);\r\n                    $(\'form#CreateSkypeConfe" +
+"rencingPolicy #DisablePowerPointAnnotations\').prop(\'checked\', false);\r\n                   " +
+" $(\'form#CreateSkypeConferencingPolicy #AllowPolls\').prop(\'checked\', false);\r\n                 " +
+"   $(\'form#CreateSkypeConferencingPolicy #AllowQandA\').prop(\'checked\', false);\r\n               " +
+" } else {\r\n                    $(\'form#CreateSkypeConferencingPolicy #EnableDataCol" +
 "laboration-option\').removeClass(\'hidden\');\r\n                }\r\n            });\r\n" +
-"\r\n            $(\'form#EditSkypeConferencingPolicy #EnableAppDesktopSharing-select\'" +
-").change(function () {\r\n                if ($(\'form#EditSkypeConferencingPolicy #E" +
+"\r\n            $(\'form#CreateSkypeConferencingPolicy #EnableAppDesktopSharing-select\'" +
+").change(function () {\r\n                if ($(\'form#CreateSkypeConferencingPolicy #E" +
 "nableAppDesktopSharing-select\').val() === \'false\') {\r\n                    $(\'fo" +
-"rm#EditSkypeConferencingPolicy #EnableAppDesktopSharing-option\').addClass(\'hidden" +
-"\');\r\n                    $(\'form#EditSkypeConferencingPolicy #AllowParticipantCon" +
-"trol\').val(\'false\');\r\n                    $(\'form#EditSkypeConferencingPolicy #A" +
-"llowExternalUserControl\').val(\'false\');\r\n\r\n                } else {\r\n               " +
-"     $(\'form#EditSkypeConferencingPolicy #EnableAppDesktopSharing-option\').remove" +
+"rm#CreateSkypeConferencingPolicy #EnableAppDesktopSharing-option\').addClass(\'hidden" +
+"\');\r\n                    $(\'form#CreateSkypeConferencingPolicy #AllowParticipantCon" +
+"trol\').prop(\'checked\', false);\r\n                    $(\'form#CreateSkypeConferencingPolicy #A" +
+"llowExternalUserControl\').prop(\'checked\', false);\r\n\r\n                } else {\r\n               " +
+"     $(\'form#CreateSkypeConferencingPolicy #EnableAppDesktopSharing-option\').remove" +
 "Class(\'hidden\');\r\n                }\r\n            });\r\n\r\n        });\r\n    </script>\r\n" +
 "</div>\r\n");
 
