@@ -722,8 +722,7 @@ WriteLiteral(">\r\n                    <select");
 WriteLiteral(" class=\"form-control\"");
 
 // This select is posted under EnableAppDesktopSharing and sends one of None, SingleApplication or
-// Desktop. The ready handler does not set it from the model, so it opens on the option marked
-// selected.
+// Desktop. The ready handler sets it from the model, replacing the option marked selected.
 WriteLiteral(" id=\"EnableAppDesktopSharing\"");
 
 WriteLiteral(" name=\"EnableAppDesktopSharing\"");
@@ -931,7 +930,11 @@ WriteLiteral("\'.replaceAll(\' \', \'-\').toLowerCase();\r\n            console.
             #line hidden
 // Lowercasing turns .NET's "True" or "False" text into "true" or "false", the values the
 // EnableDataCollaboration options use.
-WriteLiteral("\'.toLowerCase());\r\n            var apc = \'");
+WriteLiteral("\'.toLowerCase());\r\n            $(\'form#EditSkypeConferencingPolicy #EnableAppDesktopSharing\').val(\'");
+
+Write(Model.EnableAppDesktopSharing ?? "Desktop");
+
+WriteLiteral("\');\r\n            var apc = \'");
 
             
             #line 115 "../../Views/SkypeServer/EditSkypeConferencingPolicy.cshtml"
@@ -1005,12 +1008,13 @@ WriteLiteral(@"';
             $('form#EditSkypeConferencingPolicy #AllowIPAudioVideo').change(function () {
                 if ($('form#EditSkypeConferencingPolicy #AllowIPAudioVideo').val() === 'none') {
                     $('form#EditSkypeConferencingPolicy #ipaudiovideo-options').addClass('hidden');
-                    $('form#EditSkypeConferencingPolicy #EnableDialInConferencing').val('false');
-                    $('form#EditSkypeConferencingPolicy #AllowAnonymousUsersToDialOut').val('false');
-                    $('form#EditSkypeConferencingPolicy #AllowNonEnterpriseVoiceUsersToDialOut').val('false');
-                    $('form#EditSkypeConferencingPolicy #AllowMultiView').val('false');
+                    $('form#EditSkypeConferencingPolicy #EnableDialInConferencing').prop('checked', false);
+                    $('form#EditSkypeConferencingPolicy #AllowAnonymousUsersToDialOut').prop('checked', false);
+                    $('form#EditSkypeConferencingPolicy #AllowNonEnterpriseVoiceUsersToDialOut').prop('checked', false);
+                    $('form#EditSkypeConferencingPolicy #AllowMultiView').prop('checked', false);
                 }
                 else if ($('form#EditSkypeConferencingPolicy #AllowIPAudioVideo').val() === 'enable-ip-audio') {
+                    $('form#EditSkypeConferencingPolicy #ipaudiovideo-options').removeClass('hidden');
                     $('form#EditSkypeConferencingPolicy #allow-multiview').addClass('hidden');
                 }
                 else {
@@ -1022,12 +1026,12 @@ WriteLiteral(@"';
             $('form#EditSkypeConferencingPolicy #EnableDataCollaboration').change(function () {
                 if ($('form#EditSkypeConferencingPolicy #EnableDataCollaboration').val() === 'false') {
                     $('form#EditSkypeConferencingPolicy #EnableDataCollaboration-option').addClass('hidden');
-                    $('form#EditSkypeConferencingPolicy #AllowExternalUsersToSaveContent').val('false');
-                    $('form#EditSkypeConferencingPolicy #EnableFileTransfer').val('false');
-                    $('form#EditSkypeConferencingPolicy #AllowAnnotations').val('false');
-                    $('form#EditSkypeConferencingPolicy #DisablePowerPointAnnotations').val('false');
-                    $('form#EditSkypeConferencingPolicy #AllowPolls').val('false');
-                    $('form#EditSkypeConferencingPolicy #AllowQandA').val('false');
+                    $('form#EditSkypeConferencingPolicy #AllowExternalUsersToSaveContent').prop('checked', false);
+                    $('form#EditSkypeConferencingPolicy #EnableFileTransfer').prop('checked', false);
+                    $('form#EditSkypeConferencingPolicy #AllowAnnotations').prop('checked', false);
+                    $('form#EditSkypeConferencingPolicy #DisablePowerPointAnnotations').prop('checked', false);
+                    $('form#EditSkypeConferencingPolicy #AllowPolls').prop('checked', false);
+                    $('form#EditSkypeConferencingPolicy #AllowQandA').prop('checked', false);
                 } else {
                     $('form#EditSkypeConferencingPolicy #EnableDataCollaboration-option').removeClass('hidden');
                 }
@@ -1036,8 +1040,8 @@ WriteLiteral(@"';
             $('form#EditSkypeConferencingPolicy #EnableAppDesktopSharing-select').change(function () {
                 if ($('form#EditSkypeConferencingPolicy #EnableAppDesktopSharing-select').val() === 'false') {
                     $('form#EditSkypeConferencingPolicy #EnableAppDesktopSharing-option').addClass('hidden');
-                    $('form#EditSkypeConferencingPolicy #AllowParticipantControl').val('false');
-                    $('form#EditSkypeConferencingPolicy #AllowExternalUserControl').val('false');
+                    $('form#EditSkypeConferencingPolicy #AllowParticipantControl').prop('checked', false);
+                    $('form#EditSkypeConferencingPolicy #AllowExternalUserControl').prop('checked', false);
 
                 } else {
                     $('form#EditSkypeConferencingPolicy #EnableAppDesktopSharing-option').removeClass('hidden');
