@@ -123,7 +123,7 @@ WriteLiteral(">\r\n\r\n");
             #line hidden
             
             #line 27 "..\..\Views\ControlServer\AddControlServer.cshtml"
-   Html.AntiForgeryToken();
+   Write(Html.AntiForgeryToken());
 
             
             #line default
