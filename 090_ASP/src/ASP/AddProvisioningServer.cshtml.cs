@@ -60,8 +60,8 @@ WriteLiteral(">\r\n    \r\n");
        // below to build the grid request.
        Write(Html.HiddenFor(m => m.ControlServerId));
 
-  // The returned token is not passed to Write, so no anti-forgery field appears in the form.
-  Html.AntiForgeryToken();
+  // The anti-forgery field is written into the form.
+  Write(Html.AntiForgeryToken());
 
 WriteLiteral("        <h3");
 
@@ -290,8 +290,8 @@ WriteLiteral("</button>\r\n            </div>\r\n        </div>\r\n");
 
 // With flag "all" the grid loads with provisioningServerId=0 and the "All_Server_ConfigureTask"
 // flag, and the server list is disabled. Otherwise a request is sent only for an id above 0. A
-// reply that is empty after removing whitespace shows "Nothing found" and the old grid stays. If
-// the selected value is '0' the save button is disabled. The checkbox handler repeats these two
+// reply that is empty after removing whitespace shows "Nothing found" and the old grid stays. Without
+// flag "all", a selected value of '0' disables the save button; otherwise it is enabled. The checkbox handler repeats these two
 // requests and disables or enables the server list to match the box.
 WriteLiteral("\r\n</div>\r\n\r\n<script>\r\n\r\n    GetProvisioningServerGrid = function(container, flag) {\r\n        $" +
 "(\'form#addprovisioningserver #subProviningGrid\').addClass(\"spinnerbg\");\r\n      " +
@@ -315,8 +315,8 @@ WriteLiteral("\r\n</div>\r\n\r\n<script>\r\n\r\n    GetProvisioningServerGrid = 
 "rid\').html(response);\r\n                }\r\n                $(\'form#addprovisioning" +
 "server #subProviningGrid\').removeClass(\'spinnerbg\');\r\n            });\r\n        " +
 "    }\r\n        }\r\n        var serverid = $(\'form#addprovisioningserver #ProvisioningSe" +
-"rverId\').val();\r\n        if (serverid == \'0\') {\r\n            $(\"form#addprovisi" +
-"oningserver .AddButtonsDiv\").Disable();\r\n        }\r\n    };\r\n\r\n\r\n    $(\'for" +
+"rverId\').val();\r\n        if (serverid == \'0\' && flag != \"all\") {\r\n            $(\"form#addprovisi" +
+"oningserver .AddButtonsDiv\").Disable();\r\n        } else {\r\n            $(\"form#addprovisioningserver .AddButtonsDiv\").Enable();\r\n        }\r\n    };\r\n\r\n\r\n    $(\'for" +
 "m#addprovisioningserver #ForAllProvisioningServers\').on(\'change\', function (e) {\r" +
 "\n        $(\'form#addprovisioningserver #subProviningGrid\').addClass(\"spinnerbg\");\r" +
 "\n        var provisioningServerId = $(\"form#addprovisioningserver #ProvisioningS" +
@@ -330,7 +330,7 @@ WriteLiteral("\r\n</div>\r\n\r\n<script>\r\n\r\n    GetProvisioningServerGrid = 
 "visioningserver #subProviningGrid\').html(response);\r\n\r\n                }\r\n      " +
 "          $(\'form#addprovisioningserver #subProviningGrid\').removeClass(\'spinnerbg" +
 "\');\r\n            });\r\n            $(\"form#addprovisioningserver select#Provisio" +
-"ningServerId\").attr(\'disabled\', \'disabled\');\r\n        } else {\r\n            $." +
+"ningServerId\").attr(\'disabled\', \'disabled\');\r\n            $(\"form#addprovisioningserver .AddButtonsDiv\").Enable();\r\n        } else {\r\n            $." +
 "get(\"/ControlServer/ProvisioningServersGrid?provisioningServerId=\" + provisioning" +
 "ServerId + \"&controlServerId=\" + controlServerId + \"&flag=Server_ConfigureTask\"," +
 " function (response, status, xhr) {\r\n                if (response.toString().repl" +
@@ -342,13 +342,13 @@ WriteLiteral("\r\n</div>\r\n\r\n<script>\r\n\r\n    GetProvisioningServerGrid = 
 ";\r\n        }\r\n    });\r\n\r\n");
 
  // For a saved selection, or an all-servers assignment, the grid loads when the page opens. The
- // call passes no "all" flag, so it always uses the single-server request.
+ // call passes the "all" flag for an all-servers assignment and otherwise uses the single-server request.
  if (Model.ProvisioningServerId > 0 || Model.ForAllProvisioningServers)
 {
 
 WriteLiteral("            ");
 
-WriteLiteral("GetProvisioningServerGrid(\"addprovisioningserver\");");
+WriteLiteral(Model.ForAllProvisioningServers ? "GetProvisioningServerGrid(\"addprovisioningserver\", \"all\");" : "GetProvisioningServerGrid(\"addprovisioningserver\");");
 
 WriteLiteral("\r\n");
 
