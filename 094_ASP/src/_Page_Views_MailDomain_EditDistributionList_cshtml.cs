@@ -58,7 +58,7 @@ WriteLiteral("\r\n\r\n");
             #line 13 "..\..\Views\MailDomain\EditDistributionList.cshtml"
 // The anti-forgery token must be inside the form so the Ajax post carries it to
 // UpdateDistributionList.
-Html.AntiForgeryToken();
+Write(Html.AntiForgeryToken());
 
             
             #line default
@@ -248,9 +248,9 @@ WriteLiteral(">\r\n    $.validator.unobtrusive.parse('#editdistributionlist');\r
             #line hidden
 // The member text is re-read from the textarea rather than reusing the trimmed copy above, so it
 // is trimmed again here; leading and trailing whitespace goes first so a trailing comma is
-// exposed, then only one final comma is removed, then every line break is deleted outright (not
-// replaced by a comma), so "a@x\r\nb@x" becomes "a@xb@x".
-WriteLiteral("\', function() {  $(\"#editdistributionlist #Members\").focus(); });\r\n            return false;\r\n        }\r\n        else {\r\n            var membersList = $(\"#editdistributionlist #Members\").val();\r\n            membersList = membersList.replace(/^\\s*|\\s*$/g, \'\');\r\n            membersList = membersList.replace(/\\,$/, \'\');\r\n            membersList= membersList.replace(/(?:\\r\\n|\\r|\\n)/g, \'\');\r\n            $(\"#editdistributionlist #Members\").val(membersList);\r\n            $(\'#editdistributionlist\').submit();\r\n        }\r\n    };\r\n</script>");
+// exposed, then only one final comma is removed, then each run of line breaks, together with any
+// comma before it, becomes a single comma, so "a@x\r\nb@x" becomes "a@x,b@x".
+WriteLiteral("\', function() {  $(\"#editdistributionlist #Members\").focus(); });\r\n            return false;\r\n        }\r\n        else {\r\n            var membersList = $(\"#editdistributionlist #Members\").val();\r\n            membersList = membersList.replace(/^\\s*|\\s*$/g, \'\');\r\n            membersList = membersList.replace(/\\,$/, \'\');\r\n            membersList= membersList.replace(/,?\\s*(?:\\r\\n|\\r|\\n)\\s*/g, \',\');\r\n            $(\"#editdistributionlist #Members\").val(membersList);\r\n            $(\'#editdistributionlist\').submit();\r\n        }\r\n    };\r\n</script>");
 
         }
     }
