@@ -709,9 +709,9 @@ WriteLiteral("                                            <div");
 
 WriteLiteral(" id=\"AdvancedSettings\"");
 
-// This pane's class is a literal "tab-pane". It does not read activeTabContent, so it never starts
-// out active on the server side.
-WriteLiteral(" class=\"tab-pane\"");
+// This pane's class reads activeTabContent, so it starts out active on the server side when it is
+// the first pane written.
+WriteLiteral(" class=\"" + activeTabContent + "\"");
 
 WriteLiteral(">\r\n                                                <div");
 
@@ -761,7 +761,7 @@ WriteLiteral("                                            <div");
 
 WriteLiteral(" id=\"CallForwardingSettings\"");
 
-WriteLiteral(" class=\"tab-pane\"");
+WriteLiteral(" class=\"" + activeTabContent + "\"");
 
 WriteLiteral(">\r\n                                                <div");
 
@@ -811,7 +811,7 @@ WriteLiteral("                                            <div");
 
 WriteLiteral(" id=\"PinPolicySettings\"");
 
-WriteLiteral(" class=\"tab-pane\"");
+WriteLiteral(" class=\"" + activeTabContent + "\"");
 
 WriteLiteral(">\r\n                                                <div");
 
