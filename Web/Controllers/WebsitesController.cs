@@ -455,7 +455,7 @@ namespace BRARENEX.Web.Controllers
                 return Answer(false, Localizer.T("acl-permissions", "SelectUser"), websiteId);
             }
             var rights = new[] { "FullControl", "Modify", "Read", "Write", "Execute" }
-                .Where(r => (form["PermissionsToSet." + r] ?? "").Split(',').Contains("true")).ToList();
+                .Where(r => (form["PermissionsToSet." + r] ?? "").Split(',').Contains("true", StringComparer.OrdinalIgnoreCase)).ToList();
             var saved = BackendStore.List<UserPermissionModel>("UserPermission").FirstOrDefault(p => p.WebsiteId == websiteId && p.FolderPath == folderPath && p.UserName == trustee);
             if (!rights.Any())
             {
