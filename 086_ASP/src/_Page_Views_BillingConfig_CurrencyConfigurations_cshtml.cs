@@ -51,7 +51,7 @@ namespace ASP
 
             using (Ajax.BeginForm("UpdateCurrencyConfig", "BillingConfig", ConfigureCurrencyOption, new { @class = "form-horizontal", role = "configurecurrencyform", id = "configurecurrencyform" }))
             {
-                Html.AntiForgeryToken();
+                Write(Html.AntiForgeryToken());
                 if (IsInvoiceGenerated)
                 {
                     Write(Html.HiddenFor(m => m.DefaultCurrency));

@@ -116,9 +116,7 @@ using (Ajax.BeginForm("SaveCResource", "CResource",  opts, new { @class = "form-
             #line hidden
             
             #line 19 "..\..\Views\CResource\AddCResource.cshtml"
-// This call runs as a statement, so its returned markup is not written to the page. If the save
-// action validates an antiforgery token, that token must come from elsewhere.
-Html.AntiForgeryToken();
+Write(Html.AntiForgeryToken());
 
             
             #line default
