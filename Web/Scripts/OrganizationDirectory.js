@@ -30,7 +30,7 @@ var Directory = {
         var list = $('#' + formId + (divId ? ' #' + divId : '') + ' #divSelectedItems ul');
         if (single) list.empty();
         $.each(values, function (i, value) {
-            if (!value || list.find('input[value="' + value + '"]').length) return;
+            if (!value || list.find('input').filter(function () { return this.value === value; }).length) return;
             var item = $('<li class="control-item iterator"/>').append($('<p/>').text(value))
                 .append($('<span class="item-cross">×</span>').click(function () { item.remove(); }))
                 .append($('<input type="hidden"/>').attr('name', name || 'RecipientsAddresses').val(value));

@@ -143,14 +143,14 @@ WriteAttribute("onclick", Tuple.Create(" onclick=\"", 644), Tuple.Create("\"", 7
 , Tuple.Create(Tuple.Create("", 654), Tuple.Create("DynamicReport.DownloadFinancialReport(\'", 654), true)
             
             #line 11 "..\..\Views\Report\FinancialReportIndex.cshtml"
-, Tuple.Create(Tuple.Create("", 693), Tuple.Create<System.Object, System.Int32>(ViewBag.Form
+, Tuple.Create(Tuple.Create("", 693), Tuple.Create<System.Object, System.Int32>(HttpUtility.JavaScriptStringEncode(Convert.ToString((object)ViewBag.Form))
             
             #line default
             #line hidden
 , 693), false)
 , Tuple.Create(Tuple.Create("", 706), Tuple.Create("\',", 706), true)
 , Tuple.Create(Tuple.Create(" ", 708), Tuple.Create("\'", 709), true)
-, Tuple.Create(Tuple.Create("", 710), Tuple.Create<System.Object, System.Int32>(ViewBag.OrganizationId
+, Tuple.Create(Tuple.Create("", 710), Tuple.Create<System.Object, System.Int32>(HttpUtility.JavaScriptStringEncode(Convert.ToString((object)ViewBag.OrganizationId))
             
             #line default
             #line hidden

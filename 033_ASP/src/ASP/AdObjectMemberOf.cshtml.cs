@@ -441,7 +441,7 @@ WriteLiteral("\r\n        ActiveDirectoryOrganization.SetValuesFromString(\"");
 
             
             #line 94 "..\..\ActiveDirectory\AdObjectMemberOf.cshtml"
-                                                  Write(Html.Raw(HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(val))));
+                                                  Write(Html.Raw(HttpUtility.JavaScriptStringEncode(val)));
 
             
             #line default

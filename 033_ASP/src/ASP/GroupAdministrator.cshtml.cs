@@ -298,7 +298,7 @@ WriteLiteral(">\r\n    $.validator.unobtrusive.parse(\'#updategroupadmin\');\r\n
 
             
             #line 71 "..\..\Views\ActiveDirectory\GroupAdministrator.cshtml"
-              Write(currAdmin);
+              Write(Html.Raw(System.Web.HttpUtility.JavaScriptStringEncode(currAdmin)));
 
             
             #line default
@@ -309,7 +309,7 @@ WriteLiteral("\") {\r\n            var selectedAdmin = Array();\r\n            s
 
             
             #line 73 "..\..\Views\ActiveDirectory\GroupAdministrator.cshtml"
-                          Write(currAdmin);
+                          Write(Html.Raw(System.Web.HttpUtility.JavaScriptStringEncode(currAdmin)));
 
             
             #line default
