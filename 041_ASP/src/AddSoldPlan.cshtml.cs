@@ -89,9 +89,9 @@ public class _Page_Views_SoldPlan_AddSoldPlan_cshtml : WebViewPage<SoldPlanModel
                     WriteLiteral("</td>\r\n                                        <input type=\"hidden\" value=\"");
                     // The script finds this value by appending the selected
                     // PlanRecurringDurationId to "recctotalamount". This id therefore has to match
-                    // the value posted by the duration combobox. Unlike the setup and promotional
-                    // inputs, this value is written without ToHCDecimalFormat.
-                    Write(recurringDurationItem.RecurringPrice);
+                    // the value posted by the duration combobox. Like the setup and promotional
+                    // inputs, this value is written with ToHCDecimalFormat.
+                    Write(recurringDurationItem.RecurringPrice?.ToHCDecimalFormat());
                     WriteLiteral("\" id=\"recctotalamount");
                     Write(recurringDurationItem.ItemRecurringDurationId);
                     WriteLiteral("\"/>\r\n                                        <td class=\" text-right\">&nbsp;</td>\r\n                                    </tr>\r\n");
