@@ -175,16 +175,16 @@ namespace ASP
 
             // The status is shown as due, paid or cancelled only when every item agrees, compared
             // case-insensitively. Any mix falls through to partially paid. A null status on any
-            // item throws here, unlike the per-item check, which skips nulls.
-            if (kpItem.All(a => a.InvoiceItemStatus.ToLowerInvariant() == "due"))
+            // item matches none of the single labels.
+            if (kpItem.All(a => (a.InvoiceItemStatus ?? "").ToLowerInvariant() == "due"))
             {
                 WriteLabel("label-danger", Localizer.T(Html, "billing-invoices", "due"));
             }
-            else if (kpItem.All(a => a.InvoiceItemStatus.ToLowerInvariant() == "paid"))
+            else if (kpItem.All(a => (a.InvoiceItemStatus ?? "").ToLowerInvariant() == "paid"))
             {
                 WriteLabel("label-primary", Localizer.T(Html, "billing-invoices", "paid"));
             }
-            else if (kpItem.All(a => a.InvoiceItemStatus.ToLowerInvariant() == "cancelled"))
+            else if (kpItem.All(a => (a.InvoiceItemStatus ?? "").ToLowerInvariant() == "cancelled"))
             {
                 WriteLabel("label-default", Localizer.T(Html, "billing-invoices", "cancelled"));
             }

@@ -236,10 +236,10 @@ WriteLiteral("                                </strong>\r\n                     
                                 // Despite the "any" names, these test that every item in the group
                                 // has that status. A group with mixed statuses, such as one due
                                 // and one paid, falls through to "partiallypaid" even when no item
-                                // is paid. A null status throws in ToLowerInvariant.
-                                var anyDue = invoiceItem.All(a => a.InvoiceItemStatus.ToLowerInvariant() == "due");
-                                var anyPaid = invoiceItem.All(a => a.InvoiceItemStatus.ToLowerInvariant() == "paid");
-                                var anyCancelled = invoiceItem.All(a => a.InvoiceItemStatus.ToLowerInvariant() == "cancelled");
+                                // is paid. A null status matches none of them.
+                                var anyDue = invoiceItem.All(a => (a.InvoiceItemStatus ?? "").ToLowerInvariant() == "due");
+                                var anyPaid = invoiceItem.All(a => (a.InvoiceItemStatus ?? "").ToLowerInvariant() == "paid");
+                                var anyCancelled = invoiceItem.All(a => (a.InvoiceItemStatus ?? "").ToLowerInvariant() == "cancelled");
                                 if (anyDue) {
 
 WriteLiteral("                                    <span");
