@@ -235,10 +235,7 @@ WriteLiteral("\r\n\r\n");
 
 WriteLiteral("                            ");
 
-                       // The value given in the attributes object goes into the same value
-                       // attribute that TextBoxFor fills from model.NewState, so which of the two
-                       // reaches the page depends on how TextBoxFor merges them.
-                       Write(Html.TextBoxFor(model => model.NewState, new {@class = "form-control mandatory", maxlength = "25", disabled = "false", value = newState}));
+                       Write(Html.TextBox("NewState", newState, new {@class = "form-control mandatory", maxlength = "25", disabled = "false", value = newState}));
 
 WriteLiteral("\r\n                            <button");
 

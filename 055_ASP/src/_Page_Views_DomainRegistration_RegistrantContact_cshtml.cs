@@ -253,7 +253,7 @@ WriteLiteral("                            ");
 
             
             #line 36 "..\..\Views\DomainRegistration\RegistrantContact.cshtml"
-                       Write(Html.TextBoxFor(model => model.NewState, new { @class = "form-control mandatory", maxlength = "25", IsExisting = "false", Text = stateText }));
+                       Write(Html.TextBox("NewState", stateText, new { @class = "form-control mandatory", maxlength = "25", IsExisting = "false", Text = stateText }));
 
             
             #line default

@@ -300,7 +300,7 @@ namespace ASP
                     // In HTML any disabled attribute disables the input, whatever its value, so
                     // "false" does not enable it. NewState is not posted while the attribute is
                     // present. maxlength caps typed input at 25 characters.
-                    Write(Html.TextBoxFor(model => model.NewState,
+                    Write(Html.TextBox("NewState", state,
                                       new
                                           {
                                               @class = "form-control mandatory",
