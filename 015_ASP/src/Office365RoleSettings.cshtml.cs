@@ -774,7 +774,7 @@ WriteLiteral("                    ");
 
     
     #line 119 "../../Views/ServerRoles/Office365RoleSettings.cshtml"
-               Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "office365-server", "AzureAdminPassword"), Html.EditorFor(model => model.MicrosoftAzureSettings.AzureAdminPassword, new { htmlAttributes = "azure_buttonStateChanger" }), Html.ValidationMessageFor(model => model.MicrosoftAzureSettings.AzureAdminPassword), true));
+               Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "office365-server", "AzureAdminPassword"), Html.EditorFor(model => model.MicrosoftAzureSettings.AzureAdminPassword, new { htmlAttributes = new { @class = "azure_buttonStateChanger" } }), Html.ValidationMessageFor(model => model.MicrosoftAzureSettings.AzureAdminPassword), true));
 
     
     #line default

@@ -227,9 +227,9 @@ WriteLiteral("            ");
 
 
 #line 46 "..\..\Views\ServerRoles\ExchangeServerRoleSettings.cshtml"
-       // Only the class string is passed as htmlAttributes, so the editor template decides how the
-       // class is applied.
-       Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "AdministratorPassword"), Html.EditorFor(model => model.AdministratorPassword, new { htmlAttributes = "buttonStateChanger" }), Html.ValidationMessageFor(model => model.AdministratorPassword)));
+       // The password editor template appends classToApply to its input's class, so the input
+       // handler that listens on that class sees edits to this field.
+       Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "AdministratorPassword"), Html.EditorFor(model => model.AdministratorPassword, new { classToApply = "buttonStateChanger" }), Html.ValidationMessageFor(model => model.AdministratorPassword)));
 
 #line default
 #line hidden
@@ -741,7 +741,7 @@ WriteLiteral("                ");
 
 
 #line 166 "..\..\Views\ServerRoles\ExchangeServerRoleSettings.cshtml"
-           Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "AdministratorPassword"), Html.EditorFor(model => model.DomainPassword, new { htmlAttributes = "ADbuttonStateChanger" }), Html.ValidationMessageFor(model => model.DomainPassword)));
+           Write(SharedHelpers.RenderFormRow(Localizer.T(Html, "exchange-server", "AdministratorPassword"), Html.EditorFor(model => model.DomainPassword, new { classToApply = "ADbuttonStateChanger" }), Html.ValidationMessageFor(model => model.DomainPassword)));
 
 #line default
 #line hidden
@@ -1235,7 +1235,7 @@ WriteLiteral("\r\n<script>\r\n\r\n    $.validator.unobtrusive.parse('form#Exchan
 "n () {\r\n            domainController = this.value;\r\n                var row " +
 "= $(this).closest(\'tr\');\r\n                row.find(\".status\").addClass(\"spinne" +
 "rbg\");\r\n\r\n            var url = Common.MakeUrl(\"ExchangeServer/CheckAdConnec" +
-"tivity\");\r\n            $.ajax({\r\n                type: \"GET\",\r\n                " +
+"tivity\");\r\n            $.ajax({\r\n                type: \"POST\",\r\n                " +
 "url: url,\r\n");
 
 // The server address is emitted inside a single-quoted JS literal, so it is JavaScript-string
