@@ -210,12 +210,25 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void GroupMemberWithApostropheReachesTheScriptAsItIs()
+        {
+            Post("ActiveDirectory/UpdateGroupMembers", Form("objectDn", "CN=Woodgrove Sales,OU=Woodgrove", "RecipientsAddresses", "o'neil"));
+            Assert.Contains("SetValuesFromString(\"o\\u0027neil\"", Get("ActiveDirectory/GroupMembers?objectDn=CN%3DWoodgrove%20Sales%2COU%3DWoodgrove"));
+        }
+
+        [Fact]
         public void ExchangeOrganizationsAndListObjectModesAreShownAndToggled()
         {
             Assert.Contains("Fabrikam", Get("Organizations/ListOrganizations"));
             Assert.Contains("GlobalAddressList", Get("Organizations/ListObjectMode?organizationId=11"));
             Post("Organizations/ToggleListObjectMode", Form("organizationId", "11", "modeName", "GlobalAddressList"));
             Assert.Contains("data-isenabled=\"True\">GlobalAddressList", Get("Organizations/ListObjectDetails?id=11"));
+        }
+
+        [Fact]
+        public void ListObjectModeOfAnOrganizationWithoutModesShowsNoRecord()
+        {
+            Assert.Contains("NoRecordFound", Get("Organizations/ListObjectMode?organizationId=6851"));
         }
     }
 }

@@ -32,6 +32,12 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void InvoiceWithAnItemOfNoStatusIsShown()
+        {
+            Assert.Contains("Support travel", Get("Invoice/InvoiceDetails?invoiceId=2"));
+        }
+
+        [Fact]
         public void ItemDetailsShowTheTaxesCharged()
         {
             Assert.Contains("Ontario HST", Get("Invoice/GetInvoiceItemDetails?invoiceItemId=11"));

@@ -142,6 +142,7 @@ namespace BRARENEX.Web.Tests
         {
             var form = Get("Office365User/AddUser?organizationId=2");
             Assert.Contains("id=\"appSection\"", form);
+            Assert.Contains("id=\"selectedappscount\" value=\"0\"", form);
             Assert.Contains("value=\"3601\"", form);
             Post("Office365User/AddOffice365User", Form("OrganizationId", "2", "IsUpdate", "False", "DisplayName", "Nestor Wilke", "UserName", "nestor", "MaildomainName", "contosocloud.onmicrosoft.test",
                 "Password", "Secret-123", "ConfirmPassword", "Secret-123", "UserSubscriptions", "3601"));

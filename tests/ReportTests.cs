@@ -51,6 +51,13 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void InactiveMailboxDownloadTakesAnOrganizationNameWithAnApostrophe()
+        {
+            var page = Get("Report/InActiveMailboxReportIndex?days=30&organizationName=O%27Brien%20Ltd");
+            Assert.Contains("DynamicReport.DownloadInActiveMailboxReport('30','O\\u0027Brien Ltd');", page);
+        }
+
+        [Fact]
         public void FinancialReportShowsTheOrganizationsOffers()
         {
             var screen = Get("Report/FinancialReportIndex");

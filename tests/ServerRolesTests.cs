@@ -111,6 +111,20 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("<option selected=\"selected\" value=\"2\">HyperVV2</option>", form);
         }
 
+        [Fact]
+        public void VirtualizationSettingsReopenWithTheStoredThirdPartyBandwidthTool()
+        {
+            PostForm("ServerRoles/SaveVirtualizationSettings", "serverId", "5331", "roleId", "5", "BandwidthManagement", "true", "BandwidthTools", "thirdparty-metering", "thirdPartyBandwidthTool", "true");
+            Assert.Contains("id=\"thirdPartyBandwidthTool\" name=\"thirdPartyBandwidthTool\" type=\"hidden\" value=\"True\"", Get("ServerRoles/VirtualizationServerRoleSettings?serverId=5331&roleId=5"));
+        }
+
+        [Fact]
+        public void SkypeSettingsShowTheWholeSipDomainOfTheHostHeader()
+        {
+            PostForm("ServerRoles/SaveSkypeSettings", "serverId", "5332", "roleId", "11", "SelectedSkypeServerType", "skype2019", "SimpleUrlType", "MeetUrlType3", "HostHeader", "meet.fabrikam.test");
+            Assert.Contains("id=\"SIPDomain\" name=\"SIPDomain\" value=\"fabrikam.test\"", Get("ServerRoles/SkypeForBusinessRoleSettings?serverId=5332&roleId=11"));
+        }
+
         [Theory]
         [InlineData("ExchangeServer/CheckExchangeServerConnection?serverIp=10.0.0.11&hostName=exch01.corp.test", "ExchangeServer/CheckExchangeServerConnection?serverIp=10.0.0.11&hostName=exch09.corp.test")]
         [InlineData("ExchangeServer/CheckAdConnectivity?serverIp=10.0.0.11&hostName=x&domainController=dc01.corp.test", "ExchangeServer/CheckAdConnectivity?serverIp=10.0.0.11&hostName=x&domainController=dc09.corp.test")]

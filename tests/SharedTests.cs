@@ -27,6 +27,8 @@ namespace BRARENEX.Web.Tests
             var page = Get("Shared/QuotaViolationReport?planId=1401");
             Assert.Contains("Mailboxes", page);
             Assert.Contains("resellerone", page);
+            // Remaining: the user's 8 allocated less the user's own 0 sold, not the resource's 12.
+            Assert.Matches(@"resellerone</td>\s*<td>5</td>\s*<td>8</td>\s*<td>0</td>\s*<td>8</td>", page);
         }
 
         [Fact]

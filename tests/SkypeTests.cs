@@ -38,6 +38,13 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ConferencingPolicyEditOpensOnTheStoredSharingMode()
+        {
+            Post("SkypeServer/CreateSkypeConferencingPolicy", Form("SkypeServerRoleId", "1", "Name", "ConfShare", "EnableAppDesktopSharing", "SingleApplication"));
+            Assert.Contains("#EnableAppDesktopSharing').val('SingleApplication')", Get("SkypeServer/EditSkypeConferencingPolicy?serverRoleId=1&name=ConfShare"));
+        }
+
+        [Fact]
         public void OtherPolicyKindsAreListedCreatedAndDeleted()
         {
             Assert.Contains("PinSixDigits", Get("SkypeServer/ManageSkypePinPoliciesIndex"));

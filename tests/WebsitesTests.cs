@@ -96,6 +96,13 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void PermissionsOfATrusteeWithAnApostropheAreSetAndRemovable()
+        {
+            PostForm("Websites/SetAclPermissions", "WebsiteId", "1", "FolderPath", "/logs", "Trustee", "O'Brien", "PermissionsToSet.Read", "True");
+            Assert.Contains("'O\\u0027Brien','This folder','Read'", Get("Websites/ACLPermissions?websiteId=1&folderPath=/logs"));
+        }
+
+        [Fact]
         public void ApplicationPoolSettingsAreSaved()
         {
             PostForm("Websites/UpdateApplicationPoolDetails", "WebsiteId", "1", "ApplicationPoolName", "example.com", "EnableCPUMonitoring", "true", "MaxCpuUsage", "65", "CpuUsageRefreshTime", "5");
@@ -188,6 +195,13 @@ namespace BRARENEX.Web.Tests
         {
             Assert.Contains("BackupSummary", Get("Websites/WebsiteBackupSummary?websiteId=1"));
             Assert.Contains("WebsiteRebuilt", PostForm("Websites/RebuildWebsite", "WebsiteId", "1", "WebDirectoryFound", "true"));
+        }
+
+        [Fact]
+        public void UncheckedWebRoleIsNotRebuilt()
+        {
+            Assert.Contains("name=\"IgnoreWeb\"", Get("Websites/WebsiteBackupSummary?websiteId=1"));
+            Assert.DoesNotContain("WebsiteRebuilt", PostForm("Websites/RebuildWebsite", "WebsiteId", "1", "WebDirectoryFound", "true", "IgnoreWeb", "true"));
         }
 
         [Fact]
