@@ -337,7 +337,7 @@ WriteLiteral("</th>\r\n                        </tr>\r\n                    </th
   
                         int index = 0;
                         int Outerindex = 0;
-                        foreach (var gwycv in Model.GatewayCustomVariables)
+                        foreach (var customVariable in Model.GatewayCustomVariables)
                         {
                             index++;
                         
@@ -370,7 +370,7 @@ WriteLiteral(">");
 
     
     #line 63 "..\..\Views\Gateway\EditGateway.cshtml"
-                                                                                                                                    Write(gwycv.DisplayName);
+                                                                                                                                    Write(customVariable.DisplayName);
 
     
     #line default
@@ -419,7 +419,7 @@ WriteAttribute("id", Tuple.Create(" id=\"", 12798), Tuple.Create("\"", 12854)
 WriteAttribute("value", Tuple.Create(" value=\"", 12855), Tuple.Create("\"", 12885)
             
             #line 65 "..\..\Views\Gateway\EditGateway.cshtml"
-                                                                       , Tuple.Create(Tuple.Create("", 12863), Tuple.Create<System.Object, System.Int32>(gwycv.CustomVariableId
+                                                                       , Tuple.Create(Tuple.Create("", 12863), Tuple.Create<System.Object, System.Int32>(customVariable.CustomVariableId
 , 12863), false)
 );
 
@@ -448,7 +448,7 @@ WriteAttribute("id", Tuple.Create(" id=\"", 12985), Tuple.Create("\"", 13036)
 WriteAttribute("value", Tuple.Create(" value=\"", 13037), Tuple.Create("\"", 13062)
             
             #line 66 "..\..\Views\Gateway\EditGateway.cshtml"
-                                                                           , Tuple.Create(Tuple.Create("", 13045), Tuple.Create<System.Object, System.Int32>(gwycv.DisplayName
+                                                                           , Tuple.Create(Tuple.Create("", 13045), Tuple.Create<System.Object, System.Int32>(customVariable.DisplayName
 , 13045), false)
 );
 
@@ -468,7 +468,7 @@ WriteLiteral(">");
 
     
     #line 69 "..\..\Views\Gateway\EditGateway.cshtml"
-                                                                                                                                     Write(gwycv.FieldName);
+                                                                                                                                     Write(customVariable.FieldName);
 
     
     #line default
@@ -498,7 +498,7 @@ WriteAttribute("id", Tuple.Create(" id=\"", 13282), Tuple.Create("\"", 13331)
 WriteAttribute("value", Tuple.Create(" value=\"", 13332), Tuple.Create("\"", 13355)
             
             #line 70 "..\..\Views\Gateway\EditGateway.cshtml"
-                                                                         , Tuple.Create(Tuple.Create("", 13340), Tuple.Create<System.Object, System.Int32>(gwycv.FieldName
+                                                                         , Tuple.Create(Tuple.Create("", 13340), Tuple.Create<System.Object, System.Int32>(customVariable.FieldName
 , 13340), false)
 );
 

@@ -49,7 +49,7 @@ namespace BRARENEX.Web.Controllers
             return DatabaseController.Answer(ok, Localizer.T("nat-ipaddress", key));
         }
 
-        private static bool Is(string text, AddressFamily family, out IPAddress address)
+        private static bool TryParseAddress(string text, AddressFamily family, out IPAddress address)
         {
             return IPAddress.TryParse(text ?? "", out address) && address.AddressFamily == family;
         }
@@ -63,7 +63,7 @@ namespace BRARENEX.Web.Controllers
             var family = model.IsIPv6 == 1 ? AddressFamily.InterNetworkV6 : AddressFamily.InterNetwork;
             var externalText = model.IsIPv6 == 1 ? model.IPv6ExternalIpAddress : model.IPv4ExternalIpAddress;
             var internalText = model.IsIPv6 == 1 ? model.IPv6InternalIpAddress : model.IPv4InternalIpAddress;
-            if (server == null || !Is(externalText, family, out external) || !Is(internalText, family, out internalAddress))
+            if (server == null || !TryParseAddress(externalText, family, out external) || !TryParseAddress(internalText, family, out internalAddress))
             {
                 return Answer(false, "EnterServerAndValidIps");
             }
@@ -78,18 +78,18 @@ namespace BRARENEX.Web.Controllers
             for (var i = 0; i < count; i++)
             {
                 var ext = (byte[])first.Clone();
-                var inn = (byte[])inner.Clone();
+                var internalBytes = (byte[])inner.Clone();
                 if (count > 1)
                 {
                     ext[3] = (byte)(first[3] + i);
-                    inn[3] = (byte)(inner[3] + i);
+                    internalBytes[3] = (byte)(inner[3] + i);
                 }
                 var externalIp = new IPAddress(ext).ToString();
                 if (known.Contains(externalIp))
                 {
                     return Answer(false, "ExternalIpExists");
                 }
-                BackendStore.Save(Nat, new NatIpAddressModel { ServerId = server.ServerId, SeverDisplayName = server.DisplayName, IsIPv6 = model.IsIPv6, ExternalIpAddress = externalIp, InternalIpAddress = new IPAddress(inn).ToString() });
+                BackendStore.Save(Nat, new NatIpAddressModel { ServerId = server.ServerId, SeverDisplayName = server.DisplayName, IsIPv6 = model.IsIPv6, ExternalIpAddress = externalIp, InternalIpAddress = new IPAddress(internalBytes).ToString() });
             }
             return Answer(true, "NatIpsAdded");
         }

@@ -85,7 +85,7 @@ namespace BRARENEX.Web.Controllers
                 return Answer(false, refusal);
             }
             var folder = objectType == "Folder";
-            BackendStore.Save("WebsiteFile", new FileFolderModel { WebsiteId = websiteId, Path = Norm(path), Name = name.Trim(), ObjectType = folder ? "Folder" : "File", ModifiedTime = DateTime.Now.ToHCDateString(true) });
+            BackendStore.Save("WebsiteFile", new FileFolderModel { WebsiteId = websiteId, Path = NormalizePath(path), Name = name.Trim(), ObjectType = folder ? "Folder" : "File", ModifiedTime = DateTime.Now.ToHCDateString(true) });
             return Answer(true, Localizer.T("file-mgr", folder ? "FolderCreated" : "FileCreated"));
         }
 
@@ -128,7 +128,7 @@ namespace BRARENEX.Web.Controllers
         [HttpPost]
         public ActionResult CopyMove(int websiteId, string path, string[] names, string target, bool cut = false)
         {
-            target = Norm(target);
+            target = NormalizePath(target);
             var items = (names ?? new string[0]).Select(n => Item(websiteId, path, n)).ToList();
             var dest = Item(websiteId, target.Substring(0, target.LastIndexOf('/')), target.Substring(target.LastIndexOf('/') + 1));
             if (Site(websiteId) == null || (target != "/" && (dest == null || dest.ObjectType != "Folder")))
@@ -166,10 +166,10 @@ namespace BRARENEX.Web.Controllers
             var entries = items.SelectMany(i => Inside(websiteId, Child(path, i.Name)).Concat(new[] { i })).ToList();
             foreach (var entry in entries)
             {
-                entry.Path = "/" + entry.Path.Substring(Norm(path).TrimEnd('/').Length).TrimStart('/');
+                entry.Path = "/" + entry.Path.Substring(NormalizePath(path).TrimEnd('/').Length).TrimStart('/');
                 entry.WebsiteFileId = 0;
             }
-            BackendStore.Save("WebsiteFile", new FileFolderModel { WebsiteId = websiteId, Path = Norm(path), Name = zip, ObjectType = "File", Size = entries.Sum(e => e.Size), ModifiedTime = DateTime.Now.ToHCDateString(true), Entries = entries });
+            BackendStore.Save("WebsiteFile", new FileFolderModel { WebsiteId = websiteId, Path = NormalizePath(path), Name = zip, ObjectType = "File", Size = entries.Sum(e => e.Size), ModifiedTime = DateTime.Now.ToHCDateString(true), Entries = entries });
             return Answer(true, Localizer.T("file-mgr", "Zipped"));
         }
 
@@ -184,8 +184,8 @@ namespace BRARENEX.Web.Controllers
             }
             foreach (var entry in zip.Entries)
             {
-                var existing = Item(websiteId, Norm(path) + entry.Path, entry.Name);
-                entry.Path = Norm(Norm(path) + entry.Path);
+                var existing = Item(websiteId, NormalizePath(path) + entry.Path, entry.Name);
+                entry.Path = NormalizePath(NormalizePath(path) + entry.Path);
                 entry.WebsiteId = websiteId;
                 entry.WebsiteFileId = existing == null ? 0 : existing.WebsiteFileId;
                 BackendStore.Save("WebsiteFile", entry);
@@ -263,7 +263,7 @@ namespace BRARENEX.Web.Controllers
 
         private static FileFolderModel Item(int websiteId, string path, string name)
         {
-            return Site(websiteId) == null ? null : BackendStore.List<FileFolderModel>("WebsiteFile").FirstOrDefault(f => f.WebsiteId == websiteId && Norm(f.Path) == Norm(path) && f.Name == name);
+            return Site(websiteId) == null ? null : BackendStore.List<FileFolderModel>("WebsiteFile").FirstOrDefault(f => f.WebsiteId == websiteId && NormalizePath(f.Path) == NormalizePath(path) && f.Name == name);
         }
 
         /// <summary>Everything below the folder whose full path is folder.</summary>
@@ -273,14 +273,14 @@ namespace BRARENEX.Web.Controllers
         }
 
         /// <summary>"/", "/wwwroot", "/wwwroot/images": the form of a record's Path.</summary>
-        private static string Norm(string path)
+        private static string NormalizePath(string path)
         {
             return "/" + (path ?? "").Trim().Trim('/');
         }
 
         private static string Child(string path, string name)
         {
-            return Norm(path).TrimEnd('/') + "/" + name;
+            return NormalizePath(path).TrimEnd('/') + "/" + name;
         }
 
         private static string Folder(string path)
