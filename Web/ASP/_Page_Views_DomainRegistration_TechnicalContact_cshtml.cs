@@ -25,7 +25,7 @@ namespace ASP
     using BRARENEX.Web;
     using System.Runtime.CompilerServices;
     
-    [FilePathAttribute("Views/DomainRegistration/TechnicalContact.cshtml", 0, false)]
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/DomainRegistration/TechnicalContact.cshtml")]
     [CompilerGeneratedAttribute()]
     public class _Page_Views_DomainRegistration_TechnicalContact_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.RegisteredDomains.DomainContactModel>
     {

@@ -11,17 +11,6 @@ namespace System.Runtime.CompilerServices
 
         public bool Enabled { get; private set; }
     }
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed class FilePathAttribute : Attribute
-    {
-        public FilePathAttribute(string path, int line, bool isRelative)
-        {
-            Path = path;
-        }
-
-        public string Path { get; private set; }
-    }
 }
 
 namespace System.Web.Mvc
