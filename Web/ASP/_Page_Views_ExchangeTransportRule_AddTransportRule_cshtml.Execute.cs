@@ -6,7 +6,7 @@ namespace ASP
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Models.Exchange;
 
-    /// <summary>The body of the add/edit transport rule form, which the first commit lacks: the rule's name and its top-level conditions, exceptions and actions.</summary>
+    /// <summary>The body of the add/edit transport rule form: the rule's name and its top-level conditions, exceptions and actions.</summary>
     public partial class _Page_Views_ExchangeTransportRule_AddTransportRule_cshtml
     {
         public override void Execute()

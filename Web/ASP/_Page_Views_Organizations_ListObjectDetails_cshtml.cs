@@ -121,8 +121,8 @@ Write(Html.Partial(tableName, new GridModel()
         }
     }
 }
-// The page factory of the precompiled site names pages of screens the first commit does not hold;
-// nothing calls it, so it is left out of the build like the parts' separate factory files.
+// The page factory of the precompiled site names pages of screens that no file holds;
+// nothing calls it, so it is left out of the build like the separate factory files.
 #if PRECOMPILED_PAGE_FACTORY
 namespace __ASP
 {

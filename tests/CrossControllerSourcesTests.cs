@@ -4,9 +4,9 @@ using Xunit;
 namespace BRARENEX.Web.Tests
 {
     /// <summary>Data sources and forms that held screens call on other controllers.</summary>
-    public class GapsTests : PanelTest
+    public class CrossControllerSourcesTests : PanelTest
     {
-        public GapsTests(PanelFixture panel) : base(panel) { }
+        public CrossControllerSourcesTests(PanelFixture panel) : base(panel) { }
 
         [Fact]
         public void UserAutocompleteListsTheUsersBelowTheOwnerAtEveryLevelMatchingTheTerm()
