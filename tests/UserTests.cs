@@ -46,6 +46,17 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void ServerDedicationPickerTicksEachUsersStoredChoice()
+        {
+            var picker = Get("User/ListUsersForServerDedication");
+            // reseller1 shares the servers, client2 has them dedicated.
+            Assert.Contains("id=\"2Shared1\" name=\"2Shared\" type=\"radio\" value=\"0\" disabled=\"disabled\" onchange", picker);
+            Assert.Contains("id=\"2Shared2\" name=\"2Shared\" type=\"radio\" value=\"1\" disabled=\"disabled\" checked=\"checked\"", picker);
+            Assert.Contains("id=\"4Shared1\" name=\"4Shared\" type=\"radio\" value=\"0\" disabled=\"disabled\" checked=\"checked\"", picker);
+            Assert.Contains("value=\"reseller1SharedUser:2|1\"", picker);
+        }
+
+        [Fact]
         public void ProfileIsShownAndSaved()
         {
             Assert.Contains("value=\"Leith\"", Get("User/UserProfile?userId=2"));

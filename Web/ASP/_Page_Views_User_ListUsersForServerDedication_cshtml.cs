@@ -177,7 +177,7 @@ WriteLiteral(" name=\"UserName\"");
 WriteAttribute("value", Tuple.Create(" value=\"", 1126), Tuple.Create("\"", 1228)
 , Tuple.Create(Tuple.Create("", 1134), Tuple.Create<System.Object, System.Int32>(m.UserName
 , 1134), false)
-, Tuple.Create(Tuple.Create("", 1150), Tuple.Create<System.Object, System.Int32>(Localizer.T(Html, "customer-settings", "DedicatedUser")
+, Tuple.Create(Tuple.Create("", 1150), Tuple.Create<System.Object, System.Int32>(Localizer.T(Html, "customer-settings", m.IsShared == 0 ? "DedicatedUser" : "SharedUser")
 , 1150), false)
 , Tuple.Create(Tuple.Create("", 1196), Tuple.Create(":", 1196), true)
 , Tuple.Create(Tuple.Create("", 1197), Tuple.Create<System.Object, System.Int32>(m.UserId
@@ -251,7 +251,7 @@ WriteLiteral(" value=\"0\"");
 
 WriteLiteral(" disabled=\"disabled\"");
 
-WriteLiteral(" checked=\"checked\"");
+WriteLiteral(m.IsShared == 0 ? " checked=\"checked\"" : "");
 
 WriteAttribute("onchange", Tuple.Create(" onchange=\"", 1826), Tuple.Create("\"", 1867)
 , Tuple.Create(Tuple.Create("", 1837), Tuple.Create("dedicateServer(", 1837), true)
@@ -294,6 +294,8 @@ WriteLiteral(" type=\"radio\"");
 WriteLiteral(" value=\"1\"");
 
 WriteLiteral(" disabled=\"disabled\"");
+
+WriteLiteral(m.IsShared == 0 ? "" : " checked=\"checked\"");
 
 WriteAttribute("onchange", Tuple.Create(" onchange=\"", 2244), Tuple.Create("\"", 2282)
 , Tuple.Create(Tuple.Create("", 2255), Tuple.Create("shareServer(", 2255), true)
