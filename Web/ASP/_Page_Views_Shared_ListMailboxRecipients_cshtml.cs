@@ -942,11 +942,10 @@ WriteLiteral(" ");
             #line default
             #line hidden
 // The script runs when a selection box changes. It reads recId from that box's placeholder and
-// then checks and enables, or unchecks and disables, the auto-mount box with that class. Its test
-// uses is(':checked') on every "#RecList #UserName" match, and jQuery returns true if any one of
-// them is checked. When recId is empty, the selector becomes "#RecList ." and matches nothing
-// useful.
-WriteLiteral(">\r\n                                »\r\n                            </a>\r\n                        </li>\r\n                    </ul>\r\n                </td>\r\n            </tr>\r\n        </tfoot>\r\n    </table>\r\n</div>\r\n<script>\r\n    $(\'#RecList #UserName\').change(function () {\r\n        var recId = $(this).attr(\"placeholder\");\r\n        if ($(\'#RecList #UserName\').is(\':checked\') == true) {\r\n            $(\'#RecList .\' + recId).prop(\"checked\", true);\r\n            $(\'#RecList .\' + recId).prop(\"disabled\", false);\r\n\r\n        }\r\n        else {\r\n            $(\'#RecList .\' + recId).prop(\'checked\', false);\r\n            $(\'#RecList .\' + recId).prop(\"disabled\", true);\r\n        }\r\n\r\n    });\r\n</script>");
+// then checks and enables, or unchecks and disables, the auto-mount box with that class, as that
+// selection box is checked or not. When recId is empty, the selector becomes "#RecList ." and
+// matches nothing useful.
+WriteLiteral(">\r\n                                »\r\n                            </a>\r\n                        </li>\r\n                    </ul>\r\n                </td>\r\n            </tr>\r\n        </tfoot>\r\n    </table>\r\n</div>\r\n<script>\r\n    $(\'#RecList #UserName\').change(function () {\r\n        var recId = $(this).attr(\"placeholder\");\r\n        if ($(this).is(\':checked\') == true) {\r\n            $(\'#RecList .\' + recId).prop(\"checked\", true);\r\n            $(\'#RecList .\' + recId).prop(\"disabled\", false);\r\n\r\n        }\r\n        else {\r\n            $(\'#RecList .\' + recId).prop(\'checked\', false);\r\n            $(\'#RecList .\' + recId).prop(\"disabled\", true);\r\n        }\r\n\r\n    });\r\n</script>");
 
         
         #line default
