@@ -1527,7 +1527,8 @@ WriteLiteral(">\r\n");
 Write("                    ");
 
 // The DSO and suPHP blocks both bind PhpVersion and PhpIniPath, so the form holds two inputs of
-// each name.
+// each name; Servers.HideShowLinuxPhp disables those of the block not shown, so only the selected
+// handler's are posted.
 Write(SharedHelpers.RenderFormRow(BRARENEX.Web.Common.Localizer.T(Html, "web-server", "Version"), Html.TextBoxFor(model => model.PhpVersion, new { cssClass = "version form-control control-small mandatory" }), Html.ValidationMessageFor(model => model.PhpVersion), true, helpText: BRARENEX.Web.Common.Localizer.T(Html, "web-server", "phpversiontext")));
 
 Write("\r\n");

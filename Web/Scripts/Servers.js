@@ -131,10 +131,14 @@ var Servers = {
     // PHP versions: the add links reveal the add row; BindPhpRecords posts the listed rows as PhpVersions[i].*.
     AddPhpVersions: function () { $('form#WebServer .divAddPhpRecord').first().show(); },
     AddLinuxPhpVersions: function () { $('form#WebServer .divAddPhpRecord').show(); },
+    // Shows the Linux PHP block of the selected handler (id "div" + handler); the other blocks' fields, which
+    // share names with it (PhpVersion, PhpIniPath, PhpInstallPath), are disabled so that the save posts the shown ones.
     HideShowLinuxPhp: function () {
-        var fpm = $('form#WebServer #PHPHandler').val() == 'PHP-FPM';
-        $('form#WebServer .phpFpm').toggle(fpm);
-        $('form#WebServer .phpFastCgi').toggle(!fpm);
+        var handler = $('form#WebServer #PHPHandler').val();
+        $('form#WebServer .phphandler').each(function () {
+            var shown = this.id == 'div' + handler;
+            $(this).toggle(shown).find(':input').prop('disabled', !shown);
+        });
     },
     BindPhpRecords: function () {
         var f = $('form#WebServer');
