@@ -552,9 +552,9 @@ WriteLiteral("\r\n");
             
             #line 174 "..\..\Views\Vm\VmBandwidthUsageReport.cshtml"
          if (model != null && model.VmResourceStatRecords.Count > 0) {
-            // decimal.ToString follows the current culture. Where that culture uses a comma as the
-            // decimal separator, each value splits into two array elements inside data: [...].
-            string values = string.Join(",", model.VmResourceStatRecords.Select(x => x.AvgUsage));
+            // Each value is written with the invariant culture's '.' decimal mark, so a culture that
+            // uses a comma does not split it into two elements inside data: [...].
+            string values = string.Join(",", model.VmResourceStatRecords.Select(x => x.AvgUsage.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             label = Html.T("widget", "bandwidth");
             // borderColor fills the backgroundColor slot and backgroundColor fills the borderColor
             // slot. index is always 0 here, so only the first entry of each array is used. With

@@ -428,10 +428,9 @@ WriteLiteral("\r\n");
             
             #line 117 "..\..\Views\Vm\VmCpuUsageReport.cshtml"
       
-            // Values are joined with their default ToString. The current culture must therefore
-            // use '.' as the decimal mark, or the JavaScript data array would be split
-            // incorrectly.
-            string avgUsage = string.Join(",", model.VmResourceStatRecords.Select(x => x.AvgUsage));
+            // Values are written with the invariant culture's '.' decimal mark, so a culture that
+            // uses a comma does not split them inside the JavaScript data array.
+            string avgUsage = string.Join(",", model.VmResourceStatRecords.Select(x => x.AvgUsage.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             string vmCpuCycles = Html.T("vm-dashboard", "CpuCycles");
             // With records present, this produces a single dataset object. Without records,
             // dataset stays empty and the chart gets no datasets.

@@ -505,13 +505,13 @@ WriteLiteral("</strong></a></small>\r\n        </span>\r\n    </div>\r\n</div>\r
         WriteLiteral("\r\n");
         if (resourceListModel != null && resourceListModel.VmResourceStatRecords.Count > 0)
         {
-            String min = string.Join(",", resourceListModel.VmResourceStatRecords.Select(x => x.MinUsage));
+            String min = string.Join(",", resourceListModel.VmResourceStatRecords.Select(x => x.MinUsage.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             dataLabel = (Html.T("vm-dashboard","MinRam"));
             datString = "{" + string.Format(dataText, dataLabel, backColor[i], lineColor[i], min) + "}";
-            String max = string.Join(",", resourceListModel.VmResourceStatRecords.Select(x => x.MaxUsage));
+            String max = string.Join(",", resourceListModel.VmResourceStatRecords.Select(x => x.MaxUsage.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             dataLabel = (Html.T("vm-dashboard", "MaxRam"));
             datString = datString + ",{" + string.Format(dataText, dataLabel, backColor[i + 1], lineColor[i+1], max) + "}";
-            String avg = string.Join(",", resourceListModel.VmResourceStatRecords.Select(x => x.AvgUsage));
+            String avg = string.Join(",", resourceListModel.VmResourceStatRecords.Select(x => x.AvgUsage.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             dataLabel = (Html.T("vm-dashboard", "AvgRam"));
             datString = datString + ",{" + string.Format(dataText, dataLabel, backColor[i + 2], lineColor[i + 2], avg) + "}";
         }
