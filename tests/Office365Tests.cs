@@ -164,6 +164,14 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void SkypeSettingsSelectTheUsersPolicy()
+        {
+            Assert.DoesNotContain("value=\"BposSAllModality\" selected", Get("Office365User/EditOffice365SkypeUserAdvancedSettings?o365UserId=1441"));
+            PostForm("Office365User/UpdateSkypeUserPolicy", "UserId", "1441", "PolicyName", "ConferencingPolicies", "PolicyValue", "BposSAllModality");
+            Assert.Contains("value=\"BposSAllModality\" selected", Get("Office365User/EditOffice365SkypeUserAdvancedSettings?o365UserId=1441"));
+        }
+
+        [Fact]
         public void MailDomainsAreListed()
         {
             Assert.Contains("fabrikam365.test", Get("Office365MailDomains/Index?organizationId=1440"));

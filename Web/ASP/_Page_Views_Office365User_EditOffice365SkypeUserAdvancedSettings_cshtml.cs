@@ -302,6 +302,7 @@ WriteLiteral("</option>\r\n");
                              // would throw here.
                              foreach (var policy in Model.ConferencingPolicies.Policies)
                             {
+                                selected = policy.IsSelected ? "selected" : "";
             
             #line default
             #line hidden
@@ -324,9 +325,9 @@ WriteLiteral(" ");
 
             
             #line 102 "D:\Source_code\HelpCenter\HC.Web\Views\Office365User\EditOffice365SkypeUserAdvancedSettings.cshtml"
-                                                                  // The same fixed text is written inside every option
-                                                                  // tag of the loop, for every policy in every
-                                                                  // section.
+                                                                  // "selected" is written only inside the option of the
+                                                                  // user's current policy; where there is none, the
+                                                                  // browser shows the first option, "Automatic".
                                                                   Write(selected);
 
             
@@ -479,6 +480,7 @@ WriteLiteral("</option>\r\n");
             #line 120 "D:\Source_code\HelpCenter\HC.Web\Views\Office365User\EditOffice365SkypeUserAdvancedSettings.cshtml"
                              foreach (var policy in Model.ExternalAccessPolicies.Policies)
                             {
+                                selected = policy.IsSelected ? "selected" : "";
             
             #line default
             #line hidden
@@ -646,6 +648,7 @@ WriteLiteral("</option>\r\n");
             #line 140 "D:\Source_code\HelpCenter\HC.Web\Views\Office365User\EditOffice365SkypeUserAdvancedSettings.cshtml"
                              foreach (var policy in Model.MobilityPolicies.Policies)
                             {
+                                selected = policy.IsSelected ? "selected" : "";
             
             #line default
             #line hidden
@@ -813,6 +816,7 @@ WriteLiteral("</option>\r\n");
             #line 160 "D:\Source_code\HelpCenter\HC.Web\Views\Office365User\EditOffice365SkypeUserAdvancedSettings.cshtml"
                              foreach (var policy in Model.ClientPolicies.Policies)
                             {
+                                selected = policy.IsSelected ? "selected" : "";
             
             #line default
             #line hidden
@@ -982,6 +986,7 @@ WriteLiteral("</option>\r\n");
             #line 180 "D:\Source_code\HelpCenter\HC.Web\Views\Office365User\EditOffice365SkypeUserAdvancedSettings.cshtml"
                              foreach (var policy in Model.VoicePolicies.Policies)
                             {
+                                selected = policy.IsSelected ? "selected" : "";
             
             #line default
             #line hidden
@@ -1149,6 +1154,7 @@ WriteLiteral("</option>\r\n");
             #line 200 "D:\Source_code\HelpCenter\HC.Web\Views\Office365User\EditOffice365SkypeUserAdvancedSettings.cshtml"
                              foreach (var policy in Model.DialPlanPolicies.Policies)
                             {
+                                selected = policy.IsSelected ? "selected" : "";
             
             #line default
             #line hidden
@@ -1319,6 +1325,7 @@ WriteLiteral("</option>\r\n");
             #line 220 "D:\Source_code\HelpCenter\HC.Web\Views\Office365User\EditOffice365SkypeUserAdvancedSettings.cshtml"
                              foreach (var policy in Model.BroadcastMeetingPolicies.Policies)
                             {
+                                selected = policy.IsSelected ? "selected" : "";
             
             #line default
             #line hidden
@@ -1488,6 +1495,7 @@ WriteLiteral("</option>\r\n");
             #line 240 "D:\Source_code\HelpCenter\HC.Web\Views\Office365User\EditOffice365SkypeUserAdvancedSettings.cshtml"
                              foreach (var policy in Model.OnlineDialOutPolicies.Policies)
                             {
+                                selected = policy.IsSelected ? "selected" : "";
             
             #line default
             #line hidden

@@ -128,6 +128,9 @@ namespace BRARENEX.Web.Controllers
             System.Func<string, SkypeOnlinePoliciesModel> of = kind =>
             {
                 var list = policies.Where(p => p.PolicyType == kind).ToList();
+                string current = null;
+                if (user.SkypePolicies != null) user.SkypePolicies.TryGetValue(kind, out current);
+                list.ForEach(p => p.IsSelected = !string.IsNullOrEmpty(current) && p.Name == current);
                 return list.Count == 0 ? null : new SkypeOnlinePoliciesModel { Policies = list };
             };
             return PartialView(new SkypeOnlineUserPoliciesListModel
