@@ -21,6 +21,13 @@ namespace BRARENEX.Web.Tests
         }
 
         [Fact]
+        public void VoicePolicyEditShowsItsForwardingRoute()
+        {
+            Post("SkypeServer/CreateSkypeVoicePolicy", Form("SkypeServerRoleId", "1", "Name", "VoiceCustom", "CallForwardingSimulRingUsageType", "Route_using_custom_PSTN_usages", "CustomPstnUsages", "International"));
+            Assert.Contains("selected=\"selected\" value=\"Route_using_custom_PSTN_usages\"", Get("SkypeServer/EditSkypeVoicePolicy?serverRoleId=1&name=VoiceCustom"));
+        }
+
+        [Fact]
         public void PolicyWithoutNameIsRefused()
         {
             Assert.Contains("\"ErrorCode\":1", Post("SkypeServer/CreateSkypeVoicePolicy", Form("SkypeServerRoleId", "1", "Name", "")));

@@ -362,7 +362,10 @@ WriteLiteral(" name=\"CallForwardingSimulRingUsageType\"");
 
 WriteLiteral(">\r\n                        <option");
 
-WriteLiteral(" selected=\"selected\"");
+WriteAttribute("selected", Tuple.Create(" selected=\"", 0), Tuple.Create("\"", 0)
+, Tuple.Create(Tuple.Create("", 0), Tuple.Create<System.Object, System.Int32>(Model.CallForwardingSimulRingUsageType == "Route_using_the_call_PSTN_usages"
+, 0), false)
+);
 
 WriteLiteral(" value=\"Route_using_the_call_PSTN_usages\"");
 
@@ -376,6 +379,11 @@ WriteLiteral(">");
             #line hidden
 WriteLiteral("</option>\r\n                        <option");
 
+WriteAttribute("selected", Tuple.Create(" selected=\"", 0), Tuple.Create("\"", 0)
+, Tuple.Create(Tuple.Create("", 0), Tuple.Create<System.Object, System.Int32>(Model.CallForwardingSimulRingUsageType == "Route_to_internal_Skype_for_Bussiness_users_only"
+, 0), false)
+);
+
 WriteLiteral(" value=\"Route_to_internal_Skype_for_Bussiness_users_only\"");
 
 WriteLiteral(">");
@@ -387,6 +395,11 @@ WriteLiteral(">");
             #line default
             #line hidden
 WriteLiteral("</option>\r\n                        <option");
+
+WriteAttribute("selected", Tuple.Create(" selected=\"", 0), Tuple.Create("\"", 0)
+, Tuple.Create(Tuple.Create("", 0), Tuple.Create<System.Object, System.Int32>(Model.CallForwardingSimulRingUsageType == "Route_using_custom_PSTN_usages"
+, 0), false)
+);
 
 WriteLiteral(" value=\"Route_using_custom_PSTN_usages\"");
 
@@ -535,6 +548,9 @@ WriteLiteral(@">
                     $('form#EditSkypeVoicePolicy #btn-save-voice-policy').Enable();
                 }
             });
+            if ($('form#EditSkypeVoicePolicy #CallForwardingSimulRingUsageType').val() === ""Route_using_custom_PSTN_usages"") {
+                $('form#EditSkypeVoicePolicy select#CallForwardingSimulRingUsageType').change();
+            }
 
         });
 
