@@ -113,7 +113,9 @@ Write(Html.Hidden("AdminUserName", Model.AdminUserName));
             #line hidden
             
             #line 45 "..\..\Views\ServerRoles\SharePointServerRoleSettings.cshtml"
-Write(Html.Hidden("AdminUserPassword", Model.AdminUserPassword));
+// The stored password is not written into the page; the empty field is disabled, so a save does
+// not post it and keeps the stored one.
+Write(Html.Hidden("AdminUserPassword", "", new { disabled = "disabled" }));
 
             
             #line default
