@@ -77,6 +77,27 @@ namespace BRARENEX.Web.Tests
             Assert.Contains("$.validator.unobtrusive.parse(", page);
         }
 
+        [Theory]
+        [InlineData("DnsServerRoleSettings", "Dns/CheckSimpleDnsConnectivity")]
+        [InlineData("RdsRoleSettings", "Rds/CheckRdsConnectivity")]
+        [InlineData("RdsRoleSettings", "ExchangeServer/CheckAdConnectivity")]
+        [InlineData("VirtualizationServerRoleSettings", "VirtualizationServer/CheckVirtualizationServerConnection")]
+        [InlineData("VirtualizationServerRoleSettings", "VirtualizationServer/GetDataStores")]
+        [InlineData("VirtualizationServerRoleSettings", "VirtualizationServer/GetVirtualizationNetworkSwitches")]
+        public void ConnectionChecksPostTheTypedPasswords(string screen, string action)
+        {
+            Assert.Matches("MakeUrl\\(\"" + action + "\"\\);\\s*\\$\\.post\\(\\w+, \\{", Get("ServerRoles/" + screen + "?serverId=1&roleId=1"));
+        }
+
+        [Fact]
+        public void SharePointSettingsDoNotWriteTheStoredAdminPasswordNorPostItEmpty()
+        {
+            var form = Get("ServerRoles/SharePointServerRoleSettings?serverId=1&roleId=10");
+            Assert.Contains("value=\"spadmin\"", form);
+            Assert.DoesNotContain("Sp-Stored-1", form);
+            Assert.Contains("<input disabled=\"disabled\" id=\"AdminUserPassword\" name=\"AdminUserPassword\" type=\"hidden\" value=\"\" />", form);
+        }
+
         [Fact]
         public void Office365AzureSettingsSaveWithoutCspFieldsAndReopenWithTheirChoices()
         {

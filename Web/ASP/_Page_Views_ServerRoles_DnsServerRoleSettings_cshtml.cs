@@ -1909,7 +1909,7 @@ WriteLiteral("\r\n            };\r\n            afterComplete();\r\n\r\n\r\n    
 " var selectedDnsType = $(\'form#DnsServer #SelectedDnsServerType\').val();\r\n       " +
 "    \r\n                var isConnected = \"\";\r\n                var errorCode = " +
 "\"\";\r\n                var url = Common.MakeUrl(\"Dns/CheckSimpleDnsConnectivit" +
-"y\");\r\n\r\n                $.getJSON(url, {\r\n                    serverId: server" +
+"y\");\r\n\r\n                $.post(url, {\r\n                    serverId: server" +
 "Id,\r\n                    apiUrl: apiUrl,\r\n                    userId: userId,\r\n  " +
 "                  password: password,\r\n                    selectedDnsType: se" +
 "lectedDnsType\r\n                }, function (data) {\r\n                    isConnect" +

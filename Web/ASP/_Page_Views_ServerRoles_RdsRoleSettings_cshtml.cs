@@ -383,7 +383,7 @@ WriteLiteral("\r\n<script>\r\n\r\n\t\t    $.validator.unobtrusive.parse(\'form#R
 "\').val();\r\n				var apiUrl = $($form + \' #ConnectionBrokerServer\').val();\r\n				" +
 "var userId = $($form + \' #RDAdministrator\').val();\r\n				var password = $($form +" +
 " \' #RDPassword\').val();\r\n				var isConnected = \"\";\r\n				var errorCode = \"\";" +
-"\r\n				var url = Common.MakeUrl(\"Rds/CheckRdsConnectivity\");\r\n				$.getJSON(u" +
+"\r\n				var url = Common.MakeUrl(\"Rds/CheckRdsConnectivity\");\r\n				$.post(u" +
 "rl, {\r\n						serverId: serverId,\r\n						apiUrl: apiUrl,\r\n						userId: u" +
 "serId,\r\n						password: password\r\n					\r\n                }, function (data) {\r\n" +
 "                    isConnected = data.isConnected;\r\n                    errorCode = d" +
@@ -407,7 +407,7 @@ WriteLiteral("\r\n<script>\r\n\r\n\t\t    $.validator.unobtrusive.parse(\'form#R
 "mainController]\').val();\r\n        }\r\n        var dcAdminLogin = $($form + \' #ADAdmin\').val();" +
 "\r\n        var dcPassword = $($form + \' #ADAdminPassword\').val();\r\n\r\n        var isConnected " +
 "= \"\";\r\n        var errorCode = \"\";\r\n        var url = Common.MakeUrl(\"ExchangeServer/Check" +
-"AdConnectivity\");\r\n        $.getJSON(url, {\r\n            serverIp: \'");
+"AdConnectivity\");\r\n        $.post(url, {\r\n            serverIp: \'");
 
             
             #line 303 "..\..\Views\ServerRoles\RdsRoleSettings.cshtml"

@@ -532,7 +532,7 @@ WriteLiteral("\r\n<script>\r\n\r\n" +
     "        var errorCode = \"\";\r\n" +
     "        var url = Common.MakeUrl(\"VirtualizationServer/CheckVirtualizationServerConnection\");\r\n" +
     "\r\n" +
-    "        $.getJSON(url, {\r\n" +
+    "        $.post(url, {\r\n" +
     "            serverIp: '");
 // The IP is JavaScript-string-encoded because it is placed inside a single-quoted literal. An
 // unescaped quote would end the literal and break the whole script block.
@@ -554,7 +554,7 @@ WriteLiteral("',\r\n" +
     "                $(\"form#VirtualizationServer #vir_connect\").attr('disabled', 'disabled');\r\n" +
     "\r\n" +
     "                var dataStores = Common.MakeUrl(\"VirtualizationServer/GetDataStores\");\r\n" +
-    "                $.getJSON(dataStores, {\r\n" +
+    "                $.post(dataStores, {\r\n" +
     "                    serverIp: '");
 WriteLiteral(HttpUtility.JavaScriptStringEncode(ip));
 WriteLiteral("',\r\n" +
@@ -583,7 +583,7 @@ WriteLiteral("\" == this.DisplayName) {\r\n" +
     "                });\r\n" +
     "\r\n" +
     "                var virtualSwitchesUrl = Common.MakeUrl(\"VirtualizationServer/GetVirtualizationNetworkSwitches\");\r\n" +
-    "                $.getJSON(virtualSwitchesUrl, {\r\n" +
+    "                $.post(virtualSwitchesUrl, {\r\n" +
     "                    serverIp: '");
 WriteLiteral(HttpUtility.JavaScriptStringEncode(ip));
 WriteLiteral("',\r\n" +
